@@ -1,0 +1,32 @@
+using Keyence.AS.ImagerApplication.ASCommand;
+using Keyence.AS.ImagerApplication.Views.Common.Forms;
+using Keyence.AS.ImagerApplication.Views.Navi.Commands;
+
+namespace Keyence.AS.ImagerApplication.Views.Simulator.ForSim
+{
+    /// <summary>
+    /// Simulator version of the position command with the progress window turned off.
+    /// </summary>
+    class EndEditPositionVsaCommandSim : EndEditPositionVsaCommandV2
+    {
+        public static EndEditPositionVsaCommandSim CreateInstance(CanExecuteDelegate canExecuteHandler)
+        {
+            return new EndEditPositionVsaCommandSim(canExecuteHandler);
+        }
+
+        protected EndEditPositionVsaCommandSim(CanExecuteDelegate canExecuteHandler)
+            : base(canExecuteHandler)
+        {
+        }
+        /// <summary>
+        /// Left empty so the simulator shows no progress window.
+        /// </summary>
+        protected override void ShowFrmProgressBar(FrmProgressBar frm)
+        {
+        }
+
+        protected override void CloseFrmProgressBar(FrmProgressBar frm)
+        {
+        }
+    }
+}

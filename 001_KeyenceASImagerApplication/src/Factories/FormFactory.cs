@@ -1,4 +1,3 @@
-using Keyence.AS.ImagerApplication.Common;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.DataSource;

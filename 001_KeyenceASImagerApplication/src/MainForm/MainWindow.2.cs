@@ -8,7 +8,6 @@ using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.MainForm.Controls;
-using Keyence.AS.ImagerApplication.MainForm.Controls.Setting;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.Common;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;

@@ -7,37 +7,19 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Keyence.AS.ImagerApplication;
-using Keyence.AS.ImagerApplication.Configuration;
 using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.Exceptions;
-using Keyence.AS.ImagerApplication.License;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.MainForm.Controls;
 using Keyence.AS.ImagerApplication.MainForm.Error;
 using Keyence.AS.ImagerApplication.MainForm.Forms;
-using Keyence.AS.ImagerApplication.Parameters;
-using Keyence.AS.ImagerApplication.Parameters.Logic;
-using Keyence.AS.ImagerApplication.Parameters.Logic.Editor;
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.Storage;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;
 using Keyence.AS.ImagerApplication.Views.Common.Interfaces;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
-using Keyence.AS.ImagerApplication.Views.Parameters;
-using Keyence.AS.ImagerApplication.Views.CameraSettings;
-using Keyence.AS.ImagerApplication.Views.Settings;
-using Keyence.AS.ImagerApplication.Views.Settings.TrigDelay;
-using Keyence.AS.ImagerApplication.Views.Settings.IoSetting;
-using Keyence.AS.ImagerApplication.Views.RunningInspection;
-using Keyence.AS.ImagerApplication.Views.RunningInspection.Panels;
-using Keyence.AS.ImagerApplication.Views.Statistics;
-using Keyence.AS.ImagerApplication.Views.Statistics.Panels;
 using CommonAction = Keyence.AS.ImagerApplication.Views.Common.Actions;
-using Keyence.AS.ImagerApplication.MainForm.Resources.ResourcesDevAssistant;
-using Keyence.AS.ImagerApplication.MainForm.Resources.ResourcesSimulation;
 
-using Keyence.AS.UserLibForVision.Cs;
 
 #endregion
 

@@ -1,39 +1,23 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Keyence.AS.ImagerApplication.ExternalLauncher;
 using Keyence.AS.ImagerApplication.Factories;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.MainForm.Error;
-using Keyence.AS.ImagerApplication.MainForm.Widgets;
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.Running;
-using Keyence.AS.ImagerApplication.Statistics;
 using Keyence.AS.ImagerApplication.Views.Common;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
 using Keyence.AS.ImagerApplication.Views.Common.Interfaces;
 using Keyence.AS.ImagerApplication.Views.Setting;
-using Keyence.AS.ImagerApplication.Views.Vsa.Event;
 using Keyence.AS.ImagerApplication.Views.Running;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;
-using Keyence.AS.ImagerApplication.ProgramList;
-using Keyence.AS.ImagerApplication.SimpleLog;
 using TriggerSettingMode = Keyence.AS.ImagerApplication.LogicCtrlWrapper.LogicCtrl.TriggerSettingMode;
 using IdCode = Keyence.AS.ImagerApplication.LogicCtrlWrapper.teProgramList.IdCode;
 using System.Collections.Generic;
-using Keyence.AS.ImagerApplication.ImageList;
-using Keyence.AS.ImagerApplication.Views.Running.ImageList;
-using Keyence.AS.ImagerApplication.Statistics.Common;
-using Keyence.AS.ImagerApplication.Sim;
-using Keyence.AS.ImagerApplication.Views.Setting.ImageLogSetting;
-using Keyence.AS.ImagerApplication.Views.Running.MemoryWrite;
-using Keyence.AS.ImagerApplication.Views.OrderList;
 using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.Exceptions;
-using Keyence.AS.ImagerApplication.Views.Setting.FtpCorrectError;
 using Keyence.AS.ImagerApplication.MainForm.Controls;
-using Keyence.AS.ImagerApplication.MainForm.Simulation;
 
 namespace Keyence.AS.ImagerApplication.MainForm
 {

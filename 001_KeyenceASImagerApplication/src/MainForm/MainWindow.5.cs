@@ -1,11 +1,7 @@
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
-using Keyence.AS.ImagerApplication.Views.Factories;
 using System.Drawing;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.Views.Common.Interfaces;
-using Keyence.AS.ImagerApplication.Views.Common.Vms.Main;
-using Keyence.AS.ImagerApplication.Application;
-using Keyence.AS.ImagerApplication.Common.CommonWindowsMessage;
 
 namespace Keyence.AS.ImagerApplication.MainForm
 {

@@ -5,15 +5,9 @@ namespace Keyence.AS.ImagerApplication.MainForm {
     using System.Drawing.Text;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Keyence.AS.ImagerApplication.Common;
-    using Keyence.AS.ImagerApplication.Common.FontManagement;
-    using Keyence.AS.ImagerApplication.DatabaseSetting;
     using Keyence.AS.ImagerApplication.Views.Common;
     using Keyence.AS.ImagerApplication.Properties;
-    using Keyence.AS.ImagerApplication.Client;
     using Keyence.AS.ImagerApplication.Controllers;
-    using Keyence.AS.ImagerApplication.Controls;
-    using Keyence.AS.ImagerApplication.Error;
     using Keyence.AS.ImagerApplication.Exceptions;
     using Keyence.AS.ImagerApplication.Factories;
     using Keyence.AS.ImagerApplication.Views.Common.Controls;
@@ -24,10 +18,7 @@ namespace Keyence.AS.ImagerApplication.MainForm {
     using Keyence.AS.ImagerApplication.Views.Navi.Controls;
     using Keyence.AS.ImagerApplication.Views.Running;
     using Keyence.AS.ImagerApplication.Views.Setting;
-    using Keyence.AS.ImagerApplication.Views.ProgramList.Forms;
-    using Keyence.AS.ImagerApplication.Views.ImageLogs.Forms;
     using Keyence.AS.ImagerApplication.Views.SystemSetting.Forms;
-    using Keyence.AS.ImagerApplication.Views.SensorUpdate.Forms;
     using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
     using Keyence.AS.ImagerApplication.MainForm.Error;
     using Keyence.AS.ImagerApplication.MainForm.Forms;

@@ -1,12 +1,10 @@
 using System.Windows.Forms;
 
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.ImagerApplication.AppCommon;
 using Keyence.AS.ImagerApplication.MainForm;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Navi;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms;
-using Keyence.AS.ImagerApplication.Views.Vsasetting.Forms.Detail;
 
 namespace Keyence.AS.ImagerApplication.MainForm.Controls
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.DataBindings;
-using Keyence.AS.ImagerApplication.Eip.Utilities;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.Factories;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;

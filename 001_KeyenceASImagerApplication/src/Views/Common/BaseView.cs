@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.Factories;
-using Keyence.AS.ImagerApplication.Resources;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
 using Keyence.AS.ImagerApplication.Views.Common.Interfaces;

@@ -12,7 +12,6 @@ using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.IoSetting.Command;
 using Keyence.AS.ImagerApplication.Views.IoSetting.Controls;
 using Keyence.AS.ImagerApplication.Views.IoSetting.DataSource;
-using Keyence.AS.ImagerApplication.Views.IoSetting.Forms;
 using Keyence.AS.ImagerApplication.Views.Simulator.ForSim;
 
 namespace Keyence.AS.ImagerApplication.Views.IoSetting

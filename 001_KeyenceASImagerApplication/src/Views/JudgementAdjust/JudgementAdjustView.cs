@@ -4,12 +4,9 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Keyence.AS.ImagerApplication.CameraCtrlWrapper;
-    using Keyence.AS.ImagerApplication.DataAccess;
     using Keyence.AS.ImagerApplication.Factories;
     using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
     using Keyence.AS.ImagerApplication.Properties;
-    using Keyence.AS.ImagerApplication.Validator;
     using Keyence.AS.ImagerApplication.Views.Common.Controls;
     using Keyence.AS.ImagerApplication.Views.JudgementAdjust.Controls;
     using Keyence.AS.ImagerApplication.Views.JudgementAdjust.DataSource;

@@ -15,7 +15,6 @@ using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.IoSetting;
-using Keyence.AS.ImagerApplication.Views.Running.Forms;
 using Keyence.AS.ImagerApplication.Views.Running.States;
 using Keyence.AS.ImagerApplication.Views.SystemSetting;
 using Keyence.AS.ImagerApplication.Views.PictureLog;

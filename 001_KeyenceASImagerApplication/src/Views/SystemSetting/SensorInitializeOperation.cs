@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
-using Keyence.AS.ImagerApplication.Views.Operation;
 
 namespace Keyence.AS.ImagerApplication.Views.SystemSetting
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.Models.UserProg;
 
 namespace Keyence.AS.ImagerApplication.Views.BankList.DataSource
 {

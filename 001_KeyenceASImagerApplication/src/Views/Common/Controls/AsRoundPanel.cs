@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;
 
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.Views.Devices;
 
 namespace Keyence.AS.ImagerApplication.Views.Common.Controls {
     /// <summary>

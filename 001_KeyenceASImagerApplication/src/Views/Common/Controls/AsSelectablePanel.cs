@@ -4,16 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
-using Keyence.AS.ImagerApplication.Views.Forms;
-using Keyence.AS.ImagerApplication.Views.Common.Event;
-using Keyence.AS.ImagerApplication.Views.Common.Device;
-using Keyence.AS.ImagerApplication.Views.Common.Event.Image;
-using Keyence.AS.ImagerApplication.Views.Common.Data;
-using Keyence.AS.ImagerApplication.Views.Common.Constant;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
-using Keyence.AS.ImagerApplication.Views.Common.Data.MeasureData;
-using Keyence.AS.ImagerApplication.Views.Common.Defines;
-using Keyence.AS.ImagerApplication.Views.Common.Device.Model;
 
 namespace Keyence.AS.ImagerApplication.Views.Common.Controls
 {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Keyence.AS.ImagerApplication.Views.Common.Controls.Data;
 
 namespace Keyence.AS.ImagerApplication.Views.Common.Controls
 {

@@ -4,22 +4,10 @@ using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.MainForm.Controls;
 using System.Windows.Forms;
-using Keyence.AS.ImagerApplication.CommonUtility;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.Navi.Controls;
 using Keyence.AS.ImagerApplication.Controllers;
-using Keyence.AS.ImagerApplication.Forms.ListTable;
-using Keyence.AS.ImagerApplication.ListTable.Util;
-using Keyence.AS.ImagerApplication.Config;
-using Keyence.AS.ImagerApplication.Forms;
-using Keyence.AS.ImagerApplication.MainForm.ToolBar;
-using Keyence.AS.ImagerApplication.BankInfoView.Panels.VsaSplitInfo;
-using Keyence.AS.ImagerApplication.Navigator.Util;
-using Keyence.AS.ImagerApplication.Controllers.Event;
 using Keyence.AS.ImagerApplication.MainForm;
-using Keyence.AS.ImagerApplication.MenuSettingView;
-using Keyence.AS.ImagerApplication.MessageBox;
-using Keyence.AS.ImagerApplication.Camera.Util;
 
 namespace Keyence.AS.ImagerApplication.Views.Common.Controls
 {

@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 
-using Keyence.AS.ImagerApplication.AppCommon;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 
 namespace Keyence.AS.ImagerApplication.Views.Common.Controls

@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
-using Keyence.AS.ImagerApplication.Miscellaneous;
 
 namespace Keyence.AS.ImagerApplication.Views.Common.Controls
 {

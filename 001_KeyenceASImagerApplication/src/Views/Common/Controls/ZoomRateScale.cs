@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Keyence.AS.UtilityLibrary;
 using ImageDisplays = Keyence.AS.ImagerApplication.ImageDisplay;
 
 namespace Keyence.AS.ImagerApplication.Views.Common.Controls

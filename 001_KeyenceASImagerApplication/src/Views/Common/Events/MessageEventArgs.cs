@@ -1,7 +1,6 @@
 using System;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.MainForm.Error;
-using Keyence.AS.ImagerApplication.Views.Main.Forms;
 using System.ComponentModel;
 using System.Windows.Forms;
 

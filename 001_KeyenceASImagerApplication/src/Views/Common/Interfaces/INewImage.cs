@@ -1,5 +1,4 @@
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.ImagerApplication.Command;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
 
 namespace Keyence.AS.ImagerApplication.Views.Common.Interfaces

@@ -7,7 +7,6 @@ using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
-using Keyence.AS.ImagerApplication.Views.JudgementAdjust.Commands;
 using ASCmd = Keyence.AS.ImagerApplication.ASCommand;
 
 namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust.Controls

@@ -9,7 +9,6 @@ using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
 using Keyence.AS.ImagerApplication.Views.Common.Interfaces;
 using Keyence.AS.ImagerApplication.Views.JudgementAdjust.Controls;
-using Keyence.AS.ImagerApplication.LogicCtrlWrapper.Interface;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.Factories;
-using Keyence.AS.ImagerApplication.Images.Registered;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;

@@ -8,11 +8,9 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust.States
     using Common;
     using Common.Controls;
     using Common.Events;
-    using Common.UIResource;
     using Controls;
     using Exceptions;
     using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-    using App;
     using DataSource;
     using Factories;
     using Navi.Controls;

@@ -5,7 +5,6 @@ using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.Settings;
 using Keyence.AS.ImagerApplication.Views.Common;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;

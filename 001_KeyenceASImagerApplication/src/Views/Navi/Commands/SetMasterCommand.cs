@@ -1,9 +1,7 @@
 using Keyence.AS.ImagerApplication.ASCommand;
-using Keyence.AS.ImagerApplication.ASCommand.CommandProperty;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
-using Keyence.AS.ImagerApplication.Views.Common.DataSource;
 using Keyence.AS.ImagerApplication.Views.Navi.Controls;
 using Keyence.AS.ImagerApplication.Views.Navi.DataSource;
 

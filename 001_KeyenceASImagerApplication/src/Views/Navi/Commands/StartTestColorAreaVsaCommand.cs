@@ -1,22 +1,15 @@
 using Keyence.AS.ImagerApplication.ASCommand;
 using Keyence.AS.ImagerApplication.Controllers;
-using Keyence.AS.ImagerApplication.Context;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.Factories;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.MainForm.Error;
-using Keyence.AS.ImagerApplication.Plugin.Utility;
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.Utilities;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;
 using Keyence.AS.ImagerApplication.Views.Common.States;
-using Keyence.AS.ImagerApplication.Views.Common.UserManagement.Forms;
-using Keyence.AS.ImagerApplication.Views.Common.UserManagement.States;
-using Keyence.AS.ImagerApplication.Views.Common.UserManagement.Utility;
 using Keyence.AS.ImagerApplication.Views.Navi.Controls;
 using Keyence.AS.ImagerApplication.Views.Navi.DataSource;
-using Keyence.AS.ImagerApplication.Views.Navi.Utility;
 
 namespace Keyence.AS.ImagerApplication.Views.Navi.Commands
 {

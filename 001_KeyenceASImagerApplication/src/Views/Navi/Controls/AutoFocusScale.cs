@@ -3,7 +3,6 @@ using System.Drawing;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.FocusSetting.Controls;
 
 namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.ASCommand;
-using Keyence.AS.ImagerApplication.Plugin;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Navi.Commands;

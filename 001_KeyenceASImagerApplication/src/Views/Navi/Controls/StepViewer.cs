@@ -4,7 +4,6 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
     using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
     using Keyence.AS.ImagerApplication.Properties;
     using Keyence.AS.ImagerApplication.Views.Common.Controls;
-    using Keyence.AS.ImagerApplication.Views.Common.Controls.AsPictureRadioButton;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -16,7 +16,6 @@ using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;
 using Keyence.AS.ImagerApplication.Views.Navi.Commands;
 using Keyence.AS.ImagerApplication.Views.Navi.DataSource;
-using Keyence.AS.ImagerApplication.Views.Navi.Define;
 using Keyence.AS.ImagerApplication.Views.Simulator.ForSim;
 using ImageDisplayMode = Keyence.AS.ImagerApplication.Views.Common.Controls.ImageDisplayPanel.ImageDisplayMode;
 

@@ -1,16 +1,9 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.DataBindings;
-using Keyence.AS.ImagerApplication.Dll.Inspect.Controller;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.ImagerApplication.Models.Utilities;
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.Startups;
-using Keyence.AS.ImagerApplication.Tools;
-using Keyence.AS.ImagerApplication.Views.Common.Bindings;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
-using Keyence.AS.ImagerApplication.Views.Common.Helpers;
-using Keyence.AS.ImagerApplication.Views.Navi.Helpers;
 
 namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
 {

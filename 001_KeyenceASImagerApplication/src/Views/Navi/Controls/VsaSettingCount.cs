@@ -11,7 +11,6 @@ using Keyence.AS.ImagerApplication.DataBindings;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.Utility;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Navi.Commands;
 using Keyence.AS.ImagerApplication.Views.Navi.DataSource;

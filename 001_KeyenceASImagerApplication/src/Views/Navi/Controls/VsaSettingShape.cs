@@ -7,13 +7,11 @@ using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.ASCommand;
 using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.DataBindings;
-using Keyence.AS.ImagerApplication.DrawShape;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Navi.Commands;
 using Keyence.AS.ImagerApplication.Views.Navi.DataSource;
-using Keyence.AS.ImagerApplication.Views.Navi.Simulator;
 using Keyence.AS.ImagerApplication.Views.Simulator.ForSim;
 using Keyence.AS.ImagerApplication.Properties;
 

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.ImagerApplication.Manager;
 
 namespace Keyence.AS.ImagerApplication.Views.Navi.DataSource
 {

@@ -7,7 +7,6 @@ using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
 using Keyence.AS.ImagerApplication.Views.Common.Interfaces;
 using Keyence.AS.ImagerApplication.Views.Common.States;
-using Keyence.AS.ImagerApplication.Views.MainWindow;
 using Keyence.AS.ImagerApplication.Views.Navi.Interfaces;
 
 namespace Keyence.AS.ImagerApplication.Views.Navi.States

@@ -12,11 +12,9 @@ using Keyence.AS.ImagerApplication.Views.Common.Commands;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;
-using Keyence.AS.ImagerApplication.Views.Common.Controls.ImageDisplayPanel;
 using Keyence.AS.ImagerApplication.Views.Navi.Controls;
 using Keyence.AS.ImagerApplication.Views.Navi.DataSource;
 using Keyence.AS.ImagerApplication.Views.Simulator.ForSim;
-using Keyence.AS.ImagerApplication.Extensions;
 using Keyence.AS.ImagerApplication.Properties;
 
 using ErrorHandler = Keyence.AS.ImagerApplication.Exceptions.ErrorHandler;

@@ -1,7 +1,4 @@
 using Keyence.AS.ImagerApplication.Factories;
-using Keyence.AS.ImagerApplication.Views.Navi.Parts;
-using Keyence.AS.ImagerApplication.Views.Navi.Service;
-using Keyence.AS.UILibrary.Views.Navi.States;
 
 namespace Keyence.AS.ImagerApplication.Views.Navi.States;
 

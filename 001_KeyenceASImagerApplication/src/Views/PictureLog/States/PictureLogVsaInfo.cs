@@ -7,7 +7,6 @@ using Keyence.AS.ImagerApplication.Factories;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
-using Keyence.AS.ImagerApplication.Views.Common.Controls.AsSelectablePanel;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
 using Keyence.AS.ImagerApplication.Views.Common.Interfaces;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.ASCommand;
 using Keyence.AS.ImagerApplication.Controllers;
-using Keyence.AS.ImagerApplication.ErrorMessages;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.Factories;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;

@@ -7,10 +7,7 @@ using Keyence.AS.ImagerApplication.Factories;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
-using Keyence.AS.ImagerApplication.Views.Common.Controls.AsTrackBar;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
-using Keyence.AS.ImagerApplication.Views.Manager;
-using Keyence.AS.ImagerApplication.Views.WindowChildren;
 
 namespace Keyence.AS.ImagerApplication.Views.Running.States
 {

@@ -6,7 +6,6 @@ using Keyence.AS.ImagerApplication.Views.Common.Interfaces;
 
 using ErrorHandler = Keyence.AS.ImagerApplication.Exceptions.ErrorHandler;
 using System;
-using Keyence.AS.ImagerApplication.Views.Common.Properties;
 
 namespace Keyence.AS.ImagerApplication.Views.Running.States {
   /// <summary>

@@ -3,16 +3,11 @@ using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.Factories;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.ImagerApplication.ModelViews.ResultPreviewTable;
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.Utilities;
-using Keyence.AS.ImagerApplication.Views.Builder;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
 using Keyence.AS.ImagerApplication.Views.Common.Interfaces;
 using Keyence.AS.ImagerApplication.Views.Common.States;
-using Keyence.AS.ImagerApplication.Views.MainWindow;
-using Keyence.AS.ImagerApplication.Views.Running.DataSource;
 
 namespace Keyence.AS.ImagerApplication.Views.Running.States
 {

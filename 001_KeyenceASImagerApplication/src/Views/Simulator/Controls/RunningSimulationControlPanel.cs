@@ -16,7 +16,6 @@ using Keyence.AS.ImagerApplication.Views.Common.Interfaces;
 using Keyence.AS.ImagerApplication.Views.JudgementAdjust.Forms;
 using Keyence.AS.ImagerApplication.Views.Navi.Controls;
 using Keyence.AS.ImagerApplication.Views.Simulator.Forms;
-using Keyence.AS.UtilityLibrary.Common;
 
 namespace Keyence.AS.ImagerApplication.Views.Simulator.Controls
 {

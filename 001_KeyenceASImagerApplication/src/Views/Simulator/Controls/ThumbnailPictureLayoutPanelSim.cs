@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
-using Keyence.AS.ImagerApplication.Views.Simulator.Log;
 
 namespace Keyence.AS.ImagerApplication.Views.Simulator.Controls
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;
-using Keyence.AS.ImagerApplication.Views.Common.Utility;
 
 namespace Keyence.AS.ImagerApplication.Views.Simulator.Controls
 {

@@ -1,9 +1,6 @@
-using Keyence.AS.CommonLibrary.KmlCommon.KeyenceImageSensor;
 using Keyence.AS.ImagerApplication.Views.Common;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
-using Keyence.AS.ImagerApplication.Views.SystemSetting.Constants;
 using Keyence.AS.ImagerApplication.Views.SystemSetting.Controls;
-using Keyence.AS.ImagerApplication.Views.SystemSetting.Timing;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
@@ -11,17 +8,10 @@ using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.Factories;
 using Keyence.AS.ImagerApplication.MainForm.Controls;
-using Keyence.AS.ImagerApplication.Models;
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.Views.Options.Forms;
-using Keyence.AS.ImagerApplication.Views.SystemInfo.Forms;
 using Keyence.AS.ImagerApplication.Views.SystemSetting.Forms;
-using Keyence.AS.UI;
-using KlxLogic;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.CommonLibrary.KmlCommon.CameraDevice;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;
-using Keyence.AS.ImagerApplication.Views.Testing.Forms;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
 
 

@@ -3,15 +3,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.IO;
 
-using Keyence.AS.ImagerApplication.Views.BankList.Header;
 using Keyence.AS.ImagerApplication.Views.BankList.Forms;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
-using Keyence.AS.ImagerApplication.Views.BankList.NaviBank;
-using Keyence.AS.ImagerApplication.Common;
-using Keyence.AS.ImagerApplication.Views.Simulator.ExitInfo;
-using Keyence.AS.ImagerApplication.Views.BankList.ProgressBar;
 using Keyence.AS.ImagerApplication.Exceptions;
-using Keyence.AS.ImagerApplication.BankDataWrapper;
 
 namespace Keyence.AS.ImagerApplication.Views.Simulator.ForSim
 {

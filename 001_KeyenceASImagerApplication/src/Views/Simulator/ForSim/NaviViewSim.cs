@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Keyence.AS.Framework.Pattern;
 using Keyence.AS.ImagerApplication.Views.Common;
 using Keyence.AS.ImagerApplication.Views.Navi;
 using Keyence.AS.ImagerApplication.Factories;

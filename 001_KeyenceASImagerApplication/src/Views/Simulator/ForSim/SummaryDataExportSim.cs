@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.MainForm.Controls;
-using Keyence.AS.ImagerApplication.MessageBox;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Controllers;
-using Keyence.AS.ImagerApplication.Forms;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 
 namespace Keyence.AS.ImagerApplication.Views.Simulator.ForSim

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using Keyence.AS.ImagerApplication.Exceptions;
-using Keyence.AS.ImagerApplication.Utilitys;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Views.Navi.Controls;
 

@@ -10,9 +10,7 @@ using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Interfaces;
 using StringResources = Keyence.AS.ImagerApplication.Properties.StringResources;
-using Keyence.AS.Image;
 using Keyence.AS.ImagerApplication.Views.Navi.Controls;
-using Keyence.AS.ImagerApplication.Views.Navi.Toolbars;
 
 
 namespace Keyence.AS.ImagerApplication.Views.Simulator.States

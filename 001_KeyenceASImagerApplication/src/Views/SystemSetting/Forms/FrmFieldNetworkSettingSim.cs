@@ -1,11 +1,8 @@
 using System;
 using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.ImagerApplication.Plugin.Utility;
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.Utilities;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
-using Keyence.AS.ImagerApplication.Views.SystemSetting.States;
 
 namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms
 {

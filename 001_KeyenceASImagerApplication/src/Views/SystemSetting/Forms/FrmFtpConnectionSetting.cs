@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Keyence.AS.UI;
 
 using Keyence.AS.ImagerApplication.MainForm.Controls;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
@@ -10,14 +9,9 @@ using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
 using Keyence.AS.ImagerApplication.Views.SystemSetting.Controls;
-using Keyence.AS.ImagerApplication.Views.SystemSetting.Constants;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
-using Keyence.AS.ImagerApplication.Models;
-using Keyence.AS.CommonLibrary.KmlCommon.CameraDevice;
-using Keyence.AS.ImagerApplication.Views.Options.Forms;
-using Keyence.AS.ImagerApplication.Views.SystemInfo.Forms;
 using Keyence.AS.ImagerApplication.Views.Simulator.ForSim;
 
 namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms

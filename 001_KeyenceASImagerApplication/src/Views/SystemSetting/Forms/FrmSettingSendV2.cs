@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.ImagerApplication.Models;
 using Keyence.AS.ImagerApplication.Properties;
-using Keyence.AS.ImagerApplication.Utilities;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 
 namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms

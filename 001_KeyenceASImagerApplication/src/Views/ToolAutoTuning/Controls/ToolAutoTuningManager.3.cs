@@ -3,11 +3,8 @@ using System.IO;
 using System.Windows.Forms;
 
 using Keyence.AS.ImagerApplication.Controllers;
-using Keyence.AS.ImagerApplication.CameraManagement.Cameras;
-using Keyence.AS.ImagerApplication.CameraManagement.Entities;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.Factories;
-using Keyence.AS.ImagerApplication.LogData;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;

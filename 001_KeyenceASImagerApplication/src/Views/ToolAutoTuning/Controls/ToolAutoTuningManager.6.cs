@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using Keyence.AS.ImagerApplication.Commons;
 using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.Exceptions;
 using Keyence.AS.ImagerApplication.Factories;

@@ -7,12 +7,9 @@ using System.Windows.Forms;
 
 using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.ImagerApplication.Models;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
-using Keyence.AS.ImagerApplication.Views.Common.TcodeExpressionHandler;
-using Keyence.AS.ImagerApplication.Views.Common.TcodeExpressionHandler.DisplayAppearance;
 using Keyence.AS.ImagerApplication.Views.JudgementAdjust;
 using Keyence.AS.ImagerApplication.Views.JudgementAdjust.Controls;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.DataSource;

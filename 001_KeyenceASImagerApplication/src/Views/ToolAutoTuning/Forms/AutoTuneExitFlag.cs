@@ -2,14 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 
-using Keyence.AS.ImagerApplication.AppCommon;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.ImagerApplication.Common.Utility;
-using Keyence.AS.ImagerApplication.Views.Setting.Forms;
-using Keyence.AS.ImagerApplication.Views.Setting.Forms.Common;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls;
-using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms.Detail;
-using Keyence.AS.ImagerApplication.Views.Vsasetting.Forms.Detail;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.DataSource;
 
 

@@ -4,7 +4,6 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.States {
   using Common.Events;
   using Common.Interfaces;
   using Common.States;
-  using Common.Tool;
 
   /// <summary>
   /// VSA情報コントロール

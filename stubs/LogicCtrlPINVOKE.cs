@@ -1,0 +1,2480 @@
+// Stand-in for the P/Invoke class of the vision sensor's native control library, which drives the sensor
+// over the network and is not to be had here. It is not the maker's library: it holds exactly the members
+// that the wrappers in 001_*/src/LogicCtrlWrapper call, in the signatures their calls need, so that the
+// program's own code runs. Struct wrappers keep their fields in one handle table (Mem); the library's
+// functions keep the state of one simulated sensor.
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper {
+
+/// <summary>
+/// The handle table behind every struct wrapper: a handle names a node that holds named fields, indexed
+/// items and inner nodes (nested structs and arrays), so writes through an inner handle stay in its parent.
+/// </summary>
+internal static class Mem {
+  private sealed class Node {
+    public readonly Dictionary<object, object> Values = new Dictionary<object, object>();
+  }
+
+  private static readonly Dictionary<IntPtr, Node> nodes = new Dictionary<IntPtr, Node>();
+  private static long next = 0x10000;
+
+  public static IntPtr New() {
+    lock (nodes) {
+      IntPtr h = new IntPtr(next += 16);
+      nodes[h] = new Node();
+      return h;
+    }
+  }
+
+  public static void Free(HandleRef h) {
+    lock (nodes) { nodes.Remove(h.Handle); }
+  }
+
+  private static Node Of(IntPtr h) {
+    Node n;
+    if (!nodes.TryGetValue(h, out n)) { nodes[h] = n = new Node(); }
+    return n;
+  }
+
+  public static void Set(HandleRef h, object key, object value) {
+    lock (nodes) { Of(h.Handle).Values[key] = value; }
+  }
+
+  public static T Get<T>(HandleRef h, object key) {
+    lock (nodes) {
+      object v;
+      return Of(h.Handle).Values.TryGetValue(key, out v) && v is T ? (T)v : default(T);
+    }
+  }
+
+  /// <summary>The inner struct or array held at key, made on first use.</summary>
+  public static IntPtr Child(HandleRef h, object key) {
+    lock (nodes) {
+      Node n = Of(h.Handle);
+      object v;
+      if (!n.Values.TryGetValue(key, out v) || !(v is IntPtr)) { n.Values[key] = v = New(); }
+      return (IntPtr)v;
+    }
+  }
+}
+
+internal static class LogicCtrlPINVOKE {
+  public class SWIGPendingException {
+    [ThreadStatic] private static Exception pending;
+    public static bool Pending { get { return pending != null; } }
+    public static void Set(Exception e) { pending = e; }
+    public static Exception Retrieve() { Exception e = pending; pending = null; return e; }
+  }
+
+  private static readonly Dictionary<string, int> constants = new Dictionary<string, int> {
+    { "TRUE", 1 }, { "FALSE", 0 },
+  };
+
+  private static int Const(string name) {
+    int v;
+    return constants.TryGetValue(name, out v) ? v : 0;
+  }
+
+  public static int ANGLESCALING_get() => Const("ANGLESCALING");
+  public static int AREA_BASE_AREA_FIX_MODE_LARGE_get() => Const("AREA_BASE_AREA_FIX_MODE_LARGE");
+  public static int AREA_BASE_AREA_FIX_MODE_SMALL_get() => Const("AREA_BASE_AREA_FIX_MODE_SMALL");
+  public static int AREA_DTETECT_AREA_100_LIMIT_get() => Const("AREA_DTETECT_AREA_100_LIMIT");
+  public static int AREA_DTETECT_AREA_200_LIMIT_get() => Const("AREA_DTETECT_AREA_200_LIMIT");
+  public static int AREA_DTETECT_AREA_999_LIMIT_get() => Const("AREA_DTETECT_AREA_999_LIMIT");
+  public static int AREA_EXTRACT_HSV_POINT_MAX_get() => Const("AREA_EXTRACT_HSV_POINT_MAX");
+  public static int AREA_HSV_H_MAX_get() => Const("AREA_HSV_H_MAX");
+  public static int AREA_HSV_H_MIN_get() => Const("AREA_HSV_H_MIN");
+  public static int AREA_HSV_S_MAX_get() => Const("AREA_HSV_S_MAX");
+  public static int AREA_HSV_S_MIN_get() => Const("AREA_HSV_S_MIN");
+  public static int AREA_HSV_V_MAX_get() => Const("AREA_HSV_V_MAX");
+  public static int AREA_HSV_V_MIN_get() => Const("AREA_HSV_V_MIN");
+  public static int AUTO_FOCUS_RESERVED_LENGTH_get() => Const("AUTO_FOCUS_RESERVED_LENGTH");
+  public static int AUTO_FOCUS_RESULT_RESERVED_LENGTH_get() => Const("AUTO_FOCUS_RESULT_RESERVED_LENGTH");
+  public static void AccessorBase_Load(HandleRef swigCPtr) { }
+  public static byte ActiveVsaIndexAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => default;
+  public static bool ActiveVsaIndexAccessor_GetPosVsaState(HandleRef swigCPtr) => default;
+  public static int ActiveVsaIndexAccessor_GetVsaType(HandleRef swigCPtr, short index) => default;
+  public static bool ActiveVsaIndexAccessor_IsValidVsaIndex(HandleRef swigCPtr, short nVsaIndex) => default;
+  public static IntPtr ActiveVsaIndexAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static uint AllHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => default;
+  public static uint AllHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => default;
+  public static int AllHistogramAccessor_GetVsaType(HandleRef swigCPtr) => default;
+  public static IntPtr AllHistogramAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void AllHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { }
+  public static short AutoFocusResultAccessor_GetCount(HandleRef swigCPtr) => default;
+  public static short AutoFocusResultAccessor_GetMaxCount(HandleRef swigCPtr) => default;
+  public static uint AutoFocusResultAccessor_GetPosition(HandleRef swigCPtr, short index) => default;
+  public static IntPtr AutoFocusResultAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int BANKTHUMBNAIL_COLOR_IMAGE_LENGTH_get() => Const("BANKTHUMBNAIL_COLOR_IMAGE_LENGTH");
+  public static int BANKTHUMBNAIL_MONO_IMAGE_LENGTH_get() => Const("BANKTHUMBNAIL_MONO_IMAGE_LENGTH");
+  public static int BANK_COMMON_RESERVED_LENGTH_get() => Const("BANK_COMMON_RESERVED_LENGTH");
+  public static int BANK_LIST_RESERVED_LENGTH_get() => Const("BANK_LIST_RESERVED_LENGTH");
+  public static int BANK_MAX_NUM_get() => Const("BANK_MAX_NUM");
+  public static int BANK_RESERVED_LENGTH_get() => Const("BANK_RESERVED_LENGTH");
+  public static int BINARY_IMAGE_BITS_OF_PIXEL_get() => Const("BINARY_IMAGE_BITS_OF_PIXEL");
+  public static int BINARY_IMAGE_LENGTH_get() => Const("BINARY_IMAGE_LENGTH");
+  public static int BRIGHTNESS_MIN_get() => Const("BRIGHTNESS_MIN");
+  public static int BRIGHTNESS_MODE_THRE_RESERVED_LENGTH_get() => Const("BRIGHTNESS_MODE_THRE_RESERVED_LENGTH");
+  public static int BRIGHTNESS_TABLE_MAX_NUM_get() => Const("BRIGHTNESS_TABLE_MAX_NUM");
+  public static IntPtr BYTE_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
+  public static IntPtr BYTE_Array_frompointer(HandleRef t) => t.Handle;
+  public static byte BYTE_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<byte>(swigCPtr, index);
+  public static void BYTE_Array_setitem(HandleRef swigCPtr, int index, byte value2) { Mem.Set(swigCPtr, index, value2); }
+  public static int BYTE_BIT_get() => Const("BYTE_BIT");
+  public static int BYTE_MAX_get() => Const("BYTE_MAX");
+  public static int BYTE_MIN_get() => Const("BYTE_MIN");
+  public static int CAMERA_ERROR_4_COUNT_get() => Const("CAMERA_ERROR_4_COUNT");
+  public static int CAMERA_ERROR_5_COUNT_get() => Const("CAMERA_ERROR_5_COUNT");
+  public static int CAMERA_ERROR_6_COUNT_get() => Const("CAMERA_ERROR_6_COUNT");
+  public static int CAMERA_ERROR_MAX_get() => Const("CAMERA_ERROR_MAX");
+  public static int CAMERA_SEARCH_RSP_RESERVED_LENGTH_get() => Const("CAMERA_SEARCH_RSP_RESERVED_LENGTH");
+  public static int COLOR_CMOS_TYPE_FTP_ENABLED_LOG_IMAGE_MAX_NUM_get() => Const("COLOR_CMOS_TYPE_FTP_ENABLED_LOG_IMAGE_MAX_NUM");
+  public static int COLOR_CMOS_TYPE_LOG_IMAGE_MAX_NUM_get() => Const("COLOR_CMOS_TYPE_LOG_IMAGE_MAX_NUM");
+  public static int COLOR_IMAGE_BYTES_OF_PIXEL_get() => Const("COLOR_IMAGE_BYTES_OF_PIXEL");
+  public static int COLOR_IMAGE_LENGTH_get() => Const("COLOR_IMAGE_LENGTH");
+  public static int COMPRESSIMAGE_1PIXEL1BIT_SIZE_get() => Const("COMPRESSIMAGE_1PIXEL1BIT_SIZE");
+  public static int COMPRESSIMAGE_1PIXEL2BIT_SIZE_get() => Const("COMPRESSIMAGE_1PIXEL2BIT_SIZE");
+  public static int COMPRESSIMAGE_SHAPEERASER_SIZE_get() => Const("COMPRESSIMAGE_SHAPEERASER_SIZE");
+  public static int COMPRESSIMAGE_SHAPEINVALIDATER_SIZE_get() => Const("COMPRESSIMAGE_SHAPEINVALIDATER_SIZE");
+  public static int COORDINATESCALING_get() => Const("COORDINATESCALING");
+  public static int CORRECT_SKEW_ANGLE_MAX_get() => Const("CORRECT_SKEW_ANGLE_MAX");
+  public static int CORRECT_SKEW_ANGLE_MIN_get() => Const("CORRECT_SKEW_ANGLE_MIN");
+  public static ushort CameraNetworkSettingAccessor_GetDefaultPortNo(HandleRef swigCPtr) => default;
+  public static bool CameraNetworkSettingAccessor_GetEnabled(HandleRef swigCPtr) => default;
+  public static IntPtr CameraNetworkSettingAccessor_GetMacAddress(HandleRef swigCPtr) => default;
+  public static IntPtr CameraNetworkSettingAccessor_GetNetwork(HandleRef swigCPtr) => default;
+  public static ushort CameraNetworkSettingAccessor_GetPortNo(HandleRef swigCPtr) => default;
+  public static IntPtr CameraNetworkSettingAccessor_GetSettingVersion(HandleRef swigCPtr) => default;
+  public static IntPtr CameraNetworkSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static IntPtr CameraSearchResultAccessor_GetCameraName(HandleRef swigCPtr, short index) => default;
+  public static ushort CameraSearchResultAccessor_GetDefaultPortNo(HandleRef swigCPtr) => default;
+  public static bool CameraSearchResultAccessor_GetDefined(HandleRef swigCPtr, short index) => default;
+  public static IntPtr CameraSearchResultAccessor_GetMacAddress(HandleRef swigCPtr, short index) => default;
+  public static string CameraSearchResultAccessor_GetModelName(HandleRef swigCPtr, short index) => default;
+  public static IntPtr CameraSearchResultAccessor_GetNetwork(HandleRef swigCPtr, short index) => default;
+  public static ushort CameraSearchResultAccessor_GetPortNo(HandleRef swigCPtr, short index) => default;
+  public static short CameraSearchResultAccessor_GetResultCount(HandleRef swigCPtr) => default;
+  public static string CameraSearchResultAccessor_GetSOName(HandleRef swigCPtr, short index) => default;
+  public static string CameraSearchResultAccessor_GetSerialNo(HandleRef swigCPtr, short index) => default;
+  public static string CameraSearchResultAccessor_GetVersion(HandleRef swigCPtr, short index) => default;
+  public static IntPtr CameraSearchResultAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static string CameraSystemInfoAccessor_GetBootVersion(HandleRef swigCPtr) => default;
+  public static IntPtr CameraSystemInfoAccessor_GetCameraName(HandleRef swigCPtr) => default;
+  public static string CameraSystemInfoAccessor_GetFpgaVersion(HandleRef swigCPtr) => default;
+  public static IntPtr CameraSystemInfoAccessor_GetIpAddress(HandleRef swigCPtr) => default;
+  public static string CameraSystemInfoAccessor_GetJiguVersion(HandleRef swigCPtr) => default;
+  public static IntPtr CameraSystemInfoAccessor_GetMacAddress(HandleRef swigCPtr) => default;
+  public static string CameraSystemInfoAccessor_GetModelName(HandleRef swigCPtr) => default;
+  public static bool CameraSystemInfoAccessor_GetNetworkEnabled(HandleRef swigCPtr) => default;
+  public static string CameraSystemInfoAccessor_GetSOName(HandleRef swigCPtr) => default;
+  public static string CameraSystemInfoAccessor_GetSerialNo(HandleRef swigCPtr) => default;
+  public static string CameraSystemInfoAccessor_GetUpdateVersion(HandleRef swigCPtr) => default;
+  public static string CameraSystemInfoAccessor_GetVersion(HandleRef swigCPtr) => default;
+  public static IntPtr CameraSystemInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static IntPtr CameraSystemSettingAccessor_GetCameraName(HandleRef swigCPtr) => default;
+  public static string CameraSystemSettingAccessor_GetMasterPassword(HandleRef swigCPtr) => default;
+  public static string CameraSystemSettingAccessor_GetPassword(HandleRef swigCPtr) => default;
+  public static bool CameraSystemSettingAccessor_GetPasswordState(HandleRef swigCPtr) => default;
+  public static IntPtr CameraSystemSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static bool ChangeBankSettingAccessor_GetAutoFocus(HandleRef swigCPtr) => default;
+  public static bool ChangeBankSettingAccessor_GetAutoFocusSameAll(HandleRef swigCPtr) => default;
+  public static bool ChangeBankSettingAccessor_GetBankBitExists(HandleRef swigCPtr) => default;
+  public static bool ChangeBankSettingAccessor_GetOuterProgramSwitch(HandleRef swigCPtr) => default;
+  public static IntPtr ChangeBankSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static byte ColorAreaVsaAccessor_GetAreaDetectMode(HandleRef swigCPtr) => default;
+  public static int ColorAreaVsaAccessor_GetBaseAreaFixMode(HandleRef swigCPtr) => default;
+  public static uint ColorAreaVsaAccessor_GetDetectArea(HandleRef swigCPtr) => default;
+  public static byte ColorAreaVsaAccessor_GetExtractLevel(HandleRef swigCPtr) => default;
+  public static ushort ColorAreaVsaAccessor_GetExtractPosition(HandleRef swigCPtr, short index) => default;
+  public static uint ColorAreaVsaAccessor_GetHiThreshold(HandleRef swigCPtr) => default;
+  public static int ColorAreaVsaAccessor_GetHiThresholdType(HandleRef swigCPtr) => default;
+  public static uint ColorAreaVsaAccessor_GetLowThreshold(HandleRef swigCPtr) => default;
+  public static ushort ColorAreaVsaAccessor_GetMaxThreshold(HandleRef swigCPtr) => default;
+  public static ushort ColorAreaVsaAccessor_GetMaxThresholdH(HandleRef swigCPtr) => default;
+  public static ushort ColorAreaVsaAccessor_GetMaxThresholdS(HandleRef swigCPtr) => default;
+  public static ushort ColorAreaVsaAccessor_GetMaxThresholdV(HandleRef swigCPtr) => default;
+  public static ushort ColorAreaVsaAccessor_GetMaxVectorCount(HandleRef swigCPtr) => default;
+  public static IntPtr ColorAreaVsaAccessor_GetName(HandleRef swigCPtr) => default;
+  public static ushort ColorAreaVsaAccessor_GetThresholdH(HandleRef swigCPtr, short index) => default;
+  public static ushort ColorAreaVsaAccessor_GetThresholdS(HandleRef swigCPtr, short index) => default;
+  public static ushort ColorAreaVsaAccessor_GetThresholdV(HandleRef swigCPtr, short index) => default;
+  public static bool ColorAreaVsaAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static short ColorAreaVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => default;
+  public static IntPtr ColorAreaVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => default;
+  public static ushort ColorAreaVsaAccessor_GetVectorCount(HandleRef swigCPtr) => default;
+  public static IntPtr ColorAreaVsaAccessor_GetVectorSize(HandleRef swigCPtr) => default;
+  public static int ColorAreaVsaAccessor_GetVectorType(HandleRef swigCPtr) => default;
+  public static bool ColorAreaVsaAccessor_GetVectorValid(HandleRef swigCPtr) => default;
+  public static short ColorAreaVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
+  public static bool ColorAreaVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => default;
+  public static IntPtr ColorAreaVsaAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void ColorAreaVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
+  public static void ColorAreaVsaAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static IntPtr ColorAreaVsaSettingHelper_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void ColorAreaVsaSettingHelper_SetBaseAreaFixMode(HandleRef swigCPtr, int eMode) { }
+  public static void ColorAreaVsaSettingHelper_SetHiThreshold(HandleRef swigCPtr, uint wVal) { }
+  public static void ColorAreaVsaSettingHelper_SetHiThresholdType(HandleRef swigCPtr, int eType) { }
+  public static void ColorAreaVsaSettingHelper_SetLowThreshold(HandleRef swigCPtr, uint wVal) { }
+  public static ushort ConnectionInfoAccessor_GetDefaultPortNo(HandleRef swigCPtr) => default;
+  public static bool ConnectionInfoAccessor_GetEnableNetwork(HandleRef swigCPtr) => default;
+  public static IntPtr ConnectionInfoAccessor_GetIPAddr(HandleRef swigCPtr) => default;
+  public static ushort ConnectionInfoAccessor_GetPortNo(HandleRef swigCPtr) => default;
+  public static int ConnectionInfoAccessor_GetType(HandleRef swigCPtr) => default;
+  public static IntPtr ConnectionInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static short CountVsaAccessor_GetAngle(HandleRef swigCPtr) => default;
+  public static int CountVsaAccessor_GetEdgeSensitivity(HandleRef swigCPtr) => default;
+  public static bool CountVsaAccessor_GetEnableUpperCountLimit(HandleRef swigCPtr) => default;
+  public static bool CountVsaAccessor_GetExistEraser(HandleRef swigCPtr) => default;
+  public static byte CountVsaAccessor_GetLowerWorkCount(HandleRef swigCPtr) => default;
+  public static bool CountVsaAccessor_GetMaximizeSearchArea(HandleRef swigCPtr) => default;
+  public static IntPtr CountVsaAccessor_GetName(HandleRef swigCPtr) => default;
+  public static ushort CountVsaAccessor_GetScore(HandleRef swigCPtr) => default;
+  public static IntPtr CountVsaAccessor_GetSearchArea(HandleRef swigCPtr) => default;
+  public static int CountVsaAccessor_GetSearchPrecision(HandleRef swigCPtr) => default;
+  public static byte CountVsaAccessor_GetUpperWorkCount(HandleRef swigCPtr) => default;
+  public static bool CountVsaAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static short CountVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => default;
+  public static IntPtr CountVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => default;
+  public static IntPtr CountVsaAccessor_GetVectorSize(HandleRef swigCPtr) => default;
+  public static int CountVsaAccessor_GetVectorType(HandleRef swigCPtr) => default;
+  public static short CountVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
+  public static bool CountVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => default;
+  public static IntPtr CountVsaAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void CountVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
+  public static void CountVsaAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static IntPtr CountVsaSettingHelper_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void CountVsaSettingHelper_SetAngle(HandleRef swigCPtr, short nAngle) { }
+  public static void CountVsaSettingHelper_SetEdgeSensitivity(HandleRef swigCPtr, int eSensitivity) { }
+  public static void CountVsaSettingHelper_SetEnableUpperCountLimit(HandleRef swigCPtr, bool bEnable) { }
+  public static void CountVsaSettingHelper_SetLowerWorkCount(HandleRef swigCPtr, byte byCount) { }
+  public static void CountVsaSettingHelper_SetMaximizeSearchArea(HandleRef swigCPtr, bool bMaximize) { }
+  public static void CountVsaSettingHelper_SetScore(HandleRef swigCPtr, ushort wScore) { }
+  public static void CountVsaSettingHelper_SetSearchArea(HandleRef swigCPtr, HandleRef sArea) { }
+  public static void CountVsaSettingHelper_SetSearchPrecision(HandleRef swigCPtr, int ePrecision) { }
+  public static void CountVsaSettingHelper_SetUpperWorkCount(HandleRef swigCPtr, byte byCount) { }
+  public static int DEFAULT_VECTORITEM_COUNT_get() => Const("DEFAULT_VECTORITEM_COUNT");
+  public static int DEF_COMM_MAJOR_VER_get() => Const("DEF_COMM_MAJOR_VER");
+  public static int DEF_COMM_MINOR_VER_get() => Const("DEF_COMM_MINOR_VER");
+  public static int DEF_COMM_SO_VER_get() => Const("DEF_COMM_SO_VER");
+  public static int DEF_IMG_MAJOR_VER_get() => Const("DEF_IMG_MAJOR_VER");
+  public static int DEF_IMG_MINOR_VER_get() => Const("DEF_IMG_MINOR_VER");
+  public static int DEF_IMG_SO_VER_get() => Const("DEF_IMG_SO_VER");
+  public static int DEF_SETTING_MAJOR_VER_get() => Const("DEF_SETTING_MAJOR_VER");
+  public static int DEF_SETTING_MINOR_VER_get() => Const("DEF_SETTING_MINOR_VER");
+  public static int DEF_SETTING_SO_VER_get() => Const("DEF_SETTING_SO_VER");
+  public static int DETECT_TIME_MAX_get() => Const("DETECT_TIME_MAX");
+  public static int DWORD_BIT_get() => Const("DWORD_BIT");
+  public static bool DisplaySettingAccessor_GetManualTriggerDisp(HandleRef swigCPtr) => default;
+  public static bool DisplaySettingAccessor_GetRunningImageDisp(HandleRef swigCPtr) => default;
+  public static IntPtr DisplaySettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int EVENT_OPTION_ELEMENT_NUM_get() => Const("EVENT_OPTION_ELEMENT_NUM");
+  public static int EXLIGHT_TRGAHEADTIME_MAX_get() => Const("EXLIGHT_TRGAHEADTIME_MAX");
+  public static int EXLIGHT_TRGAHEADTIME_MIN_get() => Const("EXLIGHT_TRGAHEADTIME_MIN");
+  public static bool EraserSpaceAccessor_GetCanClear(HandleRef swigCPtr) => default;
+  public static bool EraserSpaceAccessor_GetCanRedo(HandleRef swigCPtr) => default;
+  public static bool EraserSpaceAccessor_GetCanUndo(HandleRef swigCPtr) => default;
+  public static int EraserSpaceAccessor_GetEraserSize(HandleRef swigCPtr) => default;
+  public static IntPtr EraserSpaceAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int FALSE_get() => Const("FALSE");
+  public static int FIELDNETWORK_RESERVED_LENGTH_get() => Const("FIELDNETWORK_RESERVED_LENGTH");
+  public static int FOCUS_EVALUATION_VALUE_MAX_get() => Const("FOCUS_EVALUATION_VALUE_MAX");
+  public static int FOCUS_EVALUATION_VALUE_MIN_get() => Const("FOCUS_EVALUATION_VALUE_MIN");
+  public static int FTP_FILE_PATH_MAX_LENGTH_get() => Const("FTP_FILE_PATH_MAX_LENGTH");
+  public static int FTP_RESERVED_LENGTH_get() => Const("FTP_RESERVED_LENGTH");
+  public static int FTP_TRANSFER_BUF_NUM_get() => Const("FTP_TRANSFER_BUF_NUM");
+  public static int FieldNetworkAccessor_GetHandshake(HandleRef swigCPtr) => default;
+  public static int FieldNetworkAccessor_GetProtocol(HandleRef swigCPtr) => default;
+  public static IntPtr FieldNetworkAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static bool FtpSettingAccessor_CompareSetting(HandleRef swigCPtr, HandleRef sSetting) => default;
+  public static ushort FtpSettingAccessor_GetDefaultPortNo(HandleRef swigCPtr) => default;
+  public static bool FtpSettingAccessor_GetEnabled(HandleRef swigCPtr) => default;
+  public static ushort FtpSettingAccessor_GetMaxFileIndexLimit(HandleRef swigCPtr) => default;
+  public static IntPtr FtpSettingAccessor_GetSetting(HandleRef swigCPtr) => default;
+  public static IntPtr FtpSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int GUI_VERSION_100_get() => Const("GUI_VERSION_100");
+  public static int GUI_VERSION_200_get() => Const("GUI_VERSION_200");
+  public static uint GetErrorIndex(int eErr) => default;
+  public static byte GetErrorLevel(int eErr) => default;
+  public static int HISTOGRAM_COUNT_MAX_get() => Const("HISTOGRAM_COUNT_MAX");
+  public static int HISTOGRAM_DIVIDE_MIN_get() => Const("HISTOGRAM_DIVIDE_MIN");
+  public static int HISTOGRAM_DIVIDE_get() => Const("HISTOGRAM_DIVIDE");
+  public static int HISTOGRAM_RESERVED_LENGTH_get() => Const("HISTOGRAM_RESERVED_LENGTH");
+  public static int IMAGE_HEIGHT_get() => Const("IMAGE_HEIGHT");
+  public static int IMAGE_PROCESSING_RESULT_RESERVED_LENGTH_get() => Const("IMAGE_PROCESSING_RESULT_RESERVED_LENGTH");
+  public static int IMAGE_WIDTH_get() => Const("IMAGE_WIDTH");
+  public static int INNER_FILL_DEFAULTVALUE_get() => Const("INNER_FILL_DEFAULTVALUE");
+  public static int INNER_FRAME_DEFAULTVALUE_get() => Const("INNER_FRAME_DEFAULTVALUE");
+  public static int INTERNAL_CYCLE_TIME_MAX_get() => Const("INTERNAL_CYCLE_TIME_MAX");
+  public static int INTERNAL_CYCLE_TIME_MIN_get() => Const("INTERNAL_CYCLE_TIME_MIN");
+  public static int IN_SETTING_RESERVED_LENGTH_get() => Const("IN_SETTING_RESERVED_LENGTH");
+  public static byte ImageBufferAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => default;
+  public static bool ImageBufferAccessor_GetAttrState(HandleRef swigCPtr) => default;
+  public static IntPtr ImageBufferAccessor_GetBankName(HandleRef swigCPtr) => default;
+  public static uint ImageBufferAccessor_GetDetectTime(HandleRef swigCPtr) => default;
+  public static int ImageBufferAccessor_GetEachResult(HandleRef swigCPtr, short index) => default;
+  public static bool ImageBufferAccessor_GetEnableLightAdjust(HandleRef swigCPtr) => default;
+  public static ushort ImageBufferAccessor_GetImageNo(HandleRef swigCPtr) => default;
+  public static short ImageBufferAccessor_GetIndex(HandleRef swigCPtr) => default;
+  public static bool ImageBufferAccessor_GetLackOfPicSizeFlg(HandleRef swigCPtr) => default;
+  public static uint ImageBufferAccessor_GetLowerThreshold(HandleRef swigCPtr, short index) => default;
+  public static ushort ImageBufferAccessor_GetMatchingRate(HandleRef swigCPtr, short index) => default;
+  public static uint ImageBufferAccessor_GetMaxUpperThreshold(HandleRef swigCPtr, short index) => default;
+  public static uint ImageBufferAccessor_GetMinLowerThreshold(HandleRef swigCPtr, short index) => default;
+  public static short ImageBufferAccessor_GetProgramNumber(HandleRef swigCPtr) => default;
+  public static uint ImageBufferAccessor_GetRunningTime(HandleRef swigCPtr) => default;
+  public static int ImageBufferAccessor_GetTotalResult(HandleRef swigCPtr) => default;
+  public static uint ImageBufferAccessor_GetTriggerNumber(HandleRef swigCPtr) => default;
+  public static uint ImageBufferAccessor_GetUpperThreshold(HandleRef swigCPtr, short index) => default;
+  public static bool ImageBufferAccessor_GetUpperThresholdState(HandleRef swigCPtr, short index) => default;
+  public static bool ImageBufferAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static bool ImageBufferAccessor_GetValidVsa(HandleRef swigCPtr, short index) => default;
+  public static IntPtr ImageBufferAccessor_GetVsaName(HandleRef swigCPtr, short index) => default;
+  public static bool ImageBufferAccessor_GetVsaSettingNumMatched(HandleRef swigCPtr) => default;
+  public static int ImageBufferAccessor_GetVsaType(HandleRef swigCPtr, short index) => default;
+  public static bool ImageBufferAccessor_GetWithoutAttr(HandleRef swigCPtr) => default;
+  public static IntPtr ImageBufferAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void ImageBufferAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static short ImageBufferIndexAccessor_GetIndex(HandleRef swigCPtr) => default;
+  public static IntPtr ImageBufferIndexAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int InOutSettingAccessor_GetIOType(HandleRef swigCPtr) => default;
+  public static IntPtr InOutSettingAccessor_GetInputSetting(HandleRef swigCPtr) => default;
+  public static bool InOutSettingAccessor_GetInputState(HandleRef swigCPtr, short index) => default;
+  public static bool InOutSettingAccessor_GetOuterProgramSwitch(HandleRef swigCPtr) => default;
+  public static IntPtr InOutSettingAccessor_GetOutputSetting(HandleRef swigCPtr) => default;
+  public static bool InOutSettingAccessor_GetOutputState(HandleRef swigCPtr, short index) => default;
+  public static IntPtr InOutSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int InstallSettingAccessor_GetColorType(HandleRef swigCPtr) => default;
+  public static bool InstallSettingAccessor_GetPictureReverseState(HandleRef swigCPtr) => default;
+  public static short InstallSettingAccessor_GetTrapezoidAngleMax(HandleRef swigCPtr) => default;
+  public static short InstallSettingAccessor_GetTrapezoidAngleMin(HandleRef swigCPtr) => default;
+  public static int InstallSettingAccessor_GetTrapezoidDir(HandleRef swigCPtr) => default;
+  public static short InstallSettingAccessor_GetTrapezoidHorizontal(HandleRef swigCPtr) => default;
+  public static short InstallSettingAccessor_GetTrapezoidVertical(HandleRef swigCPtr) => default;
+  public static bool InstallSettingAccessor_GetValidBankExists(HandleRef swigCPtr) => default;
+  public static uint InstallSettingAccessor_GetWhiteBalanceRGB(HandleRef swigCPtr, short index) => default;
+  public static bool InstallSettingAccessor_GetWhiteBalanceState(HandleRef swigCPtr) => default;
+  public static IntPtr InstallSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static bool IsCameraError(int eErr) => default;
+  public static bool IsDisconnectionError(int eErr) => default;
+  public static IntPtr IvaBankListAccessor_GetBankName(HandleRef swigCPtr, short index) => default;
+  public static short IvaBankListAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
+  public static short IvaBankListAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
+  public static bool IvaBankListAccessor_GetConfigured(HandleRef swigCPtr, short index) => default;
+  public static short IvaBankListAccessor_GetMaxBankCount(HandleRef swigCPtr) => default;
+  public static bool IvaBankListAccessor_GetPosVsaState(HandleRef swigCPtr, short index) => default;
+  public static short IvaBankListAccessor_GetThumbnailHeight(HandleRef swigCPtr) => default;
+  public static IntPtr IvaBankListAccessor_GetThumbnailImage(HandleRef swigCPtr, short index) => default;
+  public static bool IvaBankListAccessor_GetThumbnailState(HandleRef swigCPtr, short index) => default;
+  public static short IvaBankListAccessor_GetThumbnailWidth(HandleRef swigCPtr) => default;
+  public static IntPtr IvaBankListAccessor_GetTriggerSetting(HandleRef swigCPtr, short index) => default;
+  public static short IvaBankListAccessor_GetValidVsaCount(HandleRef swigCPtr, short index) => default;
+  public static IntPtr IvaBankListAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int LIGHT_ADJUST_SETTING_RESERVED_LENGTH_get() => Const("LIGHT_ADJUST_SETTING_RESERVED_LENGTH");
+  public static int LOGGED_IMAGE_COLOR_RESERVED_LENGTH_get() => Const("LOGGED_IMAGE_COLOR_RESERVED_LENGTH");
+  public static int LOGGED_IMAGE_MONO_RESERVED_LENGTH_get() => Const("LOGGED_IMAGE_MONO_RESERVED_LENGTH");
+  public static int LOGIC_OUTPUT_MAX_get() => Const("LOGIC_OUTPUT_MAX");
+  public static int LOG_IMAGE_MAX_NUM_get() => Const("LOG_IMAGE_MAX_NUM");
+  public static short LiveImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => default;
+  public static IntPtr LiveImageAccessor_GetAdjustImage(HandleRef swigCPtr) => default;
+  public static IntPtr LiveImageAccessor_GetAdjustImageMono(HandleRef swigCPtr) => default;
+  public static short LiveImageAccessor_GetAdjustWidth(HandleRef swigCPtr) => default;
+  public static short LiveImageAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
+  public static short LiveImageAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
+  public static short LiveImageAccessor_GetImageIndex(HandleRef swigCPtr) => default;
+  public static IntPtr LiveImageAccessor_GetLiveArea(HandleRef swigCPtr) => default;
+  public static short LiveImageAccessor_GetLiveHeight(HandleRef swigCPtr) => default;
+  public static IntPtr LiveImageAccessor_GetLiveImage(HandleRef swigCPtr) => default;
+  public static IntPtr LiveImageAccessor_GetLiveImageMono(HandleRef swigCPtr) => default;
+  public static short LiveImageAccessor_GetLiveWidth(HandleRef swigCPtr) => default;
+  public static bool LiveImageAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static IntPtr LiveImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static short LoggedImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => default;
+  public static IntPtr LoggedImageAccessor_GetAdjustImage(HandleRef swigCPtr) => default;
+  public static IntPtr LoggedImageAccessor_GetAdjustImageMono(HandleRef swigCPtr) => default;
+  public static short LoggedImageAccessor_GetAdjustWidth(HandleRef swigCPtr) => default;
+  public static short LoggedImageAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
+  public static short LoggedImageAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
+  public static short LoggedImageAccessor_GetImageIndex(HandleRef swigCPtr) => default;
+  public static IntPtr LoggedImageAccessor_GetLoggedArea(HandleRef swigCPtr) => default;
+  public static short LoggedImageAccessor_GetLoggedHeight(HandleRef swigCPtr) => default;
+  public static IntPtr LoggedImageAccessor_GetLoggedImage(HandleRef swigCPtr) => default;
+  public static IntPtr LoggedImageAccessor_GetLoggedImageMono(HandleRef swigCPtr) => default;
+  public static short LoggedImageAccessor_GetLoggedWidth(HandleRef swigCPtr) => default;
+  public static bool LoggedImageAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static IntPtr LoggedImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void LoggedImageAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static int MASKFRAME_DEFAULTVALUE_get() => Const("MASKFRAME_DEFAULTVALUE");
+  public static int MASK_DEFAULTVALUE_get() => Const("MASK_DEFAULTVALUE");
+  public static int MAX_ADJUSTFOCUS_RESULTCOUNT_get() => Const("MAX_ADJUSTFOCUS_RESULTCOUNT");
+  public static int MAX_COUNTSENSOR_SCORE_get() => Const("MAX_COUNTSENSOR_SCORE");
+  public static int MAX_FTP_STR_LENGTH_get() => Const("MAX_FTP_STR_LENGTH");
+  public static int MAX_IN_NUM_get() => Const("MAX_IN_NUM");
+  public static int MAX_MN_STR_LENGTH_get() => Const("MAX_MN_STR_LENGTH");
+  public static int MAX_MODEL_STR_LENGTH_get() => Const("MAX_MODEL_STR_LENGTH");
+  public static int MAX_OUT_NUM_get() => Const("MAX_OUT_NUM");
+  public static int MAX_PN_DEVICE_NAME_LENGTH_get() => Const("MAX_PN_DEVICE_NAME_LENGTH");
+  public static int MAX_POSITIONADJUSTSENSOR_SCORE_get() => Const("MAX_POSITIONADJUSTSENSOR_SCORE");
+  public static int MAX_PW_STR_LENGTH_get() => Const("MAX_PW_STR_LENGTH");
+  public static int MAX_RASTERIZE_COORDINATELIST_COUNT_get() => Const("MAX_RASTERIZE_COORDINATELIST_COUNT");
+  public static int MAX_ROTATION_ANGLE_get() => Const("MAX_ROTATION_ANGLE");
+  public static int MAX_SENSOR_NAME_STR_LENGTH_get() => Const("MAX_SENSOR_NAME_STR_LENGTH");
+  public static int MAX_SHAPESENSOR_SCORE_get() => Const("MAX_SHAPESENSOR_SCORE");
+  public static int MAX_SHAPE_DETECT_COUNT_get() => Const("MAX_SHAPE_DETECT_COUNT");
+  public static int MAX_SHAPE_DISPMODEL_COUNT_get() => Const("MAX_SHAPE_DISPMODEL_COUNT");
+  public static int MAX_SN_STR_LENGTH_get() => Const("MAX_SN_STR_LENGTH");
+  public static int MAX_UPDATE_DATA_BUFFER_SIZE_get() => Const("MAX_UPDATE_DATA_BUFFER_SIZE");
+  public static int MAX_VECTORITEM_COUNT_get() => Const("MAX_VECTORITEM_COUNT");
+  public static int MAX_VERSION_STR_LENGTH_get() => Const("MAX_VERSION_STR_LENGTH");
+  public static int MAX_VISIONSENSOR_COMM_PACKET_LOG_NUM_get() => Const("MAX_VISIONSENSOR_COMM_PACKET_LOG_NUM");
+  public static int MAX_VISIONSENSOR_SYSTEM_LOG_BYTENUM_get() => Const("MAX_VISIONSENSOR_SYSTEM_LOG_BYTENUM");
+  public static int MIN_COUNTSENSOR_SCORE_get() => Const("MIN_COUNTSENSOR_SCORE");
+  public static int MIN_POSITIONADJUSTSENSOR_SCORE_get() => Const("MIN_POSITIONADJUSTSENSOR_SCORE");
+  public static int MIN_ROTATION_ANGLE_get() => Const("MIN_ROTATION_ANGLE");
+  public static int MIN_SHAPESENSOR_SCORE_get() => Const("MIN_SHAPESENSOR_SCORE");
+  public static int MIN_VECTORITEM_COUNT_get() => Const("MIN_VECTORITEM_COUNT");
+  public static int MONITOR_ERROR_1_COUNT_get() => Const("MONITOR_ERROR_1_COUNT");
+  public static int MONITOR_ERROR_2_COUNT_get() => Const("MONITOR_ERROR_2_COUNT");
+  public static int MONITOR_ERROR_3_COUNT_get() => Const("MONITOR_ERROR_3_COUNT");
+  public static int MONITOR_ERROR_6_COUNT_get() => Const("MONITOR_ERROR_6_COUNT");
+  public static int MONITOR_ERROR_7_COUNT_get() => Const("MONITOR_ERROR_7_COUNT");
+  public static int MONITOR_UPDATEDATA_MAGICCODE_get() => Const("MONITOR_UPDATEDATA_MAGICCODE");
+  public static int MONITOR_VERSION_RESERVED_LENGTH_get() => Const("MONITOR_VERSION_RESERVED_LENGTH");
+  public static int MONO_CMOS_TYPE_FTP_ENABLED_LOG_IMAGE_MAX_NUM_get() => Const("MONO_CMOS_TYPE_FTP_ENABLED_LOG_IMAGE_MAX_NUM");
+  public static int MONO_CMOS_TYPE_LOG_IMAGE_MAX_NUM_get() => Const("MONO_CMOS_TYPE_LOG_IMAGE_MAX_NUM");
+  public static int MONO_IMAGE_BYTES_OF_PIXEL_get() => Const("MONO_IMAGE_BYTES_OF_PIXEL");
+  public static int MONO_IMAGE_LENGTH_get() => Const("MONO_IMAGE_LENGTH");
+  public static int MULTIPLEVECTORITEMS_BUFFER_SIZE_get() => Const("MULTIPLEVECTORITEMS_BUFFER_SIZE");
+  public static byte MonoAreaVsaAccessor_GetAreaDetectMode(HandleRef swigCPtr) => default;
+  public static int MonoAreaVsaAccessor_GetBaseAreaFixMode(HandleRef swigCPtr) => default;
+  public static uint MonoAreaVsaAccessor_GetDetectArea(HandleRef swigCPtr) => default;
+  public static byte MonoAreaVsaAccessor_GetExtractLevel(HandleRef swigCPtr) => default;
+  public static ushort MonoAreaVsaAccessor_GetExtractPosition(HandleRef swigCPtr, short index) => default;
+  public static uint MonoAreaVsaAccessor_GetHiThreshold(HandleRef swigCPtr) => default;
+  public static int MonoAreaVsaAccessor_GetHiThresholdType(HandleRef swigCPtr) => default;
+  public static uint MonoAreaVsaAccessor_GetLowThreshold(HandleRef swigCPtr) => default;
+  public static ushort MonoAreaVsaAccessor_GetMaxThreshold(HandleRef swigCPtr) => default;
+  public static ushort MonoAreaVsaAccessor_GetMaxThresholdH(HandleRef swigCPtr) => default;
+  public static ushort MonoAreaVsaAccessor_GetMaxThresholdS(HandleRef swigCPtr) => default;
+  public static ushort MonoAreaVsaAccessor_GetMaxThresholdV(HandleRef swigCPtr) => default;
+  public static ushort MonoAreaVsaAccessor_GetMaxVectorCount(HandleRef swigCPtr) => default;
+  public static IntPtr MonoAreaVsaAccessor_GetName(HandleRef swigCPtr) => default;
+  public static ushort MonoAreaVsaAccessor_GetThresholdH(HandleRef swigCPtr, short index) => default;
+  public static ushort MonoAreaVsaAccessor_GetThresholdS(HandleRef swigCPtr, short index) => default;
+  public static ushort MonoAreaVsaAccessor_GetThresholdV(HandleRef swigCPtr, short index) => default;
+  public static bool MonoAreaVsaAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static short MonoAreaVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => default;
+  public static IntPtr MonoAreaVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => default;
+  public static ushort MonoAreaVsaAccessor_GetVectorCount(HandleRef swigCPtr) => default;
+  public static IntPtr MonoAreaVsaAccessor_GetVectorSize(HandleRef swigCPtr) => default;
+  public static int MonoAreaVsaAccessor_GetVectorType(HandleRef swigCPtr) => default;
+  public static bool MonoAreaVsaAccessor_GetVectorValid(HandleRef swigCPtr) => default;
+  public static short MonoAreaVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
+  public static bool MonoAreaVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => default;
+  public static IntPtr MonoAreaVsaAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void MonoAreaVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
+  public static void MonoAreaVsaAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static IntPtr MonoAreaVsaSettingHelper_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void MonoAreaVsaSettingHelper_SetBaseAreaFixMode(HandleRef swigCPtr, int eMode) { }
+  public static void MonoAreaVsaSettingHelper_SetHiThreshold(HandleRef swigCPtr, uint wVal) { }
+  public static void MonoAreaVsaSettingHelper_SetHiThresholdType(HandleRef swigCPtr, int eType) { }
+  public static void MonoAreaVsaSettingHelper_SetLowThreshold(HandleRef swigCPtr, uint wVal) { }
+  public static int NETWORK_RESERVED_LENGTH_get() => Const("NETWORK_RESERVED_LENGTH");
+  public static int NETWORK_SETTING_BROADCAST_RESERVED_LENGTH_get() => Const("NETWORK_SETTING_BROADCAST_RESERVED_LENGTH");
+  public static int OPERATIONSETTING_EEPROMMEMORYSIZE_get() => Const("OPERATIONSETTING_EEPROMMEMORYSIZE");
+  public static int OPTION_ELEMENT_NUM_get() => Const("OPTION_ELEMENT_NUM");
+  public static int OUTER_BACKGROUND_DEFAULTVALUE_get() => Const("OUTER_BACKGROUND_DEFAULTVALUE");
+  public static int OUTER_FRAME_DEFAULTVALUE_NG_get() => Const("OUTER_FRAME_DEFAULTVALUE_NG");
+  public static int OUTER_FRAME_DEFAULTVALUE_OK_get() => Const("OUTER_FRAME_DEFAULTVALUE_OK");
+  public static int OUTER_FRAME_DEFAULTVALUE_get() => Const("OUTER_FRAME_DEFAULTVALUE");
+  public static int OUT_DELAY_TIME_MAX_get() => Const("OUT_DELAY_TIME_MAX");
+  public static int OUT_DELAY_TIME_MIN_get() => Const("OUT_DELAY_TIME_MIN");
+  public static int OUT_ONESHOT_TIME_MAX_get() => Const("OUT_ONESHOT_TIME_MAX");
+  public static int OUT_ONESHOT_TIME_MIN_get() => Const("OUT_ONESHOT_TIME_MIN");
+  public static int OUT_SETTING_RESERVED_LENGTH_get() => Const("OUT_SETTING_RESERVED_LENGTH");
+  public static bool OperationInfoAccessor_GetBackupPictureLog(HandleRef swigCPtr) => default;
+  public static IntPtr OperationInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int PICTURE_SETTING_RESERVED_LENGTH_get() => Const("PICTURE_SETTING_RESERVED_LENGTH");
+  public static int POS_VSA_INDEX_get() => Const("POS_VSA_INDEX");
+  public static int PROOF_READ_DATA_MAX_NUM_get() => Const("PROOF_READ_DATA_MAX_NUM");
+  public static ushort PictureLogConditionAccessor_GetMaxCount(HandleRef swigCPtr) => default;
+  public static ushort PictureLogConditionAccessor_GetMaxCountFtpDisabled(HandleRef swigCPtr) => default;
+  public static ushort PictureLogConditionAccessor_GetMaxCountFtpEnabled(HandleRef swigCPtr) => default;
+  public static int PictureLogConditionAccessor_GetStoredType(HandleRef swigCPtr) => default;
+  public static IntPtr PictureLogConditionAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static short PositionVsaAccessor_GetAngle(HandleRef swigCPtr) => default;
+  public static int PositionVsaAccessor_GetAngleMargin(HandleRef swigCPtr) => default;
+  public static int PositionVsaAccessor_GetEdgeSensitivity(HandleRef swigCPtr) => default;
+  public static bool PositionVsaAccessor_GetExistEraser(HandleRef swigCPtr) => default;
+  public static bool PositionVsaAccessor_GetMaximizeSearchArea(HandleRef swigCPtr) => default;
+  public static ushort PositionVsaAccessor_GetScore(HandleRef swigCPtr) => default;
+  public static IntPtr PositionVsaAccessor_GetSearchArea(HandleRef swigCPtr) => default;
+  public static int PositionVsaAccessor_GetSearchPrecision(HandleRef swigCPtr) => default;
+  public static bool PositionVsaAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static short PositionVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => default;
+  public static IntPtr PositionVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => default;
+  public static IntPtr PositionVsaAccessor_GetVectorSize(HandleRef swigCPtr) => default;
+  public static int PositionVsaAccessor_GetVectorType(HandleRef swigCPtr) => default;
+  public static short PositionVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
+  public static bool PositionVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => default;
+  public static IntPtr PositionVsaAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void PositionVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
+  public static IntPtr PositionVsaSettingHelper_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void PositionVsaSettingHelper_SetAngle(HandleRef swigCPtr, short nAngle) { }
+  public static void PositionVsaSettingHelper_SetAngleMargin(HandleRef swigCPtr, int eMargin) { }
+  public static void PositionVsaSettingHelper_SetEdgeSensitivity(HandleRef swigCPtr, int eSensitivity) { }
+  public static void PositionVsaSettingHelper_SetMaximizeSearchArea(HandleRef swigCPtr, bool bMaximize) { }
+  public static void PositionVsaSettingHelper_SetName(HandleRef swigCPtr, string pwcName) { }
+  public static void PositionVsaSettingHelper_SetScore(HandleRef swigCPtr, ushort wScore) { }
+  public static void PositionVsaSettingHelper_SetSearchArea(HandleRef swigCPtr, HandleRef sArea) { }
+  public static void PositionVsaSettingHelper_SetSearchPrecision(HandleRef swigCPtr, int ePrecision) { }
+  public static int REGISTERED_IMAGE_RESERVED_LENGTH_get() => Const("REGISTERED_IMAGE_RESERVED_LENGTH");
+  public static int REGISTERSETTING_EEPROMMEMORYSIZE_get() => Const("REGISTERSETTING_EEPROMMEMORYSIZE");
+  public static int REGISTERSETTING_FLASHMEMORYSIZE_get() => Const("REGISTERSETTING_FLASHMEMORYSIZE");
+  public static int REG_STATUS_RESERVED_LENGTH_get() => Const("REG_STATUS_RESERVED_LENGTH");
+  public static int RUNNING_INFO_RESERVED_LENGTH_get() => Const("RUNNING_INFO_RESERVED_LENGTH");
+  public static int RUNNING_INFO_SETTING_RESERVED_LENGTH_get() => Const("RUNNING_INFO_SETTING_RESERVED_LENGTH");
+  public static bool RegistStatusAccessor_GetExistError(HandleRef swigCPtr) => default;
+  public static bool RegistStatusAccessor_GetExistWarning(HandleRef swigCPtr) => default;
+  public static uint RegistStatusAccessor_GetMasterStatus(HandleRef swigCPtr) => default;
+  public static ushort RegistStatusAccessor_GetVsaStatus(HandleRef swigCPtr, short index) => default;
+  public static IntPtr RegistStatusAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int RegisteredImageAccessor_GetActiveVsaJudge(HandleRef swigCPtr, short index) => default;
+  public static uint RegisteredImageAccessor_GetActiveVsaLowerThreshold(HandleRef swigCPtr) => default;
+  public static uint RegisteredImageAccessor_GetActiveVsaScore(HandleRef swigCPtr, short index) => default;
+  public static uint RegisteredImageAccessor_GetActiveVsaThreshold1(HandleRef swigCPtr) => default;
+  public static uint RegisteredImageAccessor_GetActiveVsaThreshold2(HandleRef swigCPtr) => default;
+  public static bool RegisteredImageAccessor_GetActiveVsaThreshold2State(HandleRef swigCPtr) => default;
+  public static int RegisteredImageAccessor_GetActiveVsaType(HandleRef swigCPtr) => default;
+  public static uint RegisteredImageAccessor_GetActiveVsaUpperThreshold(HandleRef swigCPtr) => default;
+  public static short RegisteredImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => default;
+  public static IntPtr RegisteredImageAccessor_GetAdjustImage(HandleRef swigCPtr, short index) => default;
+  public static IntPtr RegisteredImageAccessor_GetAdjustImageMono(HandleRef swigCPtr, short index) => default;
+  public static short RegisteredImageAccessor_GetAdjustWidth(HandleRef swigCPtr) => default;
+  public static short RegisteredImageAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
+  public static short RegisteredImageAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
+  public static short RegisteredImageAccessor_GetCountNG(HandleRef swigCPtr) => default;
+  public static short RegisteredImageAccessor_GetCountOK(HandleRef swigCPtr) => default;
+  public static short RegisteredImageAccessor_GetCountUnregistNG(HandleRef swigCPtr) => default;
+  public static short RegisteredImageAccessor_GetCountUnregistOK(HandleRef swigCPtr) => default;
+  public static bool RegisteredImageAccessor_GetDifferentSizeExist(HandleRef swigCPtr) => default;
+  public static bool RegisteredImageAccessor_GetMasterImageExist(HandleRef swigCPtr) => default;
+  public static IntPtr RegisteredImageAccessor_GetMasterThumbnail(HandleRef swigCPtr) => default;
+  public static short RegisteredImageAccessor_GetMaxCount(HandleRef swigCPtr) => default;
+  public static short RegisteredImageAccessor_GetPictureIndex(HandleRef swigCPtr) => default;
+  public static short RegisteredImageAccessor_GetPreBankNo(HandleRef swigCPtr) => default;
+  public static short RegisteredImageAccessor_GetPreVsaIndex(HandleRef swigCPtr) => default;
+  public static int RegisteredImageAccessor_GetPreVsaType(HandleRef swigCPtr) => default;
+  public static IntPtr RegisteredImageAccessor_GetRegisteredArea(HandleRef swigCPtr, short index) => default;
+  public static short RegisteredImageAccessor_GetRegisteredHeight(HandleRef swigCPtr, short index) => default;
+  public static IntPtr RegisteredImageAccessor_GetRegisteredImage(HandleRef swigCPtr, short index) => default;
+  public static IntPtr RegisteredImageAccessor_GetRegisteredImageMono(HandleRef swigCPtr, short index) => default;
+  public static short RegisteredImageAccessor_GetRegisteredWidth(HandleRef swigCPtr, short index) => default;
+  public static int RegisteredImageAccessor_GetState(HandleRef swigCPtr, short index) => default;
+  public static short RegisteredImageAccessor_GetTotalCount(HandleRef swigCPtr) => default;
+  public static int RegisteredImageAccessor_GetTotalJudge(HandleRef swigCPtr, short index) => default;
+  public static bool RegisteredImageAccessor_GetUnregistered(HandleRef swigCPtr, short index) => default;
+  public static short RegisteredImageAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
+  public static bool RegisteredImageAccessor_IsValidIndex(HandleRef swigCPtr, short nIdx) => default;
+  public static IntPtr RegisteredImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void RegisteredImageAccessor_SetTarget(HandleRef swigCPtr, bool bGuiDoc) { }
+  public static uint RegressionResultAccessor_GetDetectTime(HandleRef swigCPtr) => default;
+  public static ushort RegressionResultAccessor_GetDetectedCount(HandleRef swigCPtr) => default;
+  public static uint RegressionResultAccessor_GetScore(HandleRef swigCPtr, uint index) => default;
+  public static bool RegressionResultAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static short RegressionResultAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
+  public static IntPtr RegressionResultAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void RegressionResultAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static byte RunningInfoAccessor_GetActiveBankNumber(HandleRef swigCPtr) => default;
+  public static uint RunningInfoAccessor_GetActiveVsaThreshold(HandleRef swigCPtr) => default;
+  public static int RunningInfoAccessor_GetActiveVsaType(HandleRef swigCPtr) => default;
+  public static uint RunningInfoAccessor_GetAverageTime(HandleRef swigCPtr) => default;
+  public static IntPtr RunningInfoAccessor_GetBankName(HandleRef swigCPtr) => default;
+  public static IntPtr RunningInfoAccessor_GetCameraName(HandleRef swigCPtr) => default;
+  public static int RunningInfoAccessor_GetColorType(HandleRef swigCPtr) => default;
+  public static uint RunningInfoAccessor_GetExecTime(HandleRef swigCPtr) => default;
+  public static uint RunningInfoAccessor_GetHistogram(HandleRef swigCPtr, short index) => default;
+  public static uint RunningInfoAccessor_GetHistogramDivideCount(HandleRef swigCPtr) => default;
+  public static int RunningInfoAccessor_GetJudge(HandleRef swigCPtr, short index) => default;
+  public static int RunningInfoAccessor_GetLogicOutput(HandleRef swigCPtr, short index) => default;
+  public static uint RunningInfoAccessor_GetMaxTime(HandleRef swigCPtr) => default;
+  public static uint RunningInfoAccessor_GetMinTime(HandleRef swigCPtr) => default;
+  public static bool RunningInfoAccessor_GetPosVsaJudge(HandleRef swigCPtr) => default;
+  public static bool RunningInfoAccessor_GetTotalDataState(HandleRef swigCPtr) => default;
+  public static uint RunningInfoAccessor_GetTotalErrorCount(HandleRef swigCPtr) => default;
+  public static int RunningInfoAccessor_GetTotalJudge(HandleRef swigCPtr) => default;
+  public static int RunningInfoAccessor_GetTotalNG(HandleRef swigCPtr) => default;
+  public static uint RunningInfoAccessor_GetTotalNGCount(HandleRef swigCPtr) => default;
+  public static uint RunningInfoAccessor_GetTotalOKCount(HandleRef swigCPtr) => default;
+  public static uint RunningInfoAccessor_GetTotalSkipCount(HandleRef swigCPtr) => default;
+  public static uint RunningInfoAccessor_GetTotalTriggerCount(HandleRef swigCPtr) => default;
+  public static uint RunningInfoAccessor_GetTriggerCount(HandleRef swigCPtr) => default;
+  public static uint RunningInfoAccessor_GetVsaAverageThreshold(HandleRef swigCPtr, short index) => default;
+  public static uint RunningInfoAccessor_GetVsaMaxThreshold(HandleRef swigCPtr, short index) => default;
+  public static uint RunningInfoAccessor_GetVsaMinThreshold(HandleRef swigCPtr, short index) => default;
+  public static uint RunningInfoAccessor_GetVsaNGCount(HandleRef swigCPtr, short index) => default;
+  public static uint RunningInfoAccessor_GetVsaOKCount(HandleRef swigCPtr, short index) => default;
+  public static uint RunningInfoAccessor_GetVsaSetting1(HandleRef swigCPtr, short index) => default;
+  public static uint RunningInfoAccessor_GetVsaSetting2(HandleRef swigCPtr, short index) => default;
+  public static bool RunningInfoAccessor_GetVsaSetting2State(HandleRef swigCPtr, short index) => default;
+  public static uint RunningInfoAccessor_GetVsaSkipCount(HandleRef swigCPtr, short index) => default;
+  public static uint RunningInfoAccessor_GetVsaThreshold(HandleRef swigCPtr, short index) => default;
+  public static bool RunningInfoAccessor_GetWaitForTriggerFlg(HandleRef swigCPtr) => default;
+  public static IntPtr RunningInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void RunningInfoAccessor_SetInfoTypes(HandleRef swigCPtr, uint dwInfoTypes, bool bActiveVsaOnlyInSummary) { }
+  public static int SCREEN_AREA_CENTER_X_MAX_get() => Const("SCREEN_AREA_CENTER_X_MAX");
+  public static int SCREEN_AREA_CENTER_X_MIN_get() => Const("SCREEN_AREA_CENTER_X_MIN");
+  public static int SCREEN_AREA_CENTER_Y_MAX_get() => Const("SCREEN_AREA_CENTER_Y_MAX");
+  public static int SCREEN_AREA_CENTER_Y_MIN_get() => Const("SCREEN_AREA_CENTER_Y_MIN");
+  public static int SCREEN_AREA_HEIGHT_COORDINATE_MAX_get() => Const("SCREEN_AREA_HEIGHT_COORDINATE_MAX");
+  public static int SCREEN_AREA_HEIGHT_COORDINATE_MIN_get() => Const("SCREEN_AREA_HEIGHT_COORDINATE_MIN");
+  public static int SCREEN_AREA_HEIGHT_MAX_get() => Const("SCREEN_AREA_HEIGHT_MAX");
+  public static int SCREEN_AREA_HEIGHT_MIN_get() => Const("SCREEN_AREA_HEIGHT_MIN");
+  public static int SCREEN_AREA_WIDTH_COORDINATE_MAX_get() => Const("SCREEN_AREA_WIDTH_COORDINATE_MAX");
+  public static int SCREEN_AREA_WIDTH_COORDINATE_MIN_get() => Const("SCREEN_AREA_WIDTH_COORDINATE_MIN");
+  public static int SCREEN_AREA_WIDTH_MAX_get() => Const("SCREEN_AREA_WIDTH_MAX");
+  public static int SCREEN_AREA_WIDTH_MIN_get() => Const("SCREEN_AREA_WIDTH_MIN");
+  public static int SENSORRESULTDETAIL_SIZE_get() => Const("SENSORRESULTDETAIL_SIZE");
+  public static int SENSOR_SETTING_RESERVED_LENGTH_get() => Const("SENSOR_SETTING_RESERVED_LENGTH");
+  public static int SENSOR_SETTING_RUNNING_INFO_RESERVED_LENGTH_get() => Const("SENSOR_SETTING_RUNNING_INFO_RESERVED_LENGTH");
+  public static int SETTING_CHANGE_INFO_RESERVED_LENGTH_get() => Const("SETTING_CHANGE_INFO_RESERVED_LENGTH");
+  public static int SETTING_VERSION_RESERVED_LENGTH_get() => Const("SETTING_VERSION_RESERVED_LENGTH");
+  public static int SETUP_RESERVED_LENGTH_get() => Const("SETUP_RESERVED_LENGTH");
+  public static int SHAPE_AUTOTUNING_ANGLE_MAX_get() => Const("SHAPE_AUTOTUNING_ANGLE_MAX");
+  public static int SHAPE_AUTOTUNING_PRECISION_MAX_get() => Const("SHAPE_AUTOTUNING_PRECISION_MAX");
+  public static int SHORT_MAX_get() => Const("SHORT_MAX");
+  public static int SHORT_MIN_get() => Const("SHORT_MIN");
+  public static int STATS_COUNT_MAX_get() => Const("STATS_COUNT_MAX");
+  public static int SUMMARY_RESERVED_LENGTH_get() => Const("SUMMARY_RESERVED_LENGTH");
+  public static int SYSTEM_LOG_MAX_NUM_get() => Const("SYSTEM_LOG_MAX_NUM");
+  public static int SYSTEM_RESERVED_LENGTH_get() => Const("SYSTEM_RESERVED_LENGTH");
+  public static short SelectBankAccessor_GetActiveBankNumber(HandleRef swigCPtr) => default;
+  public static bool SelectBankAccessor_GetAutoFocusSameAll(HandleRef swigCPtr) => default;
+  public static IntPtr SelectBankAccessor_GetBankName(HandleRef swigCPtr, short index) => default;
+  public static short SelectBankAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
+  public static short SelectBankAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
+  public static bool SelectBankAccessor_GetConfigured(HandleRef swigCPtr, short index) => default;
+  public static short SelectBankAccessor_GetInternalBankNumber(HandleRef swigCPtr) => default;
+  public static short SelectBankAccessor_GetMaxBankCount(HandleRef swigCPtr) => default;
+  public static bool SelectBankAccessor_GetOuterBankSwitch(HandleRef swigCPtr) => default;
+  public static bool SelectBankAccessor_GetPosVsaState(HandleRef swigCPtr, short index) => default;
+  public static short SelectBankAccessor_GetThumbnailHeight(HandleRef swigCPtr) => default;
+  public static IntPtr SelectBankAccessor_GetThumbnailImage(HandleRef swigCPtr, short index) => default;
+  public static bool SelectBankAccessor_GetThumbnailState(HandleRef swigCPtr, short index) => default;
+  public static short SelectBankAccessor_GetThumbnailWidth(HandleRef swigCPtr) => default;
+  public static IntPtr SelectBankAccessor_GetTriggerSetting(HandleRef swigCPtr, short index) => default;
+  public static short SelectBankAccessor_GetValidVsaCount(HandleRef swigCPtr, short index) => default;
+  public static IntPtr SelectBankAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static short ShapeVsaAccessor_GetAngle(HandleRef swigCPtr) => default;
+  public static int ShapeVsaAccessor_GetAngleMargin(HandleRef swigCPtr) => default;
+  public static int ShapeVsaAccessor_GetEdgeSensitivity(HandleRef swigCPtr) => default;
+  public static bool ShapeVsaAccessor_GetExistEraser(HandleRef swigCPtr) => default;
+  public static bool ShapeVsaAccessor_GetMaximizeSearchArea(HandleRef swigCPtr) => default;
+  public static IntPtr ShapeVsaAccessor_GetName(HandleRef swigCPtr) => default;
+  public static ushort ShapeVsaAccessor_GetScore(HandleRef swigCPtr) => default;
+  public static IntPtr ShapeVsaAccessor_GetSearchArea(HandleRef swigCPtr) => default;
+  public static int ShapeVsaAccessor_GetSearchPrecision(HandleRef swigCPtr) => default;
+  public static bool ShapeVsaAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static short ShapeVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => default;
+  public static IntPtr ShapeVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => default;
+  public static IntPtr ShapeVsaAccessor_GetVectorSize(HandleRef swigCPtr) => default;
+  public static int ShapeVsaAccessor_GetVectorType(HandleRef swigCPtr) => default;
+  public static short ShapeVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
+  public static bool ShapeVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => default;
+  public static IntPtr ShapeVsaAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void ShapeVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
+  public static void ShapeVsaAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static IntPtr ShapeVsaSettingHelper_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void ShapeVsaSettingHelper_SetAngle(HandleRef swigCPtr, short nAngle) { }
+  public static void ShapeVsaSettingHelper_SetAngleMargin(HandleRef swigCPtr, int eMargin) { }
+  public static void ShapeVsaSettingHelper_SetEdgeSensitivity(HandleRef swigCPtr, int eSensitivity) { }
+  public static void ShapeVsaSettingHelper_SetMaximizeSearchArea(HandleRef swigCPtr, bool bMaximize) { }
+  public static void ShapeVsaSettingHelper_SetScore(HandleRef swigCPtr, ushort wScore) { }
+  public static void ShapeVsaSettingHelper_SetSearchArea(HandleRef swigCPtr, HandleRef sArea) { }
+  public static void ShapeVsaSettingHelper_SetSearchPrecision(HandleRef swigCPtr, int ePrecision) { }
+  public static bool ShootingConditionAccessor_GetAutoFocus(HandleRef swigCPtr) => default;
+  public static bool ShootingConditionAccessor_GetAutoFocusSameAll(HandleRef swigCPtr) => default;
+  public static ushort ShootingConditionAccessor_GetBrightLevel(HandleRef swigCPtr) => default;
+  public static int ShootingConditionAccessor_GetBrightnessMode(HandleRef swigCPtr) => default;
+  public static IntPtr ShootingConditionAccessor_GetCaptureCenter(HandleRef swigCPtr) => default;
+  public static IntPtr ShootingConditionAccessor_GetCaptureSize(HandleRef swigCPtr) => default;
+  public static int ShootingConditionAccessor_GetColorFilter(HandleRef swigCPtr) => default;
+  public static int ShootingConditionAccessor_GetColorType(HandleRef swigCPtr) => default;
+  public static IntPtr ShootingConditionAccessor_GetDefaultCaptureCenter(HandleRef swigCPtr) => default;
+  public static IntPtr ShootingConditionAccessor_GetDefaultCaptureSize(HandleRef swigCPtr) => default;
+  public static bool ShootingConditionAccessor_GetEnabledCaptureSize(HandleRef swigCPtr) => default;
+  public static bool ShootingConditionAccessor_GetEnabledColorFilter(HandleRef swigCPtr) => default;
+  public static bool ShootingConditionAccessor_GetEnabledZoom(HandleRef swigCPtr) => default;
+  public static uint ShootingConditionAccessor_GetExposureTime(HandleRef swigCPtr) => default;
+  public static uint ShootingConditionAccessor_GetExposureTimeDC(HandleRef swigCPtr) => default;
+  public static int ShootingConditionAccessor_GetFocusDistanceType(HandleRef swigCPtr) => default;
+  public static uint ShootingConditionAccessor_GetFocusPosition(HandleRef swigCPtr) => default;
+  public static byte ShootingConditionAccessor_GetFocusValue(HandleRef swigCPtr) => default;
+  public static bool ShootingConditionAccessor_GetLightState(HandleRef swigCPtr) => default;
+  public static int ShootingConditionAccessor_GetLightingMode(HandleRef swigCPtr) => default;
+  public static ushort ShootingConditionAccessor_GetMaxBrightLevel(HandleRef swigCPtr) => default;
+  public static ushort ShootingConditionAccessor_GetMaxBrightLevelDC(HandleRef swigCPtr) => default;
+  public static uint ShootingConditionAccessor_GetMaxFocusPosition(HandleRef swigCPtr) => default;
+  public static byte ShootingConditionAccessor_GetMaxFocusValue(HandleRef swigCPtr) => default;
+  public static bool ShootingConditionAccessor_GetMaximizeCaptureSize(HandleRef swigCPtr) => default;
+  public static ushort ShootingConditionAccessor_GetMinBrightLevel(HandleRef swigCPtr) => default;
+  public static ushort ShootingConditionAccessor_GetMinBrightLevelDC(HandleRef swigCPtr) => default;
+  public static uint ShootingConditionAccessor_GetMinFocusPosition(HandleRef swigCPtr) => default;
+  public static byte ShootingConditionAccessor_GetMinFocusValue(HandleRef swigCPtr) => default;
+  public static IntPtr ShootingConditionAccessor_GetTriggerSetting(HandleRef swigCPtr) => default;
+  public static bool ShootingConditionAccessor_GetZoomState(HandleRef swigCPtr) => default;
+  public static IntPtr ShootingConditionAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int ShootingMasterImageAccessor_GetColorType(HandleRef swigCPtr) => default;
+  public static uint ShootingMasterImageAccessor_GetDetectTime(HandleRef swigCPtr) => default;
+  public static bool ShootingMasterImageAccessor_GetEnableLightAdjust(HandleRef swigCPtr) => default;
+  public static IntPtr ShootingMasterImageAccessor_GetLightAdjustCenter(HandleRef swigCPtr) => default;
+  public static IntPtr ShootingMasterImageAccessor_GetLightAdjustCenterDef(HandleRef swigCPtr) => default;
+  public static IntPtr ShootingMasterImageAccessor_GetLightAdjustSize(HandleRef swigCPtr) => default;
+  public static IntPtr ShootingMasterImageAccessor_GetLightAdjustSizeDef(HandleRef swigCPtr) => default;
+  public static bool ShootingMasterImageAccessor_GetMasterImageExist(HandleRef swigCPtr) => default;
+  public static bool ShootingMasterImageAccessor_GetWaitForTriggerFlg(HandleRef swigCPtr) => default;
+  public static IntPtr ShootingMasterImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static uint SimulatorHistogramAccessor_GetAverageThreshold(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => default;
+  public static uint SimulatorHistogramAccessor_GetLowerThreshold(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramAccessor_GetMaxUpperThreshold(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramAccessor_GetMinLowerThreshold(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramAccessor_GetNGCount(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramAccessor_GetOKCount(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramAccessor_GetUpperThreshold(HandleRef swigCPtr) => default;
+  public static bool SimulatorHistogramAccessor_GetUpperThresholdState(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorHistogramAccessor_GetVsaName(HandleRef swigCPtr) => default;
+  public static int SimulatorHistogramAccessor_GetVsaType(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorHistogramAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void SimulatorHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { }
+  public static uint SimulatorHistogramInfoAccessor_GetAverageTime(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorHistogramInfoAccessor_GetBankName(HandleRef swigCPtr) => default;
+  public static short SimulatorHistogramInfoAccessor_GetBankNo(HandleRef swigCPtr) => default;
+  public static bool SimulatorHistogramInfoAccessor_GetBankNoEnabled(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramInfoAccessor_GetMaxTime(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramInfoAccessor_GetMinTime(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramInfoAccessor_GetNGCount(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramInfoAccessor_GetOKCount(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramInfoAccessor_GetTriggerCount(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramInfoAccessor_GetTriggerError(HandleRef swigCPtr) => default;
+  public static bool SimulatorHistogramInfoAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorHistogramInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static byte SimulatorLogAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => default;
+  public static bool SimulatorLogAccessor_GetAttrState(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorLogAccessor_GetBankName(HandleRef swigCPtr) => default;
+  public static uint SimulatorLogAccessor_GetDetectTime(HandleRef swigCPtr) => default;
+  public static int SimulatorLogAccessor_GetEachResult(HandleRef swigCPtr, short index) => default;
+  public static bool SimulatorLogAccessor_GetEnableLightAdjust(HandleRef swigCPtr) => default;
+  public static ushort SimulatorLogAccessor_GetImageNo(HandleRef swigCPtr) => default;
+  public static short SimulatorLogAccessor_GetIndex(HandleRef swigCPtr) => default;
+  public static bool SimulatorLogAccessor_GetLackOfPicSizeFlg(HandleRef swigCPtr) => default;
+  public static uint SimulatorLogAccessor_GetLowerThreshold(HandleRef swigCPtr, short index) => default;
+  public static ushort SimulatorLogAccessor_GetMatchingRate(HandleRef swigCPtr, short index) => default;
+  public static uint SimulatorLogAccessor_GetMaxUpperThreshold(HandleRef swigCPtr, short index) => default;
+  public static uint SimulatorLogAccessor_GetMinLowerThreshold(HandleRef swigCPtr, short index) => default;
+  public static short SimulatorLogAccessor_GetProgramNumber(HandleRef swigCPtr) => default;
+  public static uint SimulatorLogAccessor_GetRunningTime(HandleRef swigCPtr) => default;
+  public static int SimulatorLogAccessor_GetTotalResult(HandleRef swigCPtr) => default;
+  public static uint SimulatorLogAccessor_GetTriggerNumber(HandleRef swigCPtr) => default;
+  public static uint SimulatorLogAccessor_GetUpperThreshold(HandleRef swigCPtr, short index) => default;
+  public static bool SimulatorLogAccessor_GetUpperThresholdState(HandleRef swigCPtr, short index) => default;
+  public static bool SimulatorLogAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static bool SimulatorLogAccessor_GetValidVsa(HandleRef swigCPtr, short index) => default;
+  public static IntPtr SimulatorLogAccessor_GetVsaName(HandleRef swigCPtr, short index) => default;
+  public static bool SimulatorLogAccessor_GetVsaSettingNumMatched(HandleRef swigCPtr) => default;
+  public static int SimulatorLogAccessor_GetVsaType(HandleRef swigCPtr, short index) => default;
+  public static IntPtr SimulatorLogAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void SimulatorLogAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static uint SimulatorLogHistogramAccessor_GetAverageThreshold(HandleRef swigCPtr) => default;
+  public static uint SimulatorLogHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => default;
+  public static uint SimulatorLogHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => default;
+  public static uint SimulatorLogHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => default;
+  public static uint SimulatorLogHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => default;
+  public static uint SimulatorLogHistogramAccessor_GetNGCount(HandleRef swigCPtr) => default;
+  public static uint SimulatorLogHistogramAccessor_GetOKCount(HandleRef swigCPtr) => default;
+  public static int SimulatorLogHistogramAccessor_GetVsaType(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorLogHistogramAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void SimulatorLogHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { }
+  public static short SimulatorLogImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorLogImageAccessor_GetAdjustImage(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorLogImageAccessor_GetAdjustImageMono(HandleRef swigCPtr) => default;
+  public static short SimulatorLogImageAccessor_GetAdjustWidth(HandleRef swigCPtr) => default;
+  public static short SimulatorLogImageAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
+  public static short SimulatorLogImageAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
+  public static short SimulatorLogImageAccessor_GetImageIndex(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorLogImageAccessor_GetLoggedArea(HandleRef swigCPtr) => default;
+  public static short SimulatorLogImageAccessor_GetLoggedHeight(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorLogImageAccessor_GetLoggedImage(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorLogImageAccessor_GetLoggedImageMono(HandleRef swigCPtr) => default;
+  public static short SimulatorLogImageAccessor_GetLoggedWidth(HandleRef swigCPtr) => default;
+  public static bool SimulatorLogImageAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorLogImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void SimulatorLogImageAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static short SimulatorLogInfoAccessor_GetActiveIndex(HandleRef swigCPtr) => default;
+  public static byte SimulatorLogInfoAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => default;
+  public static short SimulatorLogInfoAccessor_GetLogCount(HandleRef swigCPtr) => default;
+  public static short SimulatorLogInfoAccessor_GetMaxLogCount(HandleRef swigCPtr) => default;
+  public static short SimulatorLogInfoAccessor_GetProcessedLogCount(HandleRef swigCPtr) => default;
+  public static short SimulatorLogInfoAccessor_GetTrashCount(HandleRef swigCPtr) => default;
+  public static IntPtr SimulatorLogInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int TAT_IMAGE_MAX_get() => Const("TAT_IMAGE_MAX");
+  public static int THUMBNAIL_BUFF_IMAGE_LENGTH_get() => Const("THUMBNAIL_BUFF_IMAGE_LENGTH");
+  public static int THUMBNAIL_RATIO_get() => Const("THUMBNAIL_RATIO");
+  public static int TRAPEZOID_PROOF_RESERVED_LENGTH_get() => Const("TRAPEZOID_PROOF_RESERVED_LENGTH");
+  public static int TRG_DELAY_MAX_get() => Const("TRG_DELAY_MAX");
+  public static int TRG_DELAY_MIN_get() => Const("TRG_DELAY_MIN");
+  public static int TRIGGER_SETTING_RESERVED_LENGTH_get() => Const("TRIGGER_SETTING_RESERVED_LENGTH");
+  public static int TRIG_NUM_DISP_MAX_get() => Const("TRIG_NUM_DISP_MAX");
+  public static int TRIG_NUM_INNER_MAX_get() => Const("TRIG_NUM_INNER_MAX");
+  public static int TRUE_get() => Const("TRUE");
+  public static IntPtr TemporaryBankAccessor_GetBankName(HandleRef swigCPtr) => default;
+  public static ushort TemporaryBankAccessor_GetBrightLevel(HandleRef swigCPtr) => default;
+  public static int TemporaryBankAccessor_GetBrightnessMode(HandleRef swigCPtr) => default;
+  public static IntPtr TemporaryBankAccessor_GetCaptureCenter(HandleRef swigCPtr) => default;
+  public static IntPtr TemporaryBankAccessor_GetCaptureSize(HandleRef swigCPtr) => default;
+  public static int TemporaryBankAccessor_GetColorFilter(HandleRef swigCPtr) => default;
+  public static bool TemporaryBankAccessor_GetConfigured(HandleRef swigCPtr) => default;
+  public static bool TemporaryBankAccessor_GetEnableLightAdjust(HandleRef swigCPtr) => default;
+  public static uint TemporaryBankAccessor_GetExposureTime(HandleRef swigCPtr) => default;
+  public static uint TemporaryBankAccessor_GetExposureTimeDC(HandleRef swigCPtr) => default;
+  public static ushort TemporaryBankAccessor_GetFocusPosition(HandleRef swigCPtr) => default;
+  public static short TemporaryBankAccessor_GetIndex(HandleRef swigCPtr) => default;
+  public static IntPtr TemporaryBankAccessor_GetLightAdjustCenter(HandleRef swigCPtr) => default;
+  public static IntPtr TemporaryBankAccessor_GetLightAdjustSize(HandleRef swigCPtr) => default;
+  public static bool TemporaryBankAccessor_GetLightState(HandleRef swigCPtr) => default;
+  public static int TemporaryBankAccessor_GetLightingMode(HandleRef swigCPtr) => default;
+  public static bool TemporaryBankAccessor_GetMasterImageExist(HandleRef swigCPtr) => default;
+  public static bool TemporaryBankAccessor_GetMaximizeCaptureSize(HandleRef swigCPtr) => default;
+  public static int TemporaryBankAccessor_GetOutPattern(HandleRef swigCPtr, short index) => default;
+  public static int TemporaryBankAccessor_GetTotalType(HandleRef swigCPtr) => default;
+  public static bool TemporaryBankAccessor_GetTriggerError(HandleRef swigCPtr) => default;
+  public static IntPtr TemporaryBankAccessor_GetTriggerSetting(HandleRef swigCPtr) => default;
+  public static bool TemporaryBankAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static bool TemporaryBankAccessor_GetZoomState(HandleRef swigCPtr) => default;
+  public static IntPtr TemporaryBankAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void TemporaryBankAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static uint TestRunningInfoAccessor_GetDetectTime(HandleRef swigCPtr) => default;
+  public static ushort TestRunningInfoAccessor_GetDetectedCount(HandleRef swigCPtr) => default;
+  public static uint TestRunningInfoAccessor_GetScore(HandleRef swigCPtr, uint index) => default;
+  public static uint TestRunningInfoAccessor_GetScoreHiThreshold(HandleRef swigCPtr) => default;
+  public static bool TestRunningInfoAccessor_GetScoreHiThresholdState(HandleRef swigCPtr) => default;
+  public static uint TestRunningInfoAccessor_GetScoreLowThreshold(HandleRef swigCPtr) => default;
+  public static bool TestRunningInfoAccessor_GetScoreState(HandleRef swigCPtr) => default;
+  public static bool TestRunningInfoAccessor_GetWaitForTriggerFlg(HandleRef swigCPtr) => default;
+  public static IntPtr TestRunningInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static uint ThresholdAdjustmentAccessor_GetLowerThreshold(HandleRef swigCPtr, short index) => default;
+  public static bool ThresholdAdjustmentAccessor_GetLowerThresholdState(HandleRef swigCPtr, short index) => default;
+  public static uint ThresholdAdjustmentAccessor_GetUpperThreshold(HandleRef swigCPtr, short index) => default;
+  public static bool ThresholdAdjustmentAccessor_GetUpperThresholdState(HandleRef swigCPtr, short index) => default;
+  public static IntPtr ThresholdAdjustmentAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static short ThumbnailBufferAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
+  public static short ThumbnailBufferAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
+  public static short ThumbnailBufferAccessor_GetThumbnailHeight(HandleRef swigCPtr) => default;
+  public static IntPtr ThumbnailBufferAccessor_GetThumbnailImage(HandleRef swigCPtr, short index) => default;
+  public static IntPtr ThumbnailBufferAccessor_GetThumbnailImageMono(HandleRef swigCPtr, short index) => default;
+  public static short ThumbnailBufferAccessor_GetThumbnailWidth(HandleRef swigCPtr) => default;
+  public static IntPtr ThumbnailBufferAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int UPDATEDATA_NUM_BINARY_MAX_get() => Const("UPDATEDATA_NUM_BINARY_MAX");
+  public static int USER_MESSAGE_ID_FIRST_get() => Const("USER_MESSAGE_ID_FIRST");
+  public static int UTILITY_RESERVED_LENGTH_get() => Const("UTILITY_RESERVED_LENGTH");
+  public static int VISIONSENSOR_COMM_PACKET_DATASIZE_get() => Const("VISIONSENSOR_COMM_PACKET_DATASIZE");
+  public static int VISIONSENSOR_STATE_RESERVED_LENGTH_get() => Const("VISIONSENSOR_STATE_RESERVED_LENGTH");
+  public static int VISIONSENSOR_UPDATEDATA_MAGICCODE_get() => Const("VISIONSENSOR_UPDATEDATA_MAGICCODE");
+  public static int VISIONSENSOR_UPDATEDATA_TYPE_APP_get() => Const("VISIONSENSOR_UPDATEDATA_TYPE_APP");
+  public static int VISIONSENSOR_UPDATEDATA_TYPE_NONE_get() => Const("VISIONSENSOR_UPDATEDATA_TYPE_NONE");
+  public static int VISIONSENSOR_UPDATE_ADDITIONAL_RESERVED_LENGTH_get() => Const("VISIONSENSOR_UPDATE_ADDITIONAL_RESERVED_LENGTH");
+  public static int VISIONSENSOR_UPDATE_HEADER_RESERVED_LENGTH_get() => Const("VISIONSENSOR_UPDATE_HEADER_RESERVED_LENGTH");
+  public static int VISIONSENSOR_VERSION_RESERVED_LENGTH_get() => Const("VISIONSENSOR_VERSION_RESERVED_LENGTH");
+  public static int VISION_PROOF_RESERVED_LENGTH_get() => Const("VISION_PROOF_RESERVED_LENGTH");
+  public static int VSA_MAX_NUM_get() => Const("VSA_MAX_NUM");
+  public static int VSA_RESERVED_LENGTH_get() => Const("VSA_RESERVED_LENGTH");
+  public static int VSA_SUMMARY_RESERVED_LENGTH_get() => Const("VSA_SUMMARY_RESERVED_LENGTH");
+  public static byte VsaSettingAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => default;
+  public static short VsaSettingAccessor_GetMaxVsaCount(HandleRef swigCPtr) => default;
+  public static IntPtr VsaSettingAccessor_GetName(HandleRef swigCPtr, short index) => default;
+  public static int VsaSettingAccessor_GetType(HandleRef swigCPtr, short index) => default;
+  public static bool VsaSettingAccessor_GetValid(HandleRef swigCPtr, short index) => default;
+  public static short VsaSettingAccessor_GetValidVsaCount(HandleRef swigCPtr) => default;
+  public static uint VsaSettingAccessor_GetValidVsaTypes(HandleRef swigCPtr) => default;
+  public static IntPtr VsaSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void VsaSettingAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
+  public static IntPtr VsaSettingHelperBase_GetData(HandleRef swigCPtr) => default;
+  public static bool VsaSettingHelperBase_IsValid(HandleRef swigCPtr) => default;
+  public static bool VsaSettingHelperBase_SetData(HandleRef swigCPtr, HandleRef sVsa) => default;
+  public static void VsaSettingHelperBase_SetName(HandleRef swigCPtr, string pwcName) { }
+  public static IntPtr WORD_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
+  public static IntPtr WORD_Array_frompointer(HandleRef t) => t.Handle;
+  public static ushort WORD_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<ushort>(swigCPtr, index);
+  public static void WORD_Array_setitem(HandleRef swigCPtr, int index, ushort value2) { Mem.Set(swigCPtr, index, value2); }
+  public static int WORD_BIT_get() => Const("WORD_BIT");
+  public static int WORD_MAX_get() => Const("WORD_MAX");
+  public static int WORD_MIN_get() => Const("WORD_MIN");
+  public static int WORKMEMORY_SIZE_get() => Const("WORKMEMORY_SIZE");
+  public static int avlcAbortAsyncProcess() => default;
+  public static int avlcAbortWaitFtpTransfer() => default;
+  public static int avlcAddRegisteredImage(int eState, int eSource, short nIndex) => default;
+  public static int avlcAddSimulatorLog__SWIG_0(short nDstIdx, int eSource, short nIndex) => default;
+  public static int avlcAddSimulatorLog__SWIG_1(short nDstIdx, int eSource) => default;
+  public static int avlcAddVsaAreaMask(short nVsaNo, byte byValid, ref teADD_MASK_RESULT peResult) => default;
+  public static int avlcAddVsaSetting(int eType, ref short pnVsaNo) => default;
+  public static int avlcAdjustPictureSizeArea__SWIG_0(int eType, ref teAREA_ADJUST_RESULT peResult) => default;
+  public static int avlcAdjustPictureSizeArea__SWIG_1(int eType) => default;
+  public static int avlcAdjustSearchArea__SWIG_0(int eType, ref teAREA_ADJUST_RESULT peResult) => default;
+  public static int avlcAdjustSearchArea__SWIG_1(int eType) => default;
+  public static int avlcAllDeleteVsaAreaMask(short nVsaNo) => default;
+  public static int avlcAutoBrightnessAdjust() => default;
+  public static int avlcAutoConnect__SWIG_0(int eConnect, HandleRef pTarget, HandleRef pMonitorSetting) => default;
+  public static int avlcAutoConnect__SWIG_1(int eConnect, HandleRef pTarget) => default;
+  public static int avlcAutoConnect__SWIG_2(int eConnect) => default;
+  public static int avlcAutoConnect__SWIG_3() => default;
+  public static int avlcAutoFocus() => default;
+  public static int avlcAutoTuning(int eState, int eSource, short nIndex) => default;
+  public static int avlcAutoTuningFromFile__SWIG_0(int eType) => default;
+  public static int avlcAutoTuningFromFile__SWIG_1() => default;
+  public static int avlcAutoWhiteBalance() => default;
+  public static int avlcBackupBankSetting() => default;
+  public static int avlcBackupCameraMemoryForDAT2(string pwcFilePath) => default;
+  public static int avlcBackupCameraMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => default;
+  public static int avlcBackupCameraMemory__SWIG_1(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter) => default;
+  public static int avlcBackupSimulatorMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => default;
+  public static int avlcBackupSimulatorMemory__SWIG_1(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter) => default;
+  public static int avlcBackupSimulatorSetting() => default;
+  public static int avlcBackupTATData() => default;
+  public static int avlcBackupVsaSetting() => default;
+  public static int avlcCameraFirmwareUpdate(string pwcFilePath) => default;
+  public static int avlcCanChangeVsaDetectRange(ref bool pbChangeAble) => default;
+  public static int avlcCanUndoVsaDetectRange(ref bool pbUndoAble) => default;
+  public static int avlcCancelAutoConnect() => default;
+  public static int avlcCancelAutoTuning() => default;
+  public static int avlcCancelAutoTuningFromFile() => default;
+  public static int avlcCancelBackupCameraMemory() => default;
+  public static int avlcCancelConnect() => default;
+  public static int avlcCancelGetPictureLogImage(ref ushort pwCount) => default;
+  public static int avlcCancelLoadIvmFile() => default;
+  public static int avlcCancelLoadRegisteredImageFile() => default;
+  public static int avlcCancelRegressionSimulatorLogAll() => default;
+  public static int avlcCaptureExecute__SWIG_0(bool bOutputIvp, bool bOutputBmp, string pwcFolder, string pwcName, short nBufIndex) => default;
+  public static int avlcCaptureExecute__SWIG_1(bool bOutputIvp, bool bOutputBmp, string pwcFolder, string pwcName) => default;
+  public static int avlcCaptureExecute__SWIG_2(bool bOutputIvp, bool bOutputBmp, string pwcFolder) => default;
+  public static int avlcChangeBank(short nIndex) => default;
+  public static int avlcChangeState__SWIG_0(int eState, int eKeepImage) => default;
+  public static int avlcChangeState__SWIG_1(int eState) => default;
+  public static int avlcCheckAreaVsaSettingChanged(HandleRef pSrcSetting, ref uint pdwResult) => default;
+  public static int avlcCheckCameraError(int eError, ref bool pbCheck) => default;
+  public static int avlcCheckCameraNameForProfinet(string pwcName, ref bool pbResult) => default;
+  public static int avlcCheckExtractArea(ref bool pbNotZero) => default;
+  public static int avlcCheckFileName(string pwcFileName, ref bool pbCheck) => default;
+  public static int avlcCheckFtpAddr(HandleRef sAddr, ushort wPortNo, ref teCHECK_FTP_ADDR_RESULTS peResult) => default;
+  public static int avlcCheckFtpDirectory(string pwcDirectory, ref bool pbResult) => default;
+  public static int avlcCheckFtpTransfer(ref ushort pnCount) => default;
+  public static int avlcCheckImageFile(string pwcPath, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) => default;
+  public static int avlcCheckIvaFile(string pwcPath, bool bCheckImageLog, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) => default;
+  public static int avlcCheckNetworkParameterForProfinet(HandleRef sSetting, ref tePROFINET_NETWORK_CHECK_RESULTS peResult) => default;
+  public static int avlcCheckNetworkParameter__SWIG_0(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget, HandleRef pMonitorSetting, HandleRef pSettingVersion) => default;
+  public static int avlcCheckNetworkParameter__SWIG_1(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget, HandleRef pMonitorSetting) => default;
+  public static int avlcCheckNetworkParameter__SWIG_2(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget) => default;
+  public static int avlcCheckNetworkParameter__SWIG_3(bool bCamera, HandleRef sSetting, ushort wPortNo) => default;
+  public static int avlcCheckShapeVsaSettingChanged(HandleRef pSrcSetting, ref uint pdwResult) => default;
+  public static int avlcCheckTargetExist(HandleRef sAddr, uint dwTimeout) => default;
+  public static int avlcCheckTuningMemory(uint dwVsaFlags, ref teTUNING_CHECK_RESULTS peResult) => default;
+  public static int avlcClearActiveHandle() => default;
+  public static int avlcClearCameraError(int eError) => default;
+  public static int avlcClearConnectionHistoryList() => default;
+  public static int avlcClearEraser() => default;
+  public static int avlcClearError(int eError) => default;
+  public static int avlcClearHistory() => default;
+  public static int avlcClearMainWindowHandle() => default;
+  public static int avlcClearPictureLog() => default;
+  public static int avlcClearRegistration() => default;
+  public static int avlcClearTuningBuffer(bool bAll, short nVsaNo) => default;
+  public static int avlcClearUndoVsaDetectRange() => default;
+  public static int avlcClearVsaExtractAll() => default;
+  public static int avlcCompareBankSetting(ref bool pbChange) => default;
+  public static int avlcCompareCameraNetwork(bool bEnable, HandleRef sSetting, ushort wPortNo, ref bool pbResult) => default;
+  public static int avlcCompareCameraNetworkMemory(ref bool pbSame) => default;
+  public static int avlcCompareSimulatorSetting(ref uint pdwChanged) => default;
+  public static int avlcCompareVsaSetting(ref bool pbChange) => default;
+  public static int avlcConfirmAutoConnect(bool bConnect) => default;
+  public static int avlcConfirmBankSetting(bool bConfirm) => default;
+  public static int avlcConfirmBankSettingOnlyFlash() => default;
+  public static int avlcConfirmEraser(bool bConfirm) => default;
+  public static int avlcConfirmRegistration() => default;
+  public static int avlcConfirmSystemSetting(bool bConfirm) => default;
+  public static int avlcConnect(HandleRef sIPAddress) => default;
+  public static int avlcConnectSimulator(string pwcPath) => default;
+  public static int avlcCopyBank(short nSrcIndex, short nDstIndex) => default;
+  public static int avlcCopyIvaBankToCommBank(string pwcPath, short nSrcIndex, short nDstIndex, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => default;
+  public static int avlcCopyVsaSetting(short nSrcVsaNo, short nDstVsaNo, ref bool pbOverMemory) => default;
+  public static int avlcDelSimulatorLog(int eType, short nDstIdx) => default;
+  public static int avlcDeleteBank(short nIndex) => default;
+  public static int avlcDeleteRegisteredImage(short nIndex) => default;
+  public static int avlcDeleteVsaSetting(short nVsaNo) => default;
+  public static int avlcDisconnect() => default;
+  public static int avlcExecuteFtpTest(HandleRef sSetting) => default;
+  public static int avlcFinishAutoTuning(bool bCommit) => default;
+  public static int avlcFinishLogSimulator(bool bConfirm) => default;
+  public static int avlcGetAreaTuningInfo(HandleRef pInfo) => default;
+  public static int avlcGetAutoAssignIP(HandleRef pAddr, HandleRef pMonitorSetting) => default;
+  public static int avlcGetBackupDataInfo(ref uint pdwSize1, ref uint pdwSize2, ref uint pdwBankFlags, ref short pnLogCount, ref uint pdwCounter) => default;
+  public static int avlcGetBankList() => default;
+  public static int avlcGetBankSetting() => default;
+  public static int avlcGetCameraState__SWIG_0(ref bool pbConnected, ref teCAMERA_STATES peState, ref bool pbOftenChange, ref bool pbConnectedAll) => default;
+  public static int avlcGetCameraState__SWIG_1(ref bool pbConnected, ref teCAMERA_STATES peState, ref bool pbOftenChange) => default;
+  public static int avlcGetCameraState__SWIG_2(ref bool pbConnected, ref teCAMERA_STATES peState) => default;
+  public static int avlcGetDisconnectedErrorCount(ref short pnCount) => default;
+  public static int avlcGetErrorCount(ref short pnCount) => default;
+  public static int avlcGetErrorLevel(int eError, HandleRef pbyLevel) => default;
+  public static int avlcGetFreeRun(ref bool pbFree) => default;
+  public static int avlcGetGUIVersion(ref ushort pwVersion) => default;
+  public static int avlcGetHistory() => default;
+  public static int avlcGetImageProcessingResult(int eSource, short nIndex) => default;
+  public static int avlcGetImageUpdateMode(ref bool pbUpdate) => default;
+  public static int avlcGetIvaBankList(string pwcPath, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => default;
+  public static int avlcGetIvmRegisteredImageFileInfo(string pwcPath, ref short pnOK, ref short pnNG, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) => default;
+  public static int avlcGetMasterCountFromFile(string pwcPath, ref short pnCount, ref uint pdwBankFlag) => default;
+  public static int avlcGetOutlineInfo__SWIG_0(int eType, short nVsaNum) => default;
+  public static int avlcGetOutlineInfo__SWIG_1(int eType) => default;
+  public static int avlcGetPictureLogCount(ref ushort pwCount) => default;
+  public static int avlcGetPictureLogCountFromFile(string pwcPath, ref ushort pwCount) => default;
+  public static int avlcGetPictureLogImage(ushort wImageNo, ushort wCount, bool bAttr, short nIndex) => default;
+  public static int avlcGetPictureLogImageFromFile(string pwcPath, ushort wImageNo, ushort wCount, short nIndex) => default;
+  public static int avlcGetRecoverDataInfo__SWIG_0(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr, HandleRef psExtInfo) => default;
+  public static int avlcGetRecoverDataInfo__SWIG_1(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => default;
+  public static int avlcGetRegistStatus() => default;
+  public static int avlcGetRegisteredImageFileInfo(string pwcPath, HandleRef pInfo) => default;
+  public static int avlcGetRegressionResult(HandleRef pRegressionResult) => default;
+  public static int avlcGetSaveIvmRegisteredImageInfo(ref uint pdwSize, string pwcDefaultName, short nBufLen) => default;
+  public static int avlcGetSaveRegisteredImageInfo(ref uint pdwSize) => default;
+  public static int avlcGetShapeTuningTable(HandleRef pTableBuffer, short nIdx) => default;
+  public static int avlcGetVsaFreeIndex(int eType, ref short pnVsaNo) => default;
+  public static int avlcGetVsaPositionTrapezoidBlackArea(ref bool pbBlackArea) => default;
+  public static int avlcHitCheckActiveVsa(HandleRef sPoint, ref bool pbHitResult) => default;
+  public static int avlcHitCheckActiveVsaFrame(HandleRef sPoint, ref bool pbHitResult) => default;
+  public static int avlcHitCheckLightAdjust(HandleRef sPoint, ref bool pbHitResult) => default;
+  public static int avlcInitConnectionInfo__SWIG_0(HandleRef pMonitorSetting) => default;
+  public static int avlcInitConnectionInfo__SWIG_1() => default;
+  public static int avlcInitializeCameraNetwork() => default;
+  public static int avlcInitializeCamera__SWIG_0(bool bFullInit) => default;
+  public static int avlcInitializeCamera__SWIG_1() => default;
+  public static int avlcInitializeLogicCtrl() => default;
+  public static int avlcInitializeLogicCtrlForPCApp() => default;
+  public static int avlcLoadImageFile(string pwcPath, short nIndex, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) => default;
+  public static int avlcLoadIvmFile(string pwcPath) => default;
+  public static int avlcLoadMasterImage(string pwcPath, short nStartIndex, uint dwBankFlag) => default;
+  public static int avlcLoadRegisteredImageFile(string pwcPath) => default;
+  public static int avlcMakeThumbnail(int eType, short nSrcIndex, short nDstIndex) => default;
+  public static int avlcModifyLightAdjust__SWIG_0(bool bEnable, ref ushort pwWidth, ref ushort pwHeight, HandleRef psCenterPoint) => default;
+  public static int avlcModifyLightAdjust__SWIG_1(bool bEnable, ref ushort pwWidth, ref ushort pwHeight) => default;
+  public static int avlcModifyLightAdjust__SWIG_2(bool bEnable, ref ushort pwWidth) => default;
+  public static int avlcModifyLightAdjust__SWIG_3(bool bEnable) => default;
+  public static int avlcMoveFocus(uint dwLevel, bool bNotify) => default;
+  public static int avlcMoveSimulatorLog(short nSrc, short nDst) => default;
+  public static int avlcNotifyVramTransferCompleted() => default;
+  public static int avlcNotifyVsaEditEnd(short nVsaNo) => default;
+  public static int avlcOnChangeImageSizeFinished(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnChangeImageSizeMove(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnChangeImageSizeStarted(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnDetectVsaFinished(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnDetectVsaMove(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnDetectVsaStarted(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnDraw(IntPtr hDC) => default;
+  public static int avlcOnDrawOverview(IntPtr hDC) => default;
+  public static int avlcOnEditLightAdjustFinished(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnEditLightAdjustMove(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnEditLightAdjustStarted(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnEditVsaFinished(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnEditVsaMove(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnEditVsaStarted(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnMessage(uint dwMessageID, int lLhsParam, int lRhsParam) => default;
+  public static int avlcOnMouseHover(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnScreenScrollFinished(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnScreenScrollMove(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnScreenScrollStarted(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnSelectVsaFinished(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnSelectVsaMove(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcOnSelectVsaStarted(HandleRef sPoint, ref bool pbInvalidateImage) => default;
+  public static int avlcPeekDisconnectedError(ref teERRI peError) => default;
+  public static int avlcPeekError(ref teERRI peError) => default;
+  public static int avlcPopDisconnectedError(ref teERRI peError) => default;
+  public static int avlcPopError(ref teERRI peError) => default;
+  public static int avlcPreCheckTuning() => default;
+  public static int avlcRebootSensor() => default;
+  public static int avlcRecoverBankSetting__SWIG_0(bool bCommit, short nVsaNum) => default;
+  public static int avlcRecoverBankSetting__SWIG_1(bool bCommit) => default;
+  public static int avlcRecoverCameraMemory__SWIG_0(string pwcPath, uint dwBankFlags, bool bSendAll) => default;
+  public static int avlcRecoverCameraMemory__SWIG_1(string pwcPath, uint dwBankFlags) => default;
+  public static int avlcRecoverSimulatorMemory(string pwcPath, uint dwBankFlags) => default;
+  public static int avlcRecoverTATData() => default;
+  public static int avlcRedoEraser() => default;
+  public static int avlcRegressionSimulatorLog(short nIndex) => default;
+  public static int avlcRegressionSimulatorLogAll() => default;
+  public static int avlcResetSimulatorLogRegression() => default;
+  public static int avlcResetVsaAngle(short nVsaNo) => default;
+  public static int avlcRestoreMaster() => default;
+  public static int avlcRestoreViewSetting() => default;
+  public static int avlcSaveCameraNetwork__SWIG_0(HandleRef sSetting, ushort wPortNo) => default;
+  public static int avlcSaveCameraNetwork__SWIG_1(HandleRef sSetting) => default;
+  public static int avlcSaveIvmRegisteredImage(string pwcPath) => default;
+  public static int avlcSaveRegisteredImage(string pwcPath) => default;
+  public static int avlcSaveViewSetting() => default;
+  public static int avlcSearchCamera() => default;
+  public static int avlcSelectBank(short nIndex) => default;
+  public static int avlcSendAllVsaSetting() => default;
+  public static int avlcSendOutputState(short nIndex, bool bOn) => default;
+  public static int avlcSendTrigger() => default;
+  public static int avlcSensorCheckUpdateStatus(ref bool pbCanProceed, ref teERRI peErr) => default;
+  public static int avlcSensorPrepareUpdate(string pFilePath, string pRevision, ref bool pbCommVer, ref teERRI peErr) => default;
+  public static int avlcSensorToUpdateMode() => default;
+  public static int avlcSensorUpdate() => default;
+  public static int avlcSetActiveSimulatorLogVsaNumber(short nVsaNum) => default;
+  public static int avlcSetActiveVsaNumber(short nVsaNum) => default;
+  public static int avlcSetAngleUnitMin(byte byUnitMin) => default;
+  public static int avlcSetAnimationState(bool bStart) => default;
+  public static int avlcSetApplicationRevision(string pwcRevision) => default;
+  public static int avlcSetAreaTuningInfo(HandleRef sInfo) => default;
+  public static int avlcSetBankName(short nIndex, string pwcName) => default;
+  public static int avlcSetBrightLevel(ushort wLevel) => default;
+  public static int avlcSetCameraIOType(int eType) => default;
+  public static int avlcSetCameraNetwork(HandleRef sNetSetting) => default;
+  public static int avlcSetCameraSystemSetting(string pwcName, HandleRef sSecurity) => default;
+  public static int avlcSetChangeBankSetting(bool bSwitchProgram, bool bAutoFocusSameAll) => default;
+  public static int avlcSetColorFilter(int eColor) => default;
+  public static int avlcSetConnectionInfo__SWIG_0(int eType, HandleRef pTarget) => default;
+  public static int avlcSetConnectionInfo__SWIG_1(int eType) => default;
+  public static int avlcSetConnectionType__SWIG_0(int eType, bool bCommit) => default;
+  public static int avlcSetConnectionType__SWIG_1(int eType) => default;
+  public static int avlcSetDisplayAreaSize(uint dwSizeWidth, uint dwSizeHeight) => default;
+  public static int avlcSetDisplayPattern(int eDisplayPattern) => default;
+  public static int avlcSetDisplayPosition(int lPosX, int lPosY) => default;
+  public static int avlcSetDisplaySetting__SWIG_0(bool bManualTriggerDisp, bool bRunningImageDisp, bool bCommit) => default;
+  public static int avlcSetDisplaySetting__SWIG_1(bool bManualTriggerDisp, bool bRunningImageDisp) => default;
+  public static int avlcSetDistinctionAreaText__SWIG_0(string pwcText, string pwcFontName, int lHeight, int lWeight) => default;
+  public static int avlcSetDistinctionAreaText__SWIG_1(string pwcText, string pwcFontName, int lHeight) => default;
+  public static int avlcSetDrawMode(int eMode) => default;
+  public static int avlcSetEdgeSensitivity(int teEdgeSens) => default;
+  public static int avlcSetEditVsaTool(int eTool) => default;
+  public static int avlcSetEraserSize(int eEraserSize) => default;
+  public static int avlcSetErrorLevelState(int Level, int State) => default;
+  public static int avlcSetFieldNetwork(int eProtocol, int eHandshake) => default;
+  public static int avlcSetFocus(uint dwFocus) => default;
+  public static int avlcSetFreeRun(bool bFree) => default;
+  public static int avlcSetFtpSetting(bool bEnable, HandleRef sSetting) => default;
+  public static int avlcSetImageUpdateMode(bool bUpdate) => default;
+  public static int avlcSetInOutSetting(HandleRef sInput, HandleRef sOutput, int eType) => default;
+  public static int avlcSetLightAdjust(bool bSpecified, bool bEnable, HandleRef sCenter, HandleRef sSize) => default;
+  public static int avlcSetLightAdjustLiveImageAll(bool bEnable) => default;
+  public static int avlcSetLightingMode(int eMode) => default;
+  public static int avlcSetLogicOutputSetting(short nLogicIndex, HandleRef sSetting) => default;
+  public static int avlcSetMainWindowHandle(IntPtr hWnd) => default;
+  public static int avlcSetMaskAreaType(short nVsaNo, int eType) => default;
+  public static int avlcSetMaster__SWIG_0(ref bool pbOverMemory, int eSource, short nIndex) => default;
+  public static int avlcSetMaster__SWIG_1(ref bool pbOverMemory, int eSource) => default;
+  public static int avlcSetOutputPattern(HandleRef sPatterns, bool bTrigErr, bool bCommit) => default;
+  public static int avlcSetOutputPatternWithTotal(int eTotalType, HandleRef sPatterns, bool bTrigErr, bool bCommit) => default;
+  public static int avlcSetPictureBufferIndex(short nIndex) => default;
+  public static int avlcSetPictureLogActiveVsaNumber(short nIndex, short nVsaNum) => default;
+  public static int avlcSetPictureLogCondition(int eCond) => default;
+  public static int avlcSetPictureLogState(int eState) => default;
+  public static int avlcSetPictureSize(bool bSpecified, bool bMaximize, HandleRef sCenter, HandleRef sSize) => default;
+  public static int avlcSetPictureSizeForce__SWIG_0(bool bMaximize, HandleRef sCenter, HandleRef sSize, bool bLinked) => default;
+  public static int avlcSetPictureSizeForce__SWIG_1(bool bMaximize, HandleRef sCenter, HandleRef sSize) => default;
+  public static int avlcSetPictureZoom(bool bZoom) => default;
+  public static int avlcSetRegressionImage(HandleRef pRegressionImage) => default;
+  public static int avlcSetRegressionImageActiveVsaNumber(short nVsaNum) => default;
+  public static int avlcSetRegressionImageAndResult(HandleRef pRegressionImage, HandleRef pRegressionResult, HandleRef pRegressionInfo) => default;
+  public static int avlcSetRegressionImagePictureNumber(short nPictureNum) => default;
+  public static int avlcSetRegressionInfo(HandleRef pRegressionInfo) => default;
+  public static int avlcSetScreenReverse(bool bReverse) => default;
+  public static int avlcSetShapeTuningTable(HandleRef sTableBuffer, short nIdx) => default;
+  public static int avlcSetShootingCondition(ushort wLevel, bool bLight, int eBrightness) => default;
+  public static int avlcSetTATExtractSetting() => default;
+  public static int avlcSetTempBankActiveVsaNumber(short nVsaNum) => default;
+  public static int avlcSetTemporaryPictureSizeMaximized() => default;
+  public static int avlcSetTriggerSettingsSynchronized(HandleRef sSetting) => default;
+  public static int avlcSetTriggerTimerSettings(HandleRef sSetting) => default;
+  public static int avlcSetUndefinedCameraNetwork(HandleRef sMAC, HandleRef sSetting) => default;
+  public static int avlcSetVsaAreaType(short nVsaNo, int eTypeEx) => default;
+  public static int avlcSetVsaDetectPoint(HandleRef sPoint) => default;
+  public static int avlcSetVsaDetectRange(int eAreaDetectRange) => default;
+  public static int avlcSetVsaDisplayPattern(int eKind, int eVsaDisplayPattern) => default;
+  public static int avlcSetVsaHSV__SWIG_0(short nVsaNo, ushort wHS, ushort wHE, ushort wSS, ushort wSE, ushort wVS, ushort wVE, int eCommitType) => default;
+  public static int avlcSetVsaHSV__SWIG_1(short nVsaNo, ushort wHS, ushort wHE, ushort wSS, ushort wSE, ushort wVS, ushort wVE) => default;
+  public static int avlcSetVsaSetting(short nVsaNo, HandleRef sSetting, int eMode, int eCommit, ref bool pbOverMemory) => default;
+  public static int avlcSetVsaThreshold(short nVsaNo, HandleRef sSetting) => default;
+  public static int avlcSetWhiteBalance(bool bEnable, uint dwRed, uint dwGreen, uint dwBlue) => default;
+  public static int avlcSetZoomRate__SWIG_0(int eRate, bool bResetZoomCenter) => default;
+  public static int avlcSetZoomRate__SWIG_1(int eRate) => default;
+  public static int avlcStartAutoTuning__SWIG_0(bool bClear, bool bChanged, HandleRef pVsa) => default;
+  public static int avlcStartAutoTuning__SWIG_1(bool bClear, bool bChanged) => default;
+  public static int avlcStartAutoTuning__SWIG_2(bool bClear) => default;
+  public static int avlcStartAutoTuning__SWIG_3() => default;
+  public static int avlcStartLogSimulator() => default;
+  public static int avlcStopLogicCtrl(ref teSTOP_LOGIC_CTRL_RESULTS peResult) => default;
+  public static int avlcTrapezoidAngleSetting(short nHorizontal, short nVertical) => default;
+  public static int avlcTrapezoidModification(int eDir, short nHorizontal, short nVertical) => default;
+  public static int avlcUndoEraser() => default;
+  public static int avlcUndoSimulatorLog(ref short pnIndex) => default;
+  public static int avlcUndoVsaAreaMask(short nVsaNo) => default;
+  public static int avlcUndoVsaDetectRange() => default;
+  public static int avlcUpdateValidRegionVsaArea(short nVsaNo) => default;
+  public static int avlcValidateVsaSearchArea(ref uint pdwVsaNoFlag, bool bCheckOnly) => default;
+  public static int avlcWaitFtpTransfer() => default;
+  public static void delete_AccessorBase(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ActiveVsaIndexAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_AllHistogramAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_AutoFocusResultAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_BYTE_Array(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_CameraNetworkSettingAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_CameraSearchResultAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_CameraSystemInfoAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_CameraSystemSettingAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ChangeBankSettingAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ColorAreaVsaAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ColorAreaVsaSettingHelper(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ConnectionInfoAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_CountVsaAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_CountVsaSettingHelper(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_DisplaySettingAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_EraserSpaceAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_FieldNetworkAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_FtpSettingAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ImageBufferAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ImageBufferIndexAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_InOutSettingAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_InstallSettingAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_IvaBankListAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_LiveImageAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_LoggedImageAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_MonoAreaVsaAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_MonoAreaVsaSettingHelper(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_OperationInfoAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_PictureLogConditionAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_PositionVsaAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_PositionVsaSettingHelper(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_RegistStatusAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_RegisteredImageAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_RegressionResultAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_RunningInfoAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_SelectBankAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ShapeVsaAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ShapeVsaSettingHelper(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ShootingConditionAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ShootingMasterImageAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_SimulatorHistogramAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_SimulatorHistogramInfoAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_SimulatorLogAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_SimulatorLogHistogramAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_SimulatorLogImageAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_SimulatorLogInfoAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_TemporaryBankAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_TestRunningInfoAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ThresholdAdjustmentAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ThumbnailBufferAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_VsaSettingAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_VsaSettingHelperBase(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_WORD_Array(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_teIN_PATTERN_Array(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_teLOGIC_ASSIGNS_Array(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_teOUTPUT_STYLES_Array(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_teOUT_PATTERN_Array(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ts1PIXELMAPTO1BITBINARYIMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ts1PIXELMAPTO2BITBINARYIMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ts4PIXELMAPTO1BITBINARYIMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ts9PIXELMAPTO1BITBINARYIMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsAREACOLORSENSOROPERATIONSETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsAREACOLORSENSORREGISTERSETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsAREACOLORSENSORRESULT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsAREAEXTARCTHSVSETTINGS(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsAREAHSVTHRESHOLD(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsAREAREGRESSION_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsAREASENSOR_TUNING_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsAREA_MONO_SENSOR_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsAUTO_FOCUS(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsAUTO_FOCUS_RESULT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsBANK_LIST(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsBANK_NAME(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsBANK_SETTING_ALL(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsBANK_SETTING_COMMON(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsBANK_SETTING_VSA(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsBRIGHTNESS_MODE_THRE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsBRIGHTNESS_TABLE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsCAMERA_NETWORK_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsCAMERA_SEARCH_RSP(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsCAMERA_SPEC(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsCMOSCAPTUREREGION(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsCOUNTSENSOROPERATIONSETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsCOUNTSENSORRESULT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsCOUNT_SENSOR_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsFOCUSADJUSTSETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsFTPConfig(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsFTP_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsFTP_SETTING_CONNECTION(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsFTP_SETTING_TRANSFER(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsFieldNetworkConfig(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsHISTOGRAM(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsHSV(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsIMAGE_SET_COLOR(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsIMAGE_SET_MONO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsINPUT_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsIN_OUT_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsIN_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsLIGHTADJUSTPARAM(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsLIGHT_ADJUST_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsLOGGED_IMAGE_COLOR(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsLOGGED_IMAGE_MONO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsLOGIC_OUTPUT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsMACHINE_NAME(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsMAC_ADDR(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsMASTER_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsMASTER_IMAGE_SET(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsMODEL_NAME(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsNETWORK_ADDR(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsNETWORK_SETTING_BROADCAST(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsNET_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsNEXTFOCUSREQUEST(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsOUTLINE_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsOUTLINE_INFO_BINARY(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsOUTPUT_PATTERNS(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsOUTPUT_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsOUT_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsPCAP_PACKET_HEADER(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsPICTURE_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsPOINT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsPOSITIONADJUSTPARAM(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsPOSITIONCONTROL(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsPOSITION_ADJUST_SENSOR_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsRASTERIZECOORDINATELIST(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsRASTERIZEINNERFILL(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsRASTERIZEINNERFRAME(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsRECOVER_EXTEND_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsRECT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsRECT_AREA(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsREGIONN(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsREGRESSION_AREA_SENSOR_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsREGRESSION_AREA_SENSOR_TAT_ONE_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsREGRESSION_AREA_SENSOR_TAT_SET(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsREGRESSION_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsREGRESSION_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsREGRESSION_RESULT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsREG_STATUS(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsRESERVED_SENSOR_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsRTC_TIME(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSCREEN_AREA(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSECURITY_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSENSOROPERATIONSETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSENSORREGISTERSETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSENSORREGISTERSETTINGDETAIL(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSENSORRESULT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSENSORRESULTDETAIL(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSENSORRESULT_Array(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSETTING_CHANGE_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSETTING_VERSION(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSETUP(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSHAPESENSOROPERATIONSETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSHAPESENSORRESULT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSHAPE_AUTOTUNING_TABLE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSIZE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSTRUCT_SIZE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsTAT_TOOL_INFO_AREA(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsTRAPEZOID_ADJUST(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsTRAPEZOID_PROOF(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsTRIGGER_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsTRIGGER_SETTINGS(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsVECTORAREAITEMELLIPSE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsVECTORAREAITEMHEADER(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsVECTORAREAITEMS(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsVISIONSENSOR_STATE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsVISIONSENSOR_SYSTEM_LOG(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsVISIONSENSOR_SYSTEM_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsVISIONSENSOR_UPDATEDATA_HEADER_TOP(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsVISIONSENSOR_UPDATE_DATA(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsWHITEBALANCE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tuCOLOR_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tuIMAGE_SET(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tuLOGGED_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tuMONO_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tuOPTION(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tuTAT_TOOL_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tuTHUMBNAIL_COLOR_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tuTHUMBNAIL_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static IntPtr new_ActiveVsaIndexAccessor() => Mem.New();
+  public static IntPtr new_AllHistogramAccessor() => Mem.New();
+  public static IntPtr new_AutoFocusResultAccessor() => Mem.New();
+  public static IntPtr new_BYTE_Array(int nelements) => Mem.New();
+  public static IntPtr new_CameraNetworkSettingAccessor() => Mem.New();
+  public static IntPtr new_CameraSearchResultAccessor() => Mem.New();
+  public static IntPtr new_CameraSystemInfoAccessor() => Mem.New();
+  public static IntPtr new_CameraSystemSettingAccessor() => Mem.New();
+  public static IntPtr new_ChangeBankSettingAccessor() => Mem.New();
+  public static IntPtr new_ColorAreaVsaAccessor() => Mem.New();
+  public static IntPtr new_ColorAreaVsaSettingHelper() => Mem.New();
+  public static IntPtr new_ConnectionInfoAccessor() => Mem.New();
+  public static IntPtr new_CountVsaAccessor() => Mem.New();
+  public static IntPtr new_CountVsaSettingHelper() => Mem.New();
+  public static IntPtr new_DisplaySettingAccessor() => Mem.New();
+  public static IntPtr new_EraserSpaceAccessor() => Mem.New();
+  public static IntPtr new_FieldNetworkAccessor() => Mem.New();
+  public static IntPtr new_FtpSettingAccessor() => Mem.New();
+  public static IntPtr new_ImageBufferAccessor() => Mem.New();
+  public static IntPtr new_ImageBufferIndexAccessor() => Mem.New();
+  public static IntPtr new_InOutSettingAccessor() => Mem.New();
+  public static IntPtr new_InstallSettingAccessor() => Mem.New();
+  public static IntPtr new_IvaBankListAccessor() => Mem.New();
+  public static IntPtr new_LiveImageAccessor() => Mem.New();
+  public static IntPtr new_LoggedImageAccessor() => Mem.New();
+  public static IntPtr new_MonoAreaVsaAccessor() => Mem.New();
+  public static IntPtr new_MonoAreaVsaSettingHelper() => Mem.New();
+  public static IntPtr new_OperationInfoAccessor() => Mem.New();
+  public static IntPtr new_PictureLogConditionAccessor() => Mem.New();
+  public static IntPtr new_PositionVsaAccessor() => Mem.New();
+  public static IntPtr new_PositionVsaSettingHelper() => Mem.New();
+  public static IntPtr new_RegistStatusAccessor() => Mem.New();
+  public static IntPtr new_RegisteredImageAccessor() => Mem.New();
+  public static IntPtr new_RegressionResultAccessor() => Mem.New();
+  public static IntPtr new_RunningInfoAccessor__SWIG_0() => Mem.New();
+  public static IntPtr new_RunningInfoAccessor__SWIG_1(uint dwInfoTypes) => Mem.New();
+  public static IntPtr new_SelectBankAccessor() => Mem.New();
+  public static IntPtr new_ShapeVsaAccessor() => Mem.New();
+  public static IntPtr new_ShapeVsaSettingHelper() => Mem.New();
+  public static IntPtr new_ShootingConditionAccessor() => Mem.New();
+  public static IntPtr new_ShootingMasterImageAccessor() => Mem.New();
+  public static IntPtr new_SimulatorHistogramAccessor() => Mem.New();
+  public static IntPtr new_SimulatorHistogramInfoAccessor() => Mem.New();
+  public static IntPtr new_SimulatorLogAccessor() => Mem.New();
+  public static IntPtr new_SimulatorLogHistogramAccessor() => Mem.New();
+  public static IntPtr new_SimulatorLogImageAccessor() => Mem.New();
+  public static IntPtr new_SimulatorLogInfoAccessor() => Mem.New();
+  public static IntPtr new_TemporaryBankAccessor() => Mem.New();
+  public static IntPtr new_TestRunningInfoAccessor() => Mem.New();
+  public static IntPtr new_ThresholdAdjustmentAccessor() => Mem.New();
+  public static IntPtr new_ThumbnailBufferAccessor() => Mem.New();
+  public static IntPtr new_VsaSettingAccessor() => Mem.New();
+  public static IntPtr new_WORD_Array(int nelements) => Mem.New();
+  public static IntPtr new_teIN_PATTERN_Array(int nelements) => Mem.New();
+  public static IntPtr new_teLOGIC_ASSIGNS_Array(int nelements) => Mem.New();
+  public static IntPtr new_teOUTPUT_STYLES_Array(int nelements) => Mem.New();
+  public static IntPtr new_teOUT_PATTERN_Array(int nelements) => Mem.New();
+  public static IntPtr new_ts1PIXELMAPTO1BITBINARYIMAGE() => Mem.New();
+  public static IntPtr new_ts1PIXELMAPTO2BITBINARYIMAGE() => Mem.New();
+  public static IntPtr new_ts4PIXELMAPTO1BITBINARYIMAGE() => Mem.New();
+  public static IntPtr new_ts9PIXELMAPTO1BITBINARYIMAGE() => Mem.New();
+  public static IntPtr new_tsAREACOLORSENSOROPERATIONSETTING() => Mem.New();
+  public static IntPtr new_tsAREACOLORSENSORREGISTERSETTING() => Mem.New();
+  public static IntPtr new_tsAREACOLORSENSORRESULT() => Mem.New();
+  public static IntPtr new_tsAREAEXTARCTHSVSETTINGS() => Mem.New();
+  public static IntPtr new_tsAREAHSVTHRESHOLD() => Mem.New();
+  public static IntPtr new_tsAREAREGRESSION_INFO() => Mem.New();
+  public static IntPtr new_tsAREASENSOR_TUNING_SETTING() => Mem.New();
+  public static IntPtr new_tsAREA_MONO_SENSOR_SETTING() => Mem.New();
+  public static IntPtr new_tsAUTO_FOCUS() => Mem.New();
+  public static IntPtr new_tsAUTO_FOCUS_RESULT() => Mem.New();
+  public static IntPtr new_tsBANK_LIST() => Mem.New();
+  public static IntPtr new_tsBANK_NAME() => Mem.New();
+  public static IntPtr new_tsBANK_SETTING_ALL() => Mem.New();
+  public static IntPtr new_tsBANK_SETTING_COMMON() => Mem.New();
+  public static IntPtr new_tsBANK_SETTING_VSA() => Mem.New();
+  public static IntPtr new_tsBRIGHTNESS_MODE_THRE() => Mem.New();
+  public static IntPtr new_tsBRIGHTNESS_TABLE() => Mem.New();
+  public static IntPtr new_tsCAMERA_NETWORK_SETTING() => Mem.New();
+  public static IntPtr new_tsCAMERA_SEARCH_RSP() => Mem.New();
+  public static IntPtr new_tsCAMERA_SPEC() => Mem.New();
+  public static IntPtr new_tsCMOSCAPTUREREGION() => Mem.New();
+  public static IntPtr new_tsCOUNTSENSOROPERATIONSETTING() => Mem.New();
+  public static IntPtr new_tsCOUNTSENSORRESULT() => Mem.New();
+  public static IntPtr new_tsCOUNT_SENSOR_SETTING() => Mem.New();
+  public static IntPtr new_tsFOCUSADJUSTSETTING() => Mem.New();
+  public static IntPtr new_tsFTPConfig() => Mem.New();
+  public static IntPtr new_tsFTP_SETTING() => Mem.New();
+  public static IntPtr new_tsFTP_SETTING_CONNECTION() => Mem.New();
+  public static IntPtr new_tsFTP_SETTING_TRANSFER() => Mem.New();
+  public static IntPtr new_tsFieldNetworkConfig() => Mem.New();
+  public static IntPtr new_tsHISTOGRAM() => Mem.New();
+  public static IntPtr new_tsHSV() => Mem.New();
+  public static IntPtr new_tsIMAGE_SET_COLOR() => Mem.New();
+  public static IntPtr new_tsIMAGE_SET_MONO() => Mem.New();
+  public static IntPtr new_tsINPUT_SETTING() => Mem.New();
+  public static IntPtr new_tsIN_OUT_SETTING() => Mem.New();
+  public static IntPtr new_tsIN_SETTING() => Mem.New();
+  public static IntPtr new_tsLIGHTADJUSTPARAM() => Mem.New();
+  public static IntPtr new_tsLIGHT_ADJUST_SETTING() => Mem.New();
+  public static IntPtr new_tsLOGGED_IMAGE_COLOR() => Mem.New();
+  public static IntPtr new_tsLOGGED_IMAGE_MONO() => Mem.New();
+  public static IntPtr new_tsLOGIC_OUTPUT() => Mem.New();
+  public static IntPtr new_tsMACHINE_NAME() => Mem.New();
+  public static IntPtr new_tsMAC_ADDR() => Mem.New();
+  public static IntPtr new_tsMASTER_IMAGE() => Mem.New();
+  public static IntPtr new_tsMASTER_IMAGE_SET() => Mem.New();
+  public static IntPtr new_tsMODEL_NAME() => Mem.New();
+  public static IntPtr new_tsNETWORK_ADDR() => Mem.New();
+  public static IntPtr new_tsNETWORK_SETTING_BROADCAST() => Mem.New();
+  public static IntPtr new_tsNET_SETTING() => Mem.New();
+  public static IntPtr new_tsNEXTFOCUSREQUEST() => Mem.New();
+  public static IntPtr new_tsOUTLINE_INFO() => Mem.New();
+  public static IntPtr new_tsOUTLINE_INFO_BINARY() => Mem.New();
+  public static IntPtr new_tsOUTPUT_PATTERNS() => Mem.New();
+  public static IntPtr new_tsOUTPUT_SETTING() => Mem.New();
+  public static IntPtr new_tsOUT_SETTING() => Mem.New();
+  public static IntPtr new_tsPCAP_PACKET_HEADER() => Mem.New();
+  public static IntPtr new_tsPICTURE_SETTING() => Mem.New();
+  public static IntPtr new_tsPOINT() => Mem.New();
+  public static IntPtr new_tsPOSITIONADJUSTPARAM() => Mem.New();
+  public static IntPtr new_tsPOSITIONCONTROL() => Mem.New();
+  public static IntPtr new_tsPOSITION_ADJUST_SENSOR_SETTING() => Mem.New();
+  public static IntPtr new_tsRASTERIZECOORDINATELIST() => Mem.New();
+  public static IntPtr new_tsRASTERIZEINNERFILL() => Mem.New();
+  public static IntPtr new_tsRASTERIZEINNERFRAME() => Mem.New();
+  public static IntPtr new_tsRECOVER_EXTEND_INFO() => Mem.New();
+  public static IntPtr new_tsRECT() => Mem.New();
+  public static IntPtr new_tsRECT_AREA() => Mem.New();
+  public static IntPtr new_tsREGIONN() => Mem.New();
+  public static IntPtr new_tsREGRESSION_AREA_SENSOR_INFO() => Mem.New();
+  public static IntPtr new_tsREGRESSION_AREA_SENSOR_TAT_ONE_IMAGE() => Mem.New();
+  public static IntPtr new_tsREGRESSION_AREA_SENSOR_TAT_SET() => Mem.New();
+  public static IntPtr new_tsREGRESSION_IMAGE() => Mem.New();
+  public static IntPtr new_tsREGRESSION_INFO() => Mem.New();
+  public static IntPtr new_tsREGRESSION_RESULT() => Mem.New();
+  public static IntPtr new_tsREG_STATUS() => Mem.New();
+  public static IntPtr new_tsRESERVED_SENSOR_SETTING() => Mem.New();
+  public static IntPtr new_tsRTC_TIME() => Mem.New();
+  public static IntPtr new_tsSCREEN_AREA() => Mem.New();
+  public static IntPtr new_tsSECURITY_SETTING() => Mem.New();
+  public static IntPtr new_tsSENSOROPERATIONSETTING() => Mem.New();
+  public static IntPtr new_tsSENSORREGISTERSETTING() => Mem.New();
+  public static IntPtr new_tsSENSORREGISTERSETTINGDETAIL() => Mem.New();
+  public static IntPtr new_tsSENSORRESULT() => Mem.New();
+  public static IntPtr new_tsSENSORRESULTDETAIL() => Mem.New();
+  public static IntPtr new_tsSENSORRESULT_Array(int nelements) => Mem.New();
+  public static IntPtr new_tsSETTING_CHANGE_INFO() => Mem.New();
+  public static IntPtr new_tsSETTING_VERSION() => Mem.New();
+  public static IntPtr new_tsSETUP() => Mem.New();
+  public static IntPtr new_tsSHAPESENSOROPERATIONSETTING() => Mem.New();
+  public static IntPtr new_tsSHAPESENSORRESULT() => Mem.New();
+  public static IntPtr new_tsSHAPE_AUTOTUNING_TABLE() => Mem.New();
+  public static IntPtr new_tsSIZE() => Mem.New();
+  public static IntPtr new_tsSTRUCT_SIZE() => Mem.New();
+  public static IntPtr new_tsTAT_TOOL_INFO_AREA() => Mem.New();
+  public static IntPtr new_tsTRAPEZOID_ADJUST() => Mem.New();
+  public static IntPtr new_tsTRAPEZOID_PROOF() => Mem.New();
+  public static IntPtr new_tsTRIGGER_SETTING() => Mem.New();
+  public static IntPtr new_tsTRIGGER_SETTINGS() => Mem.New();
+  public static IntPtr new_tsVECTORAREAITEMELLIPSE() => Mem.New();
+  public static IntPtr new_tsVECTORAREAITEMHEADER() => Mem.New();
+  public static IntPtr new_tsVECTORAREAITEMS() => Mem.New();
+  public static IntPtr new_tsVISIONSENSOR_STATE() => Mem.New();
+  public static IntPtr new_tsVISIONSENSOR_SYSTEM_LOG() => Mem.New();
+  public static IntPtr new_tsVISIONSENSOR_SYSTEM_SETTING() => Mem.New();
+  public static IntPtr new_tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO() => Mem.New();
+  public static IntPtr new_tsVISIONSENSOR_UPDATEDATA_HEADER_TOP() => Mem.New();
+  public static IntPtr new_tsVISIONSENSOR_UPDATE_DATA() => Mem.New();
+  public static IntPtr new_tsWHITEBALANCE() => Mem.New();
+  public static IntPtr new_tuCOLOR_IMAGE() => Mem.New();
+  public static IntPtr new_tuIMAGE_SET() => Mem.New();
+  public static IntPtr new_tuLOGGED_IMAGE() => Mem.New();
+  public static IntPtr new_tuMONO_IMAGE() => Mem.New();
+  public static IntPtr new_tuOPTION() => Mem.New();
+  public static IntPtr new_tuTAT_TOOL_INFO() => Mem.New();
+  public static IntPtr new_tuTHUMBNAIL_COLOR_IMAGE() => Mem.New();
+  public static IntPtr new_tuTHUMBNAIL_IMAGE() => Mem.New();
+  public static IntPtr teIN_PATTERN_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
+  public static IntPtr teIN_PATTERN_Array_frompointer(HandleRef t) => t.Handle;
+  public static int teIN_PATTERN_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<int>(swigCPtr, index);
+  public static void teIN_PATTERN_Array_setitem(HandleRef swigCPtr, int index, int value2) { Mem.Set(swigCPtr, index, value2); }
+  public static IntPtr teLOGIC_ASSIGNS_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
+  public static IntPtr teLOGIC_ASSIGNS_Array_frompointer(HandleRef t) => t.Handle;
+  public static int teLOGIC_ASSIGNS_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<int>(swigCPtr, index);
+  public static void teLOGIC_ASSIGNS_Array_setitem(HandleRef swigCPtr, int index, int value2) { Mem.Set(swigCPtr, index, value2); }
+  public static IntPtr teOUTPUT_STYLES_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
+  public static IntPtr teOUTPUT_STYLES_Array_frompointer(HandleRef t) => t.Handle;
+  public static int teOUTPUT_STYLES_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<int>(swigCPtr, index);
+  public static void teOUTPUT_STYLES_Array_setitem(HandleRef swigCPtr, int index, int value2) { Mem.Set(swigCPtr, index, value2); }
+  public static IntPtr teOUT_PATTERN_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
+  public static IntPtr teOUT_PATTERN_Array_frompointer(HandleRef t) => t.Handle;
+  public static int teOUT_PATTERN_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<int>(swigCPtr, index);
+  public static void teOUT_PATTERN_Array_setitem(HandleRef swigCPtr, int index, int value2) { Mem.Set(swigCPtr, index, value2); }
+  public static IntPtr ts1PIXELMAPTO1BITBINARYIMAGE_abyBuff_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyBuff");
+  public static void ts1PIXELMAPTO1BITBINARYIMAGE_abyBuff_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyBuff", value1); }
+  public static IntPtr ts1PIXELMAPTO2BITBINARYIMAGE_abyBuff_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyBuff");
+  public static void ts1PIXELMAPTO2BITBINARYIMAGE_abyBuff_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyBuff", value1); }
+  public static IntPtr ts4PIXELMAPTO1BITBINARYIMAGE_abyBuff_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyBuff");
+  public static void ts4PIXELMAPTO1BITBINARYIMAGE_abyBuff_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyBuff", value1); }
+  public static IntPtr ts9PIXELMAPTO1BITBINARYIMAGE_abyBuff_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyBuff");
+  public static void ts9PIXELMAPTO1BITBINARYIMAGE_abyBuff_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyBuff", value1); }
+  public static IntPtr tsAREACOLORSENSOROPERATIONSETTING_abyReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyReserved");
+  public static void tsAREACOLORSENSOROPERATIONSETTING_abyReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyReserved", value1); }
+  public static byte tsAREACOLORSENSOROPERATIONSETTING_byHiThresholdSettingType_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byHiThresholdSettingType");
+  public static void tsAREACOLORSENSOROPERATIONSETTING_byHiThresholdSettingType_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byHiThresholdSettingType", value1); }
+  public static uint tsAREACOLORSENSOROPERATIONSETTING_dwHiThreshold_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwHiThreshold");
+  public static void tsAREACOLORSENSOROPERATIONSETTING_dwHiThreshold_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwHiThreshold", value1); }
+  public static uint tsAREACOLORSENSOROPERATIONSETTING_dwLowThreshold_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwLowThreshold");
+  public static void tsAREACOLORSENSOROPERATIONSETTING_dwLowThreshold_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwLowThreshold", value1); }
+  public static IntPtr tsAREACOLORSENSORREGISTERSETTING_sAreaTuningConfig_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAreaTuningConfig");
+  public static void tsAREACOLORSENSORREGISTERSETTING_sAreaTuningConfig_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAreaTuningConfig", value1); }
+  public static IntPtr tsAREACOLORSENSORREGISTERSETTING_sTemplateMaskVectorItems_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sTemplateMaskVectorItems");
+  public static void tsAREACOLORSENSORREGISTERSETTING_sTemplateMaskVectorItems_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sTemplateMaskVectorItems", value1); }
+  public static IntPtr tsAREACOLORSENSORREGISTERSETTING_sTemplateVector_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sTemplateVector");
+  public static void tsAREACOLORSENSORREGISTERSETTING_sTemplateVector_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sTemplateVector", value1); }
+  public static IntPtr tsAREACOLORSENSORRESULT_abyReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyReserved");
+  public static void tsAREACOLORSENSORRESULT_abyReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyReserved", value1); }
+  public static uint tsAREACOLORSENSORRESULT_dwArea_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwArea");
+  public static void tsAREACOLORSENSORRESULT_dwArea_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwArea", value1); }
+  public static uint tsAREACOLORSENSORRESULT_dwMasterArea_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwMasterArea");
+  public static void tsAREACOLORSENSORRESULT_dwMasterArea_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwMasterArea", value1); }
+  public static uint tsAREACOLORSENSORRESULT_dwWhiteOverArea_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwWhiteOverArea");
+  public static void tsAREACOLORSENSORRESULT_dwWhiteOverArea_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwWhiteOverArea", value1); }
+  public static ushort tsAREACOLORSENSORRESULT_wMatchPercent_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wMatchPercent");
+  public static void tsAREACOLORSENSORRESULT_wMatchPercent_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wMatchPercent", value1); }
+  public static byte tsAREAEXTARCTHSVSETTINGS_byExtractTotalNum_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byExtractTotalNum");
+  public static void tsAREAEXTARCTHSVSETTINGS_byExtractTotalNum_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byExtractTotalNum", value1); }
+  public static byte tsAREAEXTARCTHSVSETTINGS_byReserved_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byReserved");
+  public static void tsAREAEXTARCTHSVSETTINGS_byReserved_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byReserved", value1); }
+  public static IntPtr tsAREAEXTARCTHSVSETTINGS_sAreaHsv_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAreaHsv");
+  public static void tsAREAEXTARCTHSVSETTINGS_sAreaHsv_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAreaHsv", value1); }
+  public static IntPtr tsAREAHSVTHRESHOLD_awThresholdH_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awThresholdH");
+  public static void tsAREAHSVTHRESHOLD_awThresholdH_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awThresholdH", value1); }
+  public static IntPtr tsAREAHSVTHRESHOLD_awThresholdS_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awThresholdS");
+  public static void tsAREAHSVTHRESHOLD_awThresholdS_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awThresholdS", value1); }
+  public static IntPtr tsAREAHSVTHRESHOLD_awThresholdV_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awThresholdV");
+  public static void tsAREAHSVTHRESHOLD_awThresholdV_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awThresholdV", value1); }
+  public static byte tsAREAHSVTHRESHOLD_byAreaDetectMode_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byAreaDetectMode");
+  public static void tsAREAHSVTHRESHOLD_byAreaDetectMode_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byAreaDetectMode", value1); }
+  public static byte tsAREAHSVTHRESHOLD_byValid_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byValid");
+  public static void tsAREAHSVTHRESHOLD_byValid_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byValid", value1); }
+  public static byte tsAREAREGRESSION_INFO__reserve__get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "_reserve_");
+  public static void tsAREAREGRESSION_INFO__reserve__set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "_reserve_", value1); }
+  public static byte tsAREAREGRESSION_INFO_byEnable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byEnable");
+  public static void tsAREAREGRESSION_INFO_byEnable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byEnable", value1); }
+  public static byte tsAREAREGRESSION_INFO_byTuningState_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byTuningState");
+  public static void tsAREAREGRESSION_INFO_byTuningState_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byTuningState", value1); }
+  public static byte tsAREAREGRESSION_INFO_byVsaNum_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byVsaNum");
+  public static void tsAREAREGRESSION_INFO_byVsaNum_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byVsaNum", value1); }
+  public static IntPtr tsAREASENSOR_TUNING_SETTING_byTATNGReason_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "byTATNGReason");
+  public static void tsAREASENSOR_TUNING_SETTING_byTATNGReason_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "byTATNGReason", value1); }
+  public static byte tsAREASENSOR_TUNING_SETTING_byTATResult_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byTATResult");
+  public static void tsAREASENSOR_TUNING_SETTING_byTATResult_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byTATResult", value1); }
+  public static IntPtr tsAREASENSOR_TUNING_SETTING_sAreaHsvThreshold_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAreaHsvThreshold");
+  public static void tsAREASENSOR_TUNING_SETTING_sAreaHsvThreshold_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAreaHsvThreshold", value1); }
+  public static IntPtr tsAREASENSOR_TUNING_SETTING_sAreaSensorOpretionSetting_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAreaSensorOpretionSetting");
+  public static void tsAREASENSOR_TUNING_SETTING_sAreaSensorOpretionSetting_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAreaSensorOpretionSetting", value1); }
+  public static IntPtr tsAREA_MONO_SENSOR_SETTING_abyPadding00_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyPadding00");
+  public static void tsAREA_MONO_SENSOR_SETTING_abyPadding00_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyPadding00", value1); }
+  public static IntPtr tsAREA_MONO_SENSOR_SETTING_abyPadding01_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyPadding01");
+  public static void tsAREA_MONO_SENSOR_SETTING_abyPadding01_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyPadding01", value1); }
+  public static byte tsAREA_MONO_SENSOR_SETTING_byFirstPointValid_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byFirstPointValid");
+  public static void tsAREA_MONO_SENSOR_SETTING_byFirstPointValid_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byFirstPointValid", value1); }
+  public static byte tsAREA_MONO_SENSOR_SETTING_byPadding_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byPadding");
+  public static void tsAREA_MONO_SENSOR_SETTING_byPadding_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byPadding", value1); }
+  public static IntPtr tsAREA_MONO_SENSOR_SETTING_sAreaHsvThreshold_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAreaHsvThreshold");
+  public static void tsAREA_MONO_SENSOR_SETTING_sAreaHsvThreshold_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAreaHsvThreshold", value1); }
+  public static IntPtr tsAREA_MONO_SENSOR_SETTING_sHSVFirstPoint_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sHSVFirstPoint");
+  public static void tsAREA_MONO_SENSOR_SETTING_sHSVFirstPoint_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sHSVFirstPoint", value1); }
+  public static IntPtr tsAREA_MONO_SENSOR_SETTING_sOperationSetting_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sOperationSetting");
+  public static void tsAREA_MONO_SENSOR_SETTING_sOperationSetting_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sOperationSetting", value1); }
+  public static IntPtr tsAREA_MONO_SENSOR_SETTING_sTemplateVector_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sTemplateVector");
+  public static void tsAREA_MONO_SENSOR_SETTING_sTemplateVector_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sTemplateVector", value1); }
+  public static IntPtr tsAUTO_FOCUS_RESULT_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsAUTO_FOCUS_RESULT_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static IntPtr tsAUTO_FOCUS_RESULT_sAdjustFocusResult_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAdjustFocusResult");
+  public static void tsAUTO_FOCUS_RESULT_sAdjustFocusResult_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAdjustFocusResult", value1); }
+  public static IntPtr tsAUTO_FOCUS_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsAUTO_FOCUS_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static byte tsAUTO_FOCUS_byAutoFocus_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byAutoFocus");
+  public static void tsAUTO_FOCUS_byAutoFocus_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byAutoFocus", value1); }
+  public static byte tsAUTO_FOCUS_byProofValueDisableFlg_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byProofValueDisableFlg");
+  public static void tsAUTO_FOCUS_byProofValueDisableFlg_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byProofValueDisableFlg", value1); }
+  public static ushort tsAUTO_FOCUS_wFarRange_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wFarRange");
+  public static void tsAUTO_FOCUS_wFarRange_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wFarRange", value1); }
+  public static ushort tsAUTO_FOCUS_wNearRange_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wNearRange");
+  public static void tsAUTO_FOCUS_wNearRange_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wNearRange", value1); }
+  public static ushort tsAUTO_FOCUS_wNeighborhoodRejectWidth_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wNeighborhoodRejectWidth");
+  public static void tsAUTO_FOCUS_wNeighborhoodRejectWidth_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wNeighborhoodRejectWidth", value1); }
+  public static ushort tsAUTO_FOCUS_wOneStepWidth_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wOneStepWidth");
+  public static void tsAUTO_FOCUS_wOneStepWidth_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wOneStepWidth", value1); }
+  public static IntPtr tsBANK_LIST_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsBANK_LIST_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static IntPtr tsBANK_LIST_abyOutPattern_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyOutPattern");
+  public static void tsBANK_LIST_abyOutPattern_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyOutPattern", value1); }
+  public static IntPtr tsBANK_LIST_abyPadding_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyPadding");
+  public static void tsBANK_LIST_abyPadding_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyPadding", value1); }
+  public static byte tsBANK_LIST_byConfiguredBank_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byConfiguredBank");
+  public static void tsBANK_LIST_byConfiguredBank_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byConfiguredBank", value1); }
+  public static byte tsBANK_LIST_byEnable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byEnable");
+  public static void tsBANK_LIST_byEnable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byEnable", value1); }
+  public static IntPtr tsBANK_LIST_bySensorType_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "bySensorType");
+  public static void tsBANK_LIST_bySensorType_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "bySensorType", value1); }
+  public static uint tsBANK_LIST_dwSensorSettingChangeCounter_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwSensorSettingChangeCounter");
+  public static void tsBANK_LIST_dwSensorSettingChangeCounter_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwSensorSettingChangeCounter", value1); }
+  public static IntPtr tsBANK_LIST_sBankName_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sBankName");
+  public static void tsBANK_LIST_sBankName_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sBankName", value1); }
+  public static IntPtr tsBANK_LIST_sScreenArea_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sScreenArea");
+  public static void tsBANK_LIST_sScreenArea_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sScreenArea", value1); }
+  public static IntPtr tsBANK_LIST_sTriggerSetting_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sTriggerSetting");
+  public static void tsBANK_LIST_sTriggerSetting_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sTriggerSetting", value1); }
+  public static IntPtr tsBANK_LIST_uThumbnailImage_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "uThumbnailImage");
+  public static void tsBANK_LIST_uThumbnailImage_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "uThumbnailImage", value1); }
+  public static IntPtr tsBANK_NAME_awcBankName_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awcBankName");
+  public static void tsBANK_NAME_awcBankName_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awcBankName", value1); }
+  public static IntPtr tsBANK_SETTING_ALL_asBankSettingVsa_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "asBankSettingVsa");
+  public static void tsBANK_SETTING_ALL_asBankSettingVsa_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "asBankSettingVsa", value1); }
+  public static IntPtr tsBANK_SETTING_ALL_sBankSettingCommon_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sBankSettingCommon");
+  public static void tsBANK_SETTING_ALL_sBankSettingCommon_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sBankSettingCommon", value1); }
+  public static IntPtr tsBANK_SETTING_COMMON_abyEepReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyEepReserved");
+  public static void tsBANK_SETTING_COMMON_abyEepReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyEepReserved", value1); }
+  public static IntPtr tsBANK_SETTING_COMMON_abyLogicOperator_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyLogicOperator");
+  public static void tsBANK_SETTING_COMMON_abyLogicOperator_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyLogicOperator", value1); }
+  public static IntPtr tsBANK_SETTING_COMMON_abyOutPattern_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyOutPattern");
+  public static void tsBANK_SETTING_COMMON_abyOutPattern_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyOutPattern", value1); }
+  public static IntPtr tsBANK_SETTING_COMMON_adwLogicAssign_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwLogicAssign");
+  public static void tsBANK_SETTING_COMMON_adwLogicAssign_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwLogicAssign", value1); }
+  public static IntPtr tsBANK_SETTING_COMMON_adwLogicInvert_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwLogicInvert");
+  public static void tsBANK_SETTING_COMMON_adwLogicInvert_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwLogicInvert", value1); }
+  public static byte tsBANK_SETTING_COMMON_byConfiguredBank_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byConfiguredBank");
+  public static void tsBANK_SETTING_COMMON_byConfiguredBank_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byConfiguredBank", value1); }
+  public static byte tsBANK_SETTING_COMMON_byFlashAreaSettingEnable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byFlashAreaSettingEnable");
+  public static void tsBANK_SETTING_COMMON_byFlashAreaSettingEnable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byFlashAreaSettingEnable", value1); }
+  public static byte tsBANK_SETTING_COMMON_byTotalType_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byTotalType");
+  public static void tsBANK_SETTING_COMMON_byTotalType_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byTotalType", value1); }
+  public static byte tsBANK_SETTING_COMMON_byTriggerError_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byTriggerError");
+  public static void tsBANK_SETTING_COMMON_byTriggerError_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byTriggerError", value1); }
+  public static IntPtr tsBANK_SETTING_COMMON_sBankName_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sBankName");
+  public static void tsBANK_SETTING_COMMON_sBankName_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sBankName", value1); }
+  public static IntPtr tsBANK_SETTING_COMMON_sLightAdjust_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sLightAdjust");
+  public static void tsBANK_SETTING_COMMON_sLightAdjust_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sLightAdjust", value1); }
+  public static IntPtr tsBANK_SETTING_COMMON_sMasterImage_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sMasterImage");
+  public static void tsBANK_SETTING_COMMON_sMasterImage_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sMasterImage", value1); }
+  public static IntPtr tsBANK_SETTING_COMMON_sPicture_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sPicture");
+  public static void tsBANK_SETTING_COMMON_sPicture_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sPicture", value1); }
+  public static IntPtr tsBANK_SETTING_COMMON_sTriggerSetting_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sTriggerSetting");
+  public static void tsBANK_SETTING_COMMON_sTriggerSetting_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sTriggerSetting", value1); }
+  public static IntPtr tsBANK_SETTING_VSA_abyEepReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyEepReserved");
+  public static void tsBANK_SETTING_VSA_abyEepReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyEepReserved", value1); }
+  public static string tsBANK_SETTING_VSA_acSensorName_get(HandleRef swigCPtr) => Mem.Get<string>(swigCPtr, "acSensorName");
+  public static void tsBANK_SETTING_VSA_acSensorName_set(HandleRef swigCPtr, string value1) { Mem.Set(swigCPtr, "acSensorName", value1); }
+  public static IntPtr tsBANK_SETTING_VSA_sOperationSetting_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sOperationSetting");
+  public static void tsBANK_SETTING_VSA_sOperationSetting_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sOperationSetting", value1); }
+  public static IntPtr tsBANK_SETTING_VSA_sRegisterSetting_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sRegisterSetting");
+  public static void tsBANK_SETTING_VSA_sRegisterSetting_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sRegisterSetting", value1); }
+  public static IntPtr tsBRIGHTNESS_MODE_THRE_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsBRIGHTNESS_MODE_THRE_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static ushort tsBRIGHTNESS_MODE_THRE_wThreHigainToNormal_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wThreHigainToNormal");
+  public static void tsBRIGHTNESS_MODE_THRE_wThreHigainToNormal_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wThreHigainToNormal", value1); }
+  public static ushort tsBRIGHTNESS_MODE_THRE_wThreNormalToHigain_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wThreNormalToHigain");
+  public static void tsBRIGHTNESS_MODE_THRE_wThreNormalToHigain_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wThreNormalToHigain", value1); }
+  public static IntPtr tsBRIGHTNESS_TABLE_abyAnalogGainNumber_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyAnalogGainNumber");
+  public static void tsBRIGHTNESS_TABLE_abyAnalogGainNumber_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyAnalogGainNumber", value1); }
+  public static IntPtr tsBRIGHTNESS_TABLE_abyDigitalGain_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyDigitalGain");
+  public static void tsBRIGHTNESS_TABLE_abyDigitalGain_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyDigitalGain", value1); }
+  public static IntPtr tsBRIGHTNESS_TABLE_abyFpgaGain_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyFpgaGain");
+  public static void tsBRIGHTNESS_TABLE_abyFpgaGain_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyFpgaGain", value1); }
+  public static IntPtr tsBRIGHTNESS_TABLE_adwExposureTime_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwExposureTime");
+  public static void tsBRIGHTNESS_TABLE_adwExposureTime_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwExposureTime", value1); }
+  public static IntPtr tsBRIGHTNESS_TABLE_awInLightVoltageRatio_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awInLightVoltageRatio");
+  public static void tsBRIGHTNESS_TABLE_awInLightVoltageRatio_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awInLightVoltageRatio", value1); }
+  public static byte tsBRIGHTNESS_TABLE_byBrightnessTableActiveSize_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byBrightnessTableActiveSize");
+  public static void tsBRIGHTNESS_TABLE_byBrightnessTableActiveSize_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byBrightnessTableActiveSize", value1); }
+  public static byte tsBRIGHTNESS_TABLE_byBrightnessTableOffset_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byBrightnessTableOffset");
+  public static void tsBRIGHTNESS_TABLE_byBrightnessTableOffset_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byBrightnessTableOffset", value1); }
+  public static byte tsBRIGHTNESS_TABLE_byPadding_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byPadding");
+  public static void tsBRIGHTNESS_TABLE_byPadding_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byPadding", value1); }
+  public static bool tsCAMERA_NETWORK_SETTING_bEnable_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bEnable");
+  public static void tsCAMERA_NETWORK_SETTING_bEnable_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bEnable", value1); }
+  public static IntPtr tsCAMERA_NETWORK_SETTING_sSetting_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sSetting");
+  public static void tsCAMERA_NETWORK_SETTING_sSetting_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sSetting", value1); }
+  public static ushort tsCAMERA_NETWORK_SETTING_wPortNo_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wPortNo");
+  public static void tsCAMERA_NETWORK_SETTING_wPortNo_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wPortNo", value1); }
+  public static IntPtr tsCAMERA_SEARCH_RSP_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsCAMERA_SEARCH_RSP_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static string tsCAMERA_SEARCH_RSP_acSerialNo_get(HandleRef swigCPtr) => Mem.Get<string>(swigCPtr, "acSerialNo");
+  public static void tsCAMERA_SEARCH_RSP_acSerialNo_set(HandleRef swigCPtr, string value1) { Mem.Set(swigCPtr, "acSerialNo", value1); }
+  public static byte tsCAMERA_SEARCH_RSP_byFieldNetworkProtocol_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byFieldNetworkProtocol");
+  public static void tsCAMERA_SEARCH_RSP_byFieldNetworkProtocol_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byFieldNetworkProtocol", value1); }
+  public static byte tsCAMERA_SEARCH_RSP_byFtpEnable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byFtpEnable");
+  public static void tsCAMERA_SEARCH_RSP_byFtpEnable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byFtpEnable", value1); }
+  public static IntPtr tsCAMERA_SEARCH_RSP_sMacAddress_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sMacAddress");
+  public static void tsCAMERA_SEARCH_RSP_sMacAddress_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sMacAddress", value1); }
+  public static IntPtr tsCAMERA_SEARCH_RSP_sMachineName_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sMachineName");
+  public static void tsCAMERA_SEARCH_RSP_sMachineName_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sMachineName", value1); }
+  public static IntPtr tsCAMERA_SEARCH_RSP_sModelName_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sModelName");
+  public static void tsCAMERA_SEARCH_RSP_sModelName_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sModelName", value1); }
+  public static IntPtr tsCAMERA_SEARCH_RSP_sNetwork_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sNetwork");
+  public static void tsCAMERA_SEARCH_RSP_sNetwork_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sNetwork", value1); }
+  public static byte tsCAMERA_SPEC_byAngleOfView_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byAngleOfView");
+  public static void tsCAMERA_SPEC_byAngleOfView_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byAngleOfView", value1); }
+  public static byte tsCAMERA_SPEC_byCmosSensorKind_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byCmosSensorKind");
+  public static void tsCAMERA_SPEC_byCmosSensorKind_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byCmosSensorKind", value1); }
+  public static byte tsCAMERA_SPEC_byFocusDistanceKind_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byFocusDistanceKind");
+  public static void tsCAMERA_SPEC_byFocusDistanceKind_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byFocusDistanceKind", value1); }
+  public static byte tsCAMERA_SPEC_byPadding_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byPadding");
+  public static void tsCAMERA_SPEC_byPadding_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byPadding", value1); }
+  public static IntPtr tsCAMERA_SPEC_sAutoFocus_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAutoFocus");
+  public static void tsCAMERA_SPEC_sAutoFocus_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAutoFocus", value1); }
+  public static IntPtr tsCAMERA_SPEC_sModelName_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sModelName");
+  public static void tsCAMERA_SPEC_sModelName_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sModelName", value1); }
+  public static IntPtr tsCMOSCAPTUREREGION_sOffset_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sOffset");
+  public static void tsCMOSCAPTUREREGION_sOffset_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sOffset", value1); }
+  public static IntPtr tsCMOSCAPTUREREGION_sSize_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sSize");
+  public static void tsCMOSCAPTUREREGION_sSize_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sSize", value1); }
+  public static byte tsCOUNTSENSOROPERATIONSETTING_byEnableUpperCntLimit_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byEnableUpperCntLimit");
+  public static void tsCOUNTSENSOROPERATIONSETTING_byEnableUpperCntLimit_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byEnableUpperCntLimit", value1); }
+  public static byte tsCOUNTSENSOROPERATIONSETTING_byLowerWorkCnt_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byLowerWorkCnt");
+  public static void tsCOUNTSENSOROPERATIONSETTING_byLowerWorkCnt_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byLowerWorkCnt", value1); }
+  public static byte tsCOUNTSENSOROPERATIONSETTING_byReserved_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byReserved");
+  public static void tsCOUNTSENSOROPERATIONSETTING_byReserved_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byReserved", value1); }
+  public static byte tsCOUNTSENSOROPERATIONSETTING_byUpperWorkCnt_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byUpperWorkCnt");
+  public static void tsCOUNTSENSOROPERATIONSETTING_byUpperWorkCnt_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byUpperWorkCnt", value1); }
+  public static short tsCOUNTSENSOROPERATIONSETTING_nEndAngle_get(HandleRef swigCPtr) => Mem.Get<short>(swigCPtr, "nEndAngle");
+  public static void tsCOUNTSENSOROPERATIONSETTING_nEndAngle_set(HandleRef swigCPtr, short value1) { Mem.Set(swigCPtr, "nEndAngle", value1); }
+  public static short tsCOUNTSENSOROPERATIONSETTING_nStartAngle_get(HandleRef swigCPtr) => Mem.Get<short>(swigCPtr, "nStartAngle");
+  public static void tsCOUNTSENSOROPERATIONSETTING_nStartAngle_set(HandleRef swigCPtr, short value1) { Mem.Set(swigCPtr, "nStartAngle", value1); }
+  public static IntPtr tsCOUNTSENSOROPERATIONSETTING_sSearchAreaBody_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sSearchAreaBody");
+  public static void tsCOUNTSENSOROPERATIONSETTING_sSearchAreaBody_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sSearchAreaBody", value1); }
+  public static IntPtr tsCOUNTSENSOROPERATIONSETTING_sSearchAreaHeader_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sSearchAreaHeader");
+  public static void tsCOUNTSENSOROPERATIONSETTING_sSearchAreaHeader_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sSearchAreaHeader", value1); }
+  public static ushort tsCOUNTSENSOROPERATIONSETTING_wScore_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wScore");
+  public static void tsCOUNTSENSOROPERATIONSETTING_wScore_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wScore", value1); }
+  public static IntPtr tsCOUNTSENSORRESULT_asResults_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "asResults");
+  public static void tsCOUNTSENSORRESULT_asResults_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "asResults", value1); }
+  public static ushort tsCOUNTSENSORRESULT_wDetectedCount_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wDetectedCount");
+  public static void tsCOUNTSENSORRESULT_wDetectedCount_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wDetectedCount", value1); }
+  public static IntPtr tsCOUNT_SENSOR_SETTING_sOperationSetting_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sOperationSetting");
+  public static void tsCOUNT_SENSOR_SETTING_sOperationSetting_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sOperationSetting", value1); }
+  public static IntPtr tsCOUNT_SENSOR_SETTING_sTemplateVector_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sTemplateVector");
+  public static void tsCOUNT_SENSOR_SETTING_sTemplateVector_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sTemplateVector", value1); }
+  public static ushort tsFOCUSADJUSTSETTING_wEndPos_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wEndPos");
+  public static void tsFOCUSADJUSTSETTING_wEndPos_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wEndPos", value1); }
+  public static ushort tsFOCUSADJUSTSETTING_wIdentifyWidth_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wIdentifyWidth");
+  public static void tsFOCUSADJUSTSETTING_wIdentifyWidth_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wIdentifyWidth", value1); }
+  public static ushort tsFOCUSADJUSTSETTING_wStartPos_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wStartPos");
+  public static void tsFOCUSADJUSTSETTING_wStartPos_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wStartPos", value1); }
+  public static ushort tsFOCUSADJUSTSETTING_wStep_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wStep");
+  public static void tsFOCUSADJUSTSETTING_wStep_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wStep", value1); }
+  public static IntPtr tsFTPConfig_abyEepReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyEepReserved");
+  public static void tsFTPConfig_abyEepReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyEepReserved", value1); }
+  public static string tsFTPConfig_acDirectory_get(HandleRef swigCPtr) => Mem.Get<string>(swigCPtr, "acDirectory");
+  public static void tsFTPConfig_acDirectory_set(HandleRef swigCPtr, string value1) { Mem.Set(swigCPtr, "acDirectory", value1); }
+  public static string tsFTPConfig_acFilePrefix_get(HandleRef swigCPtr) => Mem.Get<string>(swigCPtr, "acFilePrefix");
+  public static void tsFTPConfig_acFilePrefix_set(HandleRef swigCPtr, string value1) { Mem.Set(swigCPtr, "acFilePrefix", value1); }
+  public static byte tsFTPConfig_byAppendResult_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byAppendResult");
+  public static void tsFTPConfig_byAppendResult_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byAppendResult", value1); }
+  public static byte tsFTPConfig_byCreateSubDir_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byCreateSubDir");
+  public static void tsFTPConfig_byCreateSubDir_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byCreateSubDir", value1); }
+  public static byte tsFTPConfig_byEnable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byEnable");
+  public static void tsFTPConfig_byEnable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byEnable", value1); }
+  public static byte tsFTPConfig_byFTPError_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byFTPError");
+  public static void tsFTPConfig_byFTPError_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byFTPError", value1); }
+  public static byte tsFTPConfig_byFileType_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byFileType");
+  public static void tsFTPConfig_byFileType_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byFileType", value1); }
+  public static byte tsFTPConfig_byTransferTrig_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byTransferTrig");
+  public static void tsFTPConfig_byTransferTrig_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byTransferTrig", value1); }
+  public static IntPtr tsFTPConfig_sConnection_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sConnection");
+  public static void tsFTPConfig_sConnection_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sConnection", value1); }
+  public static ushort tsFTPConfig_wMaxFileIndex_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wMaxFileIndex");
+  public static void tsFTPConfig_wMaxFileIndex_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wMaxFileIndex", value1); }
+  public static IntPtr tsFTP_SETTING_CONNECTION_awcPassword_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awcPassword");
+  public static void tsFTP_SETTING_CONNECTION_awcPassword_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awcPassword", value1); }
+  public static IntPtr tsFTP_SETTING_CONNECTION_awcUserName_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awcUserName");
+  public static void tsFTP_SETTING_CONNECTION_awcUserName_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awcUserName", value1); }
+  public static bool tsFTP_SETTING_CONNECTION_bPassive_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bPassive");
+  public static void tsFTP_SETTING_CONNECTION_bPassive_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bPassive", value1); }
+  public static IntPtr tsFTP_SETTING_CONNECTION_sAddr_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAddr");
+  public static void tsFTP_SETTING_CONNECTION_sAddr_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAddr", value1); }
+  public static ushort tsFTP_SETTING_CONNECTION_wPortNo_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wPortNo");
+  public static void tsFTP_SETTING_CONNECTION_wPortNo_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wPortNo", value1); }
+  public static IntPtr tsFTP_SETTING_TRANSFER_awcDirectory_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awcDirectory");
+  public static void tsFTP_SETTING_TRANSFER_awcDirectory_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awcDirectory", value1); }
+  public static IntPtr tsFTP_SETTING_TRANSFER_awcFilePrefix_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awcFilePrefix");
+  public static void tsFTP_SETTING_TRANSFER_awcFilePrefix_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awcFilePrefix", value1); }
+  public static bool tsFTP_SETTING_TRANSFER_bSubDir_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bSubDir");
+  public static void tsFTP_SETTING_TRANSFER_bSubDir_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bSubDir", value1); }
+  public static int tsFTP_SETTING_TRANSFER_eTrigger_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "eTrigger");
+  public static void tsFTP_SETTING_TRANSFER_eTrigger_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "eTrigger", value1); }
+  public static ushort tsFTP_SETTING_TRANSFER_wMaxFileIndex_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wMaxFileIndex");
+  public static void tsFTP_SETTING_TRANSFER_wMaxFileIndex_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wMaxFileIndex", value1); }
+  public static bool tsFTP_SETTING_bAppendResult_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bAppendResult");
+  public static void tsFTP_SETTING_bAppendResult_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bAppendResult", value1); }
+  public static bool tsFTP_SETTING_bError_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bError");
+  public static void tsFTP_SETTING_bError_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bError", value1); }
+  public static int tsFTP_SETTING_eImageFormat_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "eImageFormat");
+  public static void tsFTP_SETTING_eImageFormat_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "eImageFormat", value1); }
+  public static IntPtr tsFTP_SETTING_sConnection_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sConnection");
+  public static void tsFTP_SETTING_sConnection_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sConnection", value1); }
+  public static IntPtr tsFTP_SETTING_sTransfer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sTransfer");
+  public static void tsFTP_SETTING_sTransfer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sTransfer", value1); }
+  public static IntPtr tsFieldNetworkConfig_abyEepReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyEepReserved");
+  public static void tsFieldNetworkConfig_abyEepReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyEepReserved", value1); }
+  public static byte tsFieldNetworkConfig_byDataHandshake_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byDataHandshake");
+  public static void tsFieldNetworkConfig_byDataHandshake_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byDataHandshake", value1); }
+  public static byte tsFieldNetworkConfig_byProtocol_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byProtocol");
+  public static void tsFieldNetworkConfig_byProtocol_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byProtocol", value1); }
+  public static byte tsHSV_bySat_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "bySat");
+  public static void tsHSV_bySat_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "bySat", value1); }
+  public static byte tsHSV_byVal_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byVal");
+  public static void tsHSV_byVal_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byVal", value1); }
+  public static ushort tsHSV_wHue_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wHue");
+  public static void tsHSV_wHue_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wHue", value1); }
+  public static IntPtr tsIMAGE_SET_COLOR_sArea_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sArea");
+  public static void tsIMAGE_SET_COLOR_sArea_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sArea", value1); }
+  public static IntPtr tsIMAGE_SET_COLOR_uColor_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "uColor");
+  public static void tsIMAGE_SET_COLOR_uColor_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "uColor", value1); }
+  public static IntPtr tsIMAGE_SET_COLOR_uMono_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "uMono");
+  public static void tsIMAGE_SET_COLOR_uMono_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "uMono", value1); }
+  public static IntPtr tsIMAGE_SET_MONO_sArea_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sArea");
+  public static void tsIMAGE_SET_MONO_sArea_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sArea", value1); }
+  public static IntPtr tsIMAGE_SET_MONO_uMono_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "uMono");
+  public static void tsIMAGE_SET_MONO_uMono_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "uMono", value1); }
+  public static bool tsINPUT_SETTING_bSaveMaster_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bSaveMaster");
+  public static void tsINPUT_SETTING_bSaveMaster_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bSaveMaster", value1); }
+  public static IntPtr tsINPUT_SETTING_eFuncs_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "eFuncs");
+  public static void tsINPUT_SETTING_eFuncs_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "eFuncs", value1); }
+  public static int tsINPUT_SETTING_eTypes_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "eTypes");
+  public static void tsINPUT_SETTING_eTypes_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "eTypes", value1); }
+  public static byte tsIN_OUT_SETTING_byIoType_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byIoType");
+  public static void tsIN_OUT_SETTING_byIoType_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byIoType", value1); }
+  public static IntPtr tsIN_OUT_SETTING_sIn_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sIn");
+  public static void tsIN_OUT_SETTING_sIn_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sIn", value1); }
+  public static IntPtr tsIN_OUT_SETTING_sOut_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sOut");
+  public static void tsIN_OUT_SETTING_sOut_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sOut", value1); }
+  public static IntPtr tsIN_SETTING_abyEepReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyEepReserved");
+  public static void tsIN_SETTING_abyEepReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyEepReserved", value1); }
+  public static IntPtr tsIN_SETTING_abyPattern_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyPattern");
+  public static void tsIN_SETTING_abyPattern_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyPattern", value1); }
+  public static byte tsIN_SETTING_byInType_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byInType");
+  public static void tsIN_SETTING_byInType_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byInType", value1); }
+  public static byte tsLIGHTADJUSTPARAM_byBrightnessMode_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byBrightnessMode");
+  public static void tsLIGHTADJUSTPARAM_byBrightnessMode_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byBrightnessMode", value1); }
+  public static IntPtr tsLIGHTADJUSTPARAM_sOffset_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sOffset");
+  public static void tsLIGHTADJUSTPARAM_sOffset_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sOffset", value1); }
+  public static IntPtr tsLIGHTADJUSTPARAM_sSize_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sSize");
+  public static void tsLIGHTADJUSTPARAM_sSize_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sSize", value1); }
+  public static IntPtr tsLIGHT_ADJUST_SETTING_abyEepReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyEepReserved");
+  public static void tsLIGHT_ADJUST_SETTING_abyEepReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyEepReserved", value1); }
+  public static byte tsLIGHT_ADJUST_SETTING_byEnable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byEnable");
+  public static void tsLIGHT_ADJUST_SETTING_byEnable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byEnable", value1); }
+  public static byte tsLIGHT_ADJUST_SETTING_byPadding_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byPadding");
+  public static void tsLIGHT_ADJUST_SETTING_byPadding_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byPadding", value1); }
+  public static IntPtr tsLIGHT_ADJUST_SETTING_sArea_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sArea");
+  public static void tsLIGHT_ADJUST_SETTING_sArea_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sArea", value1); }
+  public static IntPtr tsLOGGED_IMAGE_COLOR_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsLOGGED_IMAGE_COLOR_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static byte tsLOGGED_IMAGE_COLOR_byAttr_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byAttr");
+  public static void tsLOGGED_IMAGE_COLOR_byAttr_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byAttr", value1); }
+  public static byte tsLOGGED_IMAGE_COLOR_byEnable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byEnable");
+  public static void tsLOGGED_IMAGE_COLOR_byEnable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byEnable", value1); }
+  public static byte tsLOGGED_IMAGE_COLOR_byLoggedImageWithoutAttr_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byLoggedImageWithoutAttr");
+  public static void tsLOGGED_IMAGE_COLOR_byLoggedImageWithoutAttr_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byLoggedImageWithoutAttr", value1); }
+  public static IntPtr tsLOGGED_IMAGE_COLOR_sAttr_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAttr");
+  public static void tsLOGGED_IMAGE_COLOR_sAttr_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAttr", value1); }
+  public static IntPtr tsLOGGED_IMAGE_COLOR_sImageSetColor_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sImageSetColor");
+  public static void tsLOGGED_IMAGE_COLOR_sImageSetColor_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sImageSetColor", value1); }
+  public static ushort tsLOGGED_IMAGE_COLOR_wLogNo_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wLogNo");
+  public static void tsLOGGED_IMAGE_COLOR_wLogNo_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wLogNo", value1); }
+  public static IntPtr tsLOGGED_IMAGE_MONO_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsLOGGED_IMAGE_MONO_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static byte tsLOGGED_IMAGE_MONO_byAttr_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byAttr");
+  public static void tsLOGGED_IMAGE_MONO_byAttr_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byAttr", value1); }
+  public static byte tsLOGGED_IMAGE_MONO_byEnable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byEnable");
+  public static void tsLOGGED_IMAGE_MONO_byEnable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byEnable", value1); }
+  public static byte tsLOGGED_IMAGE_MONO_byLoggedImageWithoutAttr_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byLoggedImageWithoutAttr");
+  public static void tsLOGGED_IMAGE_MONO_byLoggedImageWithoutAttr_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byLoggedImageWithoutAttr", value1); }
+  public static IntPtr tsLOGGED_IMAGE_MONO_sAttr_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAttr");
+  public static void tsLOGGED_IMAGE_MONO_sAttr_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAttr", value1); }
+  public static IntPtr tsLOGGED_IMAGE_MONO_sImageSetMono_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sImageSetMono");
+  public static void tsLOGGED_IMAGE_MONO_sImageSetMono_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sImageSetMono", value1); }
+  public static ushort tsLOGGED_IMAGE_MONO_wLogNo_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wLogNo");
+  public static void tsLOGGED_IMAGE_MONO_wLogNo_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wLogNo", value1); }
+  public static IntPtr tsLOGIC_OUTPUT_aeAssign_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "aeAssign");
+  public static void tsLOGIC_OUTPUT_aeAssign_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "aeAssign", value1); }
+  public static int tsLOGIC_OUTPUT_eOperator_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "eOperator");
+  public static void tsLOGIC_OUTPUT_eOperator_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "eOperator", value1); }
+  public static IntPtr tsMACHINE_NAME_awcMachineName_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awcMachineName");
+  public static void tsMACHINE_NAME_awcMachineName_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awcMachineName", value1); }
+  public static IntPtr tsMAC_ADDR_abyAddr_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyAddr");
+  public static void tsMAC_ADDR_abyAddr_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyAddr", value1); }
+  public static IntPtr tsMASTER_IMAGE_SET_uColor_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "uColor");
+  public static void tsMASTER_IMAGE_SET_uColor_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "uColor", value1); }
+  public static IntPtr tsMASTER_IMAGE_SET_uMono_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "uMono");
+  public static void tsMASTER_IMAGE_SET_uMono_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "uMono", value1); }
+  public static IntPtr tsMASTER_IMAGE_abyPadding_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyPadding");
+  public static void tsMASTER_IMAGE_abyPadding_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyPadding", value1); }
+  public static byte tsMASTER_IMAGE_byEnable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byEnable");
+  public static void tsMASTER_IMAGE_byEnable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byEnable", value1); }
+  public static IntPtr tsMASTER_IMAGE_sMasterImageSet_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sMasterImageSet");
+  public static void tsMASTER_IMAGE_sMasterImageSet_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sMasterImageSet", value1); }
+  public static string tsMODEL_NAME_acModelName_get(HandleRef swigCPtr) => Mem.Get<string>(swigCPtr, "acModelName");
+  public static void tsMODEL_NAME_acModelName_set(HandleRef swigCPtr, string value1) { Mem.Set(swigCPtr, "acModelName", value1); }
+  public static string tsMODEL_NAME_acSOName_get(HandleRef swigCPtr) => Mem.Get<string>(swigCPtr, "acSOName");
+  public static void tsMODEL_NAME_acSOName_set(HandleRef swigCPtr, string value1) { Mem.Set(swigCPtr, "acSOName", value1); }
+  public static IntPtr tsNETWORK_ADDR_abyAddr_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyAddr");
+  public static void tsNETWORK_ADDR_abyAddr_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyAddr", value1); }
+  public static IntPtr tsNETWORK_SETTING_BROADCAST_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsNETWORK_SETTING_BROADCAST_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static IntPtr tsNETWORK_SETTING_BROADCAST_sMacAddress_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sMacAddress");
+  public static void tsNETWORK_SETTING_BROADCAST_sMacAddress_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sMacAddress", value1); }
+  public static IntPtr tsNETWORK_SETTING_BROADCAST_sNetwork_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sNetwork");
+  public static void tsNETWORK_SETTING_BROADCAST_sNetwork_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sNetwork", value1); }
+  public static IntPtr tsNET_SETTING_abyGateway_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyGateway");
+  public static void tsNET_SETTING_abyGateway_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyGateway", value1); }
+  public static IntPtr tsNET_SETTING_abyIP_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyIP");
+  public static void tsNET_SETTING_abyIP_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyIP", value1); }
+  public static IntPtr tsNET_SETTING_abyMask_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyMask");
+  public static void tsNET_SETTING_abyMask_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyMask", value1); }
+  public static bool tsNEXTFOCUSREQUEST_bComplete_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bComplete");
+  public static void tsNEXTFOCUSREQUEST_bComplete_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bComplete", value1); }
+  public static ushort tsNEXTFOCUSREQUEST_wNextPosition_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wNextPosition");
+  public static void tsNEXTFOCUSREQUEST_wNextPosition_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wNextPosition", value1); }
+  public static IntPtr tsOUTLINE_INFO_BINARY_as1PixelMapTo1BitBinaryImage_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "as1PixelMapTo1BitBinaryImage");
+  public static void tsOUTLINE_INFO_BINARY_as1PixelMapTo1BitBinaryImage_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "as1PixelMapTo1BitBinaryImage", value1); }
+  public static IntPtr tsOUTLINE_INFO_asRoundedDispShapeCoordinatePoints_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "asRoundedDispShapeCoordinatePoints");
+  public static void tsOUTLINE_INFO_asRoundedDispShapeCoordinatePoints_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "asRoundedDispShapeCoordinatePoints", value1); }
+  public static IntPtr tsOUTPUT_PATTERNS_aeFuncs_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "aeFuncs");
+  public static void tsOUTPUT_PATTERNS_aeFuncs_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "aeFuncs", value1); }
+  public static int tsOUTPUT_SETTING_eMode_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "eMode");
+  public static void tsOUTPUT_SETTING_eMode_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "eMode", value1); }
+  public static IntPtr tsOUTPUT_SETTING_eStyle_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "eStyle");
+  public static void tsOUTPUT_SETTING_eStyle_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "eStyle", value1); }
+  public static ushort tsOUTPUT_SETTING_wDelay_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wDelay");
+  public static void tsOUTPUT_SETTING_wDelay_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wDelay", value1); }
+  public static ushort tsOUTPUT_SETTING_wExtLight_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wExtLight");
+  public static void tsOUTPUT_SETTING_wExtLight_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wExtLight", value1); }
+  public static ushort tsOUTPUT_SETTING_wPulse_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wPulse");
+  public static void tsOUTPUT_SETTING_wPulse_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wPulse", value1); }
+  public static IntPtr tsOUT_SETTING_abyEepReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyEepReserved");
+  public static void tsOUT_SETTING_abyEepReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyEepReserved", value1); }
+  public static IntPtr tsOUT_SETTING_abyNC_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNC");
+  public static void tsOUT_SETTING_abyNC_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNC", value1); }
+  public static byte tsOUT_SETTING_byOutType_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byOutType");
+  public static void tsOUT_SETTING_byOutType_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byOutType", value1); }
+  public static byte tsOUT_SETTING_byPadding_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byPadding");
+  public static void tsOUT_SETTING_byPadding_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byPadding", value1); }
+  public static ushort tsOUT_SETTING_wDelayTime_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wDelayTime");
+  public static void tsOUT_SETTING_wDelayTime_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wDelayTime", value1); }
+  public static ushort tsOUT_SETTING_wExtLightTime_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wExtLightTime");
+  public static void tsOUT_SETTING_wExtLightTime_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wExtLightTime", value1); }
+  public static ushort tsOUT_SETTING_wOneShotTime_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wOneShotTime");
+  public static void tsOUT_SETTING_wOneShotTime_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wOneShotTime", value1); }
+  public static uint tsPCAP_PACKET_HEADER_dwCaplen_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwCaplen");
+  public static void tsPCAP_PACKET_HEADER_dwCaplen_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwCaplen", value1); }
+  public static uint tsPCAP_PACKET_HEADER_dwLen_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwLen");
+  public static void tsPCAP_PACKET_HEADER_dwLen_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwLen", value1); }
+  public static IntPtr tsPICTURE_SETTING_abyEepReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyEepReserved");
+  public static void tsPICTURE_SETTING_abyEepReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyEepReserved", value1); }
+  public static byte tsPICTURE_SETTING_byBrightnessMode_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byBrightnessMode");
+  public static void tsPICTURE_SETTING_byBrightnessMode_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byBrightnessMode", value1); }
+  public static byte tsPICTURE_SETTING_byColorFilterKind_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byColorFilterKind");
+  public static void tsPICTURE_SETTING_byColorFilterKind_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byColorFilterKind", value1); }
+  public static byte tsPICTURE_SETTING_byDoubleZoom_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byDoubleZoom");
+  public static void tsPICTURE_SETTING_byDoubleZoom_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byDoubleZoom", value1); }
+  public static byte tsPICTURE_SETTING_byInternalLight_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byInternalLight");
+  public static void tsPICTURE_SETTING_byInternalLight_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byInternalLight", value1); }
+  public static byte tsPICTURE_SETTING_byLightingMode_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byLightingMode");
+  public static void tsPICTURE_SETTING_byLightingMode_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byLightingMode", value1); }
+  public static byte tsPICTURE_SETTING_byPadding00_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byPadding00");
+  public static void tsPICTURE_SETTING_byPadding00_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byPadding00", value1); }
+  public static byte tsPICTURE_SETTING_byPadding01_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byPadding01");
+  public static void tsPICTURE_SETTING_byPadding01_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byPadding01", value1); }
+  public static IntPtr tsPICTURE_SETTING_sScreenArea_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sScreenArea");
+  public static void tsPICTURE_SETTING_sScreenArea_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sScreenArea", value1); }
+  public static ushort tsPICTURE_SETTING_wAutoFocusAdjustPosition_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wAutoFocusAdjustPosition");
+  public static void tsPICTURE_SETTING_wAutoFocusAdjustPosition_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wAutoFocusAdjustPosition", value1); }
+  public static ushort tsPICTURE_SETTING_wBrightness_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wBrightness");
+  public static void tsPICTURE_SETTING_wBrightness_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wBrightness", value1); }
+  public static int tsPOINT_lX_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "lX");
+  public static void tsPOINT_lX_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "lX", value1); }
+  public static int tsPOINT_lY_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "lY");
+  public static void tsPOINT_lY_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "lY", value1); }
+  public static IntPtr tsPOSITIONADJUSTPARAM_sAdjustedSensorPosition_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAdjustedSensorPosition");
+  public static void tsPOSITIONADJUSTPARAM_sAdjustedSensorPosition_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAdjustedSensorPosition", value1); }
+  public static IntPtr tsPOSITIONADJUSTPARAM_sOriginalSensorPosition_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sOriginalSensorPosition");
+  public static void tsPOSITIONADJUSTPARAM_sOriginalSensorPosition_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sOriginalSensorPosition", value1); }
+  public static short tsPOSITIONCONTROL_nAngle_get(HandleRef swigCPtr) => Mem.Get<short>(swigCPtr, "nAngle");
+  public static void tsPOSITIONCONTROL_nAngle_set(HandleRef swigCPtr, short value1) { Mem.Set(swigCPtr, "nAngle", value1); }
+  public static IntPtr tsPOSITIONCONTROL_sPoint_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sPoint");
+  public static void tsPOSITIONCONTROL_sPoint_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sPoint", value1); }
+  public static IntPtr tsPOSITION_ADJUST_SENSOR_SETTING_sOperationSetting_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sOperationSetting");
+  public static void tsPOSITION_ADJUST_SENSOR_SETTING_sOperationSetting_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sOperationSetting", value1); }
+  public static IntPtr tsPOSITION_ADJUST_SENSOR_SETTING_sTemplateVector_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sTemplateVector");
+  public static void tsPOSITION_ADJUST_SENSOR_SETTING_sTemplateVector_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sTemplateVector", value1); }
+  public static IntPtr tsRASTERIZECOORDINATELIST_asCoordinates_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "asCoordinates");
+  public static void tsRASTERIZECOORDINATELIST_asCoordinates_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "asCoordinates", value1); }
+  public static ushort tsRASTERIZECOORDINATELIST_wItemCount_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wItemCount");
+  public static void tsRASTERIZECOORDINATELIST_wItemCount_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wItemCount", value1); }
+  public static IntPtr tsRASTERIZEINNERFILL_anRangeX_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "anRangeX");
+  public static void tsRASTERIZEINNERFILL_anRangeX_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "anRangeX", value1); }
+  public static bool tsRASTERIZEINNERFILL_bEndValid_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bEndValid");
+  public static void tsRASTERIZEINNERFILL_bEndValid_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bEndValid", value1); }
+  public static bool tsRASTERIZEINNERFILL_bStartValid_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bStartValid");
+  public static void tsRASTERIZEINNERFILL_bStartValid_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bStartValid", value1); }
+  public static IntPtr tsRASTERIZEINNERFRAME_anRangeX_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "anRangeX");
+  public static void tsRASTERIZEINNERFRAME_anRangeX_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "anRangeX", value1); }
+  public static bool tsRASTERIZEINNERFRAME_bEndValid_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bEndValid");
+  public static void tsRASTERIZEINNERFRAME_bEndValid_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bEndValid", value1); }
+  public static bool tsRASTERIZEINNERFRAME_bStartValid_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bStartValid");
+  public static void tsRASTERIZEINNERFRAME_bStartValid_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bStartValid", value1); }
+  public static bool tsRECOVER_EXTEND_INFO_bChange_FtpEnabled_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bChange_FtpEnabled");
+  public static void tsRECOVER_EXTEND_INFO_bChange_FtpEnabled_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bChange_FtpEnabled", value1); }
+  public static bool tsRECOVER_EXTEND_INFO_bError_Change_FieldNW_FTP_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bError_Change_FieldNW_FTP");
+  public static void tsRECOVER_EXTEND_INFO_bError_Change_FieldNW_FTP_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bError_Change_FieldNW_FTP", value1); }
+  public static bool tsRECOVER_EXTEND_INFO_bFtpEnabled_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bFtpEnabled");
+  public static void tsRECOVER_EXTEND_INFO_bFtpEnabled_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bFtpEnabled", value1); }
+  public static bool tsRECOVER_EXTEND_INFO_bReboot_Change_FieldNW_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bReboot_Change_FieldNW");
+  public static void tsRECOVER_EXTEND_INFO_bReboot_Change_FieldNW_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bReboot_Change_FieldNW", value1); }
+  public static int tsRECOVER_EXTEND_INFO_eFieldNwProtocol_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "eFieldNwProtocol");
+  public static void tsRECOVER_EXTEND_INFO_eFieldNwProtocol_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "eFieldNwProtocol", value1); }
+  public static int tsRECOVER_EXTEND_INFO_eIoType_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "eIoType");
+  public static void tsRECOVER_EXTEND_INFO_eIoType_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "eIoType", value1); }
+  public static IntPtr tsRECOVER_EXTEND_INFO_sCameraNetwork_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sCameraNetwork");
+  public static void tsRECOVER_EXTEND_INFO_sCameraNetwork_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sCameraNetwork", value1); }
+  public static ushort tsRECT_AREA_wCx_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wCx");
+  public static void tsRECT_AREA_wCx_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wCx", value1); }
+  public static ushort tsRECT_AREA_wCy_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wCy");
+  public static void tsRECT_AREA_wCy_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wCy", value1); }
+  public static ushort tsRECT_AREA_wHeight_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wHeight");
+  public static void tsRECT_AREA_wHeight_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wHeight", value1); }
+  public static ushort tsRECT_AREA_wWidth_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wWidth");
+  public static void tsRECT_AREA_wWidth_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wWidth", value1); }
+  public static int tsRECT_lBottom_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "lBottom");
+  public static void tsRECT_lBottom_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "lBottom", value1); }
+  public static int tsRECT_lLeft_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "lLeft");
+  public static void tsRECT_lLeft_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "lLeft", value1); }
+  public static int tsRECT_lRight_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "lRight");
+  public static void tsRECT_lRight_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "lRight", value1); }
+  public static int tsRECT_lTop_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "lTop");
+  public static void tsRECT_lTop_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "lTop", value1); }
+  public static short tsREGIONN_nBottom_get(HandleRef swigCPtr) => Mem.Get<short>(swigCPtr, "nBottom");
+  public static void tsREGIONN_nBottom_set(HandleRef swigCPtr, short value1) { Mem.Set(swigCPtr, "nBottom", value1); }
+  public static short tsREGIONN_nLeft_get(HandleRef swigCPtr) => Mem.Get<short>(swigCPtr, "nLeft");
+  public static void tsREGIONN_nLeft_set(HandleRef swigCPtr, short value1) { Mem.Set(swigCPtr, "nLeft", value1); }
+  public static short tsREGIONN_nRight_get(HandleRef swigCPtr) => Mem.Get<short>(swigCPtr, "nRight");
+  public static void tsREGIONN_nRight_set(HandleRef swigCPtr, short value1) { Mem.Set(swigCPtr, "nRight", value1); }
+  public static short tsREGIONN_nTop_get(HandleRef swigCPtr) => Mem.Get<short>(swigCPtr, "nTop");
+  public static void tsREGIONN_nTop_set(HandleRef swigCPtr, short value1) { Mem.Set(swigCPtr, "nTop", value1); }
+  public static byte tsREGRESSION_AREA_SENSOR_INFO_byNgImageStatus_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byNgImageStatus");
+  public static void tsREGRESSION_AREA_SENSOR_INFO_byNgImageStatus_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byNgImageStatus", value1); }
+  public static byte tsREGRESSION_AREA_SENSOR_INFO_byPositionResult_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byPositionResult");
+  public static void tsREGRESSION_AREA_SENSOR_INFO_byPositionResult_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byPositionResult", value1); }
+  public static IntPtr tsREGRESSION_AREA_SENSOR_INFO_sAreaRegressionInfo_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAreaRegressionInfo");
+  public static void tsREGRESSION_AREA_SENSOR_INFO_sAreaRegressionInfo_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAreaRegressionInfo", value1); }
+  public static IntPtr tsREGRESSION_AREA_SENSOR_INFO_sAreaTuningConfig_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAreaTuningConfig");
+  public static void tsREGRESSION_AREA_SENSOR_INFO_sAreaTuningConfig_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAreaTuningConfig", value1); }
+  public static IntPtr tsREGRESSION_AREA_SENSOR_INFO_sPositionSensorResult_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sPositionSensorResult");
+  public static void tsREGRESSION_AREA_SENSOR_INFO_sPositionSensorResult_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sPositionSensorResult", value1); }
+  public static IntPtr tsREGRESSION_AREA_SENSOR_TAT_ONE_IMAGE_pbyRegressionImageStructTopAddress_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "pbyRegressionImageStructTopAddress");
+  public static void tsREGRESSION_AREA_SENSOR_TAT_ONE_IMAGE_pbyRegressionImageStructTopAddress_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pbyRegressionImageStructTopAddress", value1); }
+  public static IntPtr tsREGRESSION_AREA_SENSOR_TAT_ONE_IMAGE_sRegAreaSensorInfo_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sRegAreaSensorInfo");
+  public static void tsREGRESSION_AREA_SENSOR_TAT_ONE_IMAGE_sRegAreaSensorInfo_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sRegAreaSensorInfo", value1); }
+  public static IntPtr tsREGRESSION_AREA_SENSOR_TAT_SET_byTunigValid_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "byTunigValid");
+  public static void tsREGRESSION_AREA_SENSOR_TAT_SET_byTunigValid_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "byTunigValid", value1); }
+  public static IntPtr tsREGRESSION_AREA_SENSOR_TAT_SET_sAreaSensorTAT_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAreaSensorTAT");
+  public static void tsREGRESSION_AREA_SENSOR_TAT_SET_sAreaSensorTAT_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAreaSensorTAT", value1); }
+  public static IntPtr tsREGRESSION_IMAGE_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsREGRESSION_IMAGE_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static IntPtr tsREGRESSION_IMAGE_sImageSet_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sImageSet");
+  public static void tsREGRESSION_IMAGE_sImageSet_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sImageSet", value1); }
+  public static byte tsREGRESSION_INFO__reserve__get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "_reserve_");
+  public static void tsREGRESSION_INFO__reserve__set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "_reserve_", value1); }
+  public static byte tsREGRESSION_INFO_byBankNo_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byBankNo");
+  public static void tsREGRESSION_INFO_byBankNo_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byBankNo", value1); }
+  public static byte tsREGRESSION_INFO_byEnable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byEnable");
+  public static void tsREGRESSION_INFO_byEnable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byEnable", value1); }
+  public static byte tsREGRESSION_INFO_byTuningState_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byTuningState");
+  public static void tsREGRESSION_INFO_byTuningState_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byTuningState", value1); }
+  public static byte tsREGRESSION_INFO_byUnregist_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byUnregist");
+  public static void tsREGRESSION_INFO_byUnregist_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byUnregist", value1); }
+  public static byte tsREGRESSION_INFO_byVsaKind_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byVsaKind");
+  public static void tsREGRESSION_INFO_byVsaKind_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byVsaKind", value1); }
+  public static byte tsREGRESSION_INFO_byVsaNum_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byVsaNum");
+  public static void tsREGRESSION_INFO_byVsaNum_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byVsaNum", value1); }
+  public static IntPtr tsREGRESSION_RESULT_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsREGRESSION_RESULT_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static IntPtr tsREGRESSION_RESULT_sAttr_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAttr");
+  public static void tsREGRESSION_RESULT_sAttr_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAttr", value1); }
+  public static IntPtr tsREG_STATUS_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsREG_STATUS_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static IntPtr tsREG_STATUS_awRegStatusSensor_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awRegStatusSensor");
+  public static void tsREG_STATUS_awRegStatusSensor_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awRegStatusSensor", value1); }
+  public static uint tsREG_STATUS_dwRegStatusMasterImg_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwRegStatusMasterImg");
+  public static void tsREG_STATUS_dwRegStatusMasterImg_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwRegStatusMasterImg", value1); }
+  public static IntPtr tsRESERVED_SENSOR_SETTING_abyReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyReserved");
+  public static void tsRESERVED_SENSOR_SETTING_abyReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyReserved", value1); }
+  public static byte tsRTC_TIME_byDay_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byDay");
+  public static void tsRTC_TIME_byDay_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byDay", value1); }
+  public static byte tsRTC_TIME_byHounr_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byHounr");
+  public static void tsRTC_TIME_byHounr_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byHounr", value1); }
+  public static byte tsRTC_TIME_byMinute_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byMinute");
+  public static void tsRTC_TIME_byMinute_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byMinute", value1); }
+  public static byte tsRTC_TIME_byMonth_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byMonth");
+  public static void tsRTC_TIME_byMonth_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byMonth", value1); }
+  public static byte tsRTC_TIME_bySecond_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "bySecond");
+  public static void tsRTC_TIME_bySecond_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "bySecond", value1); }
+  public static byte tsRTC_TIME_byYear_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byYear");
+  public static void tsRTC_TIME_byYear_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byYear", value1); }
+  public static byte tsSCREEN_AREA_byMaximizeArea_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byMaximizeArea");
+  public static void tsSCREEN_AREA_byMaximizeArea_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byMaximizeArea", value1); }
+  public static byte tsSCREEN_AREA_byPadding_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byPadding");
+  public static void tsSCREEN_AREA_byPadding_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byPadding", value1); }
+  public static IntPtr tsSCREEN_AREA_sArea_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sArea");
+  public static void tsSCREEN_AREA_sArea_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sArea", value1); }
+  public static string tsSECURITY_SETTING_acPassword_get(HandleRef swigCPtr) => Mem.Get<string>(swigCPtr, "acPassword");
+  public static void tsSECURITY_SETTING_acPassword_set(HandleRef swigCPtr, string value1) { Mem.Set(swigCPtr, "acPassword", value1); }
+  public static bool tsSECURITY_SETTING_bPassword_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bPassword");
+  public static void tsSECURITY_SETTING_bPassword_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bPassword", value1); }
+  public static IntPtr tsSENSORREGISTERSETTINGDETAIL_abyEepReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyEepReserved");
+  public static void tsSENSORREGISTERSETTINGDETAIL_abyEepReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyEepReserved", value1); }
+  public static IntPtr tsSENSORREGISTERSETTINGDETAIL_abyFlashReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyFlashReserved");
+  public static void tsSENSORREGISTERSETTINGDETAIL_abyFlashReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyFlashReserved", value1); }
+  public static IntPtr tsSENSORREGISTERSETTING_abyReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyReserved");
+  public static void tsSENSORREGISTERSETTING_abyReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyReserved", value1); }
+  public static byte tsSENSORREGISTERSETTING_bySensorType_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "bySensorType");
+  public static void tsSENSORREGISTERSETTING_bySensorType_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "bySensorType", value1); }
+  public static IntPtr tsSENSORRESULTDETAIL_abyReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyReserved");
+  public static void tsSENSORRESULTDETAIL_abyReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyReserved", value1); }
+  public static IntPtr tsSENSORRESULT_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
+  public static IntPtr tsSENSORRESULT_Array_frompointer(HandleRef t) => t.Handle;
+  public static IntPtr tsSENSORRESULT_Array_getitem(HandleRef swigCPtr, int index) => Mem.Child(swigCPtr, index);
+  public static void tsSENSORRESULT_Array_setitem(HandleRef swigCPtr, int index, HandleRef value2) { Mem.Set(swigCPtr, index, value2); }
+  public static IntPtr tsSENSORRESULT_abyReserved1_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyReserved1");
+  public static void tsSENSORRESULT_abyReserved1_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyReserved1", value1); }
+  public static IntPtr tsSENSORRESULT_abyReserved2_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyReserved2");
+  public static void tsSENSORRESULT_abyReserved2_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyReserved2", value1); }
+  public static byte tsSENSORRESULT_byResult_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byResult");
+  public static void tsSENSORRESULT_byResult_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byResult", value1); }
+  public static byte tsSENSORRESULT_bySensorType_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "bySensorType");
+  public static void tsSENSORRESULT_bySensorType_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "bySensorType", value1); }
+  public static uint tsSENSORRESULT_dwElapsedTime_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwElapsedTime");
+  public static void tsSENSORRESULT_dwElapsedTime_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwElapsedTime", value1); }
+  public static IntPtr tsSETTING_CHANGE_INFO_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsSETTING_CHANGE_INFO_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static byte tsSETTING_CHANGE_INFO_byActiveBankNo_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byActiveBankNo");
+  public static void tsSETTING_CHANGE_INFO_byActiveBankNo_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byActiveBankNo", value1); }
+  public static byte tsSETTING_CHANGE_INFO_byErrSettingFlg_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byErrSettingFlg");
+  public static void tsSETTING_CHANGE_INFO_byErrSettingFlg_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byErrSettingFlg", value1); }
+  public static byte tsSETTING_CHANGE_INFO_byProfinetSystemSettingChangeCounter_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byProfinetSystemSettingChangeCounter");
+  public static void tsSETTING_CHANGE_INFO_byProfinetSystemSettingChangeCounter_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byProfinetSystemSettingChangeCounter", value1); }
+  public static uint tsSETTING_CHANGE_INFO_dwActiveSettingChangeCounter_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwActiveSettingChangeCounter");
+  public static void tsSETTING_CHANGE_INFO_dwActiveSettingChangeCounter_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwActiveSettingChangeCounter", value1); }
+  public static uint tsSETTING_CHANGE_INFO_dwAnySettingChangeCounter_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwAnySettingChangeCounter");
+  public static void tsSETTING_CHANGE_INFO_dwAnySettingChangeCounter_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwAnySettingChangeCounter", value1); }
+  public static IntPtr tsSETTING_VERSION_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsSETTING_VERSION_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static ushort tsSETTING_VERSION_wMajorVersion_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wMajorVersion");
+  public static void tsSETTING_VERSION_wMajorVersion_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wMajorVersion", value1); }
+  public static ushort tsSETTING_VERSION_wMinorVersion_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wMinorVersion");
+  public static void tsSETTING_VERSION_wMinorVersion_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wMinorVersion", value1); }
+  public static ushort tsSETTING_VERSION_wSpecialOrderVersion_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wSpecialOrderVersion");
+  public static void tsSETTING_VERSION_wSpecialOrderVersion_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wSpecialOrderVersion", value1); }
+  public static IntPtr tsSETUP_abyEepReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyEepReserved");
+  public static void tsSETUP_abyEepReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyEepReserved", value1); }
+  public static IntPtr tsSETUP_abyPadding_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyPadding");
+  public static void tsSETUP_abyPadding_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyPadding", value1); }
+  public static byte tsSETUP_byReverse_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byReverse");
+  public static void tsSETUP_byReverse_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byReverse", value1); }
+  public static IntPtr tsSETUP_sTrapezoidAdjust_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sTrapezoidAdjust");
+  public static void tsSETUP_sTrapezoidAdjust_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sTrapezoidAdjust", value1); }
+  public static IntPtr tsSETUP_sWhiteBalance_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sWhiteBalance");
+  public static void tsSETUP_sWhiteBalance_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sWhiteBalance", value1); }
+  public static byte tsSHAPESENSOROPERATIONSETTING_byAngleMargin_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byAngleMargin");
+  public static void tsSHAPESENSOROPERATIONSETTING_byAngleMargin_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byAngleMargin", value1); }
+  public static byte tsSHAPESENSOROPERATIONSETTING_byReserved_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byReserved");
+  public static void tsSHAPESENSOROPERATIONSETTING_byReserved_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byReserved", value1); }
+  public static short tsSHAPESENSOROPERATIONSETTING_nEndAngle_get(HandleRef swigCPtr) => Mem.Get<short>(swigCPtr, "nEndAngle");
+  public static void tsSHAPESENSOROPERATIONSETTING_nEndAngle_set(HandleRef swigCPtr, short value1) { Mem.Set(swigCPtr, "nEndAngle", value1); }
+  public static short tsSHAPESENSOROPERATIONSETTING_nStartAngle_get(HandleRef swigCPtr) => Mem.Get<short>(swigCPtr, "nStartAngle");
+  public static void tsSHAPESENSOROPERATIONSETTING_nStartAngle_set(HandleRef swigCPtr, short value1) { Mem.Set(swigCPtr, "nStartAngle", value1); }
+  public static IntPtr tsSHAPESENSOROPERATIONSETTING_sSearchAreaBody_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sSearchAreaBody");
+  public static void tsSHAPESENSOROPERATIONSETTING_sSearchAreaBody_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sSearchAreaBody", value1); }
+  public static IntPtr tsSHAPESENSOROPERATIONSETTING_sSearchAreaHeader_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sSearchAreaHeader");
+  public static void tsSHAPESENSOROPERATIONSETTING_sSearchAreaHeader_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sSearchAreaHeader", value1); }
+  public static ushort tsSHAPESENSOROPERATIONSETTING_wScore_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wScore");
+  public static void tsSHAPESENSOROPERATIONSETTING_wScore_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wScore", value1); }
+  public static IntPtr tsSHAPESENSORRESULT_sResult_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sResult");
+  public static void tsSHAPESENSORRESULT_sResult_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sResult", value1); }
+  public static ushort tsSHAPESENSORRESULT_wDetectedCount_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wDetectedCount");
+  public static void tsSHAPESENSORRESULT_wDetectedCount_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wDetectedCount", value1); }
+  public static IntPtr tsSHAPE_AUTOTUNING_TABLE_asConfig_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "asConfig");
+  public static void tsSHAPE_AUTOTUNING_TABLE_asConfig_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "asConfig", value1); }
+  public static IntPtr tsSHAPE_AUTOTUNING_TABLE_asResult_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "asResult");
+  public static void tsSHAPE_AUTOTUNING_TABLE_asResult_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "asResult", value1); }
+  public static IntPtr tsSHAPE_AUTOTUNING_TABLE_awScoreMaxByAngle_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awScoreMaxByAngle");
+  public static void tsSHAPE_AUTOTUNING_TABLE_awScoreMaxByAngle_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awScoreMaxByAngle", value1); }
+  public static byte tsSHAPE_AUTOTUNING_TABLE_byAvailable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byAvailable");
+  public static void tsSHAPE_AUTOTUNING_TABLE_byAvailable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byAvailable", value1); }
+  public static byte tsSHAPE_AUTOTUNING_TABLE_byRegType_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byRegType");
+  public static void tsSHAPE_AUTOTUNING_TABLE_byRegType_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byRegType", value1); }
+  public static byte tsSHAPE_AUTOTUNING_TABLE_byReserved_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byReserved");
+  public static void tsSHAPE_AUTOTUNING_TABLE_byReserved_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byReserved", value1); }
+  public static byte tsSHAPE_AUTOTUNING_TABLE_byValid_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byValid");
+  public static void tsSHAPE_AUTOTUNING_TABLE_byValid_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byValid", value1); }
+  public static IntPtr tsSHAPE_AUTOTUNING_TABLE_sCandidateResult_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sCandidateResult");
+  public static void tsSHAPE_AUTOTUNING_TABLE_sCandidateResult_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sCandidateResult", value1); }
+  public static IntPtr tsSHAPE_AUTOTUNING_TABLE_sPositionResult_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sPositionResult");
+  public static void tsSHAPE_AUTOTUNING_TABLE_sPositionResult_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sPositionResult", value1); }
+  public static int tsSIZE_lCx_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "lCx");
+  public static void tsSIZE_lCx_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "lCx", value1); }
+  public static int tsSIZE_lCy_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "lCy");
+  public static void tsSIZE_lCy_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "lCy", value1); }
+  public static int tsSTRUCT_SIZE_lLength_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "lLength");
+  public static void tsSTRUCT_SIZE_lLength_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "lLength", value1); }
+  public static ushort tsSTRUCT_SIZE_wElementNum_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wElementNum");
+  public static void tsSTRUCT_SIZE_wElementNum_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wElementNum", value1); }
+  public static ushort tsSTRUCT_SIZE_wKind_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wKind");
+  public static void tsSTRUCT_SIZE_wKind_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wKind", value1); }
+  public static byte tsTAT_TOOL_INFO_AREA_byNgImageStatus_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byNgImageStatus");
+  public static void tsTAT_TOOL_INFO_AREA_byNgImageStatus_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byNgImageStatus", value1); }
+  public static IntPtr tsTAT_TOOL_INFO_AREA_sAreaTuningConfig_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sAreaTuningConfig");
+  public static void tsTAT_TOOL_INFO_AREA_sAreaTuningConfig_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sAreaTuningConfig", value1); }
+  public static byte tsTRAPEZOID_ADJUST_byCorrectSkewDir_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byCorrectSkewDir");
+  public static void tsTRAPEZOID_ADJUST_byCorrectSkewDir_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byCorrectSkewDir", value1); }
+  public static byte tsTRAPEZOID_ADJUST_byReserved_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byReserved");
+  public static void tsTRAPEZOID_ADJUST_byReserved_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byReserved", value1); }
+  public static short tsTRAPEZOID_ADJUST_nHorizontalAngle_get(HandleRef swigCPtr) => Mem.Get<short>(swigCPtr, "nHorizontalAngle");
+  public static void tsTRAPEZOID_ADJUST_nHorizontalAngle_set(HandleRef swigCPtr, short value1) { Mem.Set(swigCPtr, "nHorizontalAngle", value1); }
+  public static short tsTRAPEZOID_ADJUST_nVerticalAngle_get(HandleRef swigCPtr) => Mem.Get<short>(swigCPtr, "nVerticalAngle");
+  public static void tsTRAPEZOID_ADJUST_nVerticalAngle_set(HandleRef swigCPtr, short value1) { Mem.Set(swigCPtr, "nVerticalAngle", value1); }
+  public static IntPtr tsTRAPEZOID_PROOF_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsTRAPEZOID_PROOF_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static ushort tsTRAPEZOID_PROOF_wCmosShortSideLength_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wCmosShortSideLength");
+  public static void tsTRAPEZOID_PROOF_wCmosShortSideLength_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wCmosShortSideLength", value1); }
+  public static ushort tsTRAPEZOID_PROOF_wFocusDistance_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wFocusDistance");
+  public static void tsTRAPEZOID_PROOF_wFocusDistance_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wFocusDistance", value1); }
+  public static int tsTRIGGER_SETTINGS_eTypes_get(HandleRef swigCPtr) => Mem.Get<int>(swigCPtr, "eTypes");
+  public static void tsTRIGGER_SETTINGS_eTypes_set(HandleRef swigCPtr, int value1) { Mem.Set(swigCPtr, "eTypes", value1); }
+  public static ushort tsTRIGGER_SETTINGS_wDelay_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wDelay");
+  public static void tsTRIGGER_SETTINGS_wDelay_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wDelay", value1); }
+  public static ushort tsTRIGGER_SETTINGS_wInterval_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wInterval");
+  public static void tsTRIGGER_SETTINGS_wInterval_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wInterval", value1); }
+  public static IntPtr tsTRIGGER_SETTING_abyEepReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyEepReserved");
+  public static void tsTRIGGER_SETTING_abyEepReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyEepReserved", value1); }
+  public static byte tsTRIGGER_SETTING_byExternalTrigger_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byExternalTrigger");
+  public static void tsTRIGGER_SETTING_byExternalTrigger_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byExternalTrigger", value1); }
+  public static ushort tsTRIGGER_SETTING_wDelay_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wDelay");
+  public static void tsTRIGGER_SETTING_wDelay_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wDelay", value1); }
+  public static ushort tsTRIGGER_SETTING_wInternalCycleTime_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wInternalCycleTime");
+  public static void tsTRIGGER_SETTING_wInternalCycleTime_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wInternalCycleTime", value1); }
+  public static IntPtr tsVECTORAREAITEMELLIPSE_abyReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyReserved");
+  public static void tsVECTORAREAITEMELLIPSE_abyReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyReserved", value1); }
+  public static short tsVECTORAREAITEMELLIPSE_nRotationAngle_get(HandleRef swigCPtr) => Mem.Get<short>(swigCPtr, "nRotationAngle");
+  public static void tsVECTORAREAITEMELLIPSE_nRotationAngle_set(HandleRef swigCPtr, short value1) { Mem.Set(swigCPtr, "nRotationAngle", value1); }
+  public static IntPtr tsVECTORAREAITEMELLIPSE_sCenterPosition_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sCenterPosition");
+  public static void tsVECTORAREAITEMELLIPSE_sCenterPosition_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sCenterPosition", value1); }
+  public static ushort tsVECTORAREAITEMELLIPSE_wMajorLength_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wMajorLength");
+  public static void tsVECTORAREAITEMELLIPSE_wMajorLength_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wMajorLength", value1); }
+  public static ushort tsVECTORAREAITEMELLIPSE_wMinorLength_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wMinorLength");
+  public static void tsVECTORAREAITEMELLIPSE_wMinorLength_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wMinorLength", value1); }
+  public static byte tsVECTORAREAITEMHEADER_byMaximizeRegion_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byMaximizeRegion");
+  public static void tsVECTORAREAITEMHEADER_byMaximizeRegion_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byMaximizeRegion", value1); }
+  public static byte tsVECTORAREAITEMHEADER_byReserved_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byReserved");
+  public static void tsVECTORAREAITEMHEADER_byReserved_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byReserved", value1); }
+  public static byte tsVECTORAREAITEMHEADER_byValid_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byValid");
+  public static void tsVECTORAREAITEMHEADER_byValid_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byValid", value1); }
+  public static byte tsVECTORAREAITEMHEADER_byVectorType_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byVectorType");
+  public static void tsVECTORAREAITEMHEADER_byVectorType_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byVectorType", value1); }
+  public static IntPtr tsVECTORAREAITEMS_abyReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyReserved");
+  public static void tsVECTORAREAITEMS_abyReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyReserved", value1); }
+  public static IntPtr tsVECTORAREAITEMS_adwBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwBuffer");
+  public static void tsVECTORAREAITEMS_adwBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwBuffer", value1); }
+  public static byte tsVECTORAREAITEMS_byCount_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byCount");
+  public static void tsVECTORAREAITEMS_byCount_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byCount", value1); }
+  public static IntPtr tsVISIONSENSOR_STATE_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsVISIONSENSOR_STATE_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static byte tsVISIONSENSOR_STATE_byVisionSensorState_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byVisionSensorState");
+  public static void tsVISIONSENSOR_STATE_byVisionSensorState_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byVisionSensorState", value1); }
+  public static byte tsVISIONSENSOR_STATE_byWaitForTrigger_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byWaitForTrigger");
+  public static void tsVISIONSENSOR_STATE_byWaitForTrigger_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byWaitForTrigger", value1); }
+  public static IntPtr tsVISIONSENSOR_STATE_sSettingChangeInfo_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sSettingChangeInfo");
+  public static void tsVISIONSENSOR_STATE_sSettingChangeInfo_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sSettingChangeInfo", value1); }
+  public static byte tsVISIONSENSOR_SYSTEM_LOG_byEventCode_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byEventCode");
+  public static void tsVISIONSENSOR_SYSTEM_LOG_byEventCode_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byEventCode", value1); }
+  public static byte tsVISIONSENSOR_SYSTEM_LOG_byLogCode_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byLogCode");
+  public static void tsVISIONSENSOR_SYSTEM_LOG_byLogCode_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byLogCode", value1); }
+  public static uint tsVISIONSENSOR_SYSTEM_LOG_dwRunningTimer_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwRunningTimer");
+  public static void tsVISIONSENSOR_SYSTEM_LOG_dwRunningTimer_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwRunningTimer", value1); }
+  public static ushort tsVISIONSENSOR_SYSTEM_LOG_wInfo_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wInfo");
+  public static void tsVISIONSENSOR_SYSTEM_LOG_wInfo_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wInfo", value1); }
+  public static IntPtr tsVISIONSENSOR_SYSTEM_SETTING_abyEepReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyEepReserved");
+  public static void tsVISIONSENSOR_SYSTEM_SETTING_abyEepReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyEepReserved", value1); }
+  public static byte tsVISIONSENSOR_SYSTEM_SETTING_byPadding_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byPadding");
+  public static void tsVISIONSENSOR_SYSTEM_SETTING_byPadding_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byPadding", value1); }
+  public static IntPtr tsVISIONSENSOR_SYSTEM_SETTING_sFTP_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sFTP");
+  public static void tsVISIONSENSOR_SYSTEM_SETTING_sFTP_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sFTP", value1); }
+  public static IntPtr tsVISIONSENSOR_SYSTEM_SETTING_sFieldNetwork_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sFieldNetwork");
+  public static void tsVISIONSENSOR_SYSTEM_SETTING_sFieldNetwork_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sFieldNetwork", value1); }
+  public static IntPtr tsVISIONSENSOR_SYSTEM_SETTING_sInOutSetting_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sInOutSetting");
+  public static void tsVISIONSENSOR_SYSTEM_SETTING_sInOutSetting_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sInOutSetting", value1); }
+  public static IntPtr tsVISIONSENSOR_SYSTEM_SETTING_sSetup_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sSetup");
+  public static void tsVISIONSENSOR_SYSTEM_SETTING_sSetup_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sSetup", value1); }
+  public static IntPtr tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
+  public static void tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
+  public static string tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO_acVer_get(HandleRef swigCPtr) => Mem.Get<string>(swigCPtr, "acVer");
+  public static void tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO_acVer_set(HandleRef swigCPtr, string value1) { Mem.Set(swigCPtr, "acVer", value1); }
+  public static byte tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO_byType_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byType");
+  public static void tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO_byType_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byType", value1); }
+  public static uint tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO_dwAddr_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwAddr");
+  public static void tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO_dwAddr_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwAddr", value1); }
+  public static uint tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO_dwSize_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwSize");
+  public static void tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO_dwSize_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwSize", value1); }
+  public static uint tsVISIONSENSOR_UPDATEDATA_HEADER_TOP_dwCrc_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwCrc");
+  public static void tsVISIONSENSOR_UPDATEDATA_HEADER_TOP_dwCrc_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwCrc", value1); }
+  public static ushort tsVISIONSENSOR_UPDATEDATA_HEADER_TOP_wHeaderSize_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wHeaderSize");
+  public static void tsVISIONSENSOR_UPDATEDATA_HEADER_TOP_wHeaderSize_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wHeaderSize", value1); }
+  public static ushort tsVISIONSENSOR_UPDATEDATA_HEADER_TOP_wMagicCode_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wMagicCode");
+  public static void tsVISIONSENSOR_UPDATEDATA_HEADER_TOP_wMagicCode_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wMagicCode", value1); }
+  public static IntPtr tsVISIONSENSOR_UPDATE_DATA_adwVisionsensorUpdateData_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwVisionsensorUpdateData");
+  public static void tsVISIONSENSOR_UPDATE_DATA_adwVisionsensorUpdateData_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwVisionsensorUpdateData", value1); }
+  public static IntPtr tsWHITEBALANCE_abyPadding_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyPadding");
+  public static void tsWHITEBALANCE_abyPadding_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyPadding", value1); }
+  public static IntPtr tsWHITEBALANCE_adwGainRatio_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwGainRatio");
+  public static void tsWHITEBALANCE_adwGainRatio_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwGainRatio", value1); }
+  public static byte tsWHITEBALANCE_byEnable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byEnable");
+  public static void tsWHITEBALANCE_byEnable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byEnable", value1); }
+  public static IntPtr tuCOLOR_IMAGE_abyImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyImageBuffer");
+  public static void tuCOLOR_IMAGE_abyImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyImageBuffer", value1); }
+  public static IntPtr tuCOLOR_IMAGE_adwImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwImageBuffer");
+  public static void tuCOLOR_IMAGE_adwImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwImageBuffer", value1); }
+  public static IntPtr tuCOLOR_IMAGE_awImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awImageBuffer");
+  public static void tuCOLOR_IMAGE_awImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awImageBuffer", value1); }
+  public static IntPtr tuIMAGE_SET_sImageSetColor_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sImageSetColor");
+  public static void tuIMAGE_SET_sImageSetColor_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sImageSetColor", value1); }
+  public static IntPtr tuIMAGE_SET_sImageSetMono_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sImageSetMono");
+  public static void tuIMAGE_SET_sImageSetMono_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sImageSetMono", value1); }
+  public static IntPtr tuLOGGED_IMAGE_sLoggedImageColor_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sLoggedImageColor");
+  public static void tuLOGGED_IMAGE_sLoggedImageColor_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sLoggedImageColor", value1); }
+  public static IntPtr tuLOGGED_IMAGE_sLoggedImageMono_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sLoggedImageMono");
+  public static void tuLOGGED_IMAGE_sLoggedImageMono_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sLoggedImageMono", value1); }
+  public static IntPtr tuMONO_IMAGE_abyImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyImageBuffer");
+  public static void tuMONO_IMAGE_abyImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyImageBuffer", value1); }
+  public static IntPtr tuMONO_IMAGE_adwImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwImageBuffer");
+  public static void tuMONO_IMAGE_adwImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwImageBuffer", value1); }
+  public static IntPtr tuMONO_IMAGE_awImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awImageBuffer");
+  public static void tuMONO_IMAGE_awImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awImageBuffer", value1); }
+  public static IntPtr tuOPTION_abyCode_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyCode");
+  public static void tuOPTION_abyCode_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyCode", value1); }
+  public static IntPtr tuOPTION_anCode_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "anCode");
+  public static void tuOPTION_anCode_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "anCode", value1); }
+  public static IntPtr tuOPTION_awCode_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awCode");
+  public static void tuOPTION_awCode_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awCode", value1); }
+  public static uint tuOPTION_dwCode_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwCode");
+  public static void tuOPTION_dwCode_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwCode", value1); }
+  public static IntPtr tuOPTION_pfvArgBool_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "pfvArgBool");
+  public static void tuOPTION_pfvArgBool_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pfvArgBool", value1); }
+  public static IntPtr tuOPTION_pvCode_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "pvCode");
+  public static void tuOPTION_pvCode_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pvCode", value1); }
+  public static IntPtr tuTAT_TOOL_INFO_sArea_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sArea");
+  public static void tuTAT_TOOL_INFO_sArea_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sArea", value1); }
+  public static IntPtr tuTHUMBNAIL_COLOR_IMAGE_abyThumbnailImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyThumbnailImageBuffer");
+  public static void tuTHUMBNAIL_COLOR_IMAGE_abyThumbnailImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyThumbnailImageBuffer", value1); }
+  public static IntPtr tuTHUMBNAIL_COLOR_IMAGE_adwThumbnailImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwThumbnailImageBuffer");
+  public static void tuTHUMBNAIL_COLOR_IMAGE_adwThumbnailImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwThumbnailImageBuffer", value1); }
+  public static IntPtr tuTHUMBNAIL_COLOR_IMAGE_awThumbnailImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awThumbnailImageBuffer");
+  public static void tuTHUMBNAIL_COLOR_IMAGE_awThumbnailImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awThumbnailImageBuffer", value1); }
+  public static IntPtr tuTHUMBNAIL_IMAGE_uColor_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "uColor");
+  public static void tuTHUMBNAIL_IMAGE_uColor_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "uColor", value1); }
+  public static IntPtr tuTHUMBNAIL_IMAGE_uMono_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "uMono");
+  public static void tuTHUMBNAIL_IMAGE_uMono_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "uMono", value1); }
+}
+
+}

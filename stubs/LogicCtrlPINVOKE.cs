@@ -1235,11 +1235,13 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_ts1PIXELMAPTO2BITBINARYIMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_ts4PIXELMAPTO1BITBINARYIMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_ts9PIXELMAPTO1BITBINARYIMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsADJUSTFOCUSRESULT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsAREACOLORSENSOROPERATIONSETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsAREACOLORSENSORREGISTERSETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsAREACOLORSENSORRESULT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsAREAEXTARCTHSVSETTINGS(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsAREAHSVTHRESHOLD(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsAREAREGISTERRECORD(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsAREAREGRESSION_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsAREASENSOR_TUNING_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsAREA_MONO_SENSOR_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
@@ -1261,6 +1263,7 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_tsCOUNT_SENSOR_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsFOCUSADJUSTSETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsFTPConfig(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsFTPConnectionConfig(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsFTP_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsFTP_SETTING_CONNECTION(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsFTP_SETTING_TRANSFER(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
@@ -1279,10 +1282,12 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_tsLOGIC_OUTPUT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsMACHINE_NAME(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsMAC_ADDR(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsMAC_ADDRESS(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsMASTER_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsMASTER_IMAGE_SET(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsMODEL_NAME(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsNETWORK_ADDR(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsNETWORK_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsNETWORK_SETTING_BROADCAST(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsNET_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsNEXTFOCUSREQUEST(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
@@ -1294,6 +1299,8 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_tsPCAP_PACKET_HEADER(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsPICTURE_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsPOINT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsPOINTN(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsPOINTW(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsPOSITIONADJUSTPARAM(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsPOSITIONCONTROL(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsPOSITION_ADJUST_SENSOR_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
@@ -1304,6 +1311,7 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_tsRECT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsRECT_AREA(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsREGIONN(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsREGISTERED_IMAGE_FILE_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsREGRESSION_AREA_SENSOR_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsREGRESSION_AREA_SENSOR_TAT_ONE_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsREGRESSION_AREA_SENSOR_TAT_SET(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
@@ -1312,6 +1320,7 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_tsREGRESSION_RESULT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsREG_STATUS(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsRESERVED_SENSOR_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsROUNDEDDISPSHAPECOORDINATEPOINTS(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsRTC_TIME(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsSCREEN_AREA(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsSECURITY_SETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
@@ -1321,13 +1330,16 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_tsSENSORRESULT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsSENSORRESULTDETAIL(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsSENSORRESULT_Array(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSENSOR_SETTING_RUNNING_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsSETTING_CHANGE_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsSETTING_VERSION(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsSETUP(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSHAPESEARCHRESULTITEM(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsSHAPESENSOROPERATIONSETTING(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsSHAPESENSORRESULT(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsSHAPE_AUTOTUNING_TABLE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsSIZE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsSIZEW(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsSTRUCT_SIZE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsTAT_TOOL_INFO_AREA(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsTRAPEZOID_ADJUST(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
@@ -1336,6 +1348,7 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_tsTRIGGER_SETTINGS(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsVECTORAREAITEMELLIPSE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsVECTORAREAITEMHEADER(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsVECTORAREAITEMRECTANGLE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsVECTORAREAITEMS(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsVISIONSENSOR_STATE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsVISIONSENSOR_SYSTEM_LOG(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
@@ -1343,6 +1356,7 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsVISIONSENSOR_UPDATEDATA_HEADER_TOP(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsVISIONSENSOR_UPDATE_DATA(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tsVSA_RUNNING_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tsWHITEBALANCE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tuCOLOR_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tuIMAGE_SET(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
@@ -1352,6 +1366,7 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_tuTAT_TOOL_INFO(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tuTHUMBNAIL_COLOR_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tuTHUMBNAIL_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_tuTHUMBNAIL_MONO_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static IntPtr new_ActiveVsaIndexAccessor() => Mem.New();
   public static IntPtr new_AllHistogramAccessor() => Mem.New();
   public static IntPtr new_AutoFocusResultAccessor() => Mem.New();
@@ -1413,11 +1428,13 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_ts1PIXELMAPTO2BITBINARYIMAGE() => Mem.New();
   public static IntPtr new_ts4PIXELMAPTO1BITBINARYIMAGE() => Mem.New();
   public static IntPtr new_ts9PIXELMAPTO1BITBINARYIMAGE() => Mem.New();
+  public static IntPtr new_tsADJUSTFOCUSRESULT() => Mem.New();
   public static IntPtr new_tsAREACOLORSENSOROPERATIONSETTING() => Mem.New();
   public static IntPtr new_tsAREACOLORSENSORREGISTERSETTING() => Mem.New();
   public static IntPtr new_tsAREACOLORSENSORRESULT() => Mem.New();
   public static IntPtr new_tsAREAEXTARCTHSVSETTINGS() => Mem.New();
   public static IntPtr new_tsAREAHSVTHRESHOLD() => Mem.New();
+  public static IntPtr new_tsAREAREGISTERRECORD() => Mem.New();
   public static IntPtr new_tsAREAREGRESSION_INFO() => Mem.New();
   public static IntPtr new_tsAREASENSOR_TUNING_SETTING() => Mem.New();
   public static IntPtr new_tsAREA_MONO_SENSOR_SETTING() => Mem.New();
@@ -1439,6 +1456,7 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_tsCOUNT_SENSOR_SETTING() => Mem.New();
   public static IntPtr new_tsFOCUSADJUSTSETTING() => Mem.New();
   public static IntPtr new_tsFTPConfig() => Mem.New();
+  public static IntPtr new_tsFTPConnectionConfig() => Mem.New();
   public static IntPtr new_tsFTP_SETTING() => Mem.New();
   public static IntPtr new_tsFTP_SETTING_CONNECTION() => Mem.New();
   public static IntPtr new_tsFTP_SETTING_TRANSFER() => Mem.New();
@@ -1457,10 +1475,12 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_tsLOGIC_OUTPUT() => Mem.New();
   public static IntPtr new_tsMACHINE_NAME() => Mem.New();
   public static IntPtr new_tsMAC_ADDR() => Mem.New();
+  public static IntPtr new_tsMAC_ADDRESS() => Mem.New();
   public static IntPtr new_tsMASTER_IMAGE() => Mem.New();
   public static IntPtr new_tsMASTER_IMAGE_SET() => Mem.New();
   public static IntPtr new_tsMODEL_NAME() => Mem.New();
   public static IntPtr new_tsNETWORK_ADDR() => Mem.New();
+  public static IntPtr new_tsNETWORK_SETTING() => Mem.New();
   public static IntPtr new_tsNETWORK_SETTING_BROADCAST() => Mem.New();
   public static IntPtr new_tsNET_SETTING() => Mem.New();
   public static IntPtr new_tsNEXTFOCUSREQUEST() => Mem.New();
@@ -1472,6 +1492,8 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_tsPCAP_PACKET_HEADER() => Mem.New();
   public static IntPtr new_tsPICTURE_SETTING() => Mem.New();
   public static IntPtr new_tsPOINT() => Mem.New();
+  public static IntPtr new_tsPOINTN() => Mem.New();
+  public static IntPtr new_tsPOINTW() => Mem.New();
   public static IntPtr new_tsPOSITIONADJUSTPARAM() => Mem.New();
   public static IntPtr new_tsPOSITIONCONTROL() => Mem.New();
   public static IntPtr new_tsPOSITION_ADJUST_SENSOR_SETTING() => Mem.New();
@@ -1482,6 +1504,7 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_tsRECT() => Mem.New();
   public static IntPtr new_tsRECT_AREA() => Mem.New();
   public static IntPtr new_tsREGIONN() => Mem.New();
+  public static IntPtr new_tsREGISTERED_IMAGE_FILE_INFO() => Mem.New();
   public static IntPtr new_tsREGRESSION_AREA_SENSOR_INFO() => Mem.New();
   public static IntPtr new_tsREGRESSION_AREA_SENSOR_TAT_ONE_IMAGE() => Mem.New();
   public static IntPtr new_tsREGRESSION_AREA_SENSOR_TAT_SET() => Mem.New();
@@ -1490,6 +1513,7 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_tsREGRESSION_RESULT() => Mem.New();
   public static IntPtr new_tsREG_STATUS() => Mem.New();
   public static IntPtr new_tsRESERVED_SENSOR_SETTING() => Mem.New();
+  public static IntPtr new_tsROUNDEDDISPSHAPECOORDINATEPOINTS() => Mem.New();
   public static IntPtr new_tsRTC_TIME() => Mem.New();
   public static IntPtr new_tsSCREEN_AREA() => Mem.New();
   public static IntPtr new_tsSECURITY_SETTING() => Mem.New();
@@ -1499,13 +1523,16 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_tsSENSORRESULT() => Mem.New();
   public static IntPtr new_tsSENSORRESULTDETAIL() => Mem.New();
   public static IntPtr new_tsSENSORRESULT_Array(int nelements) => Mem.New();
+  public static IntPtr new_tsSENSOR_SETTING_RUNNING_INFO() => Mem.New();
   public static IntPtr new_tsSETTING_CHANGE_INFO() => Mem.New();
   public static IntPtr new_tsSETTING_VERSION() => Mem.New();
   public static IntPtr new_tsSETUP() => Mem.New();
+  public static IntPtr new_tsSHAPESEARCHRESULTITEM() => Mem.New();
   public static IntPtr new_tsSHAPESENSOROPERATIONSETTING() => Mem.New();
   public static IntPtr new_tsSHAPESENSORRESULT() => Mem.New();
   public static IntPtr new_tsSHAPE_AUTOTUNING_TABLE() => Mem.New();
   public static IntPtr new_tsSIZE() => Mem.New();
+  public static IntPtr new_tsSIZEW() => Mem.New();
   public static IntPtr new_tsSTRUCT_SIZE() => Mem.New();
   public static IntPtr new_tsTAT_TOOL_INFO_AREA() => Mem.New();
   public static IntPtr new_tsTRAPEZOID_ADJUST() => Mem.New();
@@ -1514,6 +1541,7 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_tsTRIGGER_SETTINGS() => Mem.New();
   public static IntPtr new_tsVECTORAREAITEMELLIPSE() => Mem.New();
   public static IntPtr new_tsVECTORAREAITEMHEADER() => Mem.New();
+  public static IntPtr new_tsVECTORAREAITEMRECTANGLE() => Mem.New();
   public static IntPtr new_tsVECTORAREAITEMS() => Mem.New();
   public static IntPtr new_tsVISIONSENSOR_STATE() => Mem.New();
   public static IntPtr new_tsVISIONSENSOR_SYSTEM_LOG() => Mem.New();
@@ -1521,6 +1549,7 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_tsVISIONSENSOR_UPDATEDATA_HEADER_BININFO() => Mem.New();
   public static IntPtr new_tsVISIONSENSOR_UPDATEDATA_HEADER_TOP() => Mem.New();
   public static IntPtr new_tsVISIONSENSOR_UPDATE_DATA() => Mem.New();
+  public static IntPtr new_tsVSA_RUNNING_INFO() => Mem.New();
   public static IntPtr new_tsWHITEBALANCE() => Mem.New();
   public static IntPtr new_tuCOLOR_IMAGE() => Mem.New();
   public static IntPtr new_tuIMAGE_SET() => Mem.New();
@@ -1530,6 +1559,7 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_tuTAT_TOOL_INFO() => Mem.New();
   public static IntPtr new_tuTHUMBNAIL_COLOR_IMAGE() => Mem.New();
   public static IntPtr new_tuTHUMBNAIL_IMAGE() => Mem.New();
+  public static IntPtr new_tuTHUMBNAIL_MONO_IMAGE() => Mem.New();
   public static IntPtr teIN_PATTERN_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
   public static IntPtr teIN_PATTERN_Array_frompointer(HandleRef t) => t.Handle;
   public static int teIN_PATTERN_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<int>(swigCPtr, index);
@@ -2196,6 +2226,14 @@ internal static class LogicCtrlPINVOKE {
   public static void tsSENSORRESULT_bySensorType_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "bySensorType", value1); }
   public static uint tsSENSORRESULT_dwElapsedTime_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwElapsedTime");
   public static void tsSENSORRESULT_dwElapsedTime_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwElapsedTime", value1); }
+  public static IntPtr tsSENSOR_SETTING_RUNNING_INFO_asSensor_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "asSensor");
+  public static void tsSENSOR_SETTING_RUNNING_INFO_asSensor_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "asSensor", value1); }
+  public static byte tsSENSOR_SETTING_RUNNING_INFO_byBrightnessMode_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byBrightnessMode");
+  public static void tsSENSOR_SETTING_RUNNING_INFO_byBrightnessMode_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byBrightnessMode", value1); }
+  public static IntPtr tsSENSOR_SETTING_RUNNING_INFO_sBankName_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sBankName");
+  public static void tsSENSOR_SETTING_RUNNING_INFO_sBankName_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sBankName", value1); }
+  public static IntPtr tsSENSOR_SETTING_RUNNING_INFO_sLightAdjust_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sLightAdjust");
+  public static void tsSENSOR_SETTING_RUNNING_INFO_sLightAdjust_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sLightAdjust", value1); }
   public static IntPtr tsSETTING_CHANGE_INFO_abyNotSettingReserved_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyNotSettingReserved");
   public static void tsSETTING_CHANGE_INFO_abyNotSettingReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyNotSettingReserved", value1); }
   public static byte tsSETTING_CHANGE_INFO_byActiveBankNo_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byActiveBankNo");
@@ -2374,6 +2412,30 @@ internal static class LogicCtrlPINVOKE {
   public static void tsVISIONSENSOR_UPDATEDATA_HEADER_TOP_wMagicCode_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wMagicCode", value1); }
   public static IntPtr tsVISIONSENSOR_UPDATE_DATA_adwVisionsensorUpdateData_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwVisionsensorUpdateData");
   public static void tsVISIONSENSOR_UPDATE_DATA_adwVisionsensorUpdateData_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwVisionsensorUpdateData", value1); }
+  public static IntPtr tsVSA_RUNNING_INFO_asSensorResult_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "asSensorResult");
+  public static void tsVSA_RUNNING_INFO_asSensorResult_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "asSensorResult", value1); }
+  public static byte tsVSA_RUNNING_INFO_byActiveBankNo_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byActiveBankNo");
+  public static void tsVSA_RUNNING_INFO_byActiveBankNo_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byActiveBankNo", value1); }
+  public static byte tsVSA_RUNNING_INFO_byDetectOk_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byDetectOk");
+  public static void tsVSA_RUNNING_INFO_byDetectOk_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byDetectOk", value1); }
+  public static byte tsVSA_RUNNING_INFO_byFocusValue_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byFocusValue");
+  public static void tsVSA_RUNNING_INFO_byFocusValue_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byFocusValue", value1); }
+  public static uint tsVSA_RUNNING_INFO_dwBankTriggerNo_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwBankTriggerNo");
+  public static void tsVSA_RUNNING_INFO_dwBankTriggerNo_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwBankTriggerNo", value1); }
+  public static uint tsVSA_RUNNING_INFO_dwDetectTime_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwDetectTime");
+  public static void tsVSA_RUNNING_INFO_dwDetectTime_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwDetectTime", value1); }
+  public static uint tsVSA_RUNNING_INFO_dwRunningTimer_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwRunningTimer");
+  public static void tsVSA_RUNNING_INFO_dwRunningTimer_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwRunningTimer", value1); }
+  public static uint tsVSA_RUNNING_INFO_dwSensorSettingChangeCounter_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwSensorSettingChangeCounter");
+  public static void tsVSA_RUNNING_INFO_dwSensorSettingChangeCounter_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwSensorSettingChangeCounter", value1); }
+  public static uint tsVSA_RUNNING_INFO_dwTriggerNo_get(HandleRef swigCPtr) => Mem.Get<uint>(swigCPtr, "dwTriggerNo");
+  public static void tsVSA_RUNNING_INFO_dwTriggerNo_set(HandleRef swigCPtr, uint value1) { Mem.Set(swigCPtr, "dwTriggerNo", value1); }
+  public static IntPtr tsVSA_RUNNING_INFO_sSettingInfo_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sSettingInfo");
+  public static void tsVSA_RUNNING_INFO_sSettingInfo_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sSettingInfo", value1); }
+  public static ushort tsVSA_RUNNING_INFO_wLightAdjustCoefficient_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wLightAdjustCoefficient");
+  public static void tsVSA_RUNNING_INFO_wLightAdjustCoefficient_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wLightAdjustCoefficient", value1); }
+  public static ushort tsVSA_RUNNING_INFO_wNonMaskedFpgaError_get(HandleRef swigCPtr) => Mem.Get<ushort>(swigCPtr, "wNonMaskedFpgaError");
+  public static void tsVSA_RUNNING_INFO_wNonMaskedFpgaError_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wNonMaskedFpgaError", value1); }
   public static IntPtr tsWHITEBALANCE_abyPadding_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyPadding");
   public static void tsWHITEBALANCE_abyPadding_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyPadding", value1); }
   public static IntPtr tsWHITEBALANCE_adwGainRatio_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwGainRatio");

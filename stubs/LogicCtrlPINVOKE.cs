@@ -98,6 +98,8 @@ internal static class LogicCtrlPINVOKE {
   public static ushort CameraNetworkSettingAccessor_GetPortNo(HandleRef swigCPtr) => default;
   public static IntPtr CameraNetworkSettingAccessor_GetSettingVersion(HandleRef swigCPtr) => default;
   public static IntPtr CameraNetworkSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static string CameraOperationSettingAccessor_GetCurrentVersion(HandleRef swigCPtr) => default;
+  public static IntPtr CameraOperationSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static IntPtr CameraSearchResultAccessor_GetCameraName(HandleRef swigCPtr, short index) => default;
   public static ushort CameraSearchResultAccessor_GetDefaultPortNo(HandleRef swigCPtr) => default;
   public static bool CameraSearchResultAccessor_GetDefined(HandleRef swigCPtr, short index) => default;
@@ -355,6 +357,11 @@ internal static class LogicCtrlPINVOKE {
   public static bool LoggedImageAccessor_GetValid(HandleRef swigCPtr) => default;
   public static IntPtr LoggedImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static void LoggedImageAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static IntPtr LogicOutputAccessor_GetSetting(HandleRef swigCPtr) => default;
+  public static bool LogicOutputAccessor_GetWarningExist(HandleRef swigCPtr) => default;
+  public static IntPtr LogicOutputAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static void LogicOutputAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
+  public static void LogicOutputAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
   public static int MASKFRAME_DEFAULTVALUE_get() => Const("MASKFRAME_DEFAULTVALUE");
   public static int MASK_DEFAULTVALUE_get() => Const("MASK_DEFAULTVALUE");
   public static int MAX_ADJUSTFOCUS_RESULTCOUNT_get() => Const("MAX_ADJUSTFOCUS_RESULTCOUNT");
@@ -432,6 +439,7 @@ internal static class LogicCtrlPINVOKE {
   public static void MonoAreaVsaSettingHelper_SetLowThreshold(HandleRef swigCPtr, uint wVal) { }
   public static int NETWORK_RESERVED_LENGTH_get() => Const("NETWORK_RESERVED_LENGTH");
   public static int NETWORK_SETTING_BROADCAST_RESERVED_LENGTH_get() => Const("NETWORK_SETTING_BROADCAST_RESERVED_LENGTH");
+  public static int NO_VSA_get() => Const("NO_VSA");
   public static int OPERATIONSETTING_EEPROMMEMORYSIZE_get() => Const("OPERATIONSETTING_EEPROMMEMORYSIZE");
   public static int OPTION_ELEMENT_NUM_get() => Const("OPTION_ELEMENT_NUM");
   public static int OUTER_BACKGROUND_DEFAULTVALUE_get() => Const("OUTER_BACKGROUND_DEFAULTVALUE");
@@ -445,6 +453,10 @@ internal static class LogicCtrlPINVOKE {
   public static int OUT_SETTING_RESERVED_LENGTH_get() => Const("OUT_SETTING_RESERVED_LENGTH");
   public static bool OperationInfoAccessor_GetBackupPictureLog(HandleRef swigCPtr) => default;
   public static IntPtr OperationInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
+  public static int OutputPatternAccessor_GetPattern(HandleRef swigCPtr, short index) => default;
+  public static int OutputPatternAccessor_GetTotalType(HandleRef swigCPtr) => default;
+  public static bool OutputPatternAccessor_GetTriggerError(HandleRef swigCPtr) => default;
+  public static IntPtr OutputPatternAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static int PICTURE_SETTING_RESERVED_LENGTH_get() => Const("PICTURE_SETTING_RESERVED_LENGTH");
   public static int POS_VSA_INDEX_get() => Const("POS_VSA_INDEX");
   public static int PROOF_READ_DATA_MAX_NUM_get() => Const("PROOF_READ_DATA_MAX_NUM");
@@ -843,6 +855,12 @@ internal static class LogicCtrlPINVOKE {
   public static int VSA_MAX_NUM_get() => Const("VSA_MAX_NUM");
   public static int VSA_RESERVED_LENGTH_get() => Const("VSA_RESERVED_LENGTH");
   public static int VSA_SUMMARY_RESERVED_LENGTH_get() => Const("VSA_SUMMARY_RESERVED_LENGTH");
+  public static int ViewInfoAccessor_GetColorType(HandleRef swigCPtr) => default;
+  public static int ViewInfoAccessor_GetDisplayPattern(HandleRef swigCPtr, short nVsaKind) => default;
+  public static int ViewInfoAccessor_GetPictureType(HandleRef swigCPtr) => default;
+  public static IntPtr ViewInfoAccessor_GetPosition(HandleRef swigCPtr) => default;
+  public static IntPtr ViewInfoAccessor_GetViewSize(HandleRef swigCPtr) => default;
+  public static IntPtr ViewInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static byte VsaSettingAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => default;
   public static short VsaSettingAccessor_GetMaxVsaCount(HandleRef swigCPtr) => default;
   public static IntPtr VsaSettingAccessor_GetName(HandleRef swigCPtr, short index) => default;
@@ -1179,6 +1197,7 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_AutoFocusResultAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_BYTE_Array(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_CameraNetworkSettingAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_CameraOperationSettingAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_CameraSearchResultAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_CameraSystemInfoAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_CameraSystemSettingAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
@@ -1199,9 +1218,11 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_IvaBankListAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_LiveImageAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_LoggedImageAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_LogicOutputAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_MonoAreaVsaAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_MonoAreaVsaSettingHelper(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_OperationInfoAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_OutputPatternAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_PictureLogConditionAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_PositionVsaAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_PositionVsaSettingHelper(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
@@ -1224,6 +1245,7 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_TestRunningInfoAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_ThresholdAdjustmentAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_ThumbnailBufferAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+  public static void delete_ViewInfoAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_VsaSettingAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_VsaSettingHelperBase(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_WORD_Array(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
@@ -1372,6 +1394,7 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_AutoFocusResultAccessor() => Mem.New();
   public static IntPtr new_BYTE_Array(int nelements) => Mem.New();
   public static IntPtr new_CameraNetworkSettingAccessor() => Mem.New();
+  public static IntPtr new_CameraOperationSettingAccessor() => Mem.New();
   public static IntPtr new_CameraSearchResultAccessor() => Mem.New();
   public static IntPtr new_CameraSystemInfoAccessor() => Mem.New();
   public static IntPtr new_CameraSystemSettingAccessor() => Mem.New();
@@ -1392,9 +1415,11 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_IvaBankListAccessor() => Mem.New();
   public static IntPtr new_LiveImageAccessor() => Mem.New();
   public static IntPtr new_LoggedImageAccessor() => Mem.New();
+  public static IntPtr new_LogicOutputAccessor() => Mem.New();
   public static IntPtr new_MonoAreaVsaAccessor() => Mem.New();
   public static IntPtr new_MonoAreaVsaSettingHelper() => Mem.New();
   public static IntPtr new_OperationInfoAccessor() => Mem.New();
+  public static IntPtr new_OutputPatternAccessor() => Mem.New();
   public static IntPtr new_PictureLogConditionAccessor() => Mem.New();
   public static IntPtr new_PositionVsaAccessor() => Mem.New();
   public static IntPtr new_PositionVsaSettingHelper() => Mem.New();
@@ -1418,6 +1443,7 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_TestRunningInfoAccessor() => Mem.New();
   public static IntPtr new_ThresholdAdjustmentAccessor() => Mem.New();
   public static IntPtr new_ThumbnailBufferAccessor() => Mem.New();
+  public static IntPtr new_ViewInfoAccessor() => Mem.New();
   public static IntPtr new_VsaSettingAccessor() => Mem.New();
   public static IntPtr new_WORD_Array(int nelements) => Mem.New();
   public static IntPtr new_teIN_PATTERN_Array(int nelements) => Mem.New();

@@ -2231,6 +2231,24 @@ public class LogicCtrl {
   public readonly static int USER_MESSAGE_ID_FIRST = LogicCtrlPINVOKE.USER_MESSAGE_ID_FIRST_get();
   public readonly static int GUI_VERSION_100 = LogicCtrlPINVOKE.GUI_VERSION_100_get();
   public readonly static int GUI_VERSION_200 = LogicCtrlPINVOKE.GUI_VERSION_200_get();
+  /// <summary>
+  /// The tool index that stands for "no active tool" (the 255 that VsaSettingView also tests).
+  /// </summary>
+  public readonly static int NO_VSA = LogicCtrlPINVOKE.NO_VSA_get();
+
+  /// <summary>
+  /// Named by the main window's usings; no caller reads a value of it yet.
+  /// </summary>
+  public enum TriggerSettingMode {
+  }
+}
+
+/// <summary>
+/// Named by the main window's usings; no caller reads a value of it yet.
+/// </summary>
+public static class teProgramList {
+  public enum IdCode {
+  }
 }
 
 }

@@ -18,8 +18,59 @@ internal static class LogicCtrlPINVOKE {
     public static Exception Retrieve() { Exception e = pending; pending = null; return e; }
   }
 
+  // Plain values chosen from the callers (the simulated sensor's size and limits, see Sensor); not the
+  // product's own. A name not listed reads 0 (reserved lengths and other values nobody reads).
   private static readonly Dictionary<string, int> constants = new Dictionary<string, int> {
     { "TRUE", 1 }, { "FALSE", 0 },
+    { "BYTE_BIT", 8 }, { "WORD_BIT", 16 }, { "DWORD_BIT", 32 },
+    { "BYTE_MIN", 0 }, { "BYTE_MAX", 255 }, { "WORD_MIN", 0 }, { "WORD_MAX", 65535 },
+    { "SHORT_MIN", -32768 }, { "SHORT_MAX", 32767 },
+    { "IMAGE_WIDTH", Sensor.Width }, { "IMAGE_HEIGHT", Sensor.Height },
+    { "COLOR_IMAGE_BYTES_OF_PIXEL", Sensor.ColorBytes }, { "MONO_IMAGE_BYTES_OF_PIXEL", Sensor.MonoBytes },
+    { "COLOR_IMAGE_LENGTH", Sensor.Width * Sensor.Height }, { "MONO_IMAGE_LENGTH", Sensor.Width * Sensor.Height },
+    { "BINARY_IMAGE_BITS_OF_PIXEL", 1 }, { "BINARY_IMAGE_LENGTH", Sensor.Width * Sensor.Height / 8 },
+    { "THUMBNAIL_RATIO", Sensor.Width / Sensor.ThumbWidth },
+    { "BANKTHUMBNAIL_COLOR_IMAGE_LENGTH", Sensor.ThumbWidth * Sensor.ThumbHeight },
+    { "BANKTHUMBNAIL_MONO_IMAGE_LENGTH", Sensor.ThumbWidth * Sensor.ThumbHeight },
+    { "THUMBNAIL_BUFF_IMAGE_LENGTH", Sensor.ThumbWidth * Sensor.ThumbHeight },
+    { "COORDINATESCALING", 16 }, { "ANGLESCALING", 10 },
+    { "BANK_MAX_NUM", Sensor.Banks }, { "VSA_MAX_NUM", Sensor.Tools }, { "POS_VSA_INDEX", Sensor.PosTool },
+    { "NO_VSA", Sensor.NoTool }, { "LOGIC_OUTPUT_MAX", 4 }, { "MAX_IN_NUM", 6 }, { "MAX_OUT_NUM", 8 },
+    { "LOG_IMAGE_MAX_NUM", Sensor.LogMax }, { "TAT_IMAGE_MAX", Sensor.RegisteredMax },
+    { "COLOR_CMOS_TYPE_LOG_IMAGE_MAX_NUM", Sensor.LogMax }, { "MONO_CMOS_TYPE_LOG_IMAGE_MAX_NUM", Sensor.LogMax },
+    { "COLOR_CMOS_TYPE_FTP_ENABLED_LOG_IMAGE_MAX_NUM", Sensor.LogMax / 2 },
+    { "MONO_CMOS_TYPE_FTP_ENABLED_LOG_IMAGE_MAX_NUM", Sensor.LogMax / 2 },
+    { "AREA_DTETECT_AREA_100_LIMIT", 100 }, { "AREA_DTETECT_AREA_200_LIMIT", 200 }, { "AREA_DTETECT_AREA_999_LIMIT", 999 },
+    { "AREA_BASE_AREA_FIX_MODE_SMALL", 0 }, { "AREA_BASE_AREA_FIX_MODE_LARGE", 1 }, { "AREA_EXTRACT_HSV_POINT_MAX", 8 },
+    { "AREA_HSV_H_MIN", 0 }, { "AREA_HSV_H_MAX", 359 }, { "AREA_HSV_S_MIN", 0 }, { "AREA_HSV_S_MAX", 255 },
+    { "AREA_HSV_V_MIN", 0 }, { "AREA_HSV_V_MAX", 255 },
+    { "MAX_FTP_STR_LENGTH", 64 }, { "FTP_FILE_PATH_MAX_LENGTH", 128 }, { "MAX_MN_STR_LENGTH", 32 },
+    { "MAX_MODEL_STR_LENGTH", 32 }, { "MAX_VERSION_STR_LENGTH", 16 }, { "MAX_PW_STR_LENGTH", 16 },
+    { "MAX_SN_STR_LENGTH", 16 }, { "MAX_SENSOR_NAME_STR_LENGTH", 16 }, { "MAX_PN_DEVICE_NAME_LENGTH", 64 },
+    { "GUI_VERSION_100", 100 }, { "GUI_VERSION_200", 200 }, { "USER_MESSAGE_ID_FIRST", 0x8100 },
+    { "HISTOGRAM_DIVIDE", Sensor.HistogramDivide }, { "HISTOGRAM_DIVIDE_MIN", 10 }, { "HISTOGRAM_COUNT_MAX", 999999 },
+    { "STATS_COUNT_MAX", 999999 }, { "TRIG_NUM_DISP_MAX", 999999 }, { "TRIG_NUM_INNER_MAX", 65535 },
+    { "MIN_POSITIONADJUSTSENSOR_SCORE", 0 }, { "MAX_POSITIONADJUSTSENSOR_SCORE", 100 },
+    { "MIN_SHAPESENSOR_SCORE", 0 }, { "MAX_SHAPESENSOR_SCORE", 100 }, { "MIN_COUNTSENSOR_SCORE", 0 },
+    { "MAX_COUNTSENSOR_SCORE", 100 }, { "MIN_ROTATION_ANGLE", 0 }, { "MAX_ROTATION_ANGLE", 180 },
+    { "MIN_VECTORITEM_COUNT", 1 }, { "MAX_VECTORITEM_COUNT", 4 }, { "DEFAULT_VECTORITEM_COUNT", 1 },
+    { "MAX_SHAPE_DETECT_COUNT", 16 }, { "MAX_SHAPE_DISPMODEL_COUNT", 16 }, { "MAX_ADJUSTFOCUS_RESULTCOUNT", 10 },
+    { "MAX_RASTERIZE_COORDINATELIST_COUNT", 256 },
+    { "CORRECT_SKEW_ANGLE_MIN", -30 }, { "CORRECT_SKEW_ANGLE_MAX", 30 },
+    { "TRG_DELAY_MIN", 0 }, { "TRG_DELAY_MAX", 9999 }, { "INTERNAL_CYCLE_TIME_MIN", 10 }, { "INTERNAL_CYCLE_TIME_MAX", 9999 },
+    { "OUT_DELAY_TIME_MIN", 0 }, { "OUT_DELAY_TIME_MAX", 9999 }, { "OUT_ONESHOT_TIME_MIN", 1 }, { "OUT_ONESHOT_TIME_MAX", 9999 },
+    { "EXLIGHT_TRGAHEADTIME_MIN", 0 }, { "EXLIGHT_TRGAHEADTIME_MAX", 9999 }, { "DETECT_TIME_MAX", 9999 },
+    { "BRIGHTNESS_MIN", 0 }, { "BRIGHTNESS_TABLE_MAX_NUM", 16 },
+    { "FOCUS_EVALUATION_VALUE_MIN", 0 }, { "FOCUS_EVALUATION_VALUE_MAX", 100 },
+    { "SCREEN_AREA_CENTER_X_MIN", 0 }, { "SCREEN_AREA_CENTER_X_MAX", Sensor.Width * 16 },
+    { "SCREEN_AREA_CENTER_Y_MIN", 0 }, { "SCREEN_AREA_CENTER_Y_MAX", Sensor.Height * 16 },
+    { "SCREEN_AREA_WIDTH_MIN", 16 }, { "SCREEN_AREA_WIDTH_MAX", Sensor.Width },
+    { "SCREEN_AREA_HEIGHT_MIN", 16 }, { "SCREEN_AREA_HEIGHT_MAX", Sensor.Height },
+    { "SCREEN_AREA_WIDTH_COORDINATE_MIN", 16 * 16 }, { "SCREEN_AREA_WIDTH_COORDINATE_MAX", Sensor.Width * 16 },
+    { "SCREEN_AREA_HEIGHT_COORDINATE_MIN", 16 * 16 }, { "SCREEN_AREA_HEIGHT_COORDINATE_MAX", Sensor.Height * 16 },
+    { "SHAPE_AUTOTUNING_ANGLE_MAX", 180 }, { "SHAPE_AUTOTUNING_PRECISION_MAX", 3 },
+    { "SYSTEM_LOG_MAX_NUM", 100 }, { "CAMERA_ERROR_MAX", 16 }, { "OPTION_ELEMENT_NUM", 8 }, { "EVENT_OPTION_ELEMENT_NUM", 8 },
+    { "FTP_TRANSFER_BUF_NUM", 16 }, { "PROOF_READ_DATA_MAX_NUM", 16 },
   };
 
   private static int Const(string name) {
@@ -43,19 +94,19 @@ internal static class LogicCtrlPINVOKE {
   public static int AUTO_FOCUS_RESERVED_LENGTH_get() => Const("AUTO_FOCUS_RESERVED_LENGTH");
   public static int AUTO_FOCUS_RESULT_RESERVED_LENGTH_get() => Const("AUTO_FOCUS_RESULT_RESERVED_LENGTH");
   public static void AccessorBase_Load(HandleRef swigCPtr) { }
-  public static byte ActiveVsaIndexAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => default;
-  public static bool ActiveVsaIndexAccessor_GetPosVsaState(HandleRef swigCPtr) => default;
-  public static int ActiveVsaIndexAccessor_GetVsaType(HandleRef swigCPtr, short index) => default;
-  public static bool ActiveVsaIndexAccessor_IsValidVsaIndex(HandleRef swigCPtr, short nVsaIndex) => default;
+  public static byte ActiveVsaIndexAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => Sensor.Get<byte>(swigCPtr, "ActiveVsaIndex");
+  public static bool ActiveVsaIndexAccessor_GetPosVsaState(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "PosVsaState");
+  public static int ActiveVsaIndexAccessor_GetVsaType(HandleRef swigCPtr, short index) => Sensor.ToolType(Sensor.BankOf(swigCPtr), index);
+  public static bool ActiveVsaIndexAccessor_IsValidVsaIndex(HandleRef swigCPtr, short nVsaIndex) => Sensor.ToolExists(Sensor.BankOf(swigCPtr), nVsaIndex);
   public static IntPtr ActiveVsaIndexAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static uint AllHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => default;
-  public static uint AllHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => default;
-  public static int AllHistogramAccessor_GetVsaType(HandleRef swigCPtr) => default;
+  public static uint AllHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "DivideCount");
+  public static uint AllHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Histogram" + Sensor.Index(swigCPtr, 0) + "#" + index);
+  public static int AllHistogramAccessor_GetVsaType(HandleRef swigCPtr) => Sensor.ToolType(Sensor.BankOf(swigCPtr), Sensor.Index(swigCPtr, 0));
   public static IntPtr AllHistogramAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void AllHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { }
-  public static short AutoFocusResultAccessor_GetCount(HandleRef swigCPtr) => default;
-  public static short AutoFocusResultAccessor_GetMaxCount(HandleRef swigCPtr) => default;
-  public static uint AutoFocusResultAccessor_GetPosition(HandleRef swigCPtr, short index) => default;
+  public static void AllHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { Sensor.SetIndex(swigCPtr, nIdx); }
+  public static short AutoFocusResultAccessor_GetCount(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "AutoFocusCount");
+  public static short AutoFocusResultAccessor_GetMaxCount(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "AutoFocusMaxCount");
+  public static uint AutoFocusResultAccessor_GetPosition(HandleRef swigCPtr, short index) => Sensor.Get<uint>(swigCPtr, "AutoFocusPosition", index);
   public static IntPtr AutoFocusResultAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static int BANKTHUMBNAIL_COLOR_IMAGE_LENGTH_get() => Const("BANKTHUMBNAIL_COLOR_IMAGE_LENGTH");
   public static int BANKTHUMBNAIL_MONO_IMAGE_LENGTH_get() => Const("BANKTHUMBNAIL_MONO_IMAGE_LENGTH");
@@ -70,8 +121,8 @@ internal static class LogicCtrlPINVOKE {
   public static int BRIGHTNESS_TABLE_MAX_NUM_get() => Const("BRIGHTNESS_TABLE_MAX_NUM");
   public static IntPtr BYTE_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
   public static IntPtr BYTE_Array_frompointer(HandleRef t) => t.Handle;
-  public static byte BYTE_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<byte>(swigCPtr, index);
-  public static void BYTE_Array_setitem(HandleRef swigCPtr, int index, byte value2) { Mem.Set(swigCPtr, index, value2); }
+  public static byte BYTE_Array_getitem(HandleRef swigCPtr, int index) => Mem.Item<byte>(swigCPtr, index);
+  public static void BYTE_Array_setitem(HandleRef swigCPtr, int index, byte value2) { Mem.SetItem(swigCPtr, index, value2); }
   public static int BYTE_BIT_get() => Const("BYTE_BIT");
   public static int BYTE_MAX_get() => Const("BYTE_MAX");
   public static int BYTE_MIN_get() => Const("BYTE_MIN");
@@ -91,121 +142,121 @@ internal static class LogicCtrlPINVOKE {
   public static int COORDINATESCALING_get() => Const("COORDINATESCALING");
   public static int CORRECT_SKEW_ANGLE_MAX_get() => Const("CORRECT_SKEW_ANGLE_MAX");
   public static int CORRECT_SKEW_ANGLE_MIN_get() => Const("CORRECT_SKEW_ANGLE_MIN");
-  public static ushort CameraNetworkSettingAccessor_GetDefaultPortNo(HandleRef swigCPtr) => default;
-  public static bool CameraNetworkSettingAccessor_GetEnabled(HandleRef swigCPtr) => default;
-  public static IntPtr CameraNetworkSettingAccessor_GetMacAddress(HandleRef swigCPtr) => default;
-  public static IntPtr CameraNetworkSettingAccessor_GetNetwork(HandleRef swigCPtr) => default;
-  public static ushort CameraNetworkSettingAccessor_GetPortNo(HandleRef swigCPtr) => default;
-  public static IntPtr CameraNetworkSettingAccessor_GetSettingVersion(HandleRef swigCPtr) => default;
+  public static ushort CameraNetworkSettingAccessor_GetDefaultPortNo(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "DefaultPortNo");
+  public static bool CameraNetworkSettingAccessor_GetEnabled(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "Enabled");
+  public static IntPtr CameraNetworkSettingAccessor_GetMacAddress(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "MacAddress");
+  public static IntPtr CameraNetworkSettingAccessor_GetNetwork(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "Network");
+  public static ushort CameraNetworkSettingAccessor_GetPortNo(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "PortNo");
+  public static IntPtr CameraNetworkSettingAccessor_GetSettingVersion(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "SettingVersion");
   public static IntPtr CameraNetworkSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static string CameraOperationSettingAccessor_GetCurrentVersion(HandleRef swigCPtr) => default;
+  public static string CameraOperationSettingAccessor_GetCurrentVersion(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "CurrentVersion");
   public static IntPtr CameraOperationSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static IntPtr CameraSearchResultAccessor_GetCameraName(HandleRef swigCPtr, short index) => default;
-  public static ushort CameraSearchResultAccessor_GetDefaultPortNo(HandleRef swigCPtr) => default;
-  public static bool CameraSearchResultAccessor_GetDefined(HandleRef swigCPtr, short index) => default;
-  public static IntPtr CameraSearchResultAccessor_GetMacAddress(HandleRef swigCPtr, short index) => default;
-  public static string CameraSearchResultAccessor_GetModelName(HandleRef swigCPtr, short index) => default;
-  public static IntPtr CameraSearchResultAccessor_GetNetwork(HandleRef swigCPtr, short index) => default;
-  public static ushort CameraSearchResultAccessor_GetPortNo(HandleRef swigCPtr, short index) => default;
-  public static short CameraSearchResultAccessor_GetResultCount(HandleRef swigCPtr) => default;
-  public static string CameraSearchResultAccessor_GetSOName(HandleRef swigCPtr, short index) => default;
-  public static string CameraSearchResultAccessor_GetSerialNo(HandleRef swigCPtr, short index) => default;
-  public static string CameraSearchResultAccessor_GetVersion(HandleRef swigCPtr, short index) => default;
+  public static IntPtr CameraSearchResultAccessor_GetCameraName(HandleRef swigCPtr, short index) => Sensor.Text(swigCPtr, "CameraName");
+  public static ushort CameraSearchResultAccessor_GetDefaultPortNo(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "DefaultPortNo");
+  public static bool CameraSearchResultAccessor_GetDefined(HandleRef swigCPtr, short index) => index >= 0 && index < Sensor.Get<short>(swigCPtr, "SearchCount");
+  public static IntPtr CameraSearchResultAccessor_GetMacAddress(HandleRef swigCPtr, short index) => Sensor.Struct(swigCPtr, "MacAddress");
+  public static string CameraSearchResultAccessor_GetModelName(HandleRef swigCPtr, short index) => Sensor.Get<string>(swigCPtr, "ModelName");
+  public static IntPtr CameraSearchResultAccessor_GetNetwork(HandleRef swigCPtr, short index) => Sensor.Struct(swigCPtr, "Network");
+  public static ushort CameraSearchResultAccessor_GetPortNo(HandleRef swigCPtr, short index) => Sensor.Get<ushort>(swigCPtr, "PortNo");
+  public static short CameraSearchResultAccessor_GetResultCount(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "SearchCount");
+  public static string CameraSearchResultAccessor_GetSOName(HandleRef swigCPtr, short index) => Sensor.Get<string>(swigCPtr, "SOName");
+  public static string CameraSearchResultAccessor_GetSerialNo(HandleRef swigCPtr, short index) => Sensor.Get<string>(swigCPtr, "SerialNo");
+  public static string CameraSearchResultAccessor_GetVersion(HandleRef swigCPtr, short index) => Sensor.Get<string>(swigCPtr, "Version");
   public static IntPtr CameraSearchResultAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static string CameraSystemInfoAccessor_GetBootVersion(HandleRef swigCPtr) => default;
-  public static IntPtr CameraSystemInfoAccessor_GetCameraName(HandleRef swigCPtr) => default;
-  public static string CameraSystemInfoAccessor_GetFpgaVersion(HandleRef swigCPtr) => default;
-  public static IntPtr CameraSystemInfoAccessor_GetIpAddress(HandleRef swigCPtr) => default;
-  public static string CameraSystemInfoAccessor_GetJiguVersion(HandleRef swigCPtr) => default;
-  public static IntPtr CameraSystemInfoAccessor_GetMacAddress(HandleRef swigCPtr) => default;
-  public static string CameraSystemInfoAccessor_GetModelName(HandleRef swigCPtr) => default;
-  public static bool CameraSystemInfoAccessor_GetNetworkEnabled(HandleRef swigCPtr) => default;
-  public static string CameraSystemInfoAccessor_GetSOName(HandleRef swigCPtr) => default;
-  public static string CameraSystemInfoAccessor_GetSerialNo(HandleRef swigCPtr) => default;
-  public static string CameraSystemInfoAccessor_GetUpdateVersion(HandleRef swigCPtr) => default;
-  public static string CameraSystemInfoAccessor_GetVersion(HandleRef swigCPtr) => default;
+  public static string CameraSystemInfoAccessor_GetBootVersion(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "BootVersion");
+  public static IntPtr CameraSystemInfoAccessor_GetCameraName(HandleRef swigCPtr) => Sensor.Text(swigCPtr, "CameraName");
+  public static string CameraSystemInfoAccessor_GetFpgaVersion(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "FpgaVersion");
+  public static IntPtr CameraSystemInfoAccessor_GetIpAddress(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "IpAddress");
+  public static string CameraSystemInfoAccessor_GetJiguVersion(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "JiguVersion");
+  public static IntPtr CameraSystemInfoAccessor_GetMacAddress(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "MacAddress");
+  public static string CameraSystemInfoAccessor_GetModelName(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "ModelName");
+  public static bool CameraSystemInfoAccessor_GetNetworkEnabled(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "NetworkEnabled");
+  public static string CameraSystemInfoAccessor_GetSOName(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "SOName");
+  public static string CameraSystemInfoAccessor_GetSerialNo(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "SerialNo");
+  public static string CameraSystemInfoAccessor_GetUpdateVersion(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "UpdateVersion");
+  public static string CameraSystemInfoAccessor_GetVersion(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "Version");
   public static IntPtr CameraSystemInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static IntPtr CameraSystemSettingAccessor_GetCameraName(HandleRef swigCPtr) => default;
-  public static string CameraSystemSettingAccessor_GetMasterPassword(HandleRef swigCPtr) => default;
-  public static string CameraSystemSettingAccessor_GetPassword(HandleRef swigCPtr) => default;
-  public static bool CameraSystemSettingAccessor_GetPasswordState(HandleRef swigCPtr) => default;
+  public static IntPtr CameraSystemSettingAccessor_GetCameraName(HandleRef swigCPtr) => Sensor.Text(swigCPtr, "CameraName");
+  public static string CameraSystemSettingAccessor_GetMasterPassword(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "MasterPassword");
+  public static string CameraSystemSettingAccessor_GetPassword(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "Password");
+  public static bool CameraSystemSettingAccessor_GetPasswordState(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "PasswordState");
   public static IntPtr CameraSystemSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static bool ChangeBankSettingAccessor_GetAutoFocus(HandleRef swigCPtr) => default;
-  public static bool ChangeBankSettingAccessor_GetAutoFocusSameAll(HandleRef swigCPtr) => default;
-  public static bool ChangeBankSettingAccessor_GetBankBitExists(HandleRef swigCPtr) => default;
-  public static bool ChangeBankSettingAccessor_GetOuterProgramSwitch(HandleRef swigCPtr) => default;
+  public static bool ChangeBankSettingAccessor_GetAutoFocus(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "AutoFocus");
+  public static bool ChangeBankSettingAccessor_GetAutoFocusSameAll(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "AutoFocusSameAll");
+  public static bool ChangeBankSettingAccessor_GetBankBitExists(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "BankBitExists");
+  public static bool ChangeBankSettingAccessor_GetOuterProgramSwitch(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "OuterProgramSwitch");
   public static IntPtr ChangeBankSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static byte ColorAreaVsaAccessor_GetAreaDetectMode(HandleRef swigCPtr) => default;
-  public static int ColorAreaVsaAccessor_GetBaseAreaFixMode(HandleRef swigCPtr) => default;
-  public static uint ColorAreaVsaAccessor_GetDetectArea(HandleRef swigCPtr) => default;
-  public static byte ColorAreaVsaAccessor_GetExtractLevel(HandleRef swigCPtr) => default;
-  public static ushort ColorAreaVsaAccessor_GetExtractPosition(HandleRef swigCPtr, short index) => default;
-  public static uint ColorAreaVsaAccessor_GetHiThreshold(HandleRef swigCPtr) => default;
-  public static int ColorAreaVsaAccessor_GetHiThresholdType(HandleRef swigCPtr) => default;
-  public static uint ColorAreaVsaAccessor_GetLowThreshold(HandleRef swigCPtr) => default;
-  public static ushort ColorAreaVsaAccessor_GetMaxThreshold(HandleRef swigCPtr) => default;
-  public static ushort ColorAreaVsaAccessor_GetMaxThresholdH(HandleRef swigCPtr) => default;
-  public static ushort ColorAreaVsaAccessor_GetMaxThresholdS(HandleRef swigCPtr) => default;
-  public static ushort ColorAreaVsaAccessor_GetMaxThresholdV(HandleRef swigCPtr) => default;
-  public static ushort ColorAreaVsaAccessor_GetMaxVectorCount(HandleRef swigCPtr) => default;
-  public static IntPtr ColorAreaVsaAccessor_GetName(HandleRef swigCPtr) => default;
-  public static ushort ColorAreaVsaAccessor_GetThresholdH(HandleRef swigCPtr, short index) => default;
-  public static ushort ColorAreaVsaAccessor_GetThresholdS(HandleRef swigCPtr, short index) => default;
-  public static ushort ColorAreaVsaAccessor_GetThresholdV(HandleRef swigCPtr, short index) => default;
-  public static bool ColorAreaVsaAccessor_GetValid(HandleRef swigCPtr) => default;
-  public static short ColorAreaVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => default;
-  public static IntPtr ColorAreaVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => default;
-  public static ushort ColorAreaVsaAccessor_GetVectorCount(HandleRef swigCPtr) => default;
-  public static IntPtr ColorAreaVsaAccessor_GetVectorSize(HandleRef swigCPtr) => default;
-  public static int ColorAreaVsaAccessor_GetVectorType(HandleRef swigCPtr) => default;
-  public static bool ColorAreaVsaAccessor_GetVectorValid(HandleRef swigCPtr) => default;
-  public static short ColorAreaVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
-  public static bool ColorAreaVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => default;
+  public static byte ColorAreaVsaAccessor_GetAreaDetectMode(HandleRef swigCPtr) => Sensor.Tool<byte>(swigCPtr, "AreaDetectMode");
+  public static int ColorAreaVsaAccessor_GetBaseAreaFixMode(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "BaseAreaFixMode");
+  public static uint ColorAreaVsaAccessor_GetDetectArea(HandleRef swigCPtr) => Sensor.Tool<uint>(swigCPtr, "DetectArea");
+  public static byte ColorAreaVsaAccessor_GetExtractLevel(HandleRef swigCPtr) => Sensor.Tool<byte>(swigCPtr, "ExtractLevel");
+  public static ushort ColorAreaVsaAccessor_GetExtractPosition(HandleRef swigCPtr, short index) => Sensor.Tool<ushort>(swigCPtr, "ExtractPosition", index);
+  public static uint ColorAreaVsaAccessor_GetHiThreshold(HandleRef swigCPtr) => Sensor.Tool<uint>(swigCPtr, "HiThreshold");
+  public static int ColorAreaVsaAccessor_GetHiThresholdType(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "HiThresholdType");
+  public static uint ColorAreaVsaAccessor_GetLowThreshold(HandleRef swigCPtr) => Sensor.Tool<uint>(swigCPtr, "LowThreshold");
+  public static ushort ColorAreaVsaAccessor_GetMaxThreshold(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxThreshold");
+  public static ushort ColorAreaVsaAccessor_GetMaxThresholdH(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxThresholdH");
+  public static ushort ColorAreaVsaAccessor_GetMaxThresholdS(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxThresholdS");
+  public static ushort ColorAreaVsaAccessor_GetMaxThresholdV(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxThresholdV");
+  public static ushort ColorAreaVsaAccessor_GetMaxVectorCount(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxVectorCount");
+  public static IntPtr ColorAreaVsaAccessor_GetName(HandleRef swigCPtr) => Sensor.ToolText(swigCPtr, "Name");
+  public static ushort ColorAreaVsaAccessor_GetThresholdH(HandleRef swigCPtr, short index) => Sensor.Tool<ushort>(swigCPtr, "ThresholdH", index);
+  public static ushort ColorAreaVsaAccessor_GetThresholdS(HandleRef swigCPtr, short index) => Sensor.Tool<ushort>(swigCPtr, "ThresholdS", index);
+  public static ushort ColorAreaVsaAccessor_GetThresholdV(HandleRef swigCPtr, short index) => Sensor.Tool<ushort>(swigCPtr, "ThresholdV", index);
+  public static bool ColorAreaVsaAccessor_GetValid(HandleRef swigCPtr) => Sensor.ToolValid(swigCPtr);
+  public static short ColorAreaVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => Sensor.Tool<short>(swigCPtr, "VectorAngle");
+  public static IntPtr ColorAreaVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "VectorCenter");
+  public static ushort ColorAreaVsaAccessor_GetVectorCount(HandleRef swigCPtr) => Sensor.Tool<ushort>(swigCPtr, "VectorCount");
+  public static IntPtr ColorAreaVsaAccessor_GetVectorSize(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "VectorSize");
+  public static int ColorAreaVsaAccessor_GetVectorType(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "VectorType");
+  public static bool ColorAreaVsaAccessor_GetVectorValid(HandleRef swigCPtr) => Sensor.Tool<bool>(swigCPtr, "VectorValid");
+  public static short ColorAreaVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => (short)Sensor.ToolOf(swigCPtr);
+  public static bool ColorAreaVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => Sensor.MakeHelper(swigCPtr, pHelper);
   public static IntPtr ColorAreaVsaAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void ColorAreaVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
-  public static void ColorAreaVsaAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static void ColorAreaVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { Sensor.SetForGuiDoc(swigCPtr, bGuiDoc, nIndex); }
+  public static void ColorAreaVsaAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
   public static IntPtr ColorAreaVsaSettingHelper_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void ColorAreaVsaSettingHelper_SetBaseAreaFixMode(HandleRef swigCPtr, int eMode) { }
-  public static void ColorAreaVsaSettingHelper_SetHiThreshold(HandleRef swigCPtr, uint wVal) { }
-  public static void ColorAreaVsaSettingHelper_SetHiThresholdType(HandleRef swigCPtr, int eType) { }
-  public static void ColorAreaVsaSettingHelper_SetLowThreshold(HandleRef swigCPtr, uint wVal) { }
-  public static ushort ConnectionInfoAccessor_GetDefaultPortNo(HandleRef swigCPtr) => default;
-  public static bool ConnectionInfoAccessor_GetEnableNetwork(HandleRef swigCPtr) => default;
-  public static IntPtr ConnectionInfoAccessor_GetIPAddr(HandleRef swigCPtr) => default;
-  public static ushort ConnectionInfoAccessor_GetPortNo(HandleRef swigCPtr) => default;
-  public static int ConnectionInfoAccessor_GetType(HandleRef swigCPtr) => default;
+  public static void ColorAreaVsaSettingHelper_SetBaseAreaFixMode(HandleRef swigCPtr, int eMode) { Sensor.HelperSet(swigCPtr, "BaseAreaFixMode", eMode); }
+  public static void ColorAreaVsaSettingHelper_SetHiThreshold(HandleRef swigCPtr, uint wVal) { Sensor.HelperSet(swigCPtr, "HiThreshold", wVal); }
+  public static void ColorAreaVsaSettingHelper_SetHiThresholdType(HandleRef swigCPtr, int eType) { Sensor.HelperSet(swigCPtr, "HiThresholdType", eType); }
+  public static void ColorAreaVsaSettingHelper_SetLowThreshold(HandleRef swigCPtr, uint wVal) { Sensor.HelperSet(swigCPtr, "LowThreshold", wVal); }
+  public static ushort ConnectionInfoAccessor_GetDefaultPortNo(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "DefaultPortNo");
+  public static bool ConnectionInfoAccessor_GetEnableNetwork(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "EnableNetwork");
+  public static IntPtr ConnectionInfoAccessor_GetIPAddr(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "IPAddr");
+  public static ushort ConnectionInfoAccessor_GetPortNo(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "PortNo");
+  public static int ConnectionInfoAccessor_GetType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "Type");
   public static IntPtr ConnectionInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static short CountVsaAccessor_GetAngle(HandleRef swigCPtr) => default;
-  public static int CountVsaAccessor_GetEdgeSensitivity(HandleRef swigCPtr) => default;
-  public static bool CountVsaAccessor_GetEnableUpperCountLimit(HandleRef swigCPtr) => default;
-  public static bool CountVsaAccessor_GetExistEraser(HandleRef swigCPtr) => default;
-  public static byte CountVsaAccessor_GetLowerWorkCount(HandleRef swigCPtr) => default;
-  public static bool CountVsaAccessor_GetMaximizeSearchArea(HandleRef swigCPtr) => default;
-  public static IntPtr CountVsaAccessor_GetName(HandleRef swigCPtr) => default;
-  public static ushort CountVsaAccessor_GetScore(HandleRef swigCPtr) => default;
-  public static IntPtr CountVsaAccessor_GetSearchArea(HandleRef swigCPtr) => default;
-  public static int CountVsaAccessor_GetSearchPrecision(HandleRef swigCPtr) => default;
-  public static byte CountVsaAccessor_GetUpperWorkCount(HandleRef swigCPtr) => default;
-  public static bool CountVsaAccessor_GetValid(HandleRef swigCPtr) => default;
-  public static short CountVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => default;
-  public static IntPtr CountVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => default;
-  public static IntPtr CountVsaAccessor_GetVectorSize(HandleRef swigCPtr) => default;
-  public static int CountVsaAccessor_GetVectorType(HandleRef swigCPtr) => default;
-  public static short CountVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
-  public static bool CountVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => default;
+  public static short CountVsaAccessor_GetAngle(HandleRef swigCPtr) => Sensor.Tool<short>(swigCPtr, "Angle");
+  public static int CountVsaAccessor_GetEdgeSensitivity(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "EdgeSensitivity");
+  public static bool CountVsaAccessor_GetEnableUpperCountLimit(HandleRef swigCPtr) => Sensor.Tool<bool>(swigCPtr, "EnableUpperCountLimit");
+  public static bool CountVsaAccessor_GetExistEraser(HandleRef swigCPtr) => Sensor.Tool<bool>(swigCPtr, "ExistEraser");
+  public static byte CountVsaAccessor_GetLowerWorkCount(HandleRef swigCPtr) => Sensor.Tool<byte>(swigCPtr, "LowerWorkCount");
+  public static bool CountVsaAccessor_GetMaximizeSearchArea(HandleRef swigCPtr) => Sensor.Tool<bool>(swigCPtr, "MaximizeSearchArea");
+  public static IntPtr CountVsaAccessor_GetName(HandleRef swigCPtr) => Sensor.ToolText(swigCPtr, "Name");
+  public static ushort CountVsaAccessor_GetScore(HandleRef swigCPtr) => Sensor.Tool<ushort>(swigCPtr, "Score");
+  public static IntPtr CountVsaAccessor_GetSearchArea(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "SearchArea");
+  public static int CountVsaAccessor_GetSearchPrecision(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "SearchPrecision");
+  public static byte CountVsaAccessor_GetUpperWorkCount(HandleRef swigCPtr) => Sensor.Tool<byte>(swigCPtr, "UpperWorkCount");
+  public static bool CountVsaAccessor_GetValid(HandleRef swigCPtr) => Sensor.ToolValid(swigCPtr);
+  public static short CountVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => Sensor.Tool<short>(swigCPtr, "VectorAngle");
+  public static IntPtr CountVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "VectorCenter");
+  public static IntPtr CountVsaAccessor_GetVectorSize(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "VectorSize");
+  public static int CountVsaAccessor_GetVectorType(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "VectorType");
+  public static short CountVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => (short)Sensor.ToolOf(swigCPtr);
+  public static bool CountVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => Sensor.MakeHelper(swigCPtr, pHelper);
   public static IntPtr CountVsaAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void CountVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
-  public static void CountVsaAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static void CountVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { Sensor.SetForGuiDoc(swigCPtr, bGuiDoc, nIndex); }
+  public static void CountVsaAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
   public static IntPtr CountVsaSettingHelper_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void CountVsaSettingHelper_SetAngle(HandleRef swigCPtr, short nAngle) { }
-  public static void CountVsaSettingHelper_SetEdgeSensitivity(HandleRef swigCPtr, int eSensitivity) { }
-  public static void CountVsaSettingHelper_SetEnableUpperCountLimit(HandleRef swigCPtr, bool bEnable) { }
-  public static void CountVsaSettingHelper_SetLowerWorkCount(HandleRef swigCPtr, byte byCount) { }
-  public static void CountVsaSettingHelper_SetMaximizeSearchArea(HandleRef swigCPtr, bool bMaximize) { }
-  public static void CountVsaSettingHelper_SetScore(HandleRef swigCPtr, ushort wScore) { }
-  public static void CountVsaSettingHelper_SetSearchArea(HandleRef swigCPtr, HandleRef sArea) { }
-  public static void CountVsaSettingHelper_SetSearchPrecision(HandleRef swigCPtr, int ePrecision) { }
-  public static void CountVsaSettingHelper_SetUpperWorkCount(HandleRef swigCPtr, byte byCount) { }
+  public static void CountVsaSettingHelper_SetAngle(HandleRef swigCPtr, short nAngle) { Sensor.HelperSet(swigCPtr, "Angle", nAngle); }
+  public static void CountVsaSettingHelper_SetEdgeSensitivity(HandleRef swigCPtr, int eSensitivity) { Sensor.HelperSet(swigCPtr, "EdgeSensitivity", eSensitivity); }
+  public static void CountVsaSettingHelper_SetEnableUpperCountLimit(HandleRef swigCPtr, bool bEnable) { Sensor.HelperSet(swigCPtr, "EnableUpperCountLimit", bEnable); }
+  public static void CountVsaSettingHelper_SetLowerWorkCount(HandleRef swigCPtr, byte byCount) { Sensor.HelperSet(swigCPtr, "LowerWorkCount", byCount); }
+  public static void CountVsaSettingHelper_SetMaximizeSearchArea(HandleRef swigCPtr, bool bMaximize) { Sensor.HelperSet(swigCPtr, "MaximizeSearchArea", bMaximize); }
+  public static void CountVsaSettingHelper_SetScore(HandleRef swigCPtr, ushort wScore) { Sensor.HelperSet(swigCPtr, "Score", wScore); }
+  public static void CountVsaSettingHelper_SetSearchArea(HandleRef swigCPtr, HandleRef sArea) { Sensor.HelperSet(swigCPtr, "SearchArea", sArea); }
+  public static void CountVsaSettingHelper_SetSearchPrecision(HandleRef swigCPtr, int ePrecision) { Sensor.HelperSet(swigCPtr, "SearchPrecision", ePrecision); }
+  public static void CountVsaSettingHelper_SetUpperWorkCount(HandleRef swigCPtr, byte byCount) { Sensor.HelperSet(swigCPtr, "UpperWorkCount", byCount); }
   public static int DEFAULT_VECTORITEM_COUNT_get() => Const("DEFAULT_VECTORITEM_COUNT");
   public static int DEF_COMM_MAJOR_VER_get() => Const("DEF_COMM_MAJOR_VER");
   public static int DEF_COMM_MINOR_VER_get() => Const("DEF_COMM_MINOR_VER");
@@ -218,16 +269,16 @@ internal static class LogicCtrlPINVOKE {
   public static int DEF_SETTING_SO_VER_get() => Const("DEF_SETTING_SO_VER");
   public static int DETECT_TIME_MAX_get() => Const("DETECT_TIME_MAX");
   public static int DWORD_BIT_get() => Const("DWORD_BIT");
-  public static bool DisplaySettingAccessor_GetManualTriggerDisp(HandleRef swigCPtr) => default;
-  public static bool DisplaySettingAccessor_GetRunningImageDisp(HandleRef swigCPtr) => default;
+  public static bool DisplaySettingAccessor_GetManualTriggerDisp(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "ManualTriggerDisp");
+  public static bool DisplaySettingAccessor_GetRunningImageDisp(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "RunningImageDisp");
   public static IntPtr DisplaySettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static int EVENT_OPTION_ELEMENT_NUM_get() => Const("EVENT_OPTION_ELEMENT_NUM");
   public static int EXLIGHT_TRGAHEADTIME_MAX_get() => Const("EXLIGHT_TRGAHEADTIME_MAX");
   public static int EXLIGHT_TRGAHEADTIME_MIN_get() => Const("EXLIGHT_TRGAHEADTIME_MIN");
-  public static bool EraserSpaceAccessor_GetCanClear(HandleRef swigCPtr) => default;
-  public static bool EraserSpaceAccessor_GetCanRedo(HandleRef swigCPtr) => default;
-  public static bool EraserSpaceAccessor_GetCanUndo(HandleRef swigCPtr) => default;
-  public static int EraserSpaceAccessor_GetEraserSize(HandleRef swigCPtr) => default;
+  public static bool EraserSpaceAccessor_GetCanClear(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "CanClear");
+  public static bool EraserSpaceAccessor_GetCanRedo(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "CanRedo");
+  public static bool EraserSpaceAccessor_GetCanUndo(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "CanUndo");
+  public static int EraserSpaceAccessor_GetEraserSize(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "EraserSize");
   public static IntPtr EraserSpaceAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static int FALSE_get() => Const("FALSE");
   public static int FIELDNETWORK_RESERVED_LENGTH_get() => Const("FIELDNETWORK_RESERVED_LENGTH");
@@ -236,19 +287,19 @@ internal static class LogicCtrlPINVOKE {
   public static int FTP_FILE_PATH_MAX_LENGTH_get() => Const("FTP_FILE_PATH_MAX_LENGTH");
   public static int FTP_RESERVED_LENGTH_get() => Const("FTP_RESERVED_LENGTH");
   public static int FTP_TRANSFER_BUF_NUM_get() => Const("FTP_TRANSFER_BUF_NUM");
-  public static int FieldNetworkAccessor_GetHandshake(HandleRef swigCPtr) => default;
-  public static int FieldNetworkAccessor_GetProtocol(HandleRef swigCPtr) => default;
+  public static int FieldNetworkAccessor_GetHandshake(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "Handshake");
+  public static int FieldNetworkAccessor_GetProtocol(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "Protocol");
   public static IntPtr FieldNetworkAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static bool FtpSettingAccessor_CompareSetting(HandleRef swigCPtr, HandleRef sSetting) => default;
-  public static ushort FtpSettingAccessor_GetDefaultPortNo(HandleRef swigCPtr) => default;
-  public static bool FtpSettingAccessor_GetEnabled(HandleRef swigCPtr) => default;
-  public static ushort FtpSettingAccessor_GetMaxFileIndexLimit(HandleRef swigCPtr) => default;
-  public static IntPtr FtpSettingAccessor_GetSetting(HandleRef swigCPtr) => default;
+  public static bool FtpSettingAccessor_CompareSetting(HandleRef swigCPtr, HandleRef sSetting) => Sensor.SameStruct("g/FtpSetting", sSetting);
+  public static ushort FtpSettingAccessor_GetDefaultPortNo(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "FtpDefaultPortNo");
+  public static bool FtpSettingAccessor_GetEnabled(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "FtpEnabled");
+  public static ushort FtpSettingAccessor_GetMaxFileIndexLimit(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxFileIndexLimit");
+  public static IntPtr FtpSettingAccessor_GetSetting(HandleRef swigCPtr) => Sensor.Struct("g/FtpSetting");
   public static IntPtr FtpSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static int GUI_VERSION_100_get() => Const("GUI_VERSION_100");
   public static int GUI_VERSION_200_get() => Const("GUI_VERSION_200");
-  public static uint GetErrorIndex(int eErr) => default;
-  public static byte GetErrorLevel(int eErr) => default;
+  public static uint GetErrorIndex(int eErr) => (uint)eErr;
+  public static byte GetErrorLevel(int eErr) => Sensor.ErrorLevel(eErr);
   public static int HISTOGRAM_COUNT_MAX_get() => Const("HISTOGRAM_COUNT_MAX");
   public static int HISTOGRAM_DIVIDE_MIN_get() => Const("HISTOGRAM_DIVIDE_MIN");
   public static int HISTOGRAM_DIVIDE_get() => Const("HISTOGRAM_DIVIDE");
@@ -261,107 +312,107 @@ internal static class LogicCtrlPINVOKE {
   public static int INTERNAL_CYCLE_TIME_MAX_get() => Const("INTERNAL_CYCLE_TIME_MAX");
   public static int INTERNAL_CYCLE_TIME_MIN_get() => Const("INTERNAL_CYCLE_TIME_MIN");
   public static int IN_SETTING_RESERVED_LENGTH_get() => Const("IN_SETTING_RESERVED_LENGTH");
-  public static byte ImageBufferAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => default;
-  public static bool ImageBufferAccessor_GetAttrState(HandleRef swigCPtr) => default;
-  public static IntPtr ImageBufferAccessor_GetBankName(HandleRef swigCPtr) => default;
-  public static uint ImageBufferAccessor_GetDetectTime(HandleRef swigCPtr) => default;
-  public static int ImageBufferAccessor_GetEachResult(HandleRef swigCPtr, short index) => default;
-  public static bool ImageBufferAccessor_GetEnableLightAdjust(HandleRef swigCPtr) => default;
-  public static ushort ImageBufferAccessor_GetImageNo(HandleRef swigCPtr) => default;
-  public static short ImageBufferAccessor_GetIndex(HandleRef swigCPtr) => default;
-  public static bool ImageBufferAccessor_GetLackOfPicSizeFlg(HandleRef swigCPtr) => default;
-  public static uint ImageBufferAccessor_GetLowerThreshold(HandleRef swigCPtr, short index) => default;
-  public static ushort ImageBufferAccessor_GetMatchingRate(HandleRef swigCPtr, short index) => default;
-  public static uint ImageBufferAccessor_GetMaxUpperThreshold(HandleRef swigCPtr, short index) => default;
-  public static uint ImageBufferAccessor_GetMinLowerThreshold(HandleRef swigCPtr, short index) => default;
-  public static short ImageBufferAccessor_GetProgramNumber(HandleRef swigCPtr) => default;
-  public static uint ImageBufferAccessor_GetRunningTime(HandleRef swigCPtr) => default;
-  public static int ImageBufferAccessor_GetTotalResult(HandleRef swigCPtr) => default;
-  public static uint ImageBufferAccessor_GetTriggerNumber(HandleRef swigCPtr) => default;
-  public static uint ImageBufferAccessor_GetUpperThreshold(HandleRef swigCPtr, short index) => default;
-  public static bool ImageBufferAccessor_GetUpperThresholdState(HandleRef swigCPtr, short index) => default;
-  public static bool ImageBufferAccessor_GetValid(HandleRef swigCPtr) => default;
-  public static bool ImageBufferAccessor_GetValidVsa(HandleRef swigCPtr, short index) => default;
-  public static IntPtr ImageBufferAccessor_GetVsaName(HandleRef swigCPtr, short index) => default;
-  public static bool ImageBufferAccessor_GetVsaSettingNumMatched(HandleRef swigCPtr) => default;
-  public static int ImageBufferAccessor_GetVsaType(HandleRef swigCPtr, short index) => default;
-  public static bool ImageBufferAccessor_GetWithoutAttr(HandleRef swigCPtr) => default;
+  public static byte ImageBufferAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => Sensor.Rec<byte>("History", Sensor.Index(swigCPtr, 0), "ActiveVsaIndex");
+  public static bool ImageBufferAccessor_GetAttrState(HandleRef swigCPtr) => Sensor.Rec<bool>("History", Sensor.Index(swigCPtr, 0), "AttrState");
+  public static IntPtr ImageBufferAccessor_GetBankName(HandleRef swigCPtr) => Sensor.RecText("History", Sensor.Index(swigCPtr, 0), "BankName");
+  public static uint ImageBufferAccessor_GetDetectTime(HandleRef swigCPtr) => Sensor.Rec<uint>("History", Sensor.Index(swigCPtr, 0), "DetectTime");
+  public static int ImageBufferAccessor_GetEachResult(HandleRef swigCPtr, short index) => Sensor.Rec<int>("History", Sensor.Index(swigCPtr, 0), "EachResult", index);
+  public static bool ImageBufferAccessor_GetEnableLightAdjust(HandleRef swigCPtr) => Sensor.Rec<bool>("History", Sensor.Index(swigCPtr, 0), "EnableLightAdjust");
+  public static ushort ImageBufferAccessor_GetImageNo(HandleRef swigCPtr) => Sensor.Rec<ushort>("History", Sensor.Index(swigCPtr, 0), "ImageNo");
+  public static short ImageBufferAccessor_GetIndex(HandleRef swigCPtr) => (short)Sensor.Index(swigCPtr, 0);
+  public static bool ImageBufferAccessor_GetLackOfPicSizeFlg(HandleRef swigCPtr) => Sensor.Rec<bool>("History", Sensor.Index(swigCPtr, 0), "LackOfPicSizeFlg");
+  public static uint ImageBufferAccessor_GetLowerThreshold(HandleRef swigCPtr, short index) => Sensor.Rec<uint>("History", Sensor.Index(swigCPtr, 0), "LowerThreshold", index);
+  public static ushort ImageBufferAccessor_GetMatchingRate(HandleRef swigCPtr, short index) => Sensor.Rec<ushort>("History", Sensor.Index(swigCPtr, 0), "MatchingRate", index);
+  public static uint ImageBufferAccessor_GetMaxUpperThreshold(HandleRef swigCPtr, short index) => Sensor.Rec<uint>("History", Sensor.Index(swigCPtr, 0), "MaxUpperThreshold", index);
+  public static uint ImageBufferAccessor_GetMinLowerThreshold(HandleRef swigCPtr, short index) => Sensor.Rec<uint>("History", Sensor.Index(swigCPtr, 0), "MinLowerThreshold", index);
+  public static short ImageBufferAccessor_GetProgramNumber(HandleRef swigCPtr) => Sensor.Rec<short>("History", Sensor.Index(swigCPtr, 0), "ProgramNumber");
+  public static uint ImageBufferAccessor_GetRunningTime(HandleRef swigCPtr) => Sensor.Rec<uint>("History", Sensor.Index(swigCPtr, 0), "RunningTime");
+  public static int ImageBufferAccessor_GetTotalResult(HandleRef swigCPtr) => Sensor.Rec<int>("History", Sensor.Index(swigCPtr, 0), "TotalResult");
+  public static uint ImageBufferAccessor_GetTriggerNumber(HandleRef swigCPtr) => Sensor.Rec<uint>("History", Sensor.Index(swigCPtr, 0), "TriggerNumber");
+  public static uint ImageBufferAccessor_GetUpperThreshold(HandleRef swigCPtr, short index) => Sensor.Rec<uint>("History", Sensor.Index(swigCPtr, 0), "UpperThreshold", index);
+  public static bool ImageBufferAccessor_GetUpperThresholdState(HandleRef swigCPtr, short index) => Sensor.Rec<bool>("History", Sensor.Index(swigCPtr, 0), "UpperThresholdState", index);
+  public static bool ImageBufferAccessor_GetValid(HandleRef swigCPtr) => Sensor.Rec<bool>("History", Sensor.Index(swigCPtr, 0), "Valid");
+  public static bool ImageBufferAccessor_GetValidVsa(HandleRef swigCPtr, short index) => Sensor.Rec<bool>("History", Sensor.Index(swigCPtr, 0), "ValidVsa", index);
+  public static IntPtr ImageBufferAccessor_GetVsaName(HandleRef swigCPtr, short index) => Sensor.RecText("History", Sensor.Index(swigCPtr, 0), "VsaName", index);
+  public static bool ImageBufferAccessor_GetVsaSettingNumMatched(HandleRef swigCPtr) => Sensor.Rec<bool>("History", Sensor.Index(swigCPtr, 0), "VsaSettingNumMatched");
+  public static int ImageBufferAccessor_GetVsaType(HandleRef swigCPtr, short index) => Sensor.Rec<int>("History", Sensor.Index(swigCPtr, 0), "VsaType", index);
+  public static bool ImageBufferAccessor_GetWithoutAttr(HandleRef swigCPtr) => Sensor.Rec<bool>("History", Sensor.Index(swigCPtr, 0), "WithoutAttr");
   public static IntPtr ImageBufferAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void ImageBufferAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
-  public static short ImageBufferIndexAccessor_GetIndex(HandleRef swigCPtr) => default;
+  public static void ImageBufferAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
+  public static short ImageBufferIndexAccessor_GetIndex(HandleRef swigCPtr) => (short)Sensor.PictureBufferIndex;
   public static IntPtr ImageBufferIndexAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static int InOutSettingAccessor_GetIOType(HandleRef swigCPtr) => default;
-  public static IntPtr InOutSettingAccessor_GetInputSetting(HandleRef swigCPtr) => default;
-  public static bool InOutSettingAccessor_GetInputState(HandleRef swigCPtr, short index) => default;
-  public static bool InOutSettingAccessor_GetOuterProgramSwitch(HandleRef swigCPtr) => default;
-  public static IntPtr InOutSettingAccessor_GetOutputSetting(HandleRef swigCPtr) => default;
-  public static bool InOutSettingAccessor_GetOutputState(HandleRef swigCPtr, short index) => default;
+  public static int InOutSettingAccessor_GetIOType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "IOType");
+  public static IntPtr InOutSettingAccessor_GetInputSetting(HandleRef swigCPtr) => Sensor.Struct("g/InputSetting");
+  public static bool InOutSettingAccessor_GetInputState(HandleRef swigCPtr, short index) => Sensor.Get<bool>(swigCPtr, "InputState", index);
+  public static bool InOutSettingAccessor_GetOuterProgramSwitch(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "OuterProgramSwitch");
+  public static IntPtr InOutSettingAccessor_GetOutputSetting(HandleRef swigCPtr) => Sensor.Struct("g/OutputSetting");
+  public static bool InOutSettingAccessor_GetOutputState(HandleRef swigCPtr, short index) => Sensor.Get<bool>(swigCPtr, "OutputState", index);
   public static IntPtr InOutSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static int InstallSettingAccessor_GetColorType(HandleRef swigCPtr) => default;
-  public static bool InstallSettingAccessor_GetPictureReverseState(HandleRef swigCPtr) => default;
-  public static short InstallSettingAccessor_GetTrapezoidAngleMax(HandleRef swigCPtr) => default;
-  public static short InstallSettingAccessor_GetTrapezoidAngleMin(HandleRef swigCPtr) => default;
-  public static int InstallSettingAccessor_GetTrapezoidDir(HandleRef swigCPtr) => default;
-  public static short InstallSettingAccessor_GetTrapezoidHorizontal(HandleRef swigCPtr) => default;
-  public static short InstallSettingAccessor_GetTrapezoidVertical(HandleRef swigCPtr) => default;
-  public static bool InstallSettingAccessor_GetValidBankExists(HandleRef swigCPtr) => default;
-  public static uint InstallSettingAccessor_GetWhiteBalanceRGB(HandleRef swigCPtr, short index) => default;
-  public static bool InstallSettingAccessor_GetWhiteBalanceState(HandleRef swigCPtr) => default;
+  public static int InstallSettingAccessor_GetColorType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "ColorType");
+  public static bool InstallSettingAccessor_GetPictureReverseState(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "PictureReverseState");
+  public static short InstallSettingAccessor_GetTrapezoidAngleMax(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "TrapezoidAngleMax");
+  public static short InstallSettingAccessor_GetTrapezoidAngleMin(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "TrapezoidAngleMin");
+  public static int InstallSettingAccessor_GetTrapezoidDir(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "TrapezoidDir");
+  public static short InstallSettingAccessor_GetTrapezoidHorizontal(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "TrapezoidHorizontal");
+  public static short InstallSettingAccessor_GetTrapezoidVertical(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "TrapezoidVertical");
+  public static bool InstallSettingAccessor_GetValidBankExists(HandleRef swigCPtr) => Sensor.ValidBankExists();
+  public static uint InstallSettingAccessor_GetWhiteBalanceRGB(HandleRef swigCPtr, short index) => Sensor.Get<uint>(swigCPtr, "WhiteBalanceRGB", index);
+  public static bool InstallSettingAccessor_GetWhiteBalanceState(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "WhiteBalanceState");
   public static IntPtr InstallSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static bool IsCameraError(int eErr) => default;
-  public static bool IsDisconnectionError(int eErr) => default;
-  public static IntPtr IvaBankListAccessor_GetBankName(HandleRef swigCPtr, short index) => default;
-  public static short IvaBankListAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
-  public static short IvaBankListAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
-  public static bool IvaBankListAccessor_GetConfigured(HandleRef swigCPtr, short index) => default;
-  public static short IvaBankListAccessor_GetMaxBankCount(HandleRef swigCPtr) => default;
-  public static bool IvaBankListAccessor_GetPosVsaState(HandleRef swigCPtr, short index) => default;
-  public static short IvaBankListAccessor_GetThumbnailHeight(HandleRef swigCPtr) => default;
-  public static IntPtr IvaBankListAccessor_GetThumbnailImage(HandleRef swigCPtr, short index) => default;
-  public static bool IvaBankListAccessor_GetThumbnailState(HandleRef swigCPtr, short index) => default;
-  public static short IvaBankListAccessor_GetThumbnailWidth(HandleRef swigCPtr) => default;
-  public static IntPtr IvaBankListAccessor_GetTriggerSetting(HandleRef swigCPtr, short index) => default;
-  public static short IvaBankListAccessor_GetValidVsaCount(HandleRef swigCPtr, short index) => default;
+  public static bool IsCameraError(int eErr) => eErr != 0 && Sensor.Errors.Contains(eErr);
+  public static bool IsDisconnectionError(int eErr) => false;
+  public static IntPtr IvaBankListAccessor_GetBankName(HandleRef swigCPtr, short index) => Sensor.Text("IvaBankList/BankName", Sensor.FileBank<string>(index, "BankName"));
+  public static short IvaBankListAccessor_GetBytesOfPixel(HandleRef swigCPtr) => (short)Sensor.ColorBytes;
+  public static short IvaBankListAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => (short)Sensor.MonoBytes;
+  public static bool IvaBankListAccessor_GetConfigured(HandleRef swigCPtr, short index) => Sensor.FileBank<bool>(index, "Configured");
+  public static short IvaBankListAccessor_GetMaxBankCount(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "MaxBankCount");
+  public static bool IvaBankListAccessor_GetPosVsaState(HandleRef swigCPtr, short index) => Sensor.FileBank<bool>(index, "PosVsaState");
+  public static short IvaBankListAccessor_GetThumbnailHeight(HandleRef swigCPtr) => (short)Sensor.ThumbHeight;
+  public static IntPtr IvaBankListAccessor_GetThumbnailImage(HandleRef swigCPtr, short index) => Sensor.Image("iva" + index + "/t", Sensor.FileBank<int>(index, "MasterSeed"), Sensor.Color, true);
+  public static bool IvaBankListAccessor_GetThumbnailState(HandleRef swigCPtr, short index) => Sensor.FileBank<bool>(index, "ThumbnailState");
+  public static short IvaBankListAccessor_GetThumbnailWidth(HandleRef swigCPtr) => (short)Sensor.ThumbWidth;
+  public static IntPtr IvaBankListAccessor_GetTriggerSetting(HandleRef swigCPtr, short index) => Sensor.FileBankStruct(index, "TriggerSetting");
+  public static short IvaBankListAccessor_GetValidVsaCount(HandleRef swigCPtr, short index) => Sensor.FileBank<short>(index, "ValidVsaCount");
   public static IntPtr IvaBankListAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static int LIGHT_ADJUST_SETTING_RESERVED_LENGTH_get() => Const("LIGHT_ADJUST_SETTING_RESERVED_LENGTH");
   public static int LOGGED_IMAGE_COLOR_RESERVED_LENGTH_get() => Const("LOGGED_IMAGE_COLOR_RESERVED_LENGTH");
   public static int LOGGED_IMAGE_MONO_RESERVED_LENGTH_get() => Const("LOGGED_IMAGE_MONO_RESERVED_LENGTH");
   public static int LOGIC_OUTPUT_MAX_get() => Const("LOGIC_OUTPUT_MAX");
   public static int LOG_IMAGE_MAX_NUM_get() => Const("LOG_IMAGE_MAX_NUM");
-  public static short LiveImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => default;
-  public static IntPtr LiveImageAccessor_GetAdjustImage(HandleRef swigCPtr) => default;
-  public static IntPtr LiveImageAccessor_GetAdjustImageMono(HandleRef swigCPtr) => default;
-  public static short LiveImageAccessor_GetAdjustWidth(HandleRef swigCPtr) => default;
-  public static short LiveImageAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
-  public static short LiveImageAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
-  public static short LiveImageAccessor_GetImageIndex(HandleRef swigCPtr) => default;
-  public static IntPtr LiveImageAccessor_GetLiveArea(HandleRef swigCPtr) => default;
-  public static short LiveImageAccessor_GetLiveHeight(HandleRef swigCPtr) => default;
-  public static IntPtr LiveImageAccessor_GetLiveImage(HandleRef swigCPtr) => default;
-  public static IntPtr LiveImageAccessor_GetLiveImageMono(HandleRef swigCPtr) => default;
-  public static short LiveImageAccessor_GetLiveWidth(HandleRef swigCPtr) => default;
-  public static bool LiveImageAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static short LiveImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => (short)Sensor.Height;
+  public static IntPtr LiveImageAccessor_GetAdjustImage(HandleRef swigCPtr) => Sensor.Image("live/adjust", Sensor.Val<int>("g/LiveSeed"), true);
+  public static IntPtr LiveImageAccessor_GetAdjustImageMono(HandleRef swigCPtr) => Sensor.Image("live/adjust", Sensor.Val<int>("g/LiveSeed"), false);
+  public static short LiveImageAccessor_GetAdjustWidth(HandleRef swigCPtr) => (short)Sensor.Width;
+  public static short LiveImageAccessor_GetBytesOfPixel(HandleRef swigCPtr) => (short)Sensor.ColorBytes;
+  public static short LiveImageAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => (short)Sensor.MonoBytes;
+  public static short LiveImageAccessor_GetImageIndex(HandleRef swigCPtr) => (short)Sensor.PictureBufferIndex;
+  public static IntPtr LiveImageAccessor_GetLiveArea(HandleRef swigCPtr) => Sensor.WholeArea();
+  public static short LiveImageAccessor_GetLiveHeight(HandleRef swigCPtr) => (short)Sensor.Height;
+  public static IntPtr LiveImageAccessor_GetLiveImage(HandleRef swigCPtr) => Sensor.Image("live", Sensor.Val<int>("g/LiveSeed"), true);
+  public static IntPtr LiveImageAccessor_GetLiveImageMono(HandleRef swigCPtr) => Sensor.Image("live", Sensor.Val<int>("g/LiveSeed"), false);
+  public static short LiveImageAccessor_GetLiveWidth(HandleRef swigCPtr) => (short)Sensor.Width;
+  public static bool LiveImageAccessor_GetValid(HandleRef swigCPtr) => Sensor.Val<int>("g/LiveSeed") != 0;
   public static IntPtr LiveImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static short LoggedImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => default;
-  public static IntPtr LoggedImageAccessor_GetAdjustImage(HandleRef swigCPtr) => default;
-  public static IntPtr LoggedImageAccessor_GetAdjustImageMono(HandleRef swigCPtr) => default;
-  public static short LoggedImageAccessor_GetAdjustWidth(HandleRef swigCPtr) => default;
-  public static short LoggedImageAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
-  public static short LoggedImageAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
-  public static short LoggedImageAccessor_GetImageIndex(HandleRef swigCPtr) => default;
-  public static IntPtr LoggedImageAccessor_GetLoggedArea(HandleRef swigCPtr) => default;
-  public static short LoggedImageAccessor_GetLoggedHeight(HandleRef swigCPtr) => default;
-  public static IntPtr LoggedImageAccessor_GetLoggedImage(HandleRef swigCPtr) => default;
-  public static IntPtr LoggedImageAccessor_GetLoggedImageMono(HandleRef swigCPtr) => default;
-  public static short LoggedImageAccessor_GetLoggedWidth(HandleRef swigCPtr) => default;
-  public static bool LoggedImageAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static short LoggedImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => (short)Sensor.Height;
+  public static IntPtr LoggedImageAccessor_GetAdjustImage(HandleRef swigCPtr) => Sensor.RecImage("History", Sensor.Index(swigCPtr, 0), true);
+  public static IntPtr LoggedImageAccessor_GetAdjustImageMono(HandleRef swigCPtr) => Sensor.RecImage("History", Sensor.Index(swigCPtr, 0), false);
+  public static short LoggedImageAccessor_GetAdjustWidth(HandleRef swigCPtr) => (short)Sensor.Width;
+  public static short LoggedImageAccessor_GetBytesOfPixel(HandleRef swigCPtr) => (short)Sensor.ColorBytes;
+  public static short LoggedImageAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => (short)Sensor.MonoBytes;
+  public static short LoggedImageAccessor_GetImageIndex(HandleRef swigCPtr) => (short)Sensor.Index(swigCPtr, 0);
+  public static IntPtr LoggedImageAccessor_GetLoggedArea(HandleRef swigCPtr) => Sensor.WholeArea();
+  public static short LoggedImageAccessor_GetLoggedHeight(HandleRef swigCPtr) => (short)Sensor.Height;
+  public static IntPtr LoggedImageAccessor_GetLoggedImage(HandleRef swigCPtr) => Sensor.RecImage("History", Sensor.Index(swigCPtr, 0), true);
+  public static IntPtr LoggedImageAccessor_GetLoggedImageMono(HandleRef swigCPtr) => Sensor.RecImage("History", Sensor.Index(swigCPtr, 0), false);
+  public static short LoggedImageAccessor_GetLoggedWidth(HandleRef swigCPtr) => (short)Sensor.Width;
+  public static bool LoggedImageAccessor_GetValid(HandleRef swigCPtr) => Sensor.Picture("History", Sensor.Index(swigCPtr, 0)) != null;
   public static IntPtr LoggedImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void LoggedImageAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
-  public static IntPtr LogicOutputAccessor_GetSetting(HandleRef swigCPtr) => default;
-  public static bool LogicOutputAccessor_GetWarningExist(HandleRef swigCPtr) => default;
+  public static void LoggedImageAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
+  public static IntPtr LogicOutputAccessor_GetSetting(HandleRef swigCPtr) => Sensor.Struct(Sensor.Key("LogicOutput", Sensor.BankOf(swigCPtr), Sensor.Index(swigCPtr, 0)));
+  public static bool LogicOutputAccessor_GetWarningExist(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "WarningExist");
   public static IntPtr LogicOutputAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void LogicOutputAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
-  public static void LogicOutputAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static void LogicOutputAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { Sensor.SetForGuiDoc(swigCPtr, bGuiDoc, nIndex); }
+  public static void LogicOutputAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
   public static int MASKFRAME_DEFAULTVALUE_get() => Const("MASKFRAME_DEFAULTVALUE");
   public static int MASK_DEFAULTVALUE_get() => Const("MASK_DEFAULTVALUE");
   public static int MAX_ADJUSTFOCUS_RESULTCOUNT_get() => Const("MAX_ADJUSTFOCUS_RESULTCOUNT");
@@ -403,40 +454,40 @@ internal static class LogicCtrlPINVOKE {
   public static int MONO_IMAGE_BYTES_OF_PIXEL_get() => Const("MONO_IMAGE_BYTES_OF_PIXEL");
   public static int MONO_IMAGE_LENGTH_get() => Const("MONO_IMAGE_LENGTH");
   public static int MULTIPLEVECTORITEMS_BUFFER_SIZE_get() => Const("MULTIPLEVECTORITEMS_BUFFER_SIZE");
-  public static byte MonoAreaVsaAccessor_GetAreaDetectMode(HandleRef swigCPtr) => default;
-  public static int MonoAreaVsaAccessor_GetBaseAreaFixMode(HandleRef swigCPtr) => default;
-  public static uint MonoAreaVsaAccessor_GetDetectArea(HandleRef swigCPtr) => default;
-  public static byte MonoAreaVsaAccessor_GetExtractLevel(HandleRef swigCPtr) => default;
-  public static ushort MonoAreaVsaAccessor_GetExtractPosition(HandleRef swigCPtr, short index) => default;
-  public static uint MonoAreaVsaAccessor_GetHiThreshold(HandleRef swigCPtr) => default;
-  public static int MonoAreaVsaAccessor_GetHiThresholdType(HandleRef swigCPtr) => default;
-  public static uint MonoAreaVsaAccessor_GetLowThreshold(HandleRef swigCPtr) => default;
-  public static ushort MonoAreaVsaAccessor_GetMaxThreshold(HandleRef swigCPtr) => default;
-  public static ushort MonoAreaVsaAccessor_GetMaxThresholdH(HandleRef swigCPtr) => default;
-  public static ushort MonoAreaVsaAccessor_GetMaxThresholdS(HandleRef swigCPtr) => default;
-  public static ushort MonoAreaVsaAccessor_GetMaxThresholdV(HandleRef swigCPtr) => default;
-  public static ushort MonoAreaVsaAccessor_GetMaxVectorCount(HandleRef swigCPtr) => default;
-  public static IntPtr MonoAreaVsaAccessor_GetName(HandleRef swigCPtr) => default;
-  public static ushort MonoAreaVsaAccessor_GetThresholdH(HandleRef swigCPtr, short index) => default;
-  public static ushort MonoAreaVsaAccessor_GetThresholdS(HandleRef swigCPtr, short index) => default;
-  public static ushort MonoAreaVsaAccessor_GetThresholdV(HandleRef swigCPtr, short index) => default;
-  public static bool MonoAreaVsaAccessor_GetValid(HandleRef swigCPtr) => default;
-  public static short MonoAreaVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => default;
-  public static IntPtr MonoAreaVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => default;
-  public static ushort MonoAreaVsaAccessor_GetVectorCount(HandleRef swigCPtr) => default;
-  public static IntPtr MonoAreaVsaAccessor_GetVectorSize(HandleRef swigCPtr) => default;
-  public static int MonoAreaVsaAccessor_GetVectorType(HandleRef swigCPtr) => default;
-  public static bool MonoAreaVsaAccessor_GetVectorValid(HandleRef swigCPtr) => default;
-  public static short MonoAreaVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
-  public static bool MonoAreaVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => default;
+  public static byte MonoAreaVsaAccessor_GetAreaDetectMode(HandleRef swigCPtr) => Sensor.Tool<byte>(swigCPtr, "AreaDetectMode");
+  public static int MonoAreaVsaAccessor_GetBaseAreaFixMode(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "BaseAreaFixMode");
+  public static uint MonoAreaVsaAccessor_GetDetectArea(HandleRef swigCPtr) => Sensor.Tool<uint>(swigCPtr, "DetectArea");
+  public static byte MonoAreaVsaAccessor_GetExtractLevel(HandleRef swigCPtr) => Sensor.Tool<byte>(swigCPtr, "ExtractLevel");
+  public static ushort MonoAreaVsaAccessor_GetExtractPosition(HandleRef swigCPtr, short index) => Sensor.Tool<ushort>(swigCPtr, "ExtractPosition", index);
+  public static uint MonoAreaVsaAccessor_GetHiThreshold(HandleRef swigCPtr) => Sensor.Tool<uint>(swigCPtr, "HiThreshold");
+  public static int MonoAreaVsaAccessor_GetHiThresholdType(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "HiThresholdType");
+  public static uint MonoAreaVsaAccessor_GetLowThreshold(HandleRef swigCPtr) => Sensor.Tool<uint>(swigCPtr, "LowThreshold");
+  public static ushort MonoAreaVsaAccessor_GetMaxThreshold(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxThreshold");
+  public static ushort MonoAreaVsaAccessor_GetMaxThresholdH(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxThresholdH");
+  public static ushort MonoAreaVsaAccessor_GetMaxThresholdS(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxThresholdS");
+  public static ushort MonoAreaVsaAccessor_GetMaxThresholdV(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxThresholdV");
+  public static ushort MonoAreaVsaAccessor_GetMaxVectorCount(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxVectorCount");
+  public static IntPtr MonoAreaVsaAccessor_GetName(HandleRef swigCPtr) => Sensor.ToolText(swigCPtr, "Name");
+  public static ushort MonoAreaVsaAccessor_GetThresholdH(HandleRef swigCPtr, short index) => Sensor.Tool<ushort>(swigCPtr, "ThresholdH", index);
+  public static ushort MonoAreaVsaAccessor_GetThresholdS(HandleRef swigCPtr, short index) => Sensor.Tool<ushort>(swigCPtr, "ThresholdS", index);
+  public static ushort MonoAreaVsaAccessor_GetThresholdV(HandleRef swigCPtr, short index) => Sensor.Tool<ushort>(swigCPtr, "ThresholdV", index);
+  public static bool MonoAreaVsaAccessor_GetValid(HandleRef swigCPtr) => Sensor.ToolValid(swigCPtr);
+  public static short MonoAreaVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => Sensor.Tool<short>(swigCPtr, "VectorAngle");
+  public static IntPtr MonoAreaVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "VectorCenter");
+  public static ushort MonoAreaVsaAccessor_GetVectorCount(HandleRef swigCPtr) => Sensor.Tool<ushort>(swigCPtr, "VectorCount");
+  public static IntPtr MonoAreaVsaAccessor_GetVectorSize(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "VectorSize");
+  public static int MonoAreaVsaAccessor_GetVectorType(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "VectorType");
+  public static bool MonoAreaVsaAccessor_GetVectorValid(HandleRef swigCPtr) => Sensor.Tool<bool>(swigCPtr, "VectorValid");
+  public static short MonoAreaVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => (short)Sensor.ToolOf(swigCPtr);
+  public static bool MonoAreaVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => Sensor.MakeHelper(swigCPtr, pHelper);
   public static IntPtr MonoAreaVsaAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void MonoAreaVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
-  public static void MonoAreaVsaAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static void MonoAreaVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { Sensor.SetForGuiDoc(swigCPtr, bGuiDoc, nIndex); }
+  public static void MonoAreaVsaAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
   public static IntPtr MonoAreaVsaSettingHelper_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void MonoAreaVsaSettingHelper_SetBaseAreaFixMode(HandleRef swigCPtr, int eMode) { }
-  public static void MonoAreaVsaSettingHelper_SetHiThreshold(HandleRef swigCPtr, uint wVal) { }
-  public static void MonoAreaVsaSettingHelper_SetHiThresholdType(HandleRef swigCPtr, int eType) { }
-  public static void MonoAreaVsaSettingHelper_SetLowThreshold(HandleRef swigCPtr, uint wVal) { }
+  public static void MonoAreaVsaSettingHelper_SetBaseAreaFixMode(HandleRef swigCPtr, int eMode) { Sensor.HelperSet(swigCPtr, "BaseAreaFixMode", eMode); }
+  public static void MonoAreaVsaSettingHelper_SetHiThreshold(HandleRef swigCPtr, uint wVal) { Sensor.HelperSet(swigCPtr, "HiThreshold", wVal); }
+  public static void MonoAreaVsaSettingHelper_SetHiThresholdType(HandleRef swigCPtr, int eType) { Sensor.HelperSet(swigCPtr, "HiThresholdType", eType); }
+  public static void MonoAreaVsaSettingHelper_SetLowThreshold(HandleRef swigCPtr, uint wVal) { Sensor.HelperSet(swigCPtr, "LowThreshold", wVal); }
   public static int NETWORK_RESERVED_LENGTH_get() => Const("NETWORK_RESERVED_LENGTH");
   public static int NETWORK_SETTING_BROADCAST_RESERVED_LENGTH_get() => Const("NETWORK_SETTING_BROADCAST_RESERVED_LENGTH");
   public static int NO_VSA_get() => Const("NO_VSA");
@@ -451,140 +502,140 @@ internal static class LogicCtrlPINVOKE {
   public static int OUT_ONESHOT_TIME_MAX_get() => Const("OUT_ONESHOT_TIME_MAX");
   public static int OUT_ONESHOT_TIME_MIN_get() => Const("OUT_ONESHOT_TIME_MIN");
   public static int OUT_SETTING_RESERVED_LENGTH_get() => Const("OUT_SETTING_RESERVED_LENGTH");
-  public static bool OperationInfoAccessor_GetBackupPictureLog(HandleRef swigCPtr) => default;
+  public static bool OperationInfoAccessor_GetBackupPictureLog(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "BackupPictureLog");
   public static IntPtr OperationInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static int OutputPatternAccessor_GetPattern(HandleRef swigCPtr, short index) => default;
-  public static int OutputPatternAccessor_GetTotalType(HandleRef swigCPtr) => default;
-  public static bool OutputPatternAccessor_GetTriggerError(HandleRef swigCPtr) => default;
+  public static int OutputPatternAccessor_GetPattern(HandleRef swigCPtr, short index) => Sensor.Get<int>(swigCPtr, "Pattern", index);
+  public static int OutputPatternAccessor_GetTotalType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "TotalType");
+  public static bool OutputPatternAccessor_GetTriggerError(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "TriggerError");
   public static IntPtr OutputPatternAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static int PICTURE_SETTING_RESERVED_LENGTH_get() => Const("PICTURE_SETTING_RESERVED_LENGTH");
   public static int POS_VSA_INDEX_get() => Const("POS_VSA_INDEX");
   public static int PROOF_READ_DATA_MAX_NUM_get() => Const("PROOF_READ_DATA_MAX_NUM");
-  public static ushort PictureLogConditionAccessor_GetMaxCount(HandleRef swigCPtr) => default;
-  public static ushort PictureLogConditionAccessor_GetMaxCountFtpDisabled(HandleRef swigCPtr) => default;
-  public static ushort PictureLogConditionAccessor_GetMaxCountFtpEnabled(HandleRef swigCPtr) => default;
-  public static int PictureLogConditionAccessor_GetStoredType(HandleRef swigCPtr) => default;
+  public static ushort PictureLogConditionAccessor_GetMaxCount(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxCount");
+  public static ushort PictureLogConditionAccessor_GetMaxCountFtpDisabled(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxCountFtpDisabled");
+  public static ushort PictureLogConditionAccessor_GetMaxCountFtpEnabled(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxCountFtpEnabled");
+  public static int PictureLogConditionAccessor_GetStoredType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "PictureLogCondition");
   public static IntPtr PictureLogConditionAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static short PositionVsaAccessor_GetAngle(HandleRef swigCPtr) => default;
-  public static int PositionVsaAccessor_GetAngleMargin(HandleRef swigCPtr) => default;
-  public static int PositionVsaAccessor_GetEdgeSensitivity(HandleRef swigCPtr) => default;
-  public static bool PositionVsaAccessor_GetExistEraser(HandleRef swigCPtr) => default;
-  public static bool PositionVsaAccessor_GetMaximizeSearchArea(HandleRef swigCPtr) => default;
-  public static ushort PositionVsaAccessor_GetScore(HandleRef swigCPtr) => default;
-  public static IntPtr PositionVsaAccessor_GetSearchArea(HandleRef swigCPtr) => default;
-  public static int PositionVsaAccessor_GetSearchPrecision(HandleRef swigCPtr) => default;
-  public static bool PositionVsaAccessor_GetValid(HandleRef swigCPtr) => default;
-  public static short PositionVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => default;
-  public static IntPtr PositionVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => default;
-  public static IntPtr PositionVsaAccessor_GetVectorSize(HandleRef swigCPtr) => default;
-  public static int PositionVsaAccessor_GetVectorType(HandleRef swigCPtr) => default;
-  public static short PositionVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
-  public static bool PositionVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => default;
+  public static short PositionVsaAccessor_GetAngle(HandleRef swigCPtr) => Sensor.Tool<short>(swigCPtr, "Angle");
+  public static int PositionVsaAccessor_GetAngleMargin(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "AngleMargin");
+  public static int PositionVsaAccessor_GetEdgeSensitivity(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "EdgeSensitivity");
+  public static bool PositionVsaAccessor_GetExistEraser(HandleRef swigCPtr) => Sensor.Tool<bool>(swigCPtr, "ExistEraser");
+  public static bool PositionVsaAccessor_GetMaximizeSearchArea(HandleRef swigCPtr) => Sensor.Tool<bool>(swigCPtr, "MaximizeSearchArea");
+  public static ushort PositionVsaAccessor_GetScore(HandleRef swigCPtr) => Sensor.Tool<ushort>(swigCPtr, "Score");
+  public static IntPtr PositionVsaAccessor_GetSearchArea(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "SearchArea");
+  public static int PositionVsaAccessor_GetSearchPrecision(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "SearchPrecision");
+  public static bool PositionVsaAccessor_GetValid(HandleRef swigCPtr) => Sensor.ToolValid(swigCPtr);
+  public static short PositionVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => Sensor.Tool<short>(swigCPtr, "VectorAngle");
+  public static IntPtr PositionVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "VectorCenter");
+  public static IntPtr PositionVsaAccessor_GetVectorSize(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "VectorSize");
+  public static int PositionVsaAccessor_GetVectorType(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "VectorType");
+  public static short PositionVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => (short)Sensor.ToolOf(swigCPtr);
+  public static bool PositionVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => Sensor.MakeHelper(swigCPtr, pHelper);
   public static IntPtr PositionVsaAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void PositionVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
+  public static void PositionVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { Sensor.SetForGuiDoc(swigCPtr, bGuiDoc, nIndex); }
   public static IntPtr PositionVsaSettingHelper_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void PositionVsaSettingHelper_SetAngle(HandleRef swigCPtr, short nAngle) { }
-  public static void PositionVsaSettingHelper_SetAngleMargin(HandleRef swigCPtr, int eMargin) { }
-  public static void PositionVsaSettingHelper_SetEdgeSensitivity(HandleRef swigCPtr, int eSensitivity) { }
-  public static void PositionVsaSettingHelper_SetMaximizeSearchArea(HandleRef swigCPtr, bool bMaximize) { }
-  public static void PositionVsaSettingHelper_SetName(HandleRef swigCPtr, string pwcName) { }
-  public static void PositionVsaSettingHelper_SetScore(HandleRef swigCPtr, ushort wScore) { }
-  public static void PositionVsaSettingHelper_SetSearchArea(HandleRef swigCPtr, HandleRef sArea) { }
-  public static void PositionVsaSettingHelper_SetSearchPrecision(HandleRef swigCPtr, int ePrecision) { }
+  public static void PositionVsaSettingHelper_SetAngle(HandleRef swigCPtr, short nAngle) { Sensor.HelperSet(swigCPtr, "Angle", nAngle); }
+  public static void PositionVsaSettingHelper_SetAngleMargin(HandleRef swigCPtr, int eMargin) { Sensor.HelperSet(swigCPtr, "AngleMargin", eMargin); }
+  public static void PositionVsaSettingHelper_SetEdgeSensitivity(HandleRef swigCPtr, int eSensitivity) { Sensor.HelperSet(swigCPtr, "EdgeSensitivity", eSensitivity); }
+  public static void PositionVsaSettingHelper_SetMaximizeSearchArea(HandleRef swigCPtr, bool bMaximize) { Sensor.HelperSet(swigCPtr, "MaximizeSearchArea", bMaximize); }
+  public static void PositionVsaSettingHelper_SetName(HandleRef swigCPtr, string pwcName) { Sensor.HelperSet(swigCPtr, "Name", pwcName); }
+  public static void PositionVsaSettingHelper_SetScore(HandleRef swigCPtr, ushort wScore) { Sensor.HelperSet(swigCPtr, "Score", wScore); }
+  public static void PositionVsaSettingHelper_SetSearchArea(HandleRef swigCPtr, HandleRef sArea) { Sensor.HelperSet(swigCPtr, "SearchArea", sArea); }
+  public static void PositionVsaSettingHelper_SetSearchPrecision(HandleRef swigCPtr, int ePrecision) { Sensor.HelperSet(swigCPtr, "SearchPrecision", ePrecision); }
   public static int REGISTERED_IMAGE_RESERVED_LENGTH_get() => Const("REGISTERED_IMAGE_RESERVED_LENGTH");
   public static int REGISTERSETTING_EEPROMMEMORYSIZE_get() => Const("REGISTERSETTING_EEPROMMEMORYSIZE");
   public static int REGISTERSETTING_FLASHMEMORYSIZE_get() => Const("REGISTERSETTING_FLASHMEMORYSIZE");
   public static int REG_STATUS_RESERVED_LENGTH_get() => Const("REG_STATUS_RESERVED_LENGTH");
   public static int RUNNING_INFO_RESERVED_LENGTH_get() => Const("RUNNING_INFO_RESERVED_LENGTH");
   public static int RUNNING_INFO_SETTING_RESERVED_LENGTH_get() => Const("RUNNING_INFO_SETTING_RESERVED_LENGTH");
-  public static bool RegistStatusAccessor_GetExistError(HandleRef swigCPtr) => default;
-  public static bool RegistStatusAccessor_GetExistWarning(HandleRef swigCPtr) => default;
-  public static uint RegistStatusAccessor_GetMasterStatus(HandleRef swigCPtr) => default;
-  public static ushort RegistStatusAccessor_GetVsaStatus(HandleRef swigCPtr, short index) => default;
+  public static bool RegistStatusAccessor_GetExistError(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "ExistError");
+  public static bool RegistStatusAccessor_GetExistWarning(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "ExistWarning");
+  public static uint RegistStatusAccessor_GetMasterStatus(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "MasterStatus");
+  public static ushort RegistStatusAccessor_GetVsaStatus(HandleRef swigCPtr, short index) => Sensor.Get<ushort>(swigCPtr, "VsaStatus", index);
   public static IntPtr RegistStatusAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static int RegisteredImageAccessor_GetActiveVsaJudge(HandleRef swigCPtr, short index) => default;
-  public static uint RegisteredImageAccessor_GetActiveVsaLowerThreshold(HandleRef swigCPtr) => default;
-  public static uint RegisteredImageAccessor_GetActiveVsaScore(HandleRef swigCPtr, short index) => default;
-  public static uint RegisteredImageAccessor_GetActiveVsaThreshold1(HandleRef swigCPtr) => default;
-  public static uint RegisteredImageAccessor_GetActiveVsaThreshold2(HandleRef swigCPtr) => default;
-  public static bool RegisteredImageAccessor_GetActiveVsaThreshold2State(HandleRef swigCPtr) => default;
-  public static int RegisteredImageAccessor_GetActiveVsaType(HandleRef swigCPtr) => default;
-  public static uint RegisteredImageAccessor_GetActiveVsaUpperThreshold(HandleRef swigCPtr) => default;
-  public static short RegisteredImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => default;
-  public static IntPtr RegisteredImageAccessor_GetAdjustImage(HandleRef swigCPtr, short index) => default;
-  public static IntPtr RegisteredImageAccessor_GetAdjustImageMono(HandleRef swigCPtr, short index) => default;
-  public static short RegisteredImageAccessor_GetAdjustWidth(HandleRef swigCPtr) => default;
-  public static short RegisteredImageAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
-  public static short RegisteredImageAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
-  public static short RegisteredImageAccessor_GetCountNG(HandleRef swigCPtr) => default;
-  public static short RegisteredImageAccessor_GetCountOK(HandleRef swigCPtr) => default;
-  public static short RegisteredImageAccessor_GetCountUnregistNG(HandleRef swigCPtr) => default;
-  public static short RegisteredImageAccessor_GetCountUnregistOK(HandleRef swigCPtr) => default;
-  public static bool RegisteredImageAccessor_GetDifferentSizeExist(HandleRef swigCPtr) => default;
-  public static bool RegisteredImageAccessor_GetMasterImageExist(HandleRef swigCPtr) => default;
-  public static IntPtr RegisteredImageAccessor_GetMasterThumbnail(HandleRef swigCPtr) => default;
-  public static short RegisteredImageAccessor_GetMaxCount(HandleRef swigCPtr) => default;
-  public static short RegisteredImageAccessor_GetPictureIndex(HandleRef swigCPtr) => default;
-  public static short RegisteredImageAccessor_GetPreBankNo(HandleRef swigCPtr) => default;
-  public static short RegisteredImageAccessor_GetPreVsaIndex(HandleRef swigCPtr) => default;
-  public static int RegisteredImageAccessor_GetPreVsaType(HandleRef swigCPtr) => default;
-  public static IntPtr RegisteredImageAccessor_GetRegisteredArea(HandleRef swigCPtr, short index) => default;
-  public static short RegisteredImageAccessor_GetRegisteredHeight(HandleRef swigCPtr, short index) => default;
-  public static IntPtr RegisteredImageAccessor_GetRegisteredImage(HandleRef swigCPtr, short index) => default;
-  public static IntPtr RegisteredImageAccessor_GetRegisteredImageMono(HandleRef swigCPtr, short index) => default;
-  public static short RegisteredImageAccessor_GetRegisteredWidth(HandleRef swigCPtr, short index) => default;
-  public static int RegisteredImageAccessor_GetState(HandleRef swigCPtr, short index) => default;
-  public static short RegisteredImageAccessor_GetTotalCount(HandleRef swigCPtr) => default;
-  public static int RegisteredImageAccessor_GetTotalJudge(HandleRef swigCPtr, short index) => default;
-  public static bool RegisteredImageAccessor_GetUnregistered(HandleRef swigCPtr, short index) => default;
-  public static short RegisteredImageAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
-  public static bool RegisteredImageAccessor_IsValidIndex(HandleRef swigCPtr, short nIdx) => default;
+  public static int RegisteredImageAccessor_GetActiveVsaJudge(HandleRef swigCPtr, short index) => Sensor.Rec<int>("Registered", index, "EachResult", Sensor.ActiveTool());
+  public static uint RegisteredImageAccessor_GetActiveVsaLowerThreshold(HandleRef swigCPtr) => Sensor.ToolThreshold(Sensor.ActiveBank, Sensor.ActiveTool(), false);
+  public static uint RegisteredImageAccessor_GetActiveVsaScore(HandleRef swigCPtr, short index) => Sensor.Rec<uint>("Registered", index, "MatchingRate", Sensor.ActiveTool());
+  public static uint RegisteredImageAccessor_GetActiveVsaThreshold1(HandleRef swigCPtr) => Sensor.ToolThreshold(Sensor.ActiveBank, Sensor.ActiveTool(), false);
+  public static uint RegisteredImageAccessor_GetActiveVsaThreshold2(HandleRef swigCPtr) => Sensor.ToolThreshold(Sensor.ActiveBank, Sensor.ActiveTool(), true);
+  public static bool RegisteredImageAccessor_GetActiveVsaThreshold2State(HandleRef swigCPtr) => Sensor.ToolHasUpper(Sensor.ActiveBank, Sensor.ActiveTool());
+  public static int RegisteredImageAccessor_GetActiveVsaType(HandleRef swigCPtr) => Sensor.ToolType(Sensor.ActiveBank, Sensor.ActiveTool());
+  public static uint RegisteredImageAccessor_GetActiveVsaUpperThreshold(HandleRef swigCPtr) => Sensor.ToolThreshold(Sensor.ActiveBank, Sensor.ActiveTool(), true);
+  public static short RegisteredImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => (short)Sensor.Height;
+  public static IntPtr RegisteredImageAccessor_GetAdjustImage(HandleRef swigCPtr, short index) => Sensor.RecImage("Registered", index, true);
+  public static IntPtr RegisteredImageAccessor_GetAdjustImageMono(HandleRef swigCPtr, short index) => Sensor.RecImage("Registered", index, false);
+  public static short RegisteredImageAccessor_GetAdjustWidth(HandleRef swigCPtr) => (short)Sensor.Width;
+  public static short RegisteredImageAccessor_GetBytesOfPixel(HandleRef swigCPtr) => (short)Sensor.ColorBytes;
+  public static short RegisteredImageAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => (short)Sensor.MonoBytes;
+  public static short RegisteredImageAccessor_GetCountNG(HandleRef swigCPtr) => (short)Sensor.CountRegistered((int)teTUNING_STATES.TUNING_STATE_NG, false);
+  public static short RegisteredImageAccessor_GetCountOK(HandleRef swigCPtr) => (short)Sensor.CountRegistered((int)teTUNING_STATES.TUNING_STATE_OK, false);
+  public static short RegisteredImageAccessor_GetCountUnregistNG(HandleRef swigCPtr) => (short)Sensor.CountRegistered((int)teTUNING_STATES.TUNING_STATE_NG, true);
+  public static short RegisteredImageAccessor_GetCountUnregistOK(HandleRef swigCPtr) => (short)Sensor.CountRegistered((int)teTUNING_STATES.TUNING_STATE_OK, true);
+  public static bool RegisteredImageAccessor_GetDifferentSizeExist(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "DifferentSizeExist");
+  public static bool RegisteredImageAccessor_GetMasterImageExist(HandleRef swigCPtr) => Sensor.Val<bool>(Sensor.BankKey(Sensor.ActiveBank, "MasterImageExist"));
+  public static IntPtr RegisteredImageAccessor_GetMasterThumbnail(HandleRef swigCPtr) => Sensor.Image("registered/master", Sensor.Val<int>(Sensor.BankKey(Sensor.ActiveBank, "MasterSeed")), Sensor.Color, true);
+  public static short RegisteredImageAccessor_GetMaxCount(HandleRef swigCPtr) => (short)Sensor.RegisteredMax;
+  public static short RegisteredImageAccessor_GetPictureIndex(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "PictureIndex");
+  public static short RegisteredImageAccessor_GetPreBankNo(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "PreBankNo");
+  public static short RegisteredImageAccessor_GetPreVsaIndex(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "PreVsaIndex");
+  public static int RegisteredImageAccessor_GetPreVsaType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "PreVsaType");
+  public static IntPtr RegisteredImageAccessor_GetRegisteredArea(HandleRef swigCPtr, short index) => Sensor.WholeArea();
+  public static short RegisteredImageAccessor_GetRegisteredHeight(HandleRef swigCPtr, short index) => (short)Sensor.Height;
+  public static IntPtr RegisteredImageAccessor_GetRegisteredImage(HandleRef swigCPtr, short index) => Sensor.RecImage("Registered", index, true);
+  public static IntPtr RegisteredImageAccessor_GetRegisteredImageMono(HandleRef swigCPtr, short index) => Sensor.RecImage("Registered", index, false);
+  public static short RegisteredImageAccessor_GetRegisteredWidth(HandleRef swigCPtr, short index) => (short)Sensor.Width;
+  public static int RegisteredImageAccessor_GetState(HandleRef swigCPtr, short index) => Sensor.Rec<int>("Registered", index, "State");
+  public static short RegisteredImageAccessor_GetTotalCount(HandleRef swigCPtr) => (short)Sensor.Pictures("Registered").Count;
+  public static int RegisteredImageAccessor_GetTotalJudge(HandleRef swigCPtr, short index) => Sensor.Rec<int>("Registered", index, "TotalJudge");
+  public static bool RegisteredImageAccessor_GetUnregistered(HandleRef swigCPtr, short index) => Sensor.Rec<bool>("Registered", index, "Unregistered");
+  public static short RegisteredImageAccessor_GetVsaIndex(HandleRef swigCPtr) => (short)Sensor.ActiveTool();
+  public static bool RegisteredImageAccessor_IsValidIndex(HandleRef swigCPtr, short nIdx) => Sensor.Picture("Registered", nIdx) != null;
   public static IntPtr RegisteredImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void RegisteredImageAccessor_SetTarget(HandleRef swigCPtr, bool bGuiDoc) { }
-  public static uint RegressionResultAccessor_GetDetectTime(HandleRef swigCPtr) => default;
-  public static ushort RegressionResultAccessor_GetDetectedCount(HandleRef swigCPtr) => default;
-  public static uint RegressionResultAccessor_GetScore(HandleRef swigCPtr, uint index) => default;
-  public static bool RegressionResultAccessor_GetValid(HandleRef swigCPtr) => default;
-  public static short RegressionResultAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
+  public static void RegisteredImageAccessor_SetTarget(HandleRef swigCPtr, bool bGuiDoc) { Mem.Set(swigCPtr, "@target", bGuiDoc); }
+  public static uint RegressionResultAccessor_GetDetectTime(HandleRef swigCPtr) => Sensor.Rec<uint>("History", 0, "DetectTime");
+  public static ushort RegressionResultAccessor_GetDetectedCount(HandleRef swigCPtr) => (ushort)(Sensor.Picture("History", 0) == null ? 0 : 1);
+  public static uint RegressionResultAccessor_GetScore(HandleRef swigCPtr, uint index) => index == 0 ? Sensor.Rec<uint>("History", 0, "MatchingRate", Sensor.ToolOf(swigCPtr)) : 0u;
+  public static bool RegressionResultAccessor_GetValid(HandleRef swigCPtr) => Sensor.Picture("History", 0) != null;
+  public static short RegressionResultAccessor_GetVsaIndex(HandleRef swigCPtr) => (short)Sensor.ToolOf(swigCPtr);
   public static IntPtr RegressionResultAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void RegressionResultAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
-  public static byte RunningInfoAccessor_GetActiveBankNumber(HandleRef swigCPtr) => default;
-  public static uint RunningInfoAccessor_GetActiveVsaThreshold(HandleRef swigCPtr) => default;
-  public static int RunningInfoAccessor_GetActiveVsaType(HandleRef swigCPtr) => default;
-  public static uint RunningInfoAccessor_GetAverageTime(HandleRef swigCPtr) => default;
-  public static IntPtr RunningInfoAccessor_GetBankName(HandleRef swigCPtr) => default;
-  public static IntPtr RunningInfoAccessor_GetCameraName(HandleRef swigCPtr) => default;
-  public static int RunningInfoAccessor_GetColorType(HandleRef swigCPtr) => default;
-  public static uint RunningInfoAccessor_GetExecTime(HandleRef swigCPtr) => default;
-  public static uint RunningInfoAccessor_GetHistogram(HandleRef swigCPtr, short index) => default;
-  public static uint RunningInfoAccessor_GetHistogramDivideCount(HandleRef swigCPtr) => default;
-  public static int RunningInfoAccessor_GetJudge(HandleRef swigCPtr, short index) => default;
-  public static int RunningInfoAccessor_GetLogicOutput(HandleRef swigCPtr, short index) => default;
-  public static uint RunningInfoAccessor_GetMaxTime(HandleRef swigCPtr) => default;
-  public static uint RunningInfoAccessor_GetMinTime(HandleRef swigCPtr) => default;
-  public static bool RunningInfoAccessor_GetPosVsaJudge(HandleRef swigCPtr) => default;
-  public static bool RunningInfoAccessor_GetTotalDataState(HandleRef swigCPtr) => default;
-  public static uint RunningInfoAccessor_GetTotalErrorCount(HandleRef swigCPtr) => default;
-  public static int RunningInfoAccessor_GetTotalJudge(HandleRef swigCPtr) => default;
-  public static int RunningInfoAccessor_GetTotalNG(HandleRef swigCPtr) => default;
-  public static uint RunningInfoAccessor_GetTotalNGCount(HandleRef swigCPtr) => default;
-  public static uint RunningInfoAccessor_GetTotalOKCount(HandleRef swigCPtr) => default;
-  public static uint RunningInfoAccessor_GetTotalSkipCount(HandleRef swigCPtr) => default;
-  public static uint RunningInfoAccessor_GetTotalTriggerCount(HandleRef swigCPtr) => default;
-  public static uint RunningInfoAccessor_GetTriggerCount(HandleRef swigCPtr) => default;
-  public static uint RunningInfoAccessor_GetVsaAverageThreshold(HandleRef swigCPtr, short index) => default;
-  public static uint RunningInfoAccessor_GetVsaMaxThreshold(HandleRef swigCPtr, short index) => default;
-  public static uint RunningInfoAccessor_GetVsaMinThreshold(HandleRef swigCPtr, short index) => default;
-  public static uint RunningInfoAccessor_GetVsaNGCount(HandleRef swigCPtr, short index) => default;
-  public static uint RunningInfoAccessor_GetVsaOKCount(HandleRef swigCPtr, short index) => default;
-  public static uint RunningInfoAccessor_GetVsaSetting1(HandleRef swigCPtr, short index) => default;
-  public static uint RunningInfoAccessor_GetVsaSetting2(HandleRef swigCPtr, short index) => default;
-  public static bool RunningInfoAccessor_GetVsaSetting2State(HandleRef swigCPtr, short index) => default;
-  public static uint RunningInfoAccessor_GetVsaSkipCount(HandleRef swigCPtr, short index) => default;
-  public static uint RunningInfoAccessor_GetVsaThreshold(HandleRef swigCPtr, short index) => default;
-  public static bool RunningInfoAccessor_GetWaitForTriggerFlg(HandleRef swigCPtr) => default;
+  public static void RegressionResultAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
+  public static byte RunningInfoAccessor_GetActiveBankNumber(HandleRef swigCPtr) => (byte)Sensor.ActiveBank;
+  public static uint RunningInfoAccessor_GetActiveVsaThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.ActiveTool() + "/Threshold");
+  public static int RunningInfoAccessor_GetActiveVsaType(HandleRef swigCPtr) => Sensor.ToolType(Sensor.ActiveBank, Sensor.ActiveTool());
+  public static uint RunningInfoAccessor_GetAverageTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "AverageTime");
+  public static IntPtr RunningInfoAccessor_GetBankName(HandleRef swigCPtr) => Sensor.Text("RunningInfo/BankName", Sensor.Val<string>(Sensor.BankKey(Sensor.ActiveBank, "BankName")));
+  public static IntPtr RunningInfoAccessor_GetCameraName(HandleRef swigCPtr) => Sensor.Text(swigCPtr, "CameraName");
+  public static int RunningInfoAccessor_GetColorType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "ColorType");
+  public static uint RunningInfoAccessor_GetExecTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "ExecTime");
+  public static uint RunningInfoAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Histogram" + Sensor.ActiveTool() + "#" + index);
+  public static uint RunningInfoAccessor_GetHistogramDivideCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "HistogramDivideCount");
+  public static int RunningInfoAccessor_GetJudge(HandleRef swigCPtr, short index) => Sensor.Val<int>("g/Vsa" + index + "/Judge");
+  public static int RunningInfoAccessor_GetLogicOutput(HandleRef swigCPtr, short index) => Sensor.Get<int>(swigCPtr, "LogicOutputState", index);
+  public static uint RunningInfoAccessor_GetMaxTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "MaxTime");
+  public static uint RunningInfoAccessor_GetMinTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "MinTime");
+  public static bool RunningInfoAccessor_GetPosVsaJudge(HandleRef swigCPtr) => Sensor.Val<int>("g/Vsa" + Sensor.PosTool + "/Judge") != (int)teSENSORJUDGERESULT.SENSORJUDGERESULT_NG;
+  public static bool RunningInfoAccessor_GetTotalDataState(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "TotalDataState");
+  public static uint RunningInfoAccessor_GetTotalErrorCount(HandleRef swigCPtr) => (uint)Sensor.Errors.Count;
+  public static int RunningInfoAccessor_GetTotalJudge(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "TotalJudge");
+  public static int RunningInfoAccessor_GetTotalNG(HandleRef swigCPtr) => Sensor.Val<int>("g/TotalJudge") == (int)teSENSORJUDGERESULT.SENSORJUDGERESULT_NG ? 1 : 0;
+  public static uint RunningInfoAccessor_GetTotalNGCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "TotalNGCount");
+  public static uint RunningInfoAccessor_GetTotalOKCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "TotalOKCount");
+  public static uint RunningInfoAccessor_GetTotalSkipCount(HandleRef swigCPtr) => 0u;
+  public static uint RunningInfoAccessor_GetTotalTriggerCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "TotalTriggerCount");
+  public static uint RunningInfoAccessor_GetTriggerCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "TriggerCount");
+  public static uint RunningInfoAccessor_GetVsaAverageThreshold(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Vsa" + index + "/AverageThreshold");
+  public static uint RunningInfoAccessor_GetVsaMaxThreshold(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Vsa" + index + "/MaxThreshold");
+  public static uint RunningInfoAccessor_GetVsaMinThreshold(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Vsa" + index + "/MinThreshold");
+  public static uint RunningInfoAccessor_GetVsaNGCount(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Vsa" + index + "/NGCount");
+  public static uint RunningInfoAccessor_GetVsaOKCount(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Vsa" + index + "/OKCount");
+  public static uint RunningInfoAccessor_GetVsaSetting1(HandleRef swigCPtr, short index) => Sensor.ToolThreshold(Sensor.ActiveBank, index, false);
+  public static uint RunningInfoAccessor_GetVsaSetting2(HandleRef swigCPtr, short index) => Sensor.ToolThreshold(Sensor.ActiveBank, index, true);
+  public static bool RunningInfoAccessor_GetVsaSetting2State(HandleRef swigCPtr, short index) => Sensor.ToolHasUpper(Sensor.ActiveBank, index);
+  public static uint RunningInfoAccessor_GetVsaSkipCount(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Vsa" + index + "/SkipCount");
+  public static uint RunningInfoAccessor_GetVsaThreshold(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Vsa" + index + "/Threshold");
+  public static bool RunningInfoAccessor_GetWaitForTriggerFlg(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "WaitForTriggerFlg");
   public static IntPtr RunningInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void RunningInfoAccessor_SetInfoTypes(HandleRef swigCPtr, uint dwInfoTypes, bool bActiveVsaOnlyInSummary) { }
+  public static void RunningInfoAccessor_SetInfoTypes(HandleRef swigCPtr, uint dwInfoTypes, bool bActiveVsaOnlyInSummary) { Mem.Set(swigCPtr, "@infoTypes", dwInfoTypes); }
   public static int SCREEN_AREA_CENTER_X_MAX_get() => Const("SCREEN_AREA_CENTER_X_MAX");
   public static int SCREEN_AREA_CENTER_X_MIN_get() => Const("SCREEN_AREA_CENTER_X_MIN");
   public static int SCREEN_AREA_CENTER_Y_MAX_get() => Const("SCREEN_AREA_CENTER_Y_MAX");
@@ -611,177 +662,177 @@ internal static class LogicCtrlPINVOKE {
   public static int SUMMARY_RESERVED_LENGTH_get() => Const("SUMMARY_RESERVED_LENGTH");
   public static int SYSTEM_LOG_MAX_NUM_get() => Const("SYSTEM_LOG_MAX_NUM");
   public static int SYSTEM_RESERVED_LENGTH_get() => Const("SYSTEM_RESERVED_LENGTH");
-  public static short SelectBankAccessor_GetActiveBankNumber(HandleRef swigCPtr) => default;
-  public static bool SelectBankAccessor_GetAutoFocusSameAll(HandleRef swigCPtr) => default;
-  public static IntPtr SelectBankAccessor_GetBankName(HandleRef swigCPtr, short index) => default;
-  public static short SelectBankAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
-  public static short SelectBankAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
-  public static bool SelectBankAccessor_GetConfigured(HandleRef swigCPtr, short index) => default;
-  public static short SelectBankAccessor_GetInternalBankNumber(HandleRef swigCPtr) => default;
-  public static short SelectBankAccessor_GetMaxBankCount(HandleRef swigCPtr) => default;
-  public static bool SelectBankAccessor_GetOuterBankSwitch(HandleRef swigCPtr) => default;
-  public static bool SelectBankAccessor_GetPosVsaState(HandleRef swigCPtr, short index) => default;
-  public static short SelectBankAccessor_GetThumbnailHeight(HandleRef swigCPtr) => default;
-  public static IntPtr SelectBankAccessor_GetThumbnailImage(HandleRef swigCPtr, short index) => default;
-  public static bool SelectBankAccessor_GetThumbnailState(HandleRef swigCPtr, short index) => default;
-  public static short SelectBankAccessor_GetThumbnailWidth(HandleRef swigCPtr) => default;
-  public static IntPtr SelectBankAccessor_GetTriggerSetting(HandleRef swigCPtr, short index) => default;
-  public static short SelectBankAccessor_GetValidVsaCount(HandleRef swigCPtr, short index) => default;
+  public static short SelectBankAccessor_GetActiveBankNumber(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "ActiveBankNumber");
+  public static bool SelectBankAccessor_GetAutoFocusSameAll(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "AutoFocusSameAll");
+  public static IntPtr SelectBankAccessor_GetBankName(HandleRef swigCPtr, short index) => Sensor.Text("SelectBank/BankName", Sensor.Val<string>(Sensor.BankKey(index, "BankName")));
+  public static short SelectBankAccessor_GetBytesOfPixel(HandleRef swigCPtr) => (short)Sensor.ColorBytes;
+  public static short SelectBankAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => (short)Sensor.MonoBytes;
+  public static bool SelectBankAccessor_GetConfigured(HandleRef swigCPtr, short index) => Sensor.Val<bool>(Sensor.BankKey(index, "Configured"));
+  public static short SelectBankAccessor_GetInternalBankNumber(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "InternalBankNumber");
+  public static short SelectBankAccessor_GetMaxBankCount(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "MaxBankCount");
+  public static bool SelectBankAccessor_GetOuterBankSwitch(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "OuterBankSwitch");
+  public static bool SelectBankAccessor_GetPosVsaState(HandleRef swigCPtr, short index) => Sensor.Val<bool>(Sensor.BankKey(index, "PosVsaState"));
+  public static short SelectBankAccessor_GetThumbnailHeight(HandleRef swigCPtr) => (short)Sensor.ThumbHeight;
+  public static IntPtr SelectBankAccessor_GetThumbnailImage(HandleRef swigCPtr, short index) => Sensor.Image("bank" + index + "/t", Sensor.Val<int>(Sensor.BankKey(index, "MasterSeed")), Sensor.Color, true);
+  public static bool SelectBankAccessor_GetThumbnailState(HandleRef swigCPtr, short index) => Sensor.Val<bool>(Sensor.BankKey(index, "ThumbnailState"));
+  public static short SelectBankAccessor_GetThumbnailWidth(HandleRef swigCPtr) => (short)Sensor.ThumbWidth;
+  public static IntPtr SelectBankAccessor_GetTriggerSetting(HandleRef swigCPtr, short index) => Sensor.Struct(Sensor.BankKey(index, "TriggerSetting"));
+  public static short SelectBankAccessor_GetValidVsaCount(HandleRef swigCPtr, short index) => Sensor.Val<short>(Sensor.BankKey(index, "ValidVsaCount"));
   public static IntPtr SelectBankAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static short ShapeVsaAccessor_GetAngle(HandleRef swigCPtr) => default;
-  public static int ShapeVsaAccessor_GetAngleMargin(HandleRef swigCPtr) => default;
-  public static int ShapeVsaAccessor_GetEdgeSensitivity(HandleRef swigCPtr) => default;
-  public static bool ShapeVsaAccessor_GetExistEraser(HandleRef swigCPtr) => default;
-  public static bool ShapeVsaAccessor_GetMaximizeSearchArea(HandleRef swigCPtr) => default;
-  public static IntPtr ShapeVsaAccessor_GetName(HandleRef swigCPtr) => default;
-  public static ushort ShapeVsaAccessor_GetScore(HandleRef swigCPtr) => default;
-  public static IntPtr ShapeVsaAccessor_GetSearchArea(HandleRef swigCPtr) => default;
-  public static int ShapeVsaAccessor_GetSearchPrecision(HandleRef swigCPtr) => default;
-  public static bool ShapeVsaAccessor_GetValid(HandleRef swigCPtr) => default;
-  public static short ShapeVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => default;
-  public static IntPtr ShapeVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => default;
-  public static IntPtr ShapeVsaAccessor_GetVectorSize(HandleRef swigCPtr) => default;
-  public static int ShapeVsaAccessor_GetVectorType(HandleRef swigCPtr) => default;
-  public static short ShapeVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => default;
-  public static bool ShapeVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => default;
+  public static short ShapeVsaAccessor_GetAngle(HandleRef swigCPtr) => Sensor.Tool<short>(swigCPtr, "Angle");
+  public static int ShapeVsaAccessor_GetAngleMargin(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "AngleMargin");
+  public static int ShapeVsaAccessor_GetEdgeSensitivity(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "EdgeSensitivity");
+  public static bool ShapeVsaAccessor_GetExistEraser(HandleRef swigCPtr) => Sensor.Tool<bool>(swigCPtr, "ExistEraser");
+  public static bool ShapeVsaAccessor_GetMaximizeSearchArea(HandleRef swigCPtr) => Sensor.Tool<bool>(swigCPtr, "MaximizeSearchArea");
+  public static IntPtr ShapeVsaAccessor_GetName(HandleRef swigCPtr) => Sensor.ToolText(swigCPtr, "Name");
+  public static ushort ShapeVsaAccessor_GetScore(HandleRef swigCPtr) => Sensor.Tool<ushort>(swigCPtr, "Score");
+  public static IntPtr ShapeVsaAccessor_GetSearchArea(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "SearchArea");
+  public static int ShapeVsaAccessor_GetSearchPrecision(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "SearchPrecision");
+  public static bool ShapeVsaAccessor_GetValid(HandleRef swigCPtr) => Sensor.ToolValid(swigCPtr);
+  public static short ShapeVsaAccessor_GetVectorAngle(HandleRef swigCPtr) => Sensor.Tool<short>(swigCPtr, "VectorAngle");
+  public static IntPtr ShapeVsaAccessor_GetVectorCenter(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "VectorCenter");
+  public static IntPtr ShapeVsaAccessor_GetVectorSize(HandleRef swigCPtr) => Sensor.ToolStruct(swigCPtr, "VectorSize");
+  public static int ShapeVsaAccessor_GetVectorType(HandleRef swigCPtr) => Sensor.Tool<int>(swigCPtr, "VectorType");
+  public static short ShapeVsaAccessor_GetVsaIndex(HandleRef swigCPtr) => (short)Sensor.ToolOf(swigCPtr);
+  public static bool ShapeVsaAccessor_MakeHelper(HandleRef swigCPtr, HandleRef pHelper) => Sensor.MakeHelper(swigCPtr, pHelper);
   public static IntPtr ShapeVsaAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void ShapeVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
-  public static void ShapeVsaAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
+  public static void ShapeVsaAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { Sensor.SetForGuiDoc(swigCPtr, bGuiDoc, nIndex); }
+  public static void ShapeVsaAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
   public static IntPtr ShapeVsaSettingHelper_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void ShapeVsaSettingHelper_SetAngle(HandleRef swigCPtr, short nAngle) { }
-  public static void ShapeVsaSettingHelper_SetAngleMargin(HandleRef swigCPtr, int eMargin) { }
-  public static void ShapeVsaSettingHelper_SetEdgeSensitivity(HandleRef swigCPtr, int eSensitivity) { }
-  public static void ShapeVsaSettingHelper_SetMaximizeSearchArea(HandleRef swigCPtr, bool bMaximize) { }
-  public static void ShapeVsaSettingHelper_SetScore(HandleRef swigCPtr, ushort wScore) { }
-  public static void ShapeVsaSettingHelper_SetSearchArea(HandleRef swigCPtr, HandleRef sArea) { }
-  public static void ShapeVsaSettingHelper_SetSearchPrecision(HandleRef swigCPtr, int ePrecision) { }
-  public static bool ShootingConditionAccessor_GetAutoFocus(HandleRef swigCPtr) => default;
-  public static bool ShootingConditionAccessor_GetAutoFocusSameAll(HandleRef swigCPtr) => default;
-  public static ushort ShootingConditionAccessor_GetBrightLevel(HandleRef swigCPtr) => default;
-  public static int ShootingConditionAccessor_GetBrightnessMode(HandleRef swigCPtr) => default;
-  public static IntPtr ShootingConditionAccessor_GetCaptureCenter(HandleRef swigCPtr) => default;
-  public static IntPtr ShootingConditionAccessor_GetCaptureSize(HandleRef swigCPtr) => default;
-  public static int ShootingConditionAccessor_GetColorFilter(HandleRef swigCPtr) => default;
-  public static int ShootingConditionAccessor_GetColorType(HandleRef swigCPtr) => default;
-  public static IntPtr ShootingConditionAccessor_GetDefaultCaptureCenter(HandleRef swigCPtr) => default;
-  public static IntPtr ShootingConditionAccessor_GetDefaultCaptureSize(HandleRef swigCPtr) => default;
-  public static bool ShootingConditionAccessor_GetEnabledCaptureSize(HandleRef swigCPtr) => default;
-  public static bool ShootingConditionAccessor_GetEnabledColorFilter(HandleRef swigCPtr) => default;
-  public static bool ShootingConditionAccessor_GetEnabledZoom(HandleRef swigCPtr) => default;
-  public static uint ShootingConditionAccessor_GetExposureTime(HandleRef swigCPtr) => default;
-  public static uint ShootingConditionAccessor_GetExposureTimeDC(HandleRef swigCPtr) => default;
-  public static int ShootingConditionAccessor_GetFocusDistanceType(HandleRef swigCPtr) => default;
-  public static uint ShootingConditionAccessor_GetFocusPosition(HandleRef swigCPtr) => default;
-  public static byte ShootingConditionAccessor_GetFocusValue(HandleRef swigCPtr) => default;
-  public static bool ShootingConditionAccessor_GetLightState(HandleRef swigCPtr) => default;
-  public static int ShootingConditionAccessor_GetLightingMode(HandleRef swigCPtr) => default;
-  public static ushort ShootingConditionAccessor_GetMaxBrightLevel(HandleRef swigCPtr) => default;
-  public static ushort ShootingConditionAccessor_GetMaxBrightLevelDC(HandleRef swigCPtr) => default;
-  public static uint ShootingConditionAccessor_GetMaxFocusPosition(HandleRef swigCPtr) => default;
-  public static byte ShootingConditionAccessor_GetMaxFocusValue(HandleRef swigCPtr) => default;
-  public static bool ShootingConditionAccessor_GetMaximizeCaptureSize(HandleRef swigCPtr) => default;
-  public static ushort ShootingConditionAccessor_GetMinBrightLevel(HandleRef swigCPtr) => default;
-  public static ushort ShootingConditionAccessor_GetMinBrightLevelDC(HandleRef swigCPtr) => default;
-  public static uint ShootingConditionAccessor_GetMinFocusPosition(HandleRef swigCPtr) => default;
-  public static byte ShootingConditionAccessor_GetMinFocusValue(HandleRef swigCPtr) => default;
-  public static IntPtr ShootingConditionAccessor_GetTriggerSetting(HandleRef swigCPtr) => default;
-  public static bool ShootingConditionAccessor_GetZoomState(HandleRef swigCPtr) => default;
+  public static void ShapeVsaSettingHelper_SetAngle(HandleRef swigCPtr, short nAngle) { Sensor.HelperSet(swigCPtr, "Angle", nAngle); }
+  public static void ShapeVsaSettingHelper_SetAngleMargin(HandleRef swigCPtr, int eMargin) { Sensor.HelperSet(swigCPtr, "AngleMargin", eMargin); }
+  public static void ShapeVsaSettingHelper_SetEdgeSensitivity(HandleRef swigCPtr, int eSensitivity) { Sensor.HelperSet(swigCPtr, "EdgeSensitivity", eSensitivity); }
+  public static void ShapeVsaSettingHelper_SetMaximizeSearchArea(HandleRef swigCPtr, bool bMaximize) { Sensor.HelperSet(swigCPtr, "MaximizeSearchArea", bMaximize); }
+  public static void ShapeVsaSettingHelper_SetScore(HandleRef swigCPtr, ushort wScore) { Sensor.HelperSet(swigCPtr, "Score", wScore); }
+  public static void ShapeVsaSettingHelper_SetSearchArea(HandleRef swigCPtr, HandleRef sArea) { Sensor.HelperSet(swigCPtr, "SearchArea", sArea); }
+  public static void ShapeVsaSettingHelper_SetSearchPrecision(HandleRef swigCPtr, int ePrecision) { Sensor.HelperSet(swigCPtr, "SearchPrecision", ePrecision); }
+  public static bool ShootingConditionAccessor_GetAutoFocus(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "AutoFocus");
+  public static bool ShootingConditionAccessor_GetAutoFocusSameAll(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "AutoFocusSameAll");
+  public static ushort ShootingConditionAccessor_GetBrightLevel(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "BrightLevel");
+  public static int ShootingConditionAccessor_GetBrightnessMode(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "BrightnessMode");
+  public static IntPtr ShootingConditionAccessor_GetCaptureCenter(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "CaptureCenter");
+  public static IntPtr ShootingConditionAccessor_GetCaptureSize(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "CaptureSize");
+  public static int ShootingConditionAccessor_GetColorFilter(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "ColorFilter");
+  public static int ShootingConditionAccessor_GetColorType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "ColorType");
+  public static IntPtr ShootingConditionAccessor_GetDefaultCaptureCenter(HandleRef swigCPtr) => Sensor.Point(Sensor.Width / 2, Sensor.Height / 2);
+  public static IntPtr ShootingConditionAccessor_GetDefaultCaptureSize(HandleRef swigCPtr) => Sensor.Size(Sensor.Width, Sensor.Height);
+  public static bool ShootingConditionAccessor_GetEnabledCaptureSize(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "EnabledCaptureSize");
+  public static bool ShootingConditionAccessor_GetEnabledColorFilter(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "EnabledColorFilter");
+  public static bool ShootingConditionAccessor_GetEnabledZoom(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "EnabledZoom");
+  public static uint ShootingConditionAccessor_GetExposureTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "ExposureTime");
+  public static uint ShootingConditionAccessor_GetExposureTimeDC(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "ExposureTimeDC");
+  public static int ShootingConditionAccessor_GetFocusDistanceType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "FocusDistanceType");
+  public static uint ShootingConditionAccessor_GetFocusPosition(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "FocusPosition");
+  public static byte ShootingConditionAccessor_GetFocusValue(HandleRef swigCPtr) => Sensor.Get<byte>(swigCPtr, "FocusValue");
+  public static bool ShootingConditionAccessor_GetLightState(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "LightState");
+  public static int ShootingConditionAccessor_GetLightingMode(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "LightingMode");
+  public static ushort ShootingConditionAccessor_GetMaxBrightLevel(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxBrightLevel");
+  public static ushort ShootingConditionAccessor_GetMaxBrightLevelDC(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MaxBrightLevelDC");
+  public static uint ShootingConditionAccessor_GetMaxFocusPosition(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "MaxFocusPosition");
+  public static byte ShootingConditionAccessor_GetMaxFocusValue(HandleRef swigCPtr) => Sensor.Get<byte>(swigCPtr, "MaxFocusValue");
+  public static bool ShootingConditionAccessor_GetMaximizeCaptureSize(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "MaximizeCaptureSize");
+  public static ushort ShootingConditionAccessor_GetMinBrightLevel(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MinBrightLevel");
+  public static ushort ShootingConditionAccessor_GetMinBrightLevelDC(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "MinBrightLevelDC");
+  public static uint ShootingConditionAccessor_GetMinFocusPosition(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "MinFocusPosition");
+  public static byte ShootingConditionAccessor_GetMinFocusValue(HandleRef swigCPtr) => Sensor.Get<byte>(swigCPtr, "MinFocusValue");
+  public static IntPtr ShootingConditionAccessor_GetTriggerSetting(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "TriggerSetting");
+  public static bool ShootingConditionAccessor_GetZoomState(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "ZoomState");
   public static IntPtr ShootingConditionAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static int ShootingMasterImageAccessor_GetColorType(HandleRef swigCPtr) => default;
-  public static uint ShootingMasterImageAccessor_GetDetectTime(HandleRef swigCPtr) => default;
-  public static bool ShootingMasterImageAccessor_GetEnableLightAdjust(HandleRef swigCPtr) => default;
-  public static IntPtr ShootingMasterImageAccessor_GetLightAdjustCenter(HandleRef swigCPtr) => default;
-  public static IntPtr ShootingMasterImageAccessor_GetLightAdjustCenterDef(HandleRef swigCPtr) => default;
-  public static IntPtr ShootingMasterImageAccessor_GetLightAdjustSize(HandleRef swigCPtr) => default;
-  public static IntPtr ShootingMasterImageAccessor_GetLightAdjustSizeDef(HandleRef swigCPtr) => default;
-  public static bool ShootingMasterImageAccessor_GetMasterImageExist(HandleRef swigCPtr) => default;
-  public static bool ShootingMasterImageAccessor_GetWaitForTriggerFlg(HandleRef swigCPtr) => default;
+  public static int ShootingMasterImageAccessor_GetColorType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "ColorType");
+  public static uint ShootingMasterImageAccessor_GetDetectTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "DetectTime");
+  public static bool ShootingMasterImageAccessor_GetEnableLightAdjust(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "EnableLightAdjust");
+  public static IntPtr ShootingMasterImageAccessor_GetLightAdjustCenter(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "LightAdjustCenter");
+  public static IntPtr ShootingMasterImageAccessor_GetLightAdjustCenterDef(HandleRef swigCPtr) => Sensor.Point(Sensor.Width / 2, Sensor.Height / 2);
+  public static IntPtr ShootingMasterImageAccessor_GetLightAdjustSize(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "LightAdjustSize");
+  public static IntPtr ShootingMasterImageAccessor_GetLightAdjustSizeDef(HandleRef swigCPtr) => Sensor.Size(Sensor.Width / 4, Sensor.Height / 4);
+  public static bool ShootingMasterImageAccessor_GetMasterImageExist(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "MasterImageExist");
+  public static bool ShootingMasterImageAccessor_GetWaitForTriggerFlg(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "WaitForTriggerFlg");
   public static IntPtr ShootingMasterImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static uint SimulatorHistogramAccessor_GetAverageThreshold(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => default;
-  public static uint SimulatorHistogramAccessor_GetLowerThreshold(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramAccessor_GetMaxUpperThreshold(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramAccessor_GetMinLowerThreshold(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramAccessor_GetNGCount(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramAccessor_GetOKCount(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramAccessor_GetUpperThreshold(HandleRef swigCPtr) => default;
-  public static bool SimulatorHistogramAccessor_GetUpperThresholdState(HandleRef swigCPtr) => default;
-  public static IntPtr SimulatorHistogramAccessor_GetVsaName(HandleRef swigCPtr) => default;
-  public static int SimulatorHistogramAccessor_GetVsaType(HandleRef swigCPtr) => default;
+  public static uint SimulatorHistogramAccessor_GetAverageThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/AverageThreshold");
+  public static uint SimulatorHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "DivideCount");
+  public static uint SimulatorHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Histogram" + Sensor.Index(swigCPtr, 0) + "#" + index);
+  public static uint SimulatorHistogramAccessor_GetLowerThreshold(HandleRef swigCPtr) => Sensor.ToolThreshold(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0), false);
+  public static uint SimulatorHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MaxThreshold");
+  public static uint SimulatorHistogramAccessor_GetMaxUpperThreshold(HandleRef swigCPtr) => 999u;
+  public static uint SimulatorHistogramAccessor_GetMinLowerThreshold(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "MinLowerThreshold");
+  public static uint SimulatorHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MinThreshold");
+  public static uint SimulatorHistogramAccessor_GetNGCount(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/NGCount");
+  public static uint SimulatorHistogramAccessor_GetOKCount(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/OKCount");
+  public static uint SimulatorHistogramAccessor_GetUpperThreshold(HandleRef swigCPtr) => Sensor.ToolThreshold(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0), true);
+  public static bool SimulatorHistogramAccessor_GetUpperThresholdState(HandleRef swigCPtr) => Sensor.ToolHasUpper(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0));
+  public static IntPtr SimulatorHistogramAccessor_GetVsaName(HandleRef swigCPtr) => Sensor.Text("SimulatorHistogram/VsaName", Sensor.ToolName(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0)));
+  public static int SimulatorHistogramAccessor_GetVsaType(HandleRef swigCPtr) => Sensor.ToolType(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0));
   public static IntPtr SimulatorHistogramAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void SimulatorHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { }
-  public static uint SimulatorHistogramInfoAccessor_GetAverageTime(HandleRef swigCPtr) => default;
-  public static IntPtr SimulatorHistogramInfoAccessor_GetBankName(HandleRef swigCPtr) => default;
-  public static short SimulatorHistogramInfoAccessor_GetBankNo(HandleRef swigCPtr) => default;
-  public static bool SimulatorHistogramInfoAccessor_GetBankNoEnabled(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramInfoAccessor_GetMaxTime(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramInfoAccessor_GetMinTime(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramInfoAccessor_GetNGCount(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramInfoAccessor_GetOKCount(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramInfoAccessor_GetTriggerCount(HandleRef swigCPtr) => default;
-  public static uint SimulatorHistogramInfoAccessor_GetTriggerError(HandleRef swigCPtr) => default;
-  public static bool SimulatorHistogramInfoAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static void SimulatorHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { Sensor.SetIndex(swigCPtr, nIdx); }
+  public static uint SimulatorHistogramInfoAccessor_GetAverageTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "AverageTime");
+  public static IntPtr SimulatorHistogramInfoAccessor_GetBankName(HandleRef swigCPtr) => Sensor.Text("SimulatorHistogramInfo/BankName", Sensor.Val<string>(Sensor.BankKey(Sensor.ActiveBank, "BankName")));
+  public static short SimulatorHistogramInfoAccessor_GetBankNo(HandleRef swigCPtr) => (short)Sensor.ActiveBank;
+  public static bool SimulatorHistogramInfoAccessor_GetBankNoEnabled(HandleRef swigCPtr) => true;
+  public static uint SimulatorHistogramInfoAccessor_GetMaxTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "MaxTime");
+  public static uint SimulatorHistogramInfoAccessor_GetMinTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "MinTime");
+  public static uint SimulatorHistogramInfoAccessor_GetNGCount(HandleRef swigCPtr) => Sensor.Val<uint>("g/TotalNGCount");
+  public static uint SimulatorHistogramInfoAccessor_GetOKCount(HandleRef swigCPtr) => Sensor.Val<uint>("g/TotalOKCount");
+  public static uint SimulatorHistogramInfoAccessor_GetTriggerCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "TriggerCount");
+  public static uint SimulatorHistogramInfoAccessor_GetTriggerError(HandleRef swigCPtr) => 0u;
+  public static bool SimulatorHistogramInfoAccessor_GetValid(HandleRef swigCPtr) => Sensor.Val<uint>("g/TriggerCount") != 0;
   public static IntPtr SimulatorHistogramInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static byte SimulatorLogAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => default;
-  public static bool SimulatorLogAccessor_GetAttrState(HandleRef swigCPtr) => default;
-  public static IntPtr SimulatorLogAccessor_GetBankName(HandleRef swigCPtr) => default;
-  public static uint SimulatorLogAccessor_GetDetectTime(HandleRef swigCPtr) => default;
-  public static int SimulatorLogAccessor_GetEachResult(HandleRef swigCPtr, short index) => default;
-  public static bool SimulatorLogAccessor_GetEnableLightAdjust(HandleRef swigCPtr) => default;
-  public static ushort SimulatorLogAccessor_GetImageNo(HandleRef swigCPtr) => default;
-  public static short SimulatorLogAccessor_GetIndex(HandleRef swigCPtr) => default;
-  public static bool SimulatorLogAccessor_GetLackOfPicSizeFlg(HandleRef swigCPtr) => default;
-  public static uint SimulatorLogAccessor_GetLowerThreshold(HandleRef swigCPtr, short index) => default;
-  public static ushort SimulatorLogAccessor_GetMatchingRate(HandleRef swigCPtr, short index) => default;
-  public static uint SimulatorLogAccessor_GetMaxUpperThreshold(HandleRef swigCPtr, short index) => default;
-  public static uint SimulatorLogAccessor_GetMinLowerThreshold(HandleRef swigCPtr, short index) => default;
-  public static short SimulatorLogAccessor_GetProgramNumber(HandleRef swigCPtr) => default;
-  public static uint SimulatorLogAccessor_GetRunningTime(HandleRef swigCPtr) => default;
-  public static int SimulatorLogAccessor_GetTotalResult(HandleRef swigCPtr) => default;
-  public static uint SimulatorLogAccessor_GetTriggerNumber(HandleRef swigCPtr) => default;
-  public static uint SimulatorLogAccessor_GetUpperThreshold(HandleRef swigCPtr, short index) => default;
-  public static bool SimulatorLogAccessor_GetUpperThresholdState(HandleRef swigCPtr, short index) => default;
-  public static bool SimulatorLogAccessor_GetValid(HandleRef swigCPtr) => default;
-  public static bool SimulatorLogAccessor_GetValidVsa(HandleRef swigCPtr, short index) => default;
-  public static IntPtr SimulatorLogAccessor_GetVsaName(HandleRef swigCPtr, short index) => default;
-  public static bool SimulatorLogAccessor_GetVsaSettingNumMatched(HandleRef swigCPtr) => default;
-  public static int SimulatorLogAccessor_GetVsaType(HandleRef swigCPtr, short index) => default;
+  public static byte SimulatorLogAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => Sensor.Rec<byte>("SimLog", Sensor.Index(swigCPtr, 0), "ActiveVsaIndex");
+  public static bool SimulatorLogAccessor_GetAttrState(HandleRef swigCPtr) => Sensor.Rec<bool>("SimLog", Sensor.Index(swigCPtr, 0), "AttrState");
+  public static IntPtr SimulatorLogAccessor_GetBankName(HandleRef swigCPtr) => Sensor.RecText("SimLog", Sensor.Index(swigCPtr, 0), "BankName");
+  public static uint SimulatorLogAccessor_GetDetectTime(HandleRef swigCPtr) => Sensor.Rec<uint>("SimLog", Sensor.Index(swigCPtr, 0), "DetectTime");
+  public static int SimulatorLogAccessor_GetEachResult(HandleRef swigCPtr, short index) => Sensor.Rec<int>("SimLog", Sensor.Index(swigCPtr, 0), "EachResult", index);
+  public static bool SimulatorLogAccessor_GetEnableLightAdjust(HandleRef swigCPtr) => Sensor.Rec<bool>("SimLog", Sensor.Index(swigCPtr, 0), "EnableLightAdjust");
+  public static ushort SimulatorLogAccessor_GetImageNo(HandleRef swigCPtr) => Sensor.Rec<ushort>("SimLog", Sensor.Index(swigCPtr, 0), "ImageNo");
+  public static short SimulatorLogAccessor_GetIndex(HandleRef swigCPtr) => (short)Sensor.Index(swigCPtr, 0);
+  public static bool SimulatorLogAccessor_GetLackOfPicSizeFlg(HandleRef swigCPtr) => Sensor.Rec<bool>("SimLog", Sensor.Index(swigCPtr, 0), "LackOfPicSizeFlg");
+  public static uint SimulatorLogAccessor_GetLowerThreshold(HandleRef swigCPtr, short index) => Sensor.Rec<uint>("SimLog", Sensor.Index(swigCPtr, 0), "LowerThreshold", index);
+  public static ushort SimulatorLogAccessor_GetMatchingRate(HandleRef swigCPtr, short index) => Sensor.Rec<ushort>("SimLog", Sensor.Index(swigCPtr, 0), "MatchingRate", index);
+  public static uint SimulatorLogAccessor_GetMaxUpperThreshold(HandleRef swigCPtr, short index) => Sensor.Rec<uint>("SimLog", Sensor.Index(swigCPtr, 0), "MaxUpperThreshold", index);
+  public static uint SimulatorLogAccessor_GetMinLowerThreshold(HandleRef swigCPtr, short index) => Sensor.Rec<uint>("SimLog", Sensor.Index(swigCPtr, 0), "MinLowerThreshold", index);
+  public static short SimulatorLogAccessor_GetProgramNumber(HandleRef swigCPtr) => Sensor.Rec<short>("SimLog", Sensor.Index(swigCPtr, 0), "ProgramNumber");
+  public static uint SimulatorLogAccessor_GetRunningTime(HandleRef swigCPtr) => Sensor.Rec<uint>("SimLog", Sensor.Index(swigCPtr, 0), "RunningTime");
+  public static int SimulatorLogAccessor_GetTotalResult(HandleRef swigCPtr) => Sensor.Rec<int>("SimLog", Sensor.Index(swigCPtr, 0), "TotalResult");
+  public static uint SimulatorLogAccessor_GetTriggerNumber(HandleRef swigCPtr) => Sensor.Rec<uint>("SimLog", Sensor.Index(swigCPtr, 0), "TriggerNumber");
+  public static uint SimulatorLogAccessor_GetUpperThreshold(HandleRef swigCPtr, short index) => Sensor.Rec<uint>("SimLog", Sensor.Index(swigCPtr, 0), "UpperThreshold", index);
+  public static bool SimulatorLogAccessor_GetUpperThresholdState(HandleRef swigCPtr, short index) => Sensor.Rec<bool>("SimLog", Sensor.Index(swigCPtr, 0), "UpperThresholdState", index);
+  public static bool SimulatorLogAccessor_GetValid(HandleRef swigCPtr) => Sensor.Rec<bool>("SimLog", Sensor.Index(swigCPtr, 0), "Valid");
+  public static bool SimulatorLogAccessor_GetValidVsa(HandleRef swigCPtr, short index) => Sensor.Rec<bool>("SimLog", Sensor.Index(swigCPtr, 0), "ValidVsa", index);
+  public static IntPtr SimulatorLogAccessor_GetVsaName(HandleRef swigCPtr, short index) => Sensor.RecText("SimLog", Sensor.Index(swigCPtr, 0), "VsaName", index);
+  public static bool SimulatorLogAccessor_GetVsaSettingNumMatched(HandleRef swigCPtr) => Sensor.Rec<bool>("SimLog", Sensor.Index(swigCPtr, 0), "VsaSettingNumMatched");
+  public static int SimulatorLogAccessor_GetVsaType(HandleRef swigCPtr, short index) => Sensor.Rec<int>("SimLog", Sensor.Index(swigCPtr, 0), "VsaType", index);
   public static IntPtr SimulatorLogAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void SimulatorLogAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
-  public static uint SimulatorLogHistogramAccessor_GetAverageThreshold(HandleRef swigCPtr) => default;
-  public static uint SimulatorLogHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => default;
-  public static uint SimulatorLogHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => default;
-  public static uint SimulatorLogHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => default;
-  public static uint SimulatorLogHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => default;
-  public static uint SimulatorLogHistogramAccessor_GetNGCount(HandleRef swigCPtr) => default;
-  public static uint SimulatorLogHistogramAccessor_GetOKCount(HandleRef swigCPtr) => default;
-  public static int SimulatorLogHistogramAccessor_GetVsaType(HandleRef swigCPtr) => default;
+  public static void SimulatorLogAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
+  public static uint SimulatorLogHistogramAccessor_GetAverageThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/AverageThreshold");
+  public static uint SimulatorLogHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "DivideCount");
+  public static uint SimulatorLogHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Histogram" + Sensor.Index(swigCPtr, 0) + "#" + index);
+  public static uint SimulatorLogHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MaxThreshold");
+  public static uint SimulatorLogHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MinThreshold");
+  public static uint SimulatorLogHistogramAccessor_GetNGCount(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/NGCount");
+  public static uint SimulatorLogHistogramAccessor_GetOKCount(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/OKCount");
+  public static int SimulatorLogHistogramAccessor_GetVsaType(HandleRef swigCPtr) => Sensor.ToolType(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0));
   public static IntPtr SimulatorLogHistogramAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void SimulatorLogHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { }
-  public static short SimulatorLogImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => default;
-  public static IntPtr SimulatorLogImageAccessor_GetAdjustImage(HandleRef swigCPtr) => default;
-  public static IntPtr SimulatorLogImageAccessor_GetAdjustImageMono(HandleRef swigCPtr) => default;
-  public static short SimulatorLogImageAccessor_GetAdjustWidth(HandleRef swigCPtr) => default;
-  public static short SimulatorLogImageAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
-  public static short SimulatorLogImageAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
-  public static short SimulatorLogImageAccessor_GetImageIndex(HandleRef swigCPtr) => default;
-  public static IntPtr SimulatorLogImageAccessor_GetLoggedArea(HandleRef swigCPtr) => default;
-  public static short SimulatorLogImageAccessor_GetLoggedHeight(HandleRef swigCPtr) => default;
-  public static IntPtr SimulatorLogImageAccessor_GetLoggedImage(HandleRef swigCPtr) => default;
-  public static IntPtr SimulatorLogImageAccessor_GetLoggedImageMono(HandleRef swigCPtr) => default;
-  public static short SimulatorLogImageAccessor_GetLoggedWidth(HandleRef swigCPtr) => default;
-  public static bool SimulatorLogImageAccessor_GetValid(HandleRef swigCPtr) => default;
+  public static void SimulatorLogHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { Sensor.SetIndex(swigCPtr, nIdx); }
+  public static short SimulatorLogImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => (short)Sensor.Height;
+  public static IntPtr SimulatorLogImageAccessor_GetAdjustImage(HandleRef swigCPtr) => Sensor.RecImage("SimLog", Sensor.Index(swigCPtr, 0), true);
+  public static IntPtr SimulatorLogImageAccessor_GetAdjustImageMono(HandleRef swigCPtr) => Sensor.RecImage("SimLog", Sensor.Index(swigCPtr, 0), false);
+  public static short SimulatorLogImageAccessor_GetAdjustWidth(HandleRef swigCPtr) => (short)Sensor.Width;
+  public static short SimulatorLogImageAccessor_GetBytesOfPixel(HandleRef swigCPtr) => (short)Sensor.ColorBytes;
+  public static short SimulatorLogImageAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => (short)Sensor.MonoBytes;
+  public static short SimulatorLogImageAccessor_GetImageIndex(HandleRef swigCPtr) => (short)Sensor.Index(swigCPtr, 0);
+  public static IntPtr SimulatorLogImageAccessor_GetLoggedArea(HandleRef swigCPtr) => Sensor.WholeArea();
+  public static short SimulatorLogImageAccessor_GetLoggedHeight(HandleRef swigCPtr) => (short)Sensor.Height;
+  public static IntPtr SimulatorLogImageAccessor_GetLoggedImage(HandleRef swigCPtr) => Sensor.RecImage("SimLog", Sensor.Index(swigCPtr, 0), true);
+  public static IntPtr SimulatorLogImageAccessor_GetLoggedImageMono(HandleRef swigCPtr) => Sensor.RecImage("SimLog", Sensor.Index(swigCPtr, 0), false);
+  public static short SimulatorLogImageAccessor_GetLoggedWidth(HandleRef swigCPtr) => (short)Sensor.Width;
+  public static bool SimulatorLogImageAccessor_GetValid(HandleRef swigCPtr) => Sensor.Picture("SimLog", Sensor.Index(swigCPtr, 0)) != null;
   public static IntPtr SimulatorLogImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void SimulatorLogImageAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
-  public static short SimulatorLogInfoAccessor_GetActiveIndex(HandleRef swigCPtr) => default;
-  public static byte SimulatorLogInfoAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => default;
-  public static short SimulatorLogInfoAccessor_GetLogCount(HandleRef swigCPtr) => default;
-  public static short SimulatorLogInfoAccessor_GetMaxLogCount(HandleRef swigCPtr) => default;
-  public static short SimulatorLogInfoAccessor_GetProcessedLogCount(HandleRef swigCPtr) => default;
-  public static short SimulatorLogInfoAccessor_GetTrashCount(HandleRef swigCPtr) => default;
+  public static void SimulatorLogImageAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
+  public static short SimulatorLogInfoAccessor_GetActiveIndex(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "ActiveIndex");
+  public static byte SimulatorLogInfoAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => (byte)Sensor.ActiveTool();
+  public static short SimulatorLogInfoAccessor_GetLogCount(HandleRef swigCPtr) => (short)Sensor.Pictures("SimLog").Count;
+  public static short SimulatorLogInfoAccessor_GetMaxLogCount(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "MaxLogCount");
+  public static short SimulatorLogInfoAccessor_GetProcessedLogCount(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "ProcessedLogCount");
+  public static short SimulatorLogInfoAccessor_GetTrashCount(HandleRef swigCPtr) => (short)Sensor.Pictures("Trash").Count;
   public static IntPtr SimulatorLogInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static int TAT_IMAGE_MAX_get() => Const("TAT_IMAGE_MAX");
   public static int THUMBNAIL_BUFF_IMAGE_LENGTH_get() => Const("THUMBNAIL_BUFF_IMAGE_LENGTH");
@@ -793,52 +844,52 @@ internal static class LogicCtrlPINVOKE {
   public static int TRIG_NUM_DISP_MAX_get() => Const("TRIG_NUM_DISP_MAX");
   public static int TRIG_NUM_INNER_MAX_get() => Const("TRIG_NUM_INNER_MAX");
   public static int TRUE_get() => Const("TRUE");
-  public static IntPtr TemporaryBankAccessor_GetBankName(HandleRef swigCPtr) => default;
-  public static ushort TemporaryBankAccessor_GetBrightLevel(HandleRef swigCPtr) => default;
-  public static int TemporaryBankAccessor_GetBrightnessMode(HandleRef swigCPtr) => default;
-  public static IntPtr TemporaryBankAccessor_GetCaptureCenter(HandleRef swigCPtr) => default;
-  public static IntPtr TemporaryBankAccessor_GetCaptureSize(HandleRef swigCPtr) => default;
-  public static int TemporaryBankAccessor_GetColorFilter(HandleRef swigCPtr) => default;
-  public static bool TemporaryBankAccessor_GetConfigured(HandleRef swigCPtr) => default;
-  public static bool TemporaryBankAccessor_GetEnableLightAdjust(HandleRef swigCPtr) => default;
-  public static uint TemporaryBankAccessor_GetExposureTime(HandleRef swigCPtr) => default;
-  public static uint TemporaryBankAccessor_GetExposureTimeDC(HandleRef swigCPtr) => default;
-  public static ushort TemporaryBankAccessor_GetFocusPosition(HandleRef swigCPtr) => default;
-  public static short TemporaryBankAccessor_GetIndex(HandleRef swigCPtr) => default;
-  public static IntPtr TemporaryBankAccessor_GetLightAdjustCenter(HandleRef swigCPtr) => default;
-  public static IntPtr TemporaryBankAccessor_GetLightAdjustSize(HandleRef swigCPtr) => default;
-  public static bool TemporaryBankAccessor_GetLightState(HandleRef swigCPtr) => default;
-  public static int TemporaryBankAccessor_GetLightingMode(HandleRef swigCPtr) => default;
-  public static bool TemporaryBankAccessor_GetMasterImageExist(HandleRef swigCPtr) => default;
-  public static bool TemporaryBankAccessor_GetMaximizeCaptureSize(HandleRef swigCPtr) => default;
-  public static int TemporaryBankAccessor_GetOutPattern(HandleRef swigCPtr, short index) => default;
-  public static int TemporaryBankAccessor_GetTotalType(HandleRef swigCPtr) => default;
-  public static bool TemporaryBankAccessor_GetTriggerError(HandleRef swigCPtr) => default;
-  public static IntPtr TemporaryBankAccessor_GetTriggerSetting(HandleRef swigCPtr) => default;
-  public static bool TemporaryBankAccessor_GetValid(HandleRef swigCPtr) => default;
-  public static bool TemporaryBankAccessor_GetZoomState(HandleRef swigCPtr) => default;
+  public static IntPtr TemporaryBankAccessor_GetBankName(HandleRef swigCPtr) => Sensor.Text(swigCPtr, "BankName");
+  public static ushort TemporaryBankAccessor_GetBrightLevel(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "BrightLevel");
+  public static int TemporaryBankAccessor_GetBrightnessMode(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "BrightnessMode");
+  public static IntPtr TemporaryBankAccessor_GetCaptureCenter(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "CaptureCenter");
+  public static IntPtr TemporaryBankAccessor_GetCaptureSize(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "CaptureSize");
+  public static int TemporaryBankAccessor_GetColorFilter(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "ColorFilter");
+  public static bool TemporaryBankAccessor_GetConfigured(HandleRef swigCPtr) => Sensor.BankConfigured(Sensor.BankOf(swigCPtr));
+  public static bool TemporaryBankAccessor_GetEnableLightAdjust(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "EnableLightAdjust");
+  public static uint TemporaryBankAccessor_GetExposureTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "ExposureTime");
+  public static uint TemporaryBankAccessor_GetExposureTimeDC(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "ExposureTimeDC");
+  public static ushort TemporaryBankAccessor_GetFocusPosition(HandleRef swigCPtr) => Sensor.Get<ushort>(swigCPtr, "FocusPosition");
+  public static short TemporaryBankAccessor_GetIndex(HandleRef swigCPtr) => (short)Sensor.BankOf(swigCPtr);
+  public static IntPtr TemporaryBankAccessor_GetLightAdjustCenter(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "LightAdjustCenter");
+  public static IntPtr TemporaryBankAccessor_GetLightAdjustSize(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "LightAdjustSize");
+  public static bool TemporaryBankAccessor_GetLightState(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "LightState");
+  public static int TemporaryBankAccessor_GetLightingMode(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "LightingMode");
+  public static bool TemporaryBankAccessor_GetMasterImageExist(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "MasterImageExist");
+  public static bool TemporaryBankAccessor_GetMaximizeCaptureSize(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "MaximizeCaptureSize");
+  public static int TemporaryBankAccessor_GetOutPattern(HandleRef swigCPtr, short index) => Sensor.Get<int>(swigCPtr, "OutPattern", index);
+  public static int TemporaryBankAccessor_GetTotalType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "TotalType");
+  public static bool TemporaryBankAccessor_GetTriggerError(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "TriggerError");
+  public static IntPtr TemporaryBankAccessor_GetTriggerSetting(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "TriggerSetting");
+  public static bool TemporaryBankAccessor_GetValid(HandleRef swigCPtr) => Sensor.BankConfigured(Sensor.BankOf(swigCPtr));
+  public static bool TemporaryBankAccessor_GetZoomState(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "ZoomState");
   public static IntPtr TemporaryBankAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void TemporaryBankAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { }
-  public static uint TestRunningInfoAccessor_GetDetectTime(HandleRef swigCPtr) => default;
-  public static ushort TestRunningInfoAccessor_GetDetectedCount(HandleRef swigCPtr) => default;
-  public static uint TestRunningInfoAccessor_GetScore(HandleRef swigCPtr, uint index) => default;
-  public static uint TestRunningInfoAccessor_GetScoreHiThreshold(HandleRef swigCPtr) => default;
-  public static bool TestRunningInfoAccessor_GetScoreHiThresholdState(HandleRef swigCPtr) => default;
-  public static uint TestRunningInfoAccessor_GetScoreLowThreshold(HandleRef swigCPtr) => default;
-  public static bool TestRunningInfoAccessor_GetScoreState(HandleRef swigCPtr) => default;
-  public static bool TestRunningInfoAccessor_GetWaitForTriggerFlg(HandleRef swigCPtr) => default;
+  public static void TemporaryBankAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); Sensor.SetForGuiDoc(swigCPtr, true, nIndex); }
+  public static uint TestRunningInfoAccessor_GetDetectTime(HandleRef swigCPtr) => Sensor.Rec<uint>("History", 0, "DetectTime");
+  public static ushort TestRunningInfoAccessor_GetDetectedCount(HandleRef swigCPtr) => (ushort)(Sensor.Picture("History", 0) == null ? 0 : 1);
+  public static uint TestRunningInfoAccessor_GetScore(HandleRef swigCPtr, uint index) => index == 0 ? Sensor.Rec<uint>("History", 0, "MatchingRate", Sensor.ToolOf(swigCPtr)) : 0u;
+  public static uint TestRunningInfoAccessor_GetScoreHiThreshold(HandleRef swigCPtr) => Sensor.ToolThreshold(Sensor.ActiveBank, Sensor.ToolOf(swigCPtr), true);
+  public static bool TestRunningInfoAccessor_GetScoreHiThresholdState(HandleRef swigCPtr) => Sensor.ToolHasUpper(Sensor.ActiveBank, Sensor.ToolOf(swigCPtr));
+  public static uint TestRunningInfoAccessor_GetScoreLowThreshold(HandleRef swigCPtr) => Sensor.ToolThreshold(Sensor.ActiveBank, Sensor.ToolOf(swigCPtr), false);
+  public static bool TestRunningInfoAccessor_GetScoreState(HandleRef swigCPtr) => Sensor.Picture("History", 0) != null;
+  public static bool TestRunningInfoAccessor_GetWaitForTriggerFlg(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "WaitForTriggerFlg");
   public static IntPtr TestRunningInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static uint ThresholdAdjustmentAccessor_GetLowerThreshold(HandleRef swigCPtr, short index) => default;
-  public static bool ThresholdAdjustmentAccessor_GetLowerThresholdState(HandleRef swigCPtr, short index) => default;
-  public static uint ThresholdAdjustmentAccessor_GetUpperThreshold(HandleRef swigCPtr, short index) => default;
-  public static bool ThresholdAdjustmentAccessor_GetUpperThresholdState(HandleRef swigCPtr, short index) => default;
+  public static uint ThresholdAdjustmentAccessor_GetLowerThreshold(HandleRef swigCPtr, short index) => Sensor.ToolThreshold(Sensor.BankOf(swigCPtr), index, false);
+  public static bool ThresholdAdjustmentAccessor_GetLowerThresholdState(HandleRef swigCPtr, short index) => Sensor.ToolExists(Sensor.BankOf(swigCPtr), index);
+  public static uint ThresholdAdjustmentAccessor_GetUpperThreshold(HandleRef swigCPtr, short index) => Sensor.ToolThreshold(Sensor.BankOf(swigCPtr), index, true);
+  public static bool ThresholdAdjustmentAccessor_GetUpperThresholdState(HandleRef swigCPtr, short index) => Sensor.ToolHasUpper(Sensor.BankOf(swigCPtr), index);
   public static IntPtr ThresholdAdjustmentAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static short ThumbnailBufferAccessor_GetBytesOfPixel(HandleRef swigCPtr) => default;
-  public static short ThumbnailBufferAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => default;
-  public static short ThumbnailBufferAccessor_GetThumbnailHeight(HandleRef swigCPtr) => default;
-  public static IntPtr ThumbnailBufferAccessor_GetThumbnailImage(HandleRef swigCPtr, short index) => default;
-  public static IntPtr ThumbnailBufferAccessor_GetThumbnailImageMono(HandleRef swigCPtr, short index) => default;
-  public static short ThumbnailBufferAccessor_GetThumbnailWidth(HandleRef swigCPtr) => default;
+  public static short ThumbnailBufferAccessor_GetBytesOfPixel(HandleRef swigCPtr) => (short)Sensor.ColorBytes;
+  public static short ThumbnailBufferAccessor_GetBytesOfPixelMono(HandleRef swigCPtr) => (short)Sensor.MonoBytes;
+  public static short ThumbnailBufferAccessor_GetThumbnailHeight(HandleRef swigCPtr) => (short)Sensor.ThumbHeight;
+  public static IntPtr ThumbnailBufferAccessor_GetThumbnailImage(HandleRef swigCPtr, short index) => Sensor.RecImage("History", index, true, true);
+  public static IntPtr ThumbnailBufferAccessor_GetThumbnailImageMono(HandleRef swigCPtr, short index) => Sensor.RecImage("History", index, false, true);
+  public static short ThumbnailBufferAccessor_GetThumbnailWidth(HandleRef swigCPtr) => (short)Sensor.ThumbWidth;
   public static IntPtr ThumbnailBufferAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static int UPDATEDATA_NUM_BINARY_MAX_get() => Const("UPDATEDATA_NUM_BINARY_MAX");
   public static int USER_MESSAGE_ID_FIRST_get() => Const("USER_MESSAGE_ID_FIRST");
@@ -855,29 +906,29 @@ internal static class LogicCtrlPINVOKE {
   public static int VSA_MAX_NUM_get() => Const("VSA_MAX_NUM");
   public static int VSA_RESERVED_LENGTH_get() => Const("VSA_RESERVED_LENGTH");
   public static int VSA_SUMMARY_RESERVED_LENGTH_get() => Const("VSA_SUMMARY_RESERVED_LENGTH");
-  public static int ViewInfoAccessor_GetColorType(HandleRef swigCPtr) => default;
-  public static int ViewInfoAccessor_GetDisplayPattern(HandleRef swigCPtr, short nVsaKind) => default;
-  public static int ViewInfoAccessor_GetPictureType(HandleRef swigCPtr) => default;
-  public static IntPtr ViewInfoAccessor_GetPosition(HandleRef swigCPtr) => default;
-  public static IntPtr ViewInfoAccessor_GetViewSize(HandleRef swigCPtr) => default;
+  public static int ViewInfoAccessor_GetColorType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "ColorType");
+  public static int ViewInfoAccessor_GetDisplayPattern(HandleRef swigCPtr, short nVsaKind) => Sensor.Get<int>(swigCPtr, "DisplayPattern", nVsaKind);
+  public static int ViewInfoAccessor_GetPictureType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "PictureType");
+  public static IntPtr ViewInfoAccessor_GetPosition(HandleRef swigCPtr) => Sensor.Struct("g/ViewPosition");
+  public static IntPtr ViewInfoAccessor_GetViewSize(HandleRef swigCPtr) => Sensor.Struct("g/ViewSize");
   public static IntPtr ViewInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static byte VsaSettingAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => default;
-  public static short VsaSettingAccessor_GetMaxVsaCount(HandleRef swigCPtr) => default;
-  public static IntPtr VsaSettingAccessor_GetName(HandleRef swigCPtr, short index) => default;
-  public static int VsaSettingAccessor_GetType(HandleRef swigCPtr, short index) => default;
-  public static bool VsaSettingAccessor_GetValid(HandleRef swigCPtr, short index) => default;
-  public static short VsaSettingAccessor_GetValidVsaCount(HandleRef swigCPtr) => default;
-  public static uint VsaSettingAccessor_GetValidVsaTypes(HandleRef swigCPtr) => default;
+  public static byte VsaSettingAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => Sensor.Get<byte>(swigCPtr, "ActiveVsaIndex");
+  public static short VsaSettingAccessor_GetMaxVsaCount(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "MaxVsaCount");
+  public static IntPtr VsaSettingAccessor_GetName(HandleRef swigCPtr, short index) => Sensor.Text("VsaSetting/Name", Sensor.ToolName(Sensor.BankOf(swigCPtr), index));
+  public static int VsaSettingAccessor_GetType(HandleRef swigCPtr, short index) => Sensor.ToolType(Sensor.BankOf(swigCPtr), index);
+  public static bool VsaSettingAccessor_GetValid(HandleRef swigCPtr, short index) => Sensor.ToolExists(Sensor.BankOf(swigCPtr), index);
+  public static short VsaSettingAccessor_GetValidVsaCount(HandleRef swigCPtr) => (short)Sensor.ValidToolCount(Sensor.BankOf(swigCPtr));
+  public static uint VsaSettingAccessor_GetValidVsaTypes(HandleRef swigCPtr) => Sensor.ValidToolTypes(Sensor.BankOf(swigCPtr));
   public static IntPtr VsaSettingAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static void VsaSettingAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { }
-  public static IntPtr VsaSettingHelperBase_GetData(HandleRef swigCPtr) => default;
-  public static bool VsaSettingHelperBase_IsValid(HandleRef swigCPtr) => default;
-  public static bool VsaSettingHelperBase_SetData(HandleRef swigCPtr, HandleRef sVsa) => default;
-  public static void VsaSettingHelperBase_SetName(HandleRef swigCPtr, string pwcName) { }
+  public static void VsaSettingAccessor_SetForGuiDoc(HandleRef swigCPtr, bool bGuiDoc, short nIndex) { Sensor.SetForGuiDoc(swigCPtr, bGuiDoc, nIndex); }
+  public static IntPtr VsaSettingHelperBase_GetData(HandleRef swigCPtr) => Sensor.HelperData(swigCPtr);
+  public static bool VsaSettingHelperBase_IsValid(HandleRef swigCPtr) => Mem.Get<int>(new HandleRef(null, Sensor.HelperData(swigCPtr)), "@Type") != 0;
+  public static bool VsaSettingHelperBase_SetData(HandleRef swigCPtr, HandleRef sVsa) { Mem.Copy(Sensor.HelperData(swigCPtr), sVsa.Handle); return sVsa.Handle != IntPtr.Zero; }
+  public static void VsaSettingHelperBase_SetName(HandleRef swigCPtr, string pwcName) { Sensor.HelperSet(swigCPtr, "Name", pwcName); }
   public static IntPtr WORD_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
   public static IntPtr WORD_Array_frompointer(HandleRef t) => t.Handle;
-  public static ushort WORD_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<ushort>(swigCPtr, index);
-  public static void WORD_Array_setitem(HandleRef swigCPtr, int index, ushort value2) { Mem.Set(swigCPtr, index, value2); }
+  public static ushort WORD_Array_getitem(HandleRef swigCPtr, int index) => Mem.Item<ushort>(swigCPtr, index);
+  public static void WORD_Array_setitem(HandleRef swigCPtr, int index, ushort value2) { Mem.SetItem(swigCPtr, index, value2); }
   public static int WORD_BIT_get() => Const("WORD_BIT");
   public static int WORD_MAX_get() => Const("WORD_MAX");
   public static int WORD_MIN_get() => Const("WORD_MIN");
@@ -1389,62 +1440,62 @@ internal static class LogicCtrlPINVOKE {
   public static void delete_tuTHUMBNAIL_COLOR_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tuTHUMBNAIL_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_tuTHUMBNAIL_MONO_IMAGE(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
-  public static IntPtr new_ActiveVsaIndexAccessor() => Mem.New();
-  public static IntPtr new_AllHistogramAccessor() => Mem.New();
-  public static IntPtr new_AutoFocusResultAccessor() => Mem.New();
+  public static IntPtr new_ActiveVsaIndexAccessor() => Sensor.New("ActiveVsaIndexAccessor");
+  public static IntPtr new_AllHistogramAccessor() => Sensor.New("AllHistogramAccessor");
+  public static IntPtr new_AutoFocusResultAccessor() => Sensor.New("AutoFocusResultAccessor");
   public static IntPtr new_BYTE_Array(int nelements) => Mem.New();
-  public static IntPtr new_CameraNetworkSettingAccessor() => Mem.New();
-  public static IntPtr new_CameraOperationSettingAccessor() => Mem.New();
-  public static IntPtr new_CameraSearchResultAccessor() => Mem.New();
-  public static IntPtr new_CameraSystemInfoAccessor() => Mem.New();
-  public static IntPtr new_CameraSystemSettingAccessor() => Mem.New();
-  public static IntPtr new_ChangeBankSettingAccessor() => Mem.New();
-  public static IntPtr new_ColorAreaVsaAccessor() => Mem.New();
-  public static IntPtr new_ColorAreaVsaSettingHelper() => Mem.New();
-  public static IntPtr new_ConnectionInfoAccessor() => Mem.New();
-  public static IntPtr new_CountVsaAccessor() => Mem.New();
-  public static IntPtr new_CountVsaSettingHelper() => Mem.New();
-  public static IntPtr new_DisplaySettingAccessor() => Mem.New();
-  public static IntPtr new_EraserSpaceAccessor() => Mem.New();
-  public static IntPtr new_FieldNetworkAccessor() => Mem.New();
-  public static IntPtr new_FtpSettingAccessor() => Mem.New();
-  public static IntPtr new_ImageBufferAccessor() => Mem.New();
-  public static IntPtr new_ImageBufferIndexAccessor() => Mem.New();
-  public static IntPtr new_InOutSettingAccessor() => Mem.New();
-  public static IntPtr new_InstallSettingAccessor() => Mem.New();
-  public static IntPtr new_IvaBankListAccessor() => Mem.New();
-  public static IntPtr new_LiveImageAccessor() => Mem.New();
-  public static IntPtr new_LoggedImageAccessor() => Mem.New();
-  public static IntPtr new_LogicOutputAccessor() => Mem.New();
-  public static IntPtr new_MonoAreaVsaAccessor() => Mem.New();
-  public static IntPtr new_MonoAreaVsaSettingHelper() => Mem.New();
-  public static IntPtr new_OperationInfoAccessor() => Mem.New();
-  public static IntPtr new_OutputPatternAccessor() => Mem.New();
-  public static IntPtr new_PictureLogConditionAccessor() => Mem.New();
-  public static IntPtr new_PositionVsaAccessor() => Mem.New();
-  public static IntPtr new_PositionVsaSettingHelper() => Mem.New();
-  public static IntPtr new_RegistStatusAccessor() => Mem.New();
-  public static IntPtr new_RegisteredImageAccessor() => Mem.New();
-  public static IntPtr new_RegressionResultAccessor() => Mem.New();
+  public static IntPtr new_CameraNetworkSettingAccessor() => Sensor.New("CameraNetworkSettingAccessor");
+  public static IntPtr new_CameraOperationSettingAccessor() => Sensor.New("CameraOperationSettingAccessor");
+  public static IntPtr new_CameraSearchResultAccessor() => Sensor.New("CameraSearchResultAccessor");
+  public static IntPtr new_CameraSystemInfoAccessor() => Sensor.New("CameraSystemInfoAccessor");
+  public static IntPtr new_CameraSystemSettingAccessor() => Sensor.New("CameraSystemSettingAccessor");
+  public static IntPtr new_ChangeBankSettingAccessor() => Sensor.New("ChangeBankSettingAccessor");
+  public static IntPtr new_ColorAreaVsaAccessor() => Sensor.New("ColorAreaVsaAccessor");
+  public static IntPtr new_ColorAreaVsaSettingHelper() => Sensor.New("ColorAreaVsaSettingHelper");
+  public static IntPtr new_ConnectionInfoAccessor() => Sensor.New("ConnectionInfoAccessor");
+  public static IntPtr new_CountVsaAccessor() => Sensor.New("CountVsaAccessor");
+  public static IntPtr new_CountVsaSettingHelper() => Sensor.New("CountVsaSettingHelper");
+  public static IntPtr new_DisplaySettingAccessor() => Sensor.New("DisplaySettingAccessor");
+  public static IntPtr new_EraserSpaceAccessor() => Sensor.New("EraserSpaceAccessor");
+  public static IntPtr new_FieldNetworkAccessor() => Sensor.New("FieldNetworkAccessor");
+  public static IntPtr new_FtpSettingAccessor() => Sensor.New("FtpSettingAccessor");
+  public static IntPtr new_ImageBufferAccessor() => Sensor.New("ImageBufferAccessor");
+  public static IntPtr new_ImageBufferIndexAccessor() => Sensor.New("ImageBufferIndexAccessor");
+  public static IntPtr new_InOutSettingAccessor() => Sensor.New("InOutSettingAccessor");
+  public static IntPtr new_InstallSettingAccessor() => Sensor.New("InstallSettingAccessor");
+  public static IntPtr new_IvaBankListAccessor() => Sensor.New("IvaBankListAccessor");
+  public static IntPtr new_LiveImageAccessor() => Sensor.New("LiveImageAccessor");
+  public static IntPtr new_LoggedImageAccessor() => Sensor.New("LoggedImageAccessor");
+  public static IntPtr new_LogicOutputAccessor() => Sensor.New("LogicOutputAccessor");
+  public static IntPtr new_MonoAreaVsaAccessor() => Sensor.New("MonoAreaVsaAccessor");
+  public static IntPtr new_MonoAreaVsaSettingHelper() => Sensor.New("MonoAreaVsaSettingHelper");
+  public static IntPtr new_OperationInfoAccessor() => Sensor.New("OperationInfoAccessor");
+  public static IntPtr new_OutputPatternAccessor() => Sensor.New("OutputPatternAccessor");
+  public static IntPtr new_PictureLogConditionAccessor() => Sensor.New("PictureLogConditionAccessor");
+  public static IntPtr new_PositionVsaAccessor() => Sensor.New("PositionVsaAccessor");
+  public static IntPtr new_PositionVsaSettingHelper() => Sensor.New("PositionVsaSettingHelper");
+  public static IntPtr new_RegistStatusAccessor() => Sensor.New("RegistStatusAccessor");
+  public static IntPtr new_RegisteredImageAccessor() => Sensor.New("RegisteredImageAccessor");
+  public static IntPtr new_RegressionResultAccessor() => Sensor.New("RegressionResultAccessor");
   public static IntPtr new_RunningInfoAccessor__SWIG_0() => Mem.New();
   public static IntPtr new_RunningInfoAccessor__SWIG_1(uint dwInfoTypes) => Mem.New();
-  public static IntPtr new_SelectBankAccessor() => Mem.New();
-  public static IntPtr new_ShapeVsaAccessor() => Mem.New();
-  public static IntPtr new_ShapeVsaSettingHelper() => Mem.New();
-  public static IntPtr new_ShootingConditionAccessor() => Mem.New();
-  public static IntPtr new_ShootingMasterImageAccessor() => Mem.New();
-  public static IntPtr new_SimulatorHistogramAccessor() => Mem.New();
-  public static IntPtr new_SimulatorHistogramInfoAccessor() => Mem.New();
-  public static IntPtr new_SimulatorLogAccessor() => Mem.New();
-  public static IntPtr new_SimulatorLogHistogramAccessor() => Mem.New();
-  public static IntPtr new_SimulatorLogImageAccessor() => Mem.New();
-  public static IntPtr new_SimulatorLogInfoAccessor() => Mem.New();
-  public static IntPtr new_TemporaryBankAccessor() => Mem.New();
-  public static IntPtr new_TestRunningInfoAccessor() => Mem.New();
-  public static IntPtr new_ThresholdAdjustmentAccessor() => Mem.New();
-  public static IntPtr new_ThumbnailBufferAccessor() => Mem.New();
-  public static IntPtr new_ViewInfoAccessor() => Mem.New();
-  public static IntPtr new_VsaSettingAccessor() => Mem.New();
+  public static IntPtr new_SelectBankAccessor() => Sensor.New("SelectBankAccessor");
+  public static IntPtr new_ShapeVsaAccessor() => Sensor.New("ShapeVsaAccessor");
+  public static IntPtr new_ShapeVsaSettingHelper() => Sensor.New("ShapeVsaSettingHelper");
+  public static IntPtr new_ShootingConditionAccessor() => Sensor.New("ShootingConditionAccessor");
+  public static IntPtr new_ShootingMasterImageAccessor() => Sensor.New("ShootingMasterImageAccessor");
+  public static IntPtr new_SimulatorHistogramAccessor() => Sensor.New("SimulatorHistogramAccessor");
+  public static IntPtr new_SimulatorHistogramInfoAccessor() => Sensor.New("SimulatorHistogramInfoAccessor");
+  public static IntPtr new_SimulatorLogAccessor() => Sensor.New("SimulatorLogAccessor");
+  public static IntPtr new_SimulatorLogHistogramAccessor() => Sensor.New("SimulatorLogHistogramAccessor");
+  public static IntPtr new_SimulatorLogImageAccessor() => Sensor.New("SimulatorLogImageAccessor");
+  public static IntPtr new_SimulatorLogInfoAccessor() => Sensor.New("SimulatorLogInfoAccessor");
+  public static IntPtr new_TemporaryBankAccessor() => Sensor.New("TemporaryBankAccessor");
+  public static IntPtr new_TestRunningInfoAccessor() => Sensor.New("TestRunningInfoAccessor");
+  public static IntPtr new_ThresholdAdjustmentAccessor() => Sensor.New("ThresholdAdjustmentAccessor");
+  public static IntPtr new_ThumbnailBufferAccessor() => Sensor.New("ThumbnailBufferAccessor");
+  public static IntPtr new_ViewInfoAccessor() => Sensor.New("ViewInfoAccessor");
+  public static IntPtr new_VsaSettingAccessor() => Sensor.New("VsaSettingAccessor");
   public static IntPtr new_WORD_Array(int nelements) => Mem.New();
   public static IntPtr new_teIN_PATTERN_Array(int nelements) => Mem.New();
   public static IntPtr new_teLOGIC_ASSIGNS_Array(int nelements) => Mem.New();
@@ -1588,20 +1639,20 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr new_tuTHUMBNAIL_MONO_IMAGE() => Mem.New();
   public static IntPtr teIN_PATTERN_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
   public static IntPtr teIN_PATTERN_Array_frompointer(HandleRef t) => t.Handle;
-  public static int teIN_PATTERN_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<int>(swigCPtr, index);
-  public static void teIN_PATTERN_Array_setitem(HandleRef swigCPtr, int index, int value2) { Mem.Set(swigCPtr, index, value2); }
+  public static int teIN_PATTERN_Array_getitem(HandleRef swigCPtr, int index) => Mem.Item<int>(swigCPtr, index);
+  public static void teIN_PATTERN_Array_setitem(HandleRef swigCPtr, int index, int value2) { Mem.SetItem(swigCPtr, index, value2); }
   public static IntPtr teLOGIC_ASSIGNS_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
   public static IntPtr teLOGIC_ASSIGNS_Array_frompointer(HandleRef t) => t.Handle;
-  public static int teLOGIC_ASSIGNS_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<int>(swigCPtr, index);
-  public static void teLOGIC_ASSIGNS_Array_setitem(HandleRef swigCPtr, int index, int value2) { Mem.Set(swigCPtr, index, value2); }
+  public static int teLOGIC_ASSIGNS_Array_getitem(HandleRef swigCPtr, int index) => Mem.Item<int>(swigCPtr, index);
+  public static void teLOGIC_ASSIGNS_Array_setitem(HandleRef swigCPtr, int index, int value2) { Mem.SetItem(swigCPtr, index, value2); }
   public static IntPtr teOUTPUT_STYLES_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
   public static IntPtr teOUTPUT_STYLES_Array_frompointer(HandleRef t) => t.Handle;
-  public static int teOUTPUT_STYLES_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<int>(swigCPtr, index);
-  public static void teOUTPUT_STYLES_Array_setitem(HandleRef swigCPtr, int index, int value2) { Mem.Set(swigCPtr, index, value2); }
+  public static int teOUTPUT_STYLES_Array_getitem(HandleRef swigCPtr, int index) => Mem.Item<int>(swigCPtr, index);
+  public static void teOUTPUT_STYLES_Array_setitem(HandleRef swigCPtr, int index, int value2) { Mem.SetItem(swigCPtr, index, value2); }
   public static IntPtr teOUT_PATTERN_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
   public static IntPtr teOUT_PATTERN_Array_frompointer(HandleRef t) => t.Handle;
-  public static int teOUT_PATTERN_Array_getitem(HandleRef swigCPtr, int index) => Mem.Get<int>(swigCPtr, index);
-  public static void teOUT_PATTERN_Array_setitem(HandleRef swigCPtr, int index, int value2) { Mem.Set(swigCPtr, index, value2); }
+  public static int teOUT_PATTERN_Array_getitem(HandleRef swigCPtr, int index) => Mem.Item<int>(swigCPtr, index);
+  public static void teOUT_PATTERN_Array_setitem(HandleRef swigCPtr, int index, int value2) { Mem.SetItem(swigCPtr, index, value2); }
   public static IntPtr ts1PIXELMAPTO1BITBINARYIMAGE_abyBuff_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyBuff");
   public static void ts1PIXELMAPTO1BITBINARYIMAGE_abyBuff_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyBuff", value1); }
   public static IntPtr ts1PIXELMAPTO2BITBINARYIMAGE_abyBuff_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyBuff");
@@ -2240,8 +2291,8 @@ internal static class LogicCtrlPINVOKE {
   public static void tsSENSORRESULTDETAIL_abyReserved_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyReserved", value1); }
   public static IntPtr tsSENSORRESULT_Array_cast(HandleRef swigCPtr) => swigCPtr.Handle;
   public static IntPtr tsSENSORRESULT_Array_frompointer(HandleRef t) => t.Handle;
-  public static IntPtr tsSENSORRESULT_Array_getitem(HandleRef swigCPtr, int index) => Mem.Child(swigCPtr, index);
-  public static void tsSENSORRESULT_Array_setitem(HandleRef swigCPtr, int index, HandleRef value2) { Mem.Set(swigCPtr, index, value2); }
+  public static IntPtr tsSENSORRESULT_Array_getitem(HandleRef swigCPtr, int index) => Mem.Element(swigCPtr, index);
+  public static void tsSENSORRESULT_Array_setitem(HandleRef swigCPtr, int index, HandleRef value2) { Mem.Copy(Mem.Element(swigCPtr, index), value2.Handle); }
   public static IntPtr tsSENSORRESULT_abyReserved1_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyReserved1");
   public static void tsSENSORRESULT_abyReserved1_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyReserved1", value1); }
   public static IntPtr tsSENSORRESULT_abyReserved2_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyReserved2");
@@ -2468,12 +2519,12 @@ internal static class LogicCtrlPINVOKE {
   public static void tsWHITEBALANCE_adwGainRatio_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwGainRatio", value1); }
   public static byte tsWHITEBALANCE_byEnable_get(HandleRef swigCPtr) => Mem.Get<byte>(swigCPtr, "byEnable");
   public static void tsWHITEBALANCE_byEnable_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byEnable", value1); }
-  public static IntPtr tuCOLOR_IMAGE_abyImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyImageBuffer");
-  public static void tuCOLOR_IMAGE_abyImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyImageBuffer", value1); }
-  public static IntPtr tuCOLOR_IMAGE_adwImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwImageBuffer");
-  public static void tuCOLOR_IMAGE_adwImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwImageBuffer", value1); }
-  public static IntPtr tuCOLOR_IMAGE_awImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awImageBuffer");
-  public static void tuCOLOR_IMAGE_awImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awImageBuffer", value1); }
+  public static IntPtr tuCOLOR_IMAGE_abyImageBuffer_get(HandleRef swigCPtr) => Mem.Buffer(swigCPtr, "pixels", Sensor.Width * Sensor.Height * Sensor.ColorBytes);
+  public static void tuCOLOR_IMAGE_abyImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pixels", value1); }
+  public static IntPtr tuCOLOR_IMAGE_adwImageBuffer_get(HandleRef swigCPtr) => Mem.Buffer(swigCPtr, "pixels", Sensor.Width * Sensor.Height * Sensor.ColorBytes);
+  public static void tuCOLOR_IMAGE_adwImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pixels", value1); }
+  public static IntPtr tuCOLOR_IMAGE_awImageBuffer_get(HandleRef swigCPtr) => Mem.Buffer(swigCPtr, "pixels", Sensor.Width * Sensor.Height * Sensor.ColorBytes);
+  public static void tuCOLOR_IMAGE_awImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pixels", value1); }
   public static IntPtr tuIMAGE_SET_sImageSetColor_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sImageSetColor");
   public static void tuIMAGE_SET_sImageSetColor_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sImageSetColor", value1); }
   public static IntPtr tuIMAGE_SET_sImageSetMono_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sImageSetMono");
@@ -2482,12 +2533,12 @@ internal static class LogicCtrlPINVOKE {
   public static void tuLOGGED_IMAGE_sLoggedImageColor_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sLoggedImageColor", value1); }
   public static IntPtr tuLOGGED_IMAGE_sLoggedImageMono_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sLoggedImageMono");
   public static void tuLOGGED_IMAGE_sLoggedImageMono_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sLoggedImageMono", value1); }
-  public static IntPtr tuMONO_IMAGE_abyImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyImageBuffer");
-  public static void tuMONO_IMAGE_abyImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyImageBuffer", value1); }
-  public static IntPtr tuMONO_IMAGE_adwImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwImageBuffer");
-  public static void tuMONO_IMAGE_adwImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwImageBuffer", value1); }
-  public static IntPtr tuMONO_IMAGE_awImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awImageBuffer");
-  public static void tuMONO_IMAGE_awImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awImageBuffer", value1); }
+  public static IntPtr tuMONO_IMAGE_abyImageBuffer_get(HandleRef swigCPtr) => Mem.Buffer(swigCPtr, "pixels", Sensor.Width * Sensor.Height * Sensor.MonoBytes);
+  public static void tuMONO_IMAGE_abyImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pixels", value1); }
+  public static IntPtr tuMONO_IMAGE_adwImageBuffer_get(HandleRef swigCPtr) => Mem.Buffer(swigCPtr, "pixels", Sensor.Width * Sensor.Height * Sensor.MonoBytes);
+  public static void tuMONO_IMAGE_adwImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pixels", value1); }
+  public static IntPtr tuMONO_IMAGE_awImageBuffer_get(HandleRef swigCPtr) => Mem.Buffer(swigCPtr, "pixels", Sensor.Width * Sensor.Height * Sensor.MonoBytes);
+  public static void tuMONO_IMAGE_awImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pixels", value1); }
   public static IntPtr tuOPTION_abyCode_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyCode");
   public static void tuOPTION_abyCode_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyCode", value1); }
   public static IntPtr tuOPTION_anCode_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "anCode");
@@ -2502,12 +2553,12 @@ internal static class LogicCtrlPINVOKE {
   public static void tuOPTION_pvCode_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pvCode", value1); }
   public static IntPtr tuTAT_TOOL_INFO_sArea_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sArea");
   public static void tuTAT_TOOL_INFO_sArea_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sArea", value1); }
-  public static IntPtr tuTHUMBNAIL_COLOR_IMAGE_abyThumbnailImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "abyThumbnailImageBuffer");
-  public static void tuTHUMBNAIL_COLOR_IMAGE_abyThumbnailImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "abyThumbnailImageBuffer", value1); }
-  public static IntPtr tuTHUMBNAIL_COLOR_IMAGE_adwThumbnailImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "adwThumbnailImageBuffer");
-  public static void tuTHUMBNAIL_COLOR_IMAGE_adwThumbnailImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "adwThumbnailImageBuffer", value1); }
-  public static IntPtr tuTHUMBNAIL_COLOR_IMAGE_awThumbnailImageBuffer_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "awThumbnailImageBuffer");
-  public static void tuTHUMBNAIL_COLOR_IMAGE_awThumbnailImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "awThumbnailImageBuffer", value1); }
+  public static IntPtr tuTHUMBNAIL_COLOR_IMAGE_abyThumbnailImageBuffer_get(HandleRef swigCPtr) => Mem.Buffer(swigCPtr, "pixels", Sensor.ThumbWidth * Sensor.ThumbHeight * Sensor.ColorBytes);
+  public static void tuTHUMBNAIL_COLOR_IMAGE_abyThumbnailImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pixels", value1); }
+  public static IntPtr tuTHUMBNAIL_COLOR_IMAGE_adwThumbnailImageBuffer_get(HandleRef swigCPtr) => Mem.Buffer(swigCPtr, "pixels", Sensor.ThumbWidth * Sensor.ThumbHeight * Sensor.ColorBytes);
+  public static void tuTHUMBNAIL_COLOR_IMAGE_adwThumbnailImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pixels", value1); }
+  public static IntPtr tuTHUMBNAIL_COLOR_IMAGE_awThumbnailImageBuffer_get(HandleRef swigCPtr) => Mem.Buffer(swigCPtr, "pixels", Sensor.ThumbWidth * Sensor.ThumbHeight * Sensor.ColorBytes);
+  public static void tuTHUMBNAIL_COLOR_IMAGE_awThumbnailImageBuffer_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "pixels", value1); }
   public static IntPtr tuTHUMBNAIL_IMAGE_uColor_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "uColor");
   public static void tuTHUMBNAIL_IMAGE_uColor_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "uColor", value1); }
   public static IntPtr tuTHUMBNAIL_IMAGE_uMono_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "uMono");

@@ -1,0 +1,983 @@
+// Stand-in for the vision sensor behind the native control library (see stubs/LogicCtrlPINVOKE.cs). It is not
+// the maker's firmware or library: it keeps the state of one simulated sensor on this machine, as far as the
+// program's own code shows it: connection and mode, programs (banks) with their settings and tools, system,
+// network, FTP and I/O settings, the last images, the picture log and the statistics counters. What the
+// program sets is stored and handed back; images are plain generated pixels of the sensor's size.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Text;
+using System.Windows.Forms;
+using Stubs;
+
+namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper {
+
+internal static class Sensor {
+  public const int OK = 0;            // teRET_CODE.RET_CODE_SUCCESS
+  public const int FAILED = 6;        // teRET_CODE.RET_CODE_FAILED
+  public const int NOT_CONNECTED = 4; // teRET_CODE.RET_CODE_CAMERA_NOT_CONNECTED
+
+  public const int Width = 640, Height = 480, ThumbWidth = 160, ThumbHeight = 120;
+  public const int ColorBytes = 2, MonoBytes = 1;   // RGB565 colour, 8-bit grey
+  public const int Banks = 32, Tools = 17, PosTool = 0, NoTool = 255;
+  public const int LogMax = 100, RegisteredMax = 40, SimLogMax = 100, HistogramDivide = 50;
+
+  private static readonly object sync = new object();
+  private static readonly Dictionary<string, object> vals = new Dictionary<string, object>();
+  private static readonly Dictionary<string, IntPtr> texts = new Dictionary<string, IntPtr>();
+  private static readonly Dictionary<string, IntPtr> images = new Dictionary<string, IntPtr>();
+  private static readonly Dictionary<string, byte[]> snapshots = new Dictionary<string, byte[]>();
+  private static IntPtr window;
+  private static int seed = 1;
+
+  // ---------------------------------------------------------------- the sensor's state
+
+  public static bool Initialized, Connected, Simulator;
+  public static teCAMERA_STATES State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
+  public static int ActiveBank;
+  public static int PictureBufferIndex;
+  public static readonly List<int> Errors = new List<int>();
+
+  /// <summary>Banks whose values are per program; all other values are the sensor's own.</summary>
+  private static readonly HashSet<string> bankProps = new HashSet<string> {
+    "BankName", "Configured", "PosVsaState", "ThumbnailState", "TriggerSetting", "ValidVsaCount", "ActiveVsaIndex",
+    "BrightLevel", "BrightnessMode", "CaptureCenter", "CaptureSize", "ColorFilter", "ExposureTime", "ExposureTimeDC",
+    "FocusPosition", "FocusValue", "LightState", "LightingMode", "MaximizeCaptureSize", "ZoomState", "EnableLightAdjust",
+    "LightAdjustCenter", "LightAdjustSize", "MasterImageExist", "OutPattern", "TotalType", "TriggerError", "AutoFocus",
+    "LogicOutput", "DetectTime", "MasterSeed",
+  };
+
+  /// <summary>Names under which accessors read a value that another call stores under its own name.</summary>
+  private static readonly Dictionary<string, string> aliases = new Dictionary<string, string> {
+    { "Pattern", "OutPattern" }, { "OuterBankSwitch", "OuterProgramSwitch" }, { "ActiveBankNumber", "ActiveBank" },
+    { "ProgramNumber", "ActiveBank" }, { "InternalBankNumber", "ActiveBank" }, { "NetworkEnabled", "Enabled" },
+    { "EnableNetwork", "Enabled" }, { "IPAddr", "IpAddress" }, { "Network", "NetSetting" },
+    { "WhiteBalanceState", "WhiteBalanceEnabled" },
+  };
+
+  public static void Reset() {
+    lock (sync) {
+      vals.Clear();
+      foreach (string k in new List<string>(toolNodes.Keys)) { Mem.Free(new HandleRef(null, toolNodes[k])); }
+      toolNodes.Clear();
+      ActiveBank = 0;
+      PictureBufferIndex = 0;
+      State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
+      Errors.Clear();
+      // The sensor's own values as it comes from the box: one program, the position tool, this machine.
+      Put("g/CameraName", "SENSOR");
+      Put("g/ModelName", "VS-SIM");
+      Put("g/SerialNo", "00000001");
+      Put("g/SOName", "");
+      Put("g/Version", "1.0.0");
+      Put("g/BootVersion", "1.0.0");
+      Put("g/FpgaVersion", "1.0.0");
+      Put("g/JiguVersion", "1.0.0");
+      Put("g/UpdateVersion", "1.0.0");
+      Put("g/CurrentVersion", "1.0.0");
+      Put("g/ColorType", (int)teCMOS_TYPE.CMOS_COLOR);
+      Put("g/Enabled", true);
+      Put("g/PortNo", (ushort)8500);
+      Put("g/DefaultPortNo", (ushort)8500);
+      Put("g/MaxBankCount", (short)Banks);
+      Put("g/MaxVsaCount", (short)Tools);
+      Put("g/MaxCount", (ushort)LogMax);
+      Put("g/MaxCountFtpDisabled", (ushort)LogMax);
+      Put("g/MaxCountFtpEnabled", (ushort)(LogMax / 2));
+      Put("g/MaxFileIndexLimit", (ushort)9999);
+      Put("g/MaxLogCount", (short)SimLogMax);
+      Put("g/TrapezoidAngleMax", (short)30);
+      Put("g/TrapezoidAngleMin", (short)-30);
+      Put("g/IOType", (int)teIO_TYPE.IO_TYPE_NPN);
+      Put("g/Type", (int)teCONNECTION_TYPES.CONNECTION_TYPE_NETWORK);
+      Put("g/DisplayPattern", (int)teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_FRAME);
+      Put("g/RunningImageDisp", true);
+      Put("g/ManualTriggerDisp", true);
+      Put("g/MaxBrightLevel", (ushort)100);
+      Put("g/MinBrightLevel", (ushort)0);
+      Put("g/MaxBrightLevelDC", (ushort)100);
+      Put("g/MinBrightLevelDC", (ushort)0);
+      Put("g/MaxFocusPosition", 1000u);
+      Put("g/MinFocusPosition", 0u);
+      Put("g/MaxFocusValue", (byte)100);
+      Put("g/MinFocusValue", (byte)0);
+      Put("g/EnabledCaptureSize", true);
+      Put("g/EnabledColorFilter", true);
+      Put("g/EnabledZoom", true);
+      Put("g/MaxThreshold", (ushort)999);
+      Put("g/MaxThresholdH", (ushort)359);
+      Put("g/MaxThresholdS", (ushort)255);
+      Put("g/MaxThresholdV", (ushort)255);
+      Put("g/MaxVectorCount", (ushort)4);
+      Put("g/HistogramDivideCount", (uint)HistogramDivide);
+      Put("g/DivideCount", (uint)HistogramDivide);
+      Put("g/AutoFocusMaxCount", (short)10);
+      Put("g/ViewSize", Size(Width, Height));
+      Put("g/ViewPosition", Point(0, 0));
+      Put("g/PictureType", (int)tePICTURE_TYPES.PICTURE_TYPE_LIVE);
+      Put("g/IpAddress", Address(127, 0, 0, 1));
+      Put("g/NetSetting", NetSetting(Address(127, 0, 0, 1), Address(255, 0, 0, 0), Address(0, 0, 0, 0)));
+      Put("g/MacAddress", Mac(0x02, 0, 0, 0, 0, 1));
+      Put("g/GUIVersion", (ushort)LogicCtrlPINVOKE.GUI_VERSION_200_get());
+      NewBank(0);
+    }
+  }
+
+  private static void NewBank(int bank) {
+    Put(BankKey(bank, "Configured"), true);
+    Put(BankKey(bank, "BankName"), "");
+    Put(BankKey(bank, "BrightLevel"), (ushort)50);
+    Put(BankKey(bank, "ExposureTime"), 40000u);
+    Put(BankKey(bank, "ExposureTimeDC"), 40000u);
+    Put(BankKey(bank, "LightState"), true);
+    Put(BankKey(bank, "FocusPosition"), 500u);
+    Put(BankKey(bank, "FocusValue"), (byte)50);
+    Put(BankKey(bank, "CaptureCenter"), Point(Width / 2, Height / 2));
+    Put(BankKey(bank, "CaptureSize"), Size(Width, Height));
+    Put(BankKey(bank, "MaximizeCaptureSize"), true);
+    Put(BankKey(bank, "LightAdjustCenter"), Point(Width / 2, Height / 2));
+    Put(BankKey(bank, "LightAdjustSize"), Size(Width / 4, Height / 4));
+    Put(BankKey(bank, "ActiveVsaIndex"), (byte)PosTool);
+    Put(BankKey(bank, "MasterSeed"), 0);
+    IntPtr pos = ToolNode(bank, PosTool);
+    Mem.Set(new HandleRef(null, pos), "@Type", (int)teVSA_KIND.VSA_KIND_POS);
+    Mem.Set(new HandleRef(null, pos), "acSensorName", "");
+  }
+
+  // ---------------------------------------------------------------- values
+
+  public static string BankKey(int bank, string prop) { return "b" + bank + "/" + prop; }
+
+  public static string Key(string prop, int bank, int item) {
+    string name;
+    if (aliases.TryGetValue(prop, out name)) { prop = name; }
+    string key = bankProps.Contains(prop) ? BankKey(bank < 0 ? ActiveBank : bank, prop) : "g/" + prop;
+    return item >= 0 ? key + "#" + item : key;
+  }
+
+  public static void Put(string key, object value) {
+    lock (sync) {
+      object old;
+      if (vals.TryGetValue(key, out old) && old is IntPtr && !(value is IntPtr)) { Mem.Free(new HandleRef(null, (IntPtr)old)); }
+      vals[key] = value;
+    }
+  }
+
+  /// <summary>Stores a copy of a struct the program hands in.</summary>
+  public static void PutStruct(string key, HandleRef s) {
+    lock (sync) {
+      if (s.Handle == IntPtr.Zero) { return; }
+      object old;
+      if (vals.TryGetValue(key, out old) && old is IntPtr) { Mem.Copy((IntPtr)old, s.Handle); return; }
+      vals[key] = Mem.Clone(s.Handle);
+    }
+  }
+
+  public static object Raw(string key) {
+    lock (sync) {
+      object v;
+      return vals.TryGetValue(key, out v) ? v : null;
+    }
+  }
+
+  public static T Val<T>(string key) { return Conv<T>(Raw(key)); }
+
+  public static T Conv<T>(object v) {
+    if (v == null) { return default(T); }
+    if (v is T) { return (T)v; }
+    Type t = typeof(T);
+    try {
+      if (t == typeof(string)) { return (T)(object)v.ToString(); }
+      if (t == typeof(bool)) { return (T)(object)(Convert.ToInt64(v) != 0); }
+      if (v is bool) { v = (bool)v ? 1 : 0; }
+      if (t.IsPrimitive && v is IConvertible) { return (T)Convert.ChangeType(unchecked(Convert.ToInt64(v)) & Mask(t), t); }
+    } catch (Exception) {
+      // A value of another kind reads as the default, as an unset field does.
+    }
+    return default(T);
+  }
+
+  private static long Mask(Type t) {
+    if (t == typeof(byte) || t == typeof(sbyte)) { return t == typeof(byte) ? 0xFF : -1; }
+    if (t == typeof(ushort)) { return 0xFFFF; }
+    if (t == typeof(uint)) { return 0xFFFFFFFF; }
+    return -1;
+  }
+
+  public static void Inc(string key, int by = 1) {
+    lock (sync) { Put(key, Val<uint>(key) + (uint)by); }
+  }
+
+  // ---------------------------------------------------------------- accessors
+
+  /// <summary>A new accessor or helper object of the library, remembering its kind.</summary>
+  public static IntPtr New(string kind) {
+    IntPtr h = Mem.New();
+    Mem.Set(new HandleRef(null, h), "@kind", kind);
+    return h;
+  }
+
+  public static void SetIndex(HandleRef acc, int index) { Mem.Set(acc, "@index", index); }
+
+  /// <summary>bGuiDoc: read the given program instead of the active one.</summary>
+  public static void SetForGuiDoc(HandleRef acc, bool guiDoc, int bank) {
+    if (guiDoc) { Mem.Set(acc, "@bank", bank); } else { Mem.Set(acc, "@bank", null); }
+  }
+
+  public static int Index(HandleRef acc, int otherwise = -1) {
+    object v = Mem.Get<object>(acc, "@index");
+    return v is int ? (int)v : otherwise;
+  }
+
+  public static int BankOf(HandleRef acc) {
+    object v = Mem.Get<object>(acc, "@bank");
+    return v is int ? (int)v : ActiveBank;
+  }
+
+  public static T Get<T>(HandleRef acc, string prop, int item = -1) {
+    return Val<T>(Key(prop, BankOf(acc), item));
+  }
+
+  /// <summary>A string the program reads with Marshal.PtrToStringUni: real memory, kept until replaced.</summary>
+  public static IntPtr Text(string slot, string value) {
+    lock (sync) {
+      IntPtr old;
+      if (texts.TryGetValue(slot, out old)) { Marshal.FreeHGlobal(old); }
+      IntPtr p = Marshal.StringToHGlobalUni(value ?? "");
+      texts[slot] = p;
+      return p;
+    }
+  }
+
+  public static IntPtr Text(HandleRef acc, string prop, int item = -1) {
+    string key = Key(prop, BankOf(acc), item);
+    return Text(key, Val<string>(key));
+  }
+
+  /// <summary>A copy of a stored struct, owned by the wrapper that receives it.</summary>
+  public static IntPtr Struct(string key) {
+    lock (sync) {
+      object v = Raw(key);
+      return v is IntPtr ? Mem.Clone((IntPtr)v) : Mem.New();
+    }
+  }
+
+  public static IntPtr Struct(HandleRef acc, string prop, int item = -1) {
+    return Struct(Key(prop, BankOf(acc), item));
+  }
+
+  /// <summary>Writes a stored struct into one the program hands in.</summary>
+  public static void CopyOut(string key, HandleRef target) {
+    lock (sync) {
+      object v = Raw(key);
+      if (target.Handle == IntPtr.Zero) { return; }
+      if (v is IntPtr) { Mem.Copy(target.Handle, (IntPtr)v); } else { Mem.Clear(target.Handle); }
+    }
+  }
+
+  // ---------------------------------------------------------------- tools (VSA)
+
+  private static readonly Dictionary<string, IntPtr> toolNodes = new Dictionary<string, IntPtr>();
+
+  /// <summary>The settings of one tool of a program: a tsBANK_SETTING_VSA node (named values under "@").</summary>
+  public static IntPtr ToolNode(int bank, int tool) {
+    lock (sync) {
+      string k = BankKey(bank, "t" + tool);
+      IntPtr n;
+      if (!toolNodes.TryGetValue(k, out n)) { toolNodes[k] = n = Mem.New(); }
+      return n;
+    }
+  }
+
+  public static bool ToolExists(int bank, int tool) {
+    return tool >= 0 && tool < Tools && ToolType(bank, tool) != (int)teVSA_KIND.VSA_KIND_NONE;
+  }
+
+  public static int ToolType(int bank, int tool) {
+    if (tool < 0 || tool >= Tools) { return (int)teVSA_KIND.VSA_KIND_NONE; }
+    return Mem.Get<int>(new HandleRef(null, ToolNode(bank, tool)), "@Type");
+  }
+
+  public static string ToolName(int bank, int tool) {
+    return Mem.Get<string>(new HandleRef(null, ToolNode(bank, tool)), "acSensorName") ?? "";
+  }
+
+  public static int ToolOf(HandleRef acc) {
+    int i = Index(acc);
+    if (i >= 0) { return i; }
+    string kind = Mem.Get<string>(acc, "@kind");
+    return kind == "PositionVsaAccessor" ? PosTool : Val<int>(BankKey(BankOf(acc), "ActiveVsaIndex"));
+  }
+
+  private static string Field(string prop) { return prop == "Name" ? "acSensorName" : "@" + prop; }
+
+  public static T Tool<T>(HandleRef acc, string prop) {
+    IntPtr n = ToolNode(BankOf(acc), ToolOf(acc));
+    return Conv<T>(Mem.Get<object>(new HandleRef(null, n), Field(prop)));
+  }
+
+  public static T Tool<T>(HandleRef acc, string prop, int item) { return Tool<T>(acc, prop + "#" + item); }
+
+  public static IntPtr ToolText(HandleRef acc, string prop) {
+    return Text("tool/" + prop, Tool<string>(acc, prop));
+  }
+
+  public static IntPtr ToolStruct(HandleRef acc, string prop) {
+    IntPtr n = ToolNode(BankOf(acc), ToolOf(acc));
+    return Mem.Clone(Mem.Child(n, Field(prop)));
+  }
+
+  public static bool ToolValid(HandleRef acc) { return ToolExists(BankOf(acc), ToolOf(acc)); }
+
+  /// <summary>A helper edits a copy of one tool's settings; avlcSetVsaSetting stores it.</summary>
+  public static bool MakeHelper(HandleRef acc, HandleRef helper) {
+    int bank = BankOf(acc), tool = ToolOf(acc);
+    Mem.Copy(Mem.Child(helper, "@data"), ToolNode(bank, tool));
+    Mem.Set(helper, "@index", tool);
+    Mem.Set(helper, "@bank", bank);
+    return ToolExists(bank, tool);
+  }
+
+  public static IntPtr HelperData(HandleRef helper) { return Mem.Child(helper, "@data"); }
+
+  public static void HelperSet(HandleRef helper, string prop, object value) {
+    Mem.Set(new HandleRef(null, HelperData(helper)), Field(prop), value);
+  }
+
+  public static void StoreTool(int bank, int tool, HandleRef setting) {
+    if (tool < 0 || tool >= Tools || setting.Handle == IntPtr.Zero) { return; }
+    IntPtr n = ToolNode(bank, tool);
+    int type = ToolType(bank, tool);
+    Mem.Copy(n, setting.Handle);
+    if (Mem.Get<int>(new HandleRef(null, n), "@Type") == 0) { Mem.Set(new HandleRef(null, n), "@Type", type); }
+    UpdateBankSummary(bank);
+  }
+
+  public static short AddTool(int bank, int type) {
+    for (int i = 1; i < Tools; i++) {
+      if (!ToolExists(bank, i)) {
+        IntPtr n = ToolNode(bank, i);
+        Mem.Clear(n);
+        Mem.Set(new HandleRef(null, n), "@Type", type);
+        Mem.Set(new HandleRef(null, n), "acSensorName", "");
+        UpdateBankSummary(bank);
+        return (short)i;
+      }
+    }
+    return -1;
+  }
+
+  public static void DeleteTool(int bank, int tool) {
+    if (tool <= PosTool || tool >= Tools) { return; }
+    Mem.Clear(ToolNode(bank, tool));
+    if (Val<int>(BankKey(bank, "ActiveVsaIndex")) == tool) { Put(BankKey(bank, "ActiveVsaIndex"), (byte)NoTool); }
+    UpdateBankSummary(bank);
+  }
+
+  public static void CopyTool(int bank, int src, int dst) {
+    if (!ToolExists(bank, src) || dst <= PosTool || dst >= Tools) { return; }
+    Mem.Copy(ToolNode(bank, dst), ToolNode(bank, src));
+    UpdateBankSummary(bank);
+  }
+
+  public static int ValidToolCount(int bank) {
+    int n = 0;
+    for (int i = 1; i < Tools; i++) { if (ToolExists(bank, i)) { n++; } }
+    return n;
+  }
+
+  public static uint ValidToolTypes(int bank) {
+    uint bits = 0;
+    for (int i = 1; i < Tools; i++) {
+      int t = ToolType(bank, i);
+      if (t > 0) { bits |= 1u << (t - 1); }
+    }
+    return bits;
+  }
+
+  private static void UpdateBankSummary(int bank) {
+    Put(BankKey(bank, "ValidVsaCount"), (short)ValidToolCount(bank));
+    Put(BankKey(bank, "PosVsaState"), Mem.Get<bool>(new HandleRef(null, ToolNode(bank, PosTool)), "@Valid"));
+  }
+
+  public static int ActiveTool() {
+    int t = Val<int>(BankKey(ActiveBank, "ActiveVsaIndex"));
+    return t == NoTool ? PosTool : t;
+  }
+
+  /// <summary>A tool's lower (or upper) threshold: the area tools' thresholds, else its score.</summary>
+  public static uint ToolThreshold(int bank, int tool, bool upper) {
+    if (!ToolExists(bank, tool)) { return 0; }
+    HandleRef n = new HandleRef(null, ToolNode(bank, tool));
+    if (upper) { return Conv<uint>(Mem.Get<object>(n, "@HiThreshold")); }
+    object low = Mem.Get<object>(n, "@LowThreshold");
+    return Conv<uint>(low ?? Mem.Get<object>(n, "@Score"));
+  }
+
+  public static bool ToolHasUpper(int bank, int tool) {
+    return ToolExists(bank, tool) && Conv<int>(Mem.Get<object>(new HandleRef(null, ToolNode(bank, tool)), "@HiThresholdType")) != 0;
+  }
+
+  // ---------------------------------------------------------------- programs (banks)
+
+  public static bool BankConfigured(int bank) { return Val<bool>(BankKey(bank, "Configured")); }
+
+  public static void CopyBank(int src, int dst) {
+    lock (sync) {
+      if (src == dst || src < 0 || dst < 0 || src >= Banks || dst >= Banks) { return; }
+      DeleteBank(dst);
+      string sp = "b" + src + "/", dp = "b" + dst + "/";
+      foreach (KeyValuePair<string, object> kv in new List<KeyValuePair<string, object>>(vals)) {
+        if (!kv.Key.StartsWith(sp)) { continue; }
+        object v = kv.Value is IntPtr ? (object)Mem.Clone((IntPtr)kv.Value) : kv.Value;
+        vals[dp + kv.Key.Substring(sp.Length)] = v;
+      }
+      for (int t = 0; t < Tools; t++) { Mem.Copy(ToolNode(dst, t), ToolNode(src, t)); }
+    }
+  }
+
+  public static void DeleteBank(int bank) {
+    lock (sync) {
+      string p = "b" + bank + "/";
+      foreach (string k in new List<string>(vals.Keys)) {
+        if (k.StartsWith(p)) { Put(k, null); vals.Remove(k); }
+      }
+      for (int t = 0; t < Tools; t++) { Mem.Clear(ToolNode(bank, t)); }
+    }
+  }
+
+  /// <summary>Keeps a copy of a program, to go back to when an edit is cancelled.</summary>
+  public static void Snapshot(string name, int bank) {
+    lock (sync) { snapshots[name] = Save("b" + bank + "/"); }
+  }
+
+  public static bool Restore(string name, int bank) {
+    lock (sync) {
+      byte[] data;
+      if (!snapshots.TryGetValue(name, out data)) { return false; }
+      DeleteBank(bank);
+      Load(data);
+      snapshots.Remove(name);
+      return true;
+    }
+  }
+
+  public static void Drop(string name) { lock (sync) { snapshots.Remove(name); } }
+
+  public static bool ValidBankExists() {
+    for (int b = 0; b < Banks; b++) { if (BankConfigured(b) && ValidToolCount(b) > 0) { return true; } }
+    return false;
+  }
+
+  public static int CountRegistered(int state, bool unregistered) {
+    int n = 0;
+    foreach (Dictionary<string, object> r in Pictures("Registered")) {
+      object st, un;
+      r.TryGetValue("State", out st);
+      r.TryGetValue("Unregistered", out un);
+      if (Conv<int>(st) == state && Conv<bool>(un) == unregistered) { n++; }
+    }
+    return n;
+  }
+
+  /// <summary>The error level of an error the sensor reports: every error here stops nothing (level 4).</summary>
+  public static byte ErrorLevel(int error) { return error == 0 ? (byte)0 : (byte)4; }
+
+  /// <summary>True when a struct the program hands in holds the same values as the stored one.</summary>
+  public static bool SameStruct(string key, HandleRef s) {
+    object v = Raw(key);
+    return v is IntPtr ? Mem.Equal((IntPtr)v, s.Handle) : false;
+  }
+
+  // ---------------------------------------------------------------- structs made by the sensor
+
+  public static IntPtr Point(int x, int y) {
+    IntPtr p = Mem.New();
+    HandleRef h = new HandleRef(null, p);
+    Mem.Set(h, "lX", x);
+    Mem.Set(h, "lY", y);
+    return p;
+  }
+
+  public static IntPtr Size(int cx, int cy) {
+    IntPtr p = Mem.New();
+    HandleRef h = new HandleRef(null, p);
+    Mem.Set(h, "lCx", cx);
+    Mem.Set(h, "lCy", cy);
+    return p;
+  }
+
+  /// <summary>A tsNETWORK_ADDR (abyAddr holds the four bytes).</summary>
+  public static IntPtr Address(params byte[] bytes) {
+    IntPtr p = Mem.New();
+    HandleRef a = new HandleRef(null, Mem.Child(p, "abyAddr"));
+    for (int i = 0; i < bytes.Length; i++) { Mem.Set(a, i, bytes[i]); }
+    return p;
+  }
+
+  public static IntPtr Mac(params byte[] bytes) { return Address(bytes); }
+
+  /// <summary>A tsNET_SETTING: address, mask and gateway.</summary>
+  public static IntPtr NetSetting(IntPtr ip, IntPtr mask, IntPtr gateway) {
+    IntPtr p = Mem.New();
+    Mem.Copy(Mem.Child(p, "abyIP"), Mem.Child(ip, "abyAddr"));
+    Mem.Copy(Mem.Child(p, "abyMask"), Mem.Child(mask, "abyAddr"));
+    Mem.Copy(Mem.Child(p, "abyGateway"), Mem.Child(gateway, "abyAddr"));
+    foreach (IntPtr x in new[] { ip, mask, gateway }) { Mem.Free(new HandleRef(null, x)); }
+    return p;
+  }
+
+  public static string ReadWords(IntPtr array, int max) {
+    StringBuilder sb = new StringBuilder();
+    HandleRef h = new HandleRef(null, array);
+    for (int i = 0; i < max; i++) {
+      ushort c = Mem.Item<ushort>(h, i);
+      if (c == 0) { break; }
+      sb.Append((char)c);
+    }
+    return sb.ToString();
+  }
+
+  // ---------------------------------------------------------------- images
+
+  /// <summary>
+  /// The pixels of one picture: a plain pattern that moves with the picture's seed. Colour pictures are
+  /// RGB565 (two bytes a pixel), mono pictures 8-bit grey, rows top to bottom.
+  /// </summary>
+  public static byte[] Pixels(int seedValue, bool color, int width, int height) {
+    byte[] px = new byte[width * height * (color ? ColorBytes : MonoBytes)];
+    int i = 0;
+    for (int y = 0; y < height; y++) {
+      for (int x = 0; x < width; x++) {
+        int cx = x - width / 2 - (seedValue * 7) % (width / 2), cy = y - height / 2;
+        int grey = ((x + seedValue * 3) / 16 + y / 16) % 2 == 0 ? 96 : 160;
+        if (cx * cx + cy * cy < (height / 5) * (height / 5)) { grey = 230; }
+        if (color) {
+          int r = grey, g = (grey + seedValue * 5) & 0xFF, b = 255 - grey;
+          ushort v = (ushort)(((r >> 3) << 11) | ((g >> 2) << 5) | (b >> 3));
+          px[i++] = (byte)v;
+          px[i++] = (byte)(v >> 8);
+        } else {
+          px[i++] = (byte)grey;
+        }
+      }
+    }
+    return px;
+  }
+
+  /// <summary>Real memory holding a picture, kept for the slot and rewritten when its seed changes.</summary>
+  public static IntPtr Image(string slot, int seedValue, bool color, bool thumbnail = false) {
+    lock (sync) {
+      int w = thumbnail ? ThumbWidth : Width, h = thumbnail ? ThumbHeight : Height;
+      string key = slot + (color ? "/c" : "/m");
+      byte[] px = Pixels(seedValue, color, w, h);
+      IntPtr p;
+      if (!images.TryGetValue(key, out p)) { images[key] = p = Marshal.AllocHGlobal(px.Length); }
+      Marshal.Copy(px, 0, p, px.Length);
+      return p;
+    }
+  }
+
+  public static bool Color { get { return Val<int>("g/ColorType") == (int)teCMOS_TYPE.CMOS_COLOR; } }
+
+  /// <summary>A new picture taken by the sensor: the live image, the history buffer and (running) the log.</summary>
+  public static int Shoot() {
+    lock (sync) {
+      int s = ++seed;
+      Put("g/LiveSeed", s);
+      List<int> history = HistoryList("g/History");
+      history.Insert(0, s);
+      if (history.Count > LogMax) { history.RemoveAt(history.Count - 1); }
+      Inc("g/TriggerNumber");
+      return s;
+    }
+  }
+
+  public static List<int> HistoryList(string key) {
+    lock (sync) {
+      List<int> l = Raw(key) as List<int>;
+      if (l == null) { vals[key] = l = new List<int>(); }
+      return l;
+    }
+  }
+
+  /// <summary>Writes a picture in the stand-ins' .ivp layout (stubs/README.md).</summary>
+  public static void WriteIvp(string path, int seedValue, bool color) {
+    byte[] px = Pixels(seedValue, color, Width, Height);
+    using (BinaryWriter w = new BinaryWriter(File.Create(path))) {
+      w.Write(Encoding.ASCII.GetBytes("IVPS"));
+      w.Write(Width);
+      w.Write(Height);
+      w.Write(color ? 3 : 1);
+      if (!color) { w.Write(px); return; }
+      for (int i = 0; i < px.Length; i += 2) {
+        int v = px[i] | (px[i + 1] << 8);
+        w.Write((byte)((v & 0x1F) << 3));
+        w.Write((byte)(((v >> 5) & 0x3F) << 2));
+        w.Write((byte)(((v >> 11) & 0x1F) << 3));
+      }
+    }
+  }
+
+  /// <summary>Reads the header of a picture in the .ivp layout; false when the file is not one.</summary>
+  public static bool ReadIvp(string path, out int width, out int height, out int bytesPerPixel) {
+    width = height = bytesPerPixel = 0;
+    try {
+      using (BinaryReader r = new BinaryReader(File.OpenRead(path))) {
+        if (Encoding.ASCII.GetString(r.ReadBytes(4)) != "IVPS") { return false; }
+        width = r.ReadInt32();
+        height = r.ReadInt32();
+        bytesPerPixel = r.ReadInt32();
+        return width > 0 && height > 0 && (bytesPerPixel == 1 || bytesPerPixel == 3)
+          && r.BaseStream.Length >= 16L + (long)width * height * bytesPerPixel;
+      }
+    } catch (IOException) {
+      return false;
+    } catch (UnauthorizedAccessException) {
+      return false;
+    }
+  }
+
+  /// <summary>A picture in a .bmp file (24-bit), for captures saved as bitmaps.</summary>
+  public static void WriteBmp(string path, int seedValue, bool color) {
+    byte[] px = Pixels(seedValue, color, Width, Height);
+    using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(Width, Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb)) {
+      for (int y = 0; y < Height; y++) {
+        for (int x = 0; x < Width; x++) {
+          int r, g, b;
+          if (color) {
+            int v = px[(y * Width + x) * 2] | (px[(y * Width + x) * 2 + 1] << 8);
+            r = ((v >> 11) & 0x1F) << 3; g = ((v >> 5) & 0x3F) << 2; b = (v & 0x1F) << 3;
+          } else {
+            r = g = b = px[y * Width + x];
+          }
+          bmp.SetPixel(x, y, System.Drawing.Color.FromArgb(r, g, b));
+        }
+      }
+      bmp.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
+    }
+  }
+
+  // ---------------------------------------------------------------- pictures with their results
+
+  /// <summary>
+  /// Lists of pictures the sensor keeps, newest first: "History" (the image buffer), "Log" (the picture log),
+  /// "SimLog" (the simulator's logged pictures), "Registered" (pictures registered for tuning) and "Trash".
+  /// Each picture is a record of its values: Seed, Bank, TriggerNumber, results per tool ("EachResult#n"), ...
+  /// </summary>
+  public static List<Dictionary<string, object>> Pictures(string list) {
+    lock (sync) {
+      List<Dictionary<string, object>> l = Raw("list/" + list) as List<Dictionary<string, object>>;
+      if (l == null) { vals["list/" + list] = l = new List<Dictionary<string, object>>(); }
+      return l;
+    }
+  }
+
+  public static Dictionary<string, object> Picture(string list, int index) {
+    List<Dictionary<string, object>> l = Pictures(list);
+    lock (sync) { return index >= 0 && index < l.Count ? l[index] : null; }
+  }
+
+  public static T Rec<T>(string list, int index, string prop, int item = -1) {
+    Dictionary<string, object> r = Picture(list, index);
+    object v = null;
+    if (r != null) { r.TryGetValue(item >= 0 ? prop + "#" + item : prop, out v); }
+    return Conv<T>(v);
+  }
+
+  public static IntPtr RecText(string list, int index, string prop, int item = -1) {
+    return Text(list + "/" + prop + "/" + item, Rec<string>(list, index, prop, item));
+  }
+
+  /// <summary>The picture of a record in real memory; an empty slot gives a blank (seed 0) picture.</summary>
+  public static IntPtr RecImage(string list, int index, bool color, bool thumbnail = false) {
+    return Image(list + "/" + index + (thumbnail ? "/t" : ""), Rec<int>(list, index, "Seed"), color, thumbnail);
+  }
+
+  /// <summary>
+  /// Runs the active program on a new picture: each tool scores the picture and is OK when the score lies
+  /// within its thresholds; the statistics and the running information follow.
+  /// </summary>
+  public static Dictionary<string, object> Measure(int seedValue) {
+    lock (sync) {
+      int bank = ActiveBank;
+      Dictionary<string, object> r = new Dictionary<string, object>();
+      r["Seed"] = seedValue;
+      r["Valid"] = true;
+      r["AttrState"] = true;
+      r["Bank"] = bank;
+      r["ProgramNumber"] = (short)bank;
+      r["BankName"] = Val<string>(BankKey(bank, "BankName"));
+      r["ImageNo"] = (ushort)Val<uint>("g/TriggerNumber");
+      r["TriggerNumber"] = Val<uint>("g/TriggerNumber");
+      r["ActiveVsaIndex"] = Val<byte>(BankKey(bank, "ActiveVsaIndex"));
+      r["EnableLightAdjust"] = Val<bool>(BankKey(bank, "EnableLightAdjust"));
+      r["VsaSettingNumMatched"] = true;
+      bool allOk = true;
+      uint time = 0;
+      for (int t = 0; t < Tools; t++) {
+        if (!ToolExists(bank, t)) { continue; }
+        HandleRef n = new HandleRef(null, ToolNode(bank, t));
+        uint score = (uint)((seedValue * 37 + t * 53) % 100);
+        uint low = Conv<uint>(Mem.Get<object>(n, "@LowThreshold"));
+        if (low == 0) { low = Conv<uint>(Mem.Get<object>(n, "@Score")); }
+        uint high = Conv<uint>(Mem.Get<object>(n, "@HiThreshold"));
+        bool hasHigh = Conv<int>(Mem.Get<object>(n, "@HiThresholdType")) != 0;
+        bool ok = score >= low && (!hasHigh || score <= high);
+        allOk &= ok;
+        time += 1000u + (uint)t * 100u;
+        int judge = (int)(ok ? teSENSORJUDGERESULT.SENSORJUDGERESULT_OK : teSENSORJUDGERESULT.SENSORJUDGERESULT_NG);
+        r["ValidVsa#" + t] = true;
+        r["VsaType#" + t] = ToolType(bank, t);
+        r["VsaName#" + t] = ToolName(bank, t);
+        r["EachResult#" + t] = judge;
+        r["MatchingRate#" + t] = (ushort)score;
+        r["LowerThreshold#" + t] = low;
+        r["UpperThreshold#" + t] = high;
+        r["UpperThresholdState#" + t] = hasHigh;
+        r["MinLowerThreshold#" + t] = 0u;
+        r["MaxUpperThreshold#" + t] = 999u;
+        // Statistics of the running information.
+        string v = "g/Vsa" + t + "/";
+        Inc(v + (ok ? "OKCount" : "NGCount"));
+        uint count = Val<uint>(v + "OKCount") + Val<uint>(v + "NGCount");
+        Put(v + "Threshold", score);
+        Put(v + "MaxThreshold", count == 1 ? score : Math.Max(Val<uint>(v + "MaxThreshold"), score));
+        Put(v + "MinThreshold", count == 1 ? score : Math.Min(Val<uint>(v + "MinThreshold"), score));
+        Put(v + "SumThreshold", Val<uint>(v + "SumThreshold") + score);
+        Put(v + "AverageThreshold", Val<uint>(v + "SumThreshold") / count);
+        Put(v + "Judge", judge);
+        Inc("g/Histogram" + t + "#" + (int)(score * HistogramDivide / 100));
+      }
+      int total = (int)(allOk ? teSENSORJUDGERESULT.SENSORJUDGERESULT_OK : teSENSORJUDGERESULT.SENSORJUDGERESULT_NG);
+      r["TotalResult"] = total;
+      r["DetectTime"] = time;
+      r["RunningTime"] = time;
+      Put(BankKey(bank, "DetectTime"), time);
+      Put("g/TotalJudge", total);
+      Put("g/ExecTime", time);
+      Inc("g/TriggerCount");
+      Inc("g/TotalTriggerCount");
+      Inc(allOk ? "g/TotalOKCount" : "g/TotalNGCount");
+      uint runs = Val<uint>("g/TotalOKCount") + Val<uint>("g/TotalNGCount");
+      Put("g/MaxTime", runs == 1 ? time : Math.Max(Val<uint>("g/MaxTime"), time));
+      Put("g/MinTime", runs == 1 ? time : Math.Min(Val<uint>("g/MinTime"), time));
+      Put("g/SumTime", Val<uint>("g/SumTime") + time);
+      Put("g/AverageTime", Val<uint>("g/SumTime") / runs);
+      Put("g/TotalDataState", true);
+      return r;
+    }
+  }
+
+  /// <summary>Clears the statistics (counters, extremes and histograms).</summary>
+  public static void ClearStatistics() {
+    lock (sync) {
+      foreach (string k in new List<string>(vals.Keys)) {
+        if (k.StartsWith("g/Vsa") || k.StartsWith("g/Histogram") || k.StartsWith("g/Total") || k.EndsWith("Time")
+            || k == "g/TriggerCount") {
+          if (k != "g/TotalDataState") { vals.Remove(k); }
+        }
+      }
+    }
+  }
+
+  /// <summary>A new picture of the sensor, measured and kept in the image buffer (and the log when running).</summary>
+  public static void NewPicture() {
+    lock (sync) {
+      int s = Shoot();
+      Dictionary<string, object> r = Measure(s);
+      Pictures("History").Insert(0, r);
+      if (Pictures("History").Count > LogMax) { Pictures("History").RemoveAt(LogMax); }
+      if (State == teCAMERA_STATES.CAMERA_STATE_RUNNING && Val<int>("g/PictureLogState") == 0) {
+        Pictures("Log").Insert(0, new Dictionary<string, object>(r));
+        if (Pictures("Log").Count > LogMax) { Pictures("Log").RemoveAt(LogMax); }
+      }
+    }
+    Post(teUSER_MESSAGES.UM_NEW_IMAGE);
+  }
+
+  /// <summary>A tsRECT_AREA of the whole picture (centre and size in 1/16 pixels).</summary>
+  public static IntPtr WholeArea() {
+    IntPtr p = Mem.New();
+    HandleRef h = new HandleRef(null, p);
+    Mem.Set(h, "wCx", (ushort)(Width * 16 / 2));
+    Mem.Set(h, "wCy", (ushort)(Height * 16 / 2));
+    Mem.Set(h, "wWidth", (ushort)(Width * 16));
+    Mem.Set(h, "wHeight", (ushort)(Height * 16));
+    return p;
+  }
+
+  // ---------------------------------------------------------------- programs read from a backup file
+
+  private static Dictionary<string, object> fileBanks = new Dictionary<string, object>();
+
+  public static void ReadFileBanks(byte[] data) {
+    lock (sync) { fileBanks = Peek(data, "b"); }
+  }
+
+  public static T FileBank<T>(int bank, string prop) {
+    lock (sync) {
+      object v;
+      return fileBanks.TryGetValue(BankKey(bank, prop), out v) ? Conv<T>(v) : default(T);
+    }
+  }
+
+  public static IntPtr FileBankStruct(int bank, string prop) {
+    lock (sync) {
+      object v;
+      return fileBanks.TryGetValue(BankKey(bank, prop), out v) && v is IntPtr ? Mem.Clone((IntPtr)v) : Mem.New();
+    }
+  }
+
+  public static uint FileBankFlags(byte[] data) {
+    uint flags = 0;
+    foreach (KeyValuePair<string, object> kv in Peek(data, "b")) {
+      int slash = kv.Key.IndexOf('/');
+      int bank;
+      if (kv.Key.EndsWith("/Configured") && Conv<bool>(kv.Value) && int.TryParse(kv.Key.Substring(1, slash - 1), out bank) && bank < 32) {
+        flags |= 1u << bank;
+      }
+    }
+    return flags;
+  }
+
+  // ---------------------------------------------------------------- saving the sensor (backup files)
+
+  private const string FileSignature = "VSSIM1";
+
+  /// <summary>The sensor's values whose key starts with prefix, in a small text layout of this stand-in.</summary>
+  public static byte[] Save(string prefix) {
+    lock (sync) {
+      StringBuilder sb = new StringBuilder(FileSignature + "\n");
+      foreach (KeyValuePair<string, object> kv in vals) {
+        if (!kv.Key.StartsWith(prefix)) { continue; }
+        string line = Encode(kv.Value);
+        if (line != null) { sb.Append(kv.Key).Append('\t').Append(line).Append('\n'); }
+      }
+      foreach (KeyValuePair<string, IntPtr> kv in toolNodes) {
+        if (kv.Key.StartsWith(prefix)) { sb.Append("tool:").Append(kv.Key).Append('\t').Append(EncodeNode(kv.Value)).Append('\n'); }
+      }
+      return Encoding.UTF8.GetBytes(sb.ToString());
+    }
+  }
+
+  public static bool Load(byte[] data) {
+    lock (sync) {
+      string[] lines = Encoding.UTF8.GetString(data).Split('\n');
+      if (lines.Length == 0 || lines[0] != FileSignature) { return false; }
+      for (int i = 1; i < lines.Length; i++) {
+        int tab = lines[i].IndexOf('\t');
+        if (tab <= 0) { continue; }
+        string key = lines[i].Substring(0, tab), text = lines[i].Substring(tab + 1);
+        if (key.StartsWith("tool:")) {
+          key = key.Substring(5);
+          IntPtr n;
+          if (!toolNodes.TryGetValue(key, out n)) { toolNodes[key] = n = Mem.New(); }
+          Mem.Clear(n);
+          DecodeNode(n, text);
+        } else {
+          Put(key, Decode(text));
+        }
+      }
+      return true;
+    }
+  }
+
+  public static byte[] ReadFile(string path) {
+    try { return File.ReadAllBytes(path); } catch (IOException) { return null; } catch (UnauthorizedAccessException) { return null; }
+  }
+
+  public static bool IsSensorFile(byte[] data) {
+    return data != null && data.Length >= FileSignature.Length && Encoding.ASCII.GetString(data, 0, FileSignature.Length) == FileSignature;
+  }
+
+  /// <summary>Values of the file whose key starts with prefix, without loading them.</summary>
+  public static Dictionary<string, object> Peek(byte[] data, string prefix) {
+    Dictionary<string, object> d = new Dictionary<string, object>();
+    if (!IsSensorFile(data)) { return d; }
+    foreach (string line in Encoding.UTF8.GetString(data).Split('\n')) {
+      int tab = line.IndexOf('\t');
+      if (tab > 0 && line.StartsWith(prefix)) { d[line.Substring(0, tab)] = Decode(line.Substring(tab + 1)); }
+    }
+    return d;
+  }
+
+  private static string Encode(object v) {
+    if (v == null) { return null; }
+    if (v is IntPtr) { return "N" + EncodeNode((IntPtr)v); }
+    if (v is string) { return "s" + Convert.ToBase64String(Encoding.UTF8.GetBytes((string)v)); }
+    if (v is bool) { return "z" + ((bool)v ? "1" : "0"); }
+    if (v is List<int>) { return "l" + string.Join(",", ((List<int>)v).ConvertAll(x => x.ToString()).ToArray()); }
+    if (v is IConvertible) { return "p" + v.GetType().Name + ":" + Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture); }
+    return null;
+  }
+
+  private static object Decode(string s) {
+    if (s.Length == 0) { return null; }
+    string body = s.Substring(1);
+    switch (s[0]) {
+      case 'N': { IntPtr n = Mem.New(); DecodeNode(n, body); return n; }
+      case 's': return Encoding.UTF8.GetString(Convert.FromBase64String(body));
+      case 'z': return body == "1";
+      case 'l': return body.Length == 0 ? new List<int>() : new List<string>(body.Split(',')).ConvertAll(int.Parse);
+      case 'p': {
+        int colon = body.IndexOf(':');
+        Type t = Type.GetType("System." + body.Substring(0, colon));
+        return t == null ? null : Convert.ChangeType(body.Substring(colon + 1), t, System.Globalization.CultureInfo.InvariantCulture);
+      }
+    }
+    return null;
+  }
+
+  // A node: fields separated by ';', each "key=value" with the key escaped like a value.
+  private static string EncodeNode(IntPtr n) {
+    StringBuilder sb = new StringBuilder();
+    foreach (KeyValuePair<object, object> kv in Mem.Entries(n)) {
+      string k = Encode(kv.Key), v = Encode(kv.Value);
+      if (k == null || v == null) { continue; }
+      sb.Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(k))).Append('=').Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(v))).Append(';');
+    }
+    return sb.ToString();
+  }
+
+  private static void DecodeNode(IntPtr n, string text) {
+    foreach (string part in text.Split(';')) {
+      int eq = part.IndexOf('=');
+      if (eq <= 0) { continue; }
+      object k = Decode(Encoding.UTF8.GetString(Convert.FromBase64String(part.Substring(0, eq))));
+      object v = Decode(Encoding.UTF8.GetString(Convert.FromBase64String(part.Substring(eq + 1))));
+      if (k == null) { continue; }
+      if (v is IntPtr) { Mem.Copy(Mem.Child(n, k), (IntPtr)v); Mem.Free(new HandleRef(null, (IntPtr)v)); }
+      else { Mem.Set(new HandleRef(null, n), k, v); }
+    }
+  }
+
+  // ---------------------------------------------------------------- messages to the main window
+
+  public static void SetWindow(IntPtr hWnd) { window = hWnd; }
+
+  /// <summary>
+  /// Tells the main window that something has finished, as the library does with a posted window message:
+  /// the message reaches the window's WndProc later, on its own thread.
+  /// </summary>
+  public static void Post(teUSER_MESSAGES message, int lhs = 0, int rhs = 0) {
+    IntPtr hWnd = window;
+    Control c = hWnd == IntPtr.Zero ? null : Control.FromHandle(hWnd);
+    if (c == null || c.IsDisposed || !c.IsHandleCreated) { return; }
+    MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+    try {
+      c.BeginInvoke(new MethodInvoker(() => {
+        if (c.IsDisposed) { return; }
+        Message m = Message.Create(hWnd, (int)message, new IntPtr(lhs), new IntPtr(rhs));
+        object[] args = { m };
+        wndProc.Invoke(c, args);
+      }));
+    } catch (InvalidOperationException) {
+      // The window is going away; the message has no one to reach.
+    }
+  }
+}
+
+}

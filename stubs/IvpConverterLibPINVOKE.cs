@@ -1,10 +1,13 @@
 // Stand-in for the P/Invoke class of the native .ivp converter library, which is not to be had here. It is
 // not the maker's library: it holds the members that the converter's wrappers (002_*/src/LogicCtrlWrapper)
 // call, in the signatures their calls need. Struct wrappers keep their fields in the shared handle table
-// (stubs/Mem.cs).
+// (stubs/Mem.cs). Its ivpl… functions do the converter's real work on real files: they read the .ivp layout of
+// stubs/README.md and write a Windows bitmap from the pixels read.
 using System;
+using System.IO;
 using System.Runtime.InteropServices;
 using Stubs;
+using Erri = Keyence.AS.ImagerApplication.LogicCtrlWrapper.teERRI;
 
 namespace Keyence.AS.IvpConverter.LogicCtrlWrapper {
 
@@ -211,6 +214,71 @@ internal static class IvpConverterLibPINVOKE {
   public static void tsTRIGGER_SETTINGS_wInterval_set(HandleRef swigCPtr, ushort value1) { Mem.Set(swigCPtr, "wInterval", value1); }
   public static IntPtr tsVECTORAREAITEM_sHeader_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sHeader");
   public static void tsVECTORAREAITEM_sHeader_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sHeader", value1); }
+
+  // The converter library: a tsIvpFileInfo holds the picture last loaded into it.
+  public static IntPtr new_tsIvpFileInfo() => Mem.New();
+  public static void delete_tsIvpFileInfo(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
+
+  private sealed class Picture {
+    public int Width, Height, BytesPerPixel;
+    public byte[] Pixels;
+  }
+
+  public static int ivplLoadIvpFile(string pwcPath, HandleRef pInfo) {
+    Mem.Set(pInfo, "picture", null);
+    byte[] data;
+    try {
+      data = File.ReadAllBytes(pwcPath);
+    } catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException) {
+      return (int)Erri.ERRI_FILE_READ_ERROR;
+    }
+    if (data.Length < 16 || data[0] != 'I' || data[1] != 'V' || data[2] != 'P' || data[3] != 'S') {
+      return (int)Erri.ERRI_ILLEGAL_IVP_FILE;
+    }
+    var pic = new Picture {
+      Width = BitConverter.ToInt32(data, 4), Height = BitConverter.ToInt32(data, 8), BytesPerPixel = BitConverter.ToInt32(data, 12),
+    };
+    long size = (long)pic.Width * pic.Height * pic.BytesPerPixel;
+    if (pic.Width <= 0 || pic.Height <= 0 || (pic.BytesPerPixel != 1 && pic.BytesPerPixel != 3) || data.Length - 16 < size) {
+      return (int)Erri.ERRI_ILLEGAL_IVP_FILE;
+    }
+    pic.Pixels = new byte[size];
+    Buffer.BlockCopy(data, 16, pic.Pixels, 0, (int)size);
+    Mem.Set(pInfo, "picture", pic);
+    return (int)Erri.ERRI_NONE;
+  }
+
+  /// <summary>
+  /// Writes an uncompressed bottom-up bitmap: 8 bits with a grey palette for grey pictures, 24 bits for colour.
+  /// </summary>
+  public static int ivplSaveIvpToWindowsBitmap(HandleRef pInfo, string pwcPath) {
+    var pic = Mem.Get<Picture>(pInfo, "picture");
+    if (pic == null) {
+      return (int)Erri.ERRI_INVALID_ARGUMENT;
+    }
+    int rowBytes = pic.Width * pic.BytesPerPixel;
+    int stride = (rowBytes + 3) & ~3;
+    int paletteBytes = pic.BytesPerPixel == 1 ? 256 * 4 : 0;
+    int offset = 14 + 40 + paletteBytes;
+    try {
+      using (var w = new BinaryWriter(File.Create(pwcPath))) {
+        w.Write((byte)'B'); w.Write((byte)'M'); w.Write(offset + stride * pic.Height); w.Write(0); w.Write(offset);
+        w.Write(40); w.Write(pic.Width); w.Write(pic.Height); w.Write((short)1); w.Write((short)(pic.BytesPerPixel * 8));
+        w.Write(0); w.Write(stride * pic.Height); w.Write(2835); w.Write(2835); w.Write(paletteBytes / 4); w.Write(0);
+        for (int i = 0; i < paletteBytes / 4; i++) {
+          w.Write((byte)i); w.Write((byte)i); w.Write((byte)i); w.Write((byte)0);
+        }
+        var padding = new byte[stride - rowBytes];
+        for (int y = pic.Height - 1; y >= 0; y--) {
+          w.Write(pic.Pixels, y * rowBytes, rowBytes);
+          w.Write(padding);
+        }
+      }
+    } catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException) {
+      return (int)Erri.ERRI_FILE_WRITE_ERROR;
+    }
+    return (int)Erri.ERRI_NONE;
+  }
 }
 
 }

@@ -182,7 +182,7 @@ namespace Keyence.AS.IvpConverter.Controllers
                             var err = IvpConverterLib.ivplLoadIvpFile(ivpFilePath, ivpFileInfo);
                             // A file that fails to load is reported, and the loop moves on to the
                             // next file instead of stopping the whole run.
-                            if (err != teERRI.ERRI_Success)
+                            if (err != teERRI.ERRI_NONE)
                             {
                                 // notify error
                                 onFileConvertEnd(CreateErrorInfo(err), ivpFilePath);
@@ -246,7 +246,7 @@ namespace Keyence.AS.IvpConverter.Controllers
         /// <returns></returns>
         private static IvpConvertErrorInfo CreateErrorInfo(teERRI err)
         {
-            if (err == teERRI.ERRI_Success)
+            if (err == teERRI.ERRI_NONE)
                 return IvpConvertErrorInfo.Empty;
 
             // The lookup key is the prefix followed by the enum name, and a missing resource gives

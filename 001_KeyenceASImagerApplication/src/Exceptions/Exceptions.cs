@@ -33,6 +33,14 @@ namespace Keyence.AS.ImagerApplication.Exceptions
     }
 
     /// <summary>
+    /// Thrown once AppCtrl has started a forced close, so that UI work in progress stops;
+    /// ErrorHandler.WithErrorHandler lets it pass through to the outer handler.
+    /// </summary>
+    public class ForceCloseException : Exception
+    {
+    }
+
+    /// <summary>
     /// ハンドラ周りの例外を処理する。
     /// </summary>
     public static class ErrorHandler

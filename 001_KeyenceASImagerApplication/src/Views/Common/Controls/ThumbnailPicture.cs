@@ -7,7 +7,7 @@ using Keyence.AS.ImagerApplication.Properties;
 
 namespace Keyence.AS.ImagerApplication.Views.Common.Controls
 {
-    using static LogicCtrlWrapper;
+    using LogicCtrlWrapper;
 
     /// <summary>
     /// 画像サムネイル用ピクチャコントロール

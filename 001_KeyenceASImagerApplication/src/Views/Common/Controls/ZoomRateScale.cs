@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using ImageDisplays = Keyence.AS.ImagerApplication.ImageDisplay;
+using ImageDisplays = Keyence.AS.ImagerApplication.Views.Common.Controls.ImageDisplay;
 
 namespace Keyence.AS.ImagerApplication.Views.Common.Controls
 {

@@ -120,7 +120,7 @@ namespace Keyence.AS.ImagerApplication.Views.PictureLog.States
         /// </summary>
         /// <param name="sender">イベントの送信元</param>
         /// <param name="e">イベント データを格納しているEventArgs オブジェクト</param>
-        private void vsaOutlineControl_ActiveChanged(object sender, AsSelectablePanelEventArgs e)
+        private void vsaOutlineControl_ActiveChanged(object sender, AsSelectablePanel.AsSelectablePanelEventArgs e)
         {
             // A tool that is not used in the current buffer can never be selected. A click on it
             // hides the panel instead.

@@ -85,7 +85,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
     public FrmSelectAdd(ImageKind imageKind)
     {
       InitializeComponent();
-      Views.FontManager.SetCultureFont(this);
+      FontManager.SetCultureFont(this);
 
       // Needed for Live, whose button is already checked, so setting it again raises no event.
       // Other cases are re-synced by rdb_CheckedChanged.

@@ -185,7 +185,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.States
         {
             InitializeComponent();
             // Applies the culture font right after the designer code, which set a fixed font.
-            this.FontManager.SetCultureFont(this);
+            FontManager.SetCultureFont(this);
 
             // Configures the running-info accessor before any refresh reads it.
             _runningAc.SetInfoTypes(15u, false);

@@ -25,5 +25,32 @@ namespace Tests.ASCommand
             Assert.Equal("yes", command.Executed);
             Assert.False(AsCommandExecutor.RequestExecution(new RecordingCommand(null), 1, "x"));
         }
+
+        private class CompletingCommand : AsCommandCompleteEvent
+        {
+            public CompletingCommand() : base(data => (bool)data) { }
+
+            public override void Execute(object executeData)
+            {
+                NotifyCommandCompleted(new CommandCompletedEventArgs(executeData, "ext"));
+            }
+        }
+
+        [Fact]
+        public void RequestExecution_RaisesCommandCompletedOnlyWhenTheCommandRuns()
+        {
+            var command = new CompletingCommand();
+            object sender = null;
+            CommandCompletedEventArgs completed = null;
+            command.CommandCompleted += (s, e) => { sender = s; completed = e; };
+
+            Assert.False(AsCommandExecutor.RequestExecution(command, false, 1));
+            Assert.Null(completed);
+
+            Assert.True(AsCommandExecutor.RequestExecution(command, true, 2));
+            Assert.Same(command, sender);
+            Assert.Equal(2, completed.Result);
+            Assert.Equal("ext", completed.ResultExt);
+        }
     }
 }

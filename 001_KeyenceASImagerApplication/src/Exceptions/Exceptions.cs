@@ -88,7 +88,7 @@ namespace Keyence.AS.ImagerApplication.Exceptions
 
         public static void VerifyAvlc(teRET_CODE eRetCode)
         {
-            if (eRetCode != teRET_CODE.RET_CODE_OK)
+            if (eRetCode != teRET_CODE.RET_CODE_SUCCESS)
             {
                 // Parameter errors and invalid-state errors leave from here as the logging
                 // variant; every other non-OK code falls through to the plain exception below.

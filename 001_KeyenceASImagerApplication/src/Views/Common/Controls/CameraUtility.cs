@@ -132,7 +132,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                         break;
                     }
                 }
-                if (FnAcc.GetProtocol() != teIO_PROTOCOL.IO_PROTOCOL_IO)
+                if (FnAcc.GetProtocol() != teFIELD_NETWORK_PROTOCOL.FIELD_NETWORK_PROTOCOL_DISABLE)
                 {
                     connectfieldNetwork = true;
                 }

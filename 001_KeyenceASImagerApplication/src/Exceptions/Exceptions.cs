@@ -33,6 +33,14 @@ namespace Keyence.AS.ImagerApplication.Exceptions
     }
 
     /// <summary>
+    /// Thrown once AppCtrl has started a forced close, so that UI work in progress stops;
+    /// ErrorHandler.WithErrorHandler lets it pass through to the outer handler.
+    /// </summary>
+    public class ForceCloseException : Exception
+    {
+    }
+
+    /// <summary>
     /// ハンドラ周りの例外を処理する。
     /// </summary>
     public static class ErrorHandler
@@ -80,7 +88,7 @@ namespace Keyence.AS.ImagerApplication.Exceptions
 
         public static void VerifyAvlc(teRET_CODE eRetCode)
         {
-            if (eRetCode != teRET_CODE.RET_CODE_OK)
+            if (eRetCode != teRET_CODE.RET_CODE_SUCCESS)
             {
                 // Parameter errors and invalid-state errors leave from here as the logging
                 // variant; every other non-OK code falls through to the plain exception below.

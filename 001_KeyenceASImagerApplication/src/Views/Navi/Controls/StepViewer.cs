@@ -4,6 +4,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
     using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
     using Keyence.AS.ImagerApplication.Properties;
     using Keyence.AS.ImagerApplication.Views.Common.Controls;
+    using AsButtonText = Keyence.AS.ImagerApplication.Views.Common.Controls.AsPictureRadioButton.AsButtonText;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;
@@ -189,9 +190,9 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
             this.pnlStepViewer.SuspendLayout();
             this.pnlProgramName.SuspendLayout();
             this.pnlStep.SuspendLayout();
-            this.picNext3.BeginInit();
-            this.picNext2.BeginInit();
-            this.picNext1.BeginInit();
+            ((ISupportInitialize)this.picNext3).BeginInit();
+            ((ISupportInitialize)this.picNext2).BeginInit();
+            ((ISupportInitialize)this.picNext1).BeginInit();
             base.SuspendLayout();
             this.btnCondition.AccessibleDescription = null;
             this.btnCondition.AccessibleName = null;
@@ -384,9 +385,9 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
             this.pnlProgramName.ResumeLayout(false);
             this.pnlProgramName.PerformLayout();
             this.pnlStep.ResumeLayout(false);
-            this.picNext3.EndInit();
-            this.picNext2.EndInit();
-            this.picNext1.EndInit();
+            ((ISupportInitialize)this.picNext3).EndInit();
+            ((ISupportInitialize)this.picNext2).EndInit();
+            ((ISupportInitialize)this.picNext1).EndInit();
             base.ResumeLayout(false);
         }
 

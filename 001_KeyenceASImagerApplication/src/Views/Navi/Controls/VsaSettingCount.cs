@@ -2256,7 +2256,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
                     // edited area.
                     teAREA_ADJUST_RESULT result = teAREA_ADJUST_RESULT.AREA_ADJUST_RESULT_NONE;
                     teAREA_ADJUST_TYPES resizemode =
-                        searchArea ? teAREA_ADJUST_TYPES.AREA_ADJUST_TYPE_MAX : teAREA_ADJUST_TYPES.AREA_ADJUST_TYPE_MIN;
+                        searchArea ? teAREA_ADJUST_TYPES.AREA_ADJUST_TYPE_MAXIMUM_ON : teAREA_ADJUST_TYPES.AREA_ADJUST_TYPE_MAXIMUM_OFF;
                     // RET_CODE_FAILED is tolerated here and is not raised as an error. Any other
                     // code goes through VerifyAvlc. In either case SearchArea takes the new
                     // choice.

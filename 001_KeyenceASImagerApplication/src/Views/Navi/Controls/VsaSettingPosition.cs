@@ -941,7 +941,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
                 positionVsaSettingHelper.GetData(),
                 teVSA_SETTING_MODE.VSA_SETTING_ALL,
                 teVSA_COMMIT_TYPES.VSA_COMMIT_TYPE_NONE,
-                out isTemplateOver);
+                ref isTemplateOver);
 
             //テンプレートオーバーしているかチェック
 
@@ -1668,8 +1668,8 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
             ErrorHandler.WithErrorHandler(() =>
             {
                 teAREA_ADJUST_RESULT adjustResult = teAREA_ADJUST_RESULT.AREA_ADJUST_RESULT_NONE;
-                var adjustType = searchArea ? teAREA_ADJUST_TYPES.AREA_ADJUST_MAXIMUM : teAREA_ADJUST_TYPES.AREA_ADJUST_EDIT;
-                var retCode = LogicCtrl.avlcAdjustSearchArea(adjustType, out adjustResult);
+                var adjustType = searchArea ? teAREA_ADJUST_TYPES.AREA_ADJUST_TYPE_MAXIMUM_ON : teAREA_ADJUST_TYPES.AREA_ADJUST_TYPE_MAXIMUM_OFF;
+                var retCode = LogicCtrl.avlcAdjustSearchArea(adjustType, ref adjustResult);
 
                 // A failed area adjustment is deliberately not raised, and SearchArea is still
                 // updated, so the radio buttons follow the user's choice even when the device

@@ -503,8 +503,8 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls {
 
                     // 呼出し
                     teAREA_ADJUST_TYPES adjustType = (searchArea) ? 
-                        teAREA_ADJUST_TYPES.AREA_ADJUST_TYPE_MAXIMIZE :
-                        teAREA_ADJUST_TYPES.AREA_ADJUST_TYPE_EDIT;
+                        teAREA_ADJUST_TYPES.AREA_ADJUST_TYPE_MAXIMUM_ON :
+                        teAREA_ADJUST_TYPES.AREA_ADJUST_TYPE_MAXIMUM_OFF;
                     teRET_CODE retCode = LogicCtrl.avlcAdjustSearchArea(adjustType, ref result);
                     // RET_CODE_FAILED is not passed to VerifyAvlc. Only other non-success codes
                     // are raised, and only a raised error skips the assignment below.
@@ -1527,11 +1527,11 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls {
             this.jtbScore.IsSensorResult = true;
             asTrackBarThumb1.ThumbHoverImage = ((System.Drawing.Image)(resources.GetObject("asTrackBarThumb1.ThumbHoverImage")));
             asTrackBarThumb1.ThumbImage = ((System.Drawing.Image)(resources.GetObject("asTrackBarThumb1.ThumbImage")));
-            asTrackBarThumb1.ThumbValue = ((uint)(0u));
+            asTrackBarThumb1.ThumbValue = 0;
             asTrackBarThumb2.ThumbHoverImage = ((System.Drawing.Image)(resources.GetObject("asTrackBarThumb2.ThumbHoverImage")));
             asTrackBarThumb2.ThumbImage = ((System.Drawing.Image)(resources.GetObject("asTrackBarThumb2.ThumbImage")));
             asTrackBarThumb2.ThumbShowFlag = false;
-            asTrackBarThumb2.ThumbValue = ((uint)(100u));
+            asTrackBarThumb2.ThumbValue = 100;
             this.jtbScore.Items.AddRange(new Keyence.AS.ImagerApplication.Views.Common.Controls.AsTrackBar.AsTrackBarThumb[] {
             asTrackBarThumb1,
             asTrackBarThumb2});
@@ -1843,18 +1843,18 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls {
             this.jtbTolerance.Font = null;
             asTrackBarThumb3.ThumbHoverImage = ((System.Drawing.Image)(resources.GetObject("asTrackBarThumb3.ThumbHoverImage")));
             asTrackBarThumb3.ThumbImage = ((System.Drawing.Image)(resources.GetObject("asTrackBarThumb3.ThumbImage")));
-            asTrackBarThumb3.ThumbValue = ((uint)(0u));
+            asTrackBarThumb3.ThumbValue = 0;
             asTrackBarThumb4.ThumbHoverImage = ((System.Drawing.Image)(resources.GetObject("asTrackBarThumb4.ThumbHoverImage")));
             asTrackBarThumb4.ThumbImage = ((System.Drawing.Image)(resources.GetObject("asTrackBarThumb4.ThumbImage")));
             asTrackBarThumb4.ThumbShowFlag = false;
-            asTrackBarThumb4.ThumbValue = ((uint)(100u));
+            asTrackBarThumb4.ThumbValue = 100;
             this.jtbTolerance.Items.AddRange(new Keyence.AS.ImagerApplication.Views.Common.Controls.AsTrackBar.AsTrackBarThumb[] {
             asTrackBarThumb3,
             asTrackBarThumb4});
             this.jtbTolerance.JudgmentAdjustButtonVisible = true;
             this.jtbTolerance.JudgmentText = "0";
             this.jtbTolerance.JudgmentTextFont = new System.Drawing.Font("MS UI Gothic", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.jtbTolerance.JudgmentValue = ((uint)(0u));
+            this.jtbTolerance.JudgmentValue = 0;
             this.jtbTolerance.MinimumSize = new System.Drawing.Size(0, 40);
             this.jtbTolerance.Name = "jtbTolerance";
             this.jtbTolerance.TabStop = false;

@@ -172,7 +172,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Forms
             
             LogicCtrlWrapper.ShootingConditionAccessor condVsaAccessor = new LogicCtrlWrapper.ShootingConditionAccessor();
             condVsaAccessor.Load();
-            var areaKind = condVsaAccessor.GetColorType() == LogicCtrlWrapper.teCMOS_TYPE.CMOS_COLOR ? LogicCtrlWrapper.teVSA_KIND.VSA_KIND_COLOR : LogicCtrlWrapper.teVSA_KIND.VSA_KIND_MONO;
+            var areaKind = condVsaAccessor.GetColorType() == LogicCtrlWrapper.teCMOS_TYPE.CMOS_COLOR ? LogicCtrlWrapper.teVSA_KIND.VSA_KIND_COLOR_AREA : LogicCtrlWrapper.teVSA_KIND.VSA_KIND_MONOCHROME_AREA;
 
             // 面積センサー追加
             Exceptions.ErrorHandler.WithErrorHandler(delegate

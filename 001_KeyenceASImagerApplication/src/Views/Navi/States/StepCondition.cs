@@ -18,6 +18,7 @@ using Keyence.AS.ImagerApplication.Views.Simulator.ForSim;
 using Keyence.AS.ImagerApplication.Properties;
 
 using ErrorHandler = Keyence.AS.ImagerApplication.Exceptions.ErrorHandler;
+using ImageDisplayMode = Keyence.AS.ImagerApplication.Views.Common.Controls.ImageDisplayPanel.ImageDisplayMode;
 
 namespace Keyence.AS.ImagerApplication.Views.Navi.States
 {
@@ -305,7 +306,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.States
 
         protected virtual void SetDisplayModeTriggerSetting()
         {
-            NaviSettingOnImageManager.SetImageDisplayMode((_conditionTriggerData.TriggerTypeInternal) ? ImageDisplayMode.NaviStep1TriggerInternal : ImageDisplayMode.NaviStep1TriggerExternal);
+            NaviSettingOnImageManager.SetImageDisplayMode((_conditionTriggerData.TriggerTypeInternal) ? ImageDisplayMode.NaviStep1TriggerInternalSetting : ImageDisplayMode.NaviStep1TriggerExternalSetting);
         }
 
         protected virtual void SetDisplayModeBrightnessAdjust()
@@ -706,8 +707,8 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.States
             // The display mode is chosen from the new trigger type, so the preview overlay matches
             // internal or external triggering.
             NaviSettingOnImageManager.SetImageDisplayMode((_conditionTriggerData.TriggerType == teTRIGGER_TYPES.TRIGGER_TYPE_INTERNAL)
-                                                              ? ImageDisplayMode.NaviStep1TriggerInternal
-                                                              : ImageDisplayMode.NaviStep1TriggerExternal);
+                                                              ? ImageDisplayMode.NaviStep1TriggerInternalSetting
+                                                              : ImageDisplayMode.NaviStep1TriggerExternalSetting);
             UpdateViewTriggerType();
             NaviSettingOnImageManager.Refresh();
             NaviSettingOnImageManager.NewImage();

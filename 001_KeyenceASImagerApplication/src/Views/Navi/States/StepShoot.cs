@@ -1203,7 +1203,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.States
                         {
                             succeeded = NaviSettingOnImageManager.Instance.ChangeMode(
                                 _shootData.PictureType == MasterSourceType.FilePictureLog ?
-                                teDRAW_MODE.DRAW_MODE_MASTER_FROM_IVALOG : teDRAW_MODE.DRAW_MODE_MASTER_FROM_IVAMASTER);
+                                teDRAW_MODE.DRAW_MODE_MASTER_FROM_IVA_LOG : teDRAW_MODE.DRAW_MODE_MASTER_FROM_IVA_MASTER);
                         });
                         // None ends the file loop in ShowFileOpenDialog without reopening the
                         // dialog.
@@ -1435,7 +1435,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.States
         private void SetStringShootButton(teTRIGGER_TYPES trigger)
         {
             // Any trigger other than internal uses the external-trigger text.
-            btnShoot.Text = trigger == teTRIGGER_TYPES.TRIGGER_INTERNAL ?
+            btnShoot.Text = trigger == teTRIGGER_TYPES.TRIGGER_TYPE_INTERNAL ?
                 StringResources.SID_STEP_SHOOT_LIVE_INTERNAL : StringResources.SID_STEP_SHOOT_LIVE_EXTERNAL;
         }
 

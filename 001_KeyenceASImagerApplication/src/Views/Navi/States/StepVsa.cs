@@ -292,7 +292,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.States
                 // The copy target is the free slot that the logic layer chooses for this tool's
                 // kind. It is shown to the user in the confirmation message before anything
                 // changes.
-                ErrHandler.VerifyAvlc(LogicCtrl.avlcGetVsaFreeIndex(type, out destNo));
+                ErrHandler.VerifyAvlc(LogicCtrl.avlcGetVsaFreeIndex(type, ref destNo));
                 succeeded = true;
             });
             if (succeeded == false) {
@@ -425,7 +425,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.States
                 bool isSetted = false;
                 ErrHandler.WithErrorHandler(delegate
                 {
-                    ErrHandler.VerifyAvlc(LogicCtrl.avlcGetVsaPositionTrapezoidBlackArea(out isSetted));
+                    ErrHandler.VerifyAvlc(LogicCtrl.avlcGetVsaPositionTrapezoidBlackArea(ref isSetted));
                 });
                 if (isSetted) {
                     AppCtrl.ShowMessageBox(StringResources.SID_MSG_VSA_POSITION_TRAPEZOID_AREA, StringResources.SID_APPLICATION_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -482,7 +482,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.States
             ErrorHandler.WithErrorHandler(delegate
             {
                 bool hit = false;
-                ErrorHandler.VerifyAvlc(LogicCtrl.avlcHitCheckActiveVsa(new LogicCtrlWrapper.tsPOINT { lX = e.X, lY = e.Y }, out hit));
+                ErrorHandler.VerifyAvlc(LogicCtrl.avlcHitCheckActiveVsa(new LogicCtrlWrapper.tsPOINT { lX = e.X, lY = e.Y }, ref hit));
                 if (hit)
                 {
                     using (VsaSettingAccessor settingAccessor = new VsaSettingAccessor())

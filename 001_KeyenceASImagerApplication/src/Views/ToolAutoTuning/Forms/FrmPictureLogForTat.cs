@@ -69,7 +69,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
                     imageBufferAccessor.Load();
 
                     // VSAアクティブインデックス取得
-                    var vsaIndex = imageBufferAccessor.GetActiveVsaIndex();
+                    short vsaIndex = imageBufferAccessor.GetActiveVsaIndex();
                     // 0xFF marks "no active VSA". When the stored one is missing or invalid, fall
                     // back to the first valid VSA and write it back. If none is valid, 0xFF is
                     // written.

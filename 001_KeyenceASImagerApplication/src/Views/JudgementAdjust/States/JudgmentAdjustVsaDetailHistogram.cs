@@ -824,7 +824,7 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust.States
         /// </summary>
         public override void NewImage()
         {
-            if (Mode == JudgmentAdjustVsaDetailState.Uninitialized)
+            if (Mode == JudgmentAdjustVsaDetailState.Init)
             {// 初期化前は処理しない。
                 return;
             }

@@ -332,7 +332,7 @@ namespace Keyence.AS.ImagerApplication.Views.Running.States
             uint nanosec;
 
             // 処理時間(ミリ秒)
-            if ((teSENSORJUDGERESULT.SENSORJUDGERESULT_NONE != RunningView.RUNNING_INFO_ACCESSOR.GetTotalJudge()))
+            if ((teSENSOR_DETECT.SENSOR_DETECT_INVALID != RunningView.RUNNING_INFO_ACCESSOR.GetTotalJudge()))
             {
                 nanosec = ConvertNanoSecToMilliSec(RunningView.RUNNING_INFO_ACCESSOR.GetExecTime());
                 value = nanosec.ToString("#,0");

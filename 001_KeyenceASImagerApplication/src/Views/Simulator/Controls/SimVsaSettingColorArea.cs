@@ -538,7 +538,7 @@ namespace Keyence.AS.ImagerApplication.Views.Simulator.Controls
 				ref memOver
 				);
 			switch(ret) {
-				case teRET_CODE.RET_CODE_OK:
+				case teRET_CODE.RET_CODE_SUCCESS:
 					break;
 				// Only a failure reported with memOver gets the dedicated memory message; every
 				// failure still reaches VerifyAvlc.

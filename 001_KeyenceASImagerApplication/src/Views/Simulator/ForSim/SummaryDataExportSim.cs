@@ -262,7 +262,7 @@ namespace Keyence.AS.ImagerApplication.Views.Simulator.ForSim
                 case teVSA_KIND.VSA_KIND_MONOCHROME_AREA:
                     if (iHiEnable)
                     {
-                        divideCount = (LogicCtrl.AREA_DTETECT_AREA_999_LIMIT == iHiThreshold) ? VSA_KIND_AREA_999_DIVIDE_COUNT : VSA_KIND_AREA_100_DIVIDE_COUNT;
+                        divideCount = (uint)((LogicCtrl.AREA_DTETECT_AREA_999_LIMIT == iHiThreshold) ? VSA_KIND_AREA_999_DIVIDE_COUNT : VSA_KIND_AREA_100_DIVIDE_COUNT);
                     }
                     else
                     {

@@ -85,7 +85,7 @@ namespace Keyence.AS.ImagerApplication.Views.Simulator.Forms
                     accessor.Load();
 
                     // VSAが存在しない場合はスキップ。
-                    if( teVSA_KIND.VSA_KIND_NOT_EXIST == accessor.GetVsaType() ) {
+                    if( teVSA_KIND.VSA_KIND_NONE == accessor.GetVsaType() ) {
                         // A missing VSA is skipped, so list positions do not match VSA indexes.
                         // The index is carried as the entry key instead.
                         continue;

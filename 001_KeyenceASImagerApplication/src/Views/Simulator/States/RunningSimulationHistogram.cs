@@ -680,7 +680,7 @@ namespace Keyence.AS.ImagerApplication.Views.Simulator.States
             if ((0 > _simulatorLogInfoAccessor.GetActiveIndex()) ||
                 (!_simulatorLogAccessor.GetAttrState()) ||
                 (null == NaviSettingOnImageManager.Instance) ||
-                (ENaviMode.None == NaviSettingOnImageManager.Instance.Mode))
+                (teDRAW_MODE.DRAW_MODE_NONE == NaviSettingOnImageManager.Instance.Mode))
             {
                 jtbScore.JudgmentValue = 0;
                 jtbScore.SensorJudgeResult = teSENSORJUDGERESULT.SENSORJUDGERESULT_INVALID;

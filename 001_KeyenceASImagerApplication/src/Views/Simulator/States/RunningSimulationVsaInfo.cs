@@ -430,7 +430,7 @@ namespace Keyence.AS.ImagerApplication.Views.Simulator.States
             if (0 <= _simulatorLogInfoAccessor.GetActiveIndex() &&
                 _simulatorLogAccessor.GetAttrState() &&
                 NaviSettingOnImageManager.Instance != null &&
-                NaviSettingOnImageManager.Instance.Mode != NaviSettingOnImageManager.NaviState.Sensor)
+                NaviSettingOnImageManager.Instance.Mode != teDRAW_MODE.DRAW_MODE_SENSOR_PARAM_EDITING_SIMULATOR)
             {
                 // The value is shown only when a log index is set, its attributes were read, and
                 // the navigation is not in Sensor mode; otherwise it is reset to 0 with an invalid

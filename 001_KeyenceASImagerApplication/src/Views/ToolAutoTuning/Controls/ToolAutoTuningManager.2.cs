@@ -66,7 +66,7 @@ public partial class ToolAutoTuningManager : Views.Common.States.StateList<ToolA
 
                         return;
                     }
-                    case teTUNING_CHECK_RESULTS.TUNING_CHECK_RESULT_NORMAL:
+                    case teTUNING_CHECK_RESULTS.TUNING_CHECK_RESULT_OK:
                         break;
                     // This includes TUNING_CHECK_RESULT_MAX, which CheckTuningMemory returns when
                     // the camera call itself failed.

@@ -527,7 +527,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 
                 // Only a full success continues. A memory shortage, or any other check result,
                 // gives Warning, which leads to End in ModeChange.
-                _stateResult = checkMemoryResults == LogicCtrlWrapper.teTUNING_CHECK_RESULTS.TUNING_CHECK_RESULT_SUCCEEDED
+                _stateResult = checkMemoryResults == LogicCtrlWrapper.teTUNING_CHECK_RESULTS.TUNING_CHECK_RESULT_OK
                     ? StateResult.Continue
                     : StateResult.Warning;
                 return;

@@ -475,8 +475,8 @@ namespace Keyence.AS.ImagerApplication.Views.BankList
                 panel.LowThreshold   = colorAreaAccessor.GetLowThreshold();
                 panel.HiThresholdType= colorAreaAccessor.GetHiThresholdType();
                 // The high threshold is read only when a high-threshold type is set; with
-                // RNG_THD_NO only the low threshold is shown.
-                if (teGRAY_THRESHOLD_TYPE.RNG_THD_NO != colorAreaAccessor.GetHiThresholdType())
+                // HITHRESHOLDSETTING_INVALID only the low threshold is shown.
+                if (teHITHRESHOLDSETTING.HITHRESHOLDSETTING_INVALID != colorAreaAccessor.GetHiThresholdType())
                 {
                     panel.HiThreshold= colorAreaAccessor.GetHiThreshold();
                 }
@@ -493,7 +493,7 @@ namespace Keyence.AS.ImagerApplication.Views.BankList
                 monoAreaAccessor.Load();
                 panel.LowThreshold  = monoAreaAccessor.GetLowThreshold();
                 panel.HiThresholdType = monoAreaAccessor.GetHiThresholdType();
-                if (teGRAY_THRESHOLD_TYPE.RNG_THD_NO != monoAreaAccessor.GetHiThresholdType())
+                if (teHITHRESHOLDSETTING.HITHRESHOLDSETTING_INVALID != monoAreaAccessor.GetHiThresholdType())
                 {
                     panel.HiThreshold = monoAreaAccessor.GetHiThreshold();
                 }

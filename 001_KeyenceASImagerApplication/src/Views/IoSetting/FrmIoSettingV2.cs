@@ -18,7 +18,7 @@ namespace Keyence.AS.ImagerApplication.Views.IoSetting
                 // Load must come before GetProtocol so the protocol is read from current settings.
                 fieldNetwork.Load();
 
-                if (fieldNetwork.GetProtocol() != LogicCtrlWrapper.InOutFieldNetworkData.teFIELD_NETWORK_PROTOCOL.teFLDNET_PROTOCOL_UNUSED)
+                if (fieldNetwork.GetProtocol() != LogicCtrlWrapper.teFIELD_NETWORK_PROTOCOL.FIELD_NETWORK_PROTOCOL_DISABLE)
                 {
                     Controllers.AppCtrl.ShowMessageBox(Properties.StringResources.SID_MSG_IO_SETTING_FIELDNET_CAUTION,
                         Properties.StringResources.SID_APPLICATION_NAME,

@@ -1710,7 +1710,7 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting
                     {
                         succeeded = false;
                         // confirmAct is always null here, so the delegate below is always used.
-                        confirmAct = confirmAct ?? delegate()
+                        confirmAct = confirmAct ?? (ErrorHandler.Action)delegate()
                         {
                             // ネットワーク設定を変更したか？
                             if ((this._settingData.InTxn & DetailSettingData.EditState.NetSetting) != 0 ||

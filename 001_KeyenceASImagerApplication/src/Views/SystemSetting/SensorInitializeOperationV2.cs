@@ -35,7 +35,7 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting
             using (var field = new FieldNetworkAccessor())
             {
                 field.Load();
-                if (field.GetProtocol() != OPTION_BOARD_PROTOCOL.NONE)
+                if (field.GetProtocol() != teFIELD_NETWORK_PROTOCOL.FIELD_NETWORK_PROTOCOL_DISABLE)
                 {
                     _rebootRequired = true;
                 }
@@ -86,7 +86,7 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting
                 using (var info = new ConnectionInfoAccessor())
                 {
                     info.Load();
-                    if (info.GetType() == CONNECTION_TYPE.DIRECT)
+                    if (info.GetType() == teCONNECTION_TYPES.CONNECTION_TYPE_DIRECT)
                     {
                         autoRecreateNCClient = true;
                     }

@@ -931,7 +931,7 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Controls
                 // The choice is made from the cached model flag set in Construct.
                 teCAMERA_STATES state = _data.AutoFocusModel
                                            ? teCAMERA_STATES.CAMERA_STATE_INSTALL_ADJUST
-                                           : teCAMERA_STATES.CAMERA_STATE_FOCUS_MANUAL;
+                                           : teCAMERA_STATES.CAMERA_STATE_INSTALL_FOCUSING;
 
                 ErrorHandler.VerifyAvlc(LogicCtrl.avlcChangeState(state));
                 succeeded = true;

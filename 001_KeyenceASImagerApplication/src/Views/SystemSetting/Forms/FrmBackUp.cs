@@ -561,7 +561,7 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms
                     this.Close();
                     break;
                 case teUSER_MESSAGES.UM_BACKUP_CAMERA_MEMORY_PROGRESS:
-                    this.OnBackUpCameraMemoryProgress(e.LhsParam, e.RhsParam);
+                    this.OnBackUpCameraMemoryProgress((long)e.LhsParam, (long)e.RhsParam);
                     e.Done = true;
                     break;
                 // Only the progress form closes here. The backup dialog stays open with no result

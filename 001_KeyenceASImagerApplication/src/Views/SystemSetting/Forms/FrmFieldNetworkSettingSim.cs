@@ -3,8 +3,9 @@ using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Properties;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
+using Keyence.AS.ImagerApplication.Views.SystemSetting.Forms;
 
-namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms
+namespace Keyence.AS.ImagerApplication.Views.Simulator.ForSim
 {
     /// <summary>
     /// 現場ネットワーク設定画面の、シミュレーション環境向けの型

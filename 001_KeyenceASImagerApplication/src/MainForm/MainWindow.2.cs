@@ -487,7 +487,7 @@ namespace Keyence.AS.ImagerApplication.MainForm
                 fieldNetwork.Load();
 
                 // LAN接続、かつCAMERA_FIELD_NETWORK_PNIOの場合は確認ダイアログを表示する
-                if (connectInfo.GetType() == teCONNECTION_TYPE.CONNECTION_TYPE_LAN
+                if (connectInfo.GetType() == teCONNECTION_TYPES.CONNECTION_TYPE_NETWORK
                     && fieldNetwork.GetProtocol() == teFIELD_NETWORK_PROTOCOL.FIELD_NETWORK_PROTOCOL_PROFINET)
                 {
                     DialogResult selectedValue = MessageBox.Show(

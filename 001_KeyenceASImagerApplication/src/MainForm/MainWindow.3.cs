@@ -76,29 +76,29 @@ namespace Keyence.AS.ImagerApplication.MainForm
         //画面選択(設定→パターンZONE)
         private void tsMenuItemDisplayPatternZone1_Click(object sender, EventArgs e)
         {
-            if (DisplayPatternClicked != null)
+            if (SelectedIndexChanged != null)
             {
                 SetDisplayPattern(teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_ZONE1);
-                DisplayPatternClicked(sender, e);
+                SelectedIndexChanged(sender, e);
             }
         }
         //画面選択(設定→パターンZONE)
         private void tsMenuItemDisplayPatternZone2_Click(object sender, EventArgs e)
         {
-            if (DisplayPatternClicked != null)
+            if (SelectedIndexChanged != null)
             {
                 SetDisplayPattern(teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_ZONE2);
-                DisplayPatternClicked(sender, e);
+                SelectedIndexChanged(sender, e);
             }
         }
         //画面選択(設定→パターンZONE)
         private void tsMenuItemDisplayPatternZone_Click(object sender, EventArgs e)
         {
-            if (DisplayPatternClicked != null)
+            if (SelectedIndexChanged != null)
             {
                 // This parent menu item selects the same pattern as the Zone1 item.
                 SetDisplayPattern(teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_ZONE1);
-                DisplayPatternClicked(sender, e);
+                SelectedIndexChanged(sender, e);
             }
         }
 
@@ -816,5 +816,369 @@ namespace Keyence.AS.ImagerApplication.MainForm
 
             return bProcessed;
         }
+
+        #region 接続・メニュー状態
+
+        /// <summary>
+        /// 接続メニューを表示する。接続できた場合にOKを返す。
+        /// </summary>
+        public DialogResult ShowConnectionMenu()
+        {
+            // The menu is kept in a field while it is open, so that error boxes and the password
+            // dialog can use it as their owner.
+            _frmConnectionMenu = new FrmConnectionMenu(OnConnected);
+            try
+            {
+                return AppCtrl.ShowDialog(_frmConnectionMenu);
+            }
+            finally
+            {
+                _frmConnectionMenu.Dispose();
+                _frmConnectionMenu = null;
+            }
+        }
+
+        /// <summary>
+        /// 接続完了時の処理。接続したセンサのパスワード設定を読み込む。
+        /// </summary>
+        private void OnConnected()
+        {
+            // The password setting belongs to the sensor, so it is read again once one is
+            // connected; a sensor that uses a password starts locked.
+            _disconnectedMessageReceived = false;
+            Program.PasswordManager.UpdatePasswordSettting(true);
+        }
+
+        /// <summary>
+        /// 切断して、接続メニューからやり直す。
+        /// </summary>
+        private void ForceCloseReconnect()
+        {
+            Program.Reconnecting = true;
+            AppCtrl.ForceClose();
+        }
+
+        /// <summary>
+        /// ダイアログをモーダル表示する。
+        /// </summary>
+        /// <param name="dialog">表示するダイアログ。タスクバー表示は呼び出し側で設定する。</param>
+        /// <param name="owner">所有者</param>
+        public DialogResult ShowInTaskbarDialog(Form dialog, Control owner)
+        {
+            return AppCtrl.ShowDialog(dialog, owner);
+        }
+
+        /// <summary>
+        /// メイン画面を指定の領域の中央に置く。
+        /// </summary>
+        private void CenteringForm(Rectangle area)
+        {
+            StartPosition = FormStartPosition.Manual;
+            Location = new Point(
+                area.Left + Math.Max(0, (area.Width - Width) / 2),
+                area.Top + Math.Max(0, (area.Height - Height) / 2));
+        }
+
+        /// <summary>
+        /// 画像表示ボタンの文字サイズを返す。
+        /// </summary>
+        public static ViewChangeButtonStyleInfo GetViewChangeButtonFontInfo()
+        {
+            return new ViewChangeButtonStyleInfo { FontSizeL = 14.0F, FontSizeS = 12.0F };
+        }
+
+        /// <summary>
+        /// マニュアル(PDF)を開く。
+        /// </summary>
+        public static void OpenManual()
+        {
+            // One manual per display language, beside the program.
+            string path = System.IO.Path.Combine(Application.StartupPath, "Manual",
+                System.Threading.Thread.CurrentThread.CurrentUICulture.Name + ".pdf");
+            try
+            {
+                if (System.IO.File.Exists(path))
+                {
+                    System.Diagnostics.Process.Start(path);
+                    return;
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine(ex.Message);
+            }
+            AppCtrl.ShowMessageBox(StringResources.SID_TS_MANUSL_ERR_OPEN_PDF, StringResources.SID_APPLICATION_NAME,
+                MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        }
+
+        /// <summary>
+        /// シミュレータで開くIVAファイルを確認する。開けない場合はfalse。
+        /// </summary>
+        private bool CheckIvaFile(string filePath)
+        {
+            string modelName = new string('\0', LogicCtrl.MAX_MODEL_STR_LENGTH + 1);
+            teIV_FILE_LOAD_ERRORS err = teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_NONE;
+            bool succeeded = false;
+            ErrorHandler.WithErrorHandler(() =>
+            {
+                ErrorHandler.VerifyAvlc(LogicCtrl.avlcCheckIvaFile(filePath, true, modelName, (short)(LogicCtrl.MAX_MODEL_STR_LENGTH + 1), ref err));
+                succeeded = (err == teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_NONE);
+            });
+            // A file of another model is the one case that gets its own message.
+            if (err == teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_COMPATIBLE)
+            {
+                AppCtrl.ShowMessageBox(this,
+                    string.Format(Error.ErriError.GetErriString(teERRI.ERRI_COMPATIBLE_NG_IV_FILE), modelName.Replace("\0", string.Empty)),
+                    StringResources.SID_APPLICATION_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            return succeeded;
+        }
+
+        /// <summary>
+        /// 表示中の画面の画像表示パネル。どちらの画面も表示していなければnull。
+        /// </summary>
+        private ImageDisplayPanel CurrentImageDisplayPanel
+        {
+            get
+            {
+                if (_currentView != null && _currentView == _runningView)
+                {
+                    return _runningView.ImageDisplayPanel;
+                }
+                if (_currentView != null && _currentView == _vsasettingView)
+                {
+                    return _vsasettingView.ImageDisplayPanel;
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// 表示パターンを画像表示パネルの選択に反映する。
+        /// </summary>
+        private void SetDisplayPattern(teVSA_DISPLAY_PATTERNS pattern)
+        {
+            ImageDisplayPanel panel = CurrentImageDisplayPanel;
+            if (panel == null || panel.PatternParam == null)
+            {
+                return;
+            }
+            // A pattern that the panel does not offer for the active tool leaves the choice as it is.
+            for (int i = 0; i < panel.PatternParam.Length; i++)
+            {
+                if (panel.PatternParam[i].VsaDisplayPattern == pattern)
+                {
+                    panel.ToolCmbDisplayPattern.SelectedIndex = i;
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// メニューを開く前に状態を最新にする。
+        /// </summary>
+        private void MainMenuItemFile_DropDownOpening(object sender, EventArgs e)
+        {
+            TsMenuItemUpdate(sender, e);
+            TsMenuItemSaveImageUpdate(sender, e);
+        }
+
+        /// <summary>
+        /// 画面を読み込んだ後のメニュー状態。
+        /// </summary>
+        private void SetTsMenuItem()
+        {
+            TsMenuItemStateConnect();
+        }
+
+        /// <summary>
+        /// 未接続時のメニュー状態。終了とヘルプだけ使える。
+        /// </summary>
+        private void TsMenuItemStateDiscconect()
+        {
+            foreach (ToolStripItem item in menuStrip.Items)
+            {
+                item.Enabled = (item == tsMenuItemFile || item == tsMenuItemHelp);
+            }
+            foreach (ToolStripItem item in tsMenuItemFile.DropDownItems)
+            {
+                item.Enabled = (item == tsMenuItemEnd || item == tsMenuItemEndSim);
+            }
+        }
+
+        /// <summary>
+        /// 接続時のメニュー状態。
+        /// </summary>
+        private void TsMenuItemStateConnect()
+        {
+            foreach (ToolStripItem item in menuStrip.Items)
+            {
+                item.Enabled = true;
+            }
+            foreach (ToolStripItem item in tsMenuItemFile.DropDownItems)
+            {
+                item.Enabled = true;
+            }
+        }
+
+        /// <summary>
+        /// 運転画面のメニュー状態。統計・ツール情報と表示設定は運転画面だけのもの。
+        /// </summary>
+        private void TsMenuItemRunnnig()
+        {
+            SetRunningOnlyMenuEnabled(true);
+            SetImageMenuState(_runningView.ImageDisplayPanel);
+        }
+
+        /// <summary>
+        /// 設定画面のメニュー状態。
+        /// </summary>
+        private void TsMenuItemSetting()
+        {
+            SetRunningOnlyMenuEnabled(false);
+            SetImageMenuState(_vsasettingView.ImageDisplayPanel);
+        }
+
+        private void SetRunningOnlyMenuEnabled(bool enabled)
+        {
+            tsMenuItemViewStatisticsInfo.Enabled = enabled;
+            tsMenuItemViewToolInfo.Enabled = enabled;
+            tsMenuItemResetStatistics.Enabled = enabled;
+            tsMenuItemManualTriggerButton.Enabled = enabled;
+            tsMenuItemRunningImage.Enabled = enabled;
+        }
+
+        /// <summary>
+        /// 画像メニューを画像表示パネルのツールボタンの状態に合わせる。
+        /// </summary>
+        private void SetImageMenuState(ImageDisplayPanel panel)
+        {
+            tsMenuItemSmall.Enabled = panel.ToolBtnSmall.Enabled;
+            tsMenuItemLarge.Enabled = panel.ToolBtnLarge.Enabled;
+            tsMenuItemFit.Checked = panel.ToolBtnFit.Checked;
+            tsMenuItemManualTrigger.Enabled = panel.ToolBtnManualTrigger.Enabled;
+            tsMenuItemSaveFolder.Enabled = panel.ToolBtnSaveFolder.Enabled;
+            tsMenuItemDisplayPattern.Enabled = panel.ToolCmbDisplayPattern.Enabled;
+
+            // Each pattern item can be chosen when the panel offers its pattern, and the shown one
+            // is checked.
+            var items = new[]
+            {
+                new { Item = tsMenuItemDisplayPatternThrough, Pattern = teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_THROUGH },
+                new { Item = tsMenuItemDisplayPatternSimple, Pattern = teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_FRAME },
+                new { Item = tsMenuItemDisplayPatternZone, Pattern = teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_ZONE1 },
+                new { Item = tsMenuItemDisplayPatternZone1, Pattern = teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_ZONE1 },
+                new { Item = tsMenuItemDisplayPatternZone2, Pattern = teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_ZONE2 },
+            };
+            foreach (var entry in items)
+            {
+                bool offered = false;
+                if (panel.PatternParam != null)
+                {
+                    foreach (DisplayPatternParam param in panel.PatternParam)
+                    {
+                        offered |= (param.VsaDisplayPattern == entry.Pattern);
+                    }
+                }
+                entry.Item.Enabled = offered;
+                entry.Item.Checked = (panel.DisplayPattern == entry.Pattern);
+            }
+        }
+
+        #endregion
+
+        #region エラー通知
+
+        /// <summary> ErriErrorイベントのハンドラ </summary>
+        private EventHandler<MessageErriEventArgs> _erriErrorHandler;
+
+        /// <summary>
+        /// エラー管理からの通知を購読者へ伝え、確認後の処理を行う。
+        /// </summary>
+        public void NotifyErriError(MessageErriEventArgs e)
+        {
+            EventHandler<MessageErriEventArgs> handler = _erriErrorHandler;
+            if (handler != null)
+            {
+                handler(this, e);
+            }
+
+            bool isDisconnected = (Error.ErriError.ErrorProcessKind.MaskKind & e.ErrorProcessKind) == Error.ErriError.ErrorProcessKind.Disconnected;
+            if (e.Happend)
+            {
+                // Ending online must not talk to a sensor that is gone.
+                _disconnectedMessageReceived |= isDisconnected;
+                return;
+            }
+
+            // What follows runs once the user has confirmed the error box.
+            if ((Error.ErriError.ErrorProcessKind.IvaSave & e.ErrorProcessKind) != 0)
+            {
+                // The settings are offered for saving before the sensor data is dropped.
+                using (FrmCameraSystemError form = new FrmCameraSystemError(e.Message))
+                {
+                    AppCtrl.ShowDialog(form, this);
+                }
+                e.Done = true;
+            }
+            if ((Error.ErriError.ErrorProcessKind.ApplicationAbort & e.ErrorProcessKind) != 0)
+            {
+                Program.Aborting = true;
+                AppCtrl.ForceClose();
+                e.Done = true;
+            }
+            else if (isDisconnected)
+            {
+                // A lost connection starts again from the connection menu.
+                Disconnect();
+                e.Done = true;
+            }
+        }
+
+        #endregion
+
+        #region バンク・ツールの記憶
+
+        /// <summary> 記憶したツール番号 </summary>
+        private byte _activeVsaIndex;
+
+        /// <summary>
+        /// 現在のプログラム(バンク)とツールを記憶する。
+        /// </summary>
+        public void SaveNowBankAndVsa()
+        {
+            ReadNowBankAndVsa(out _activeBankNumber, out _activeVsaIndex);
+        }
+
+        /// <summary>
+        /// 記憶したプログラムとツールが現在と同じか。記憶が無ければ比べずにtrue。記憶は一度の比較で消える。
+        /// </summary>
+        public bool CompareSaveBankAndVsaWithNow()
+        {
+            if (_activeBankNumber == BANK_INVALID_INDEX)
+            {
+                return true;
+            }
+            short bankNumber;
+            byte vsaIndex;
+            ReadNowBankAndVsa(out bankNumber, out vsaIndex);
+            bool same = (bankNumber == _activeBankNumber) && (vsaIndex == _activeVsaIndex);
+            _activeBankNumber = BANK_INVALID_INDEX;
+            return same;
+        }
+
+        private static void ReadNowBankAndVsa(out short bankNumber, out byte vsaIndex)
+        {
+            using (SelectBankAccessor bank = new SelectBankAccessor())
+            using (ActiveVsaIndexAccessor vsa = new ActiveVsaIndexAccessor())
+            {
+                bank.Load();
+                vsa.Load();
+                bankNumber = bank.GetActiveBankNumber();
+                vsaIndex = vsa.GetActiveVsaIndex();
+            }
+        }
+
+        #endregion
     }
 }

@@ -267,7 +267,7 @@ namespace Keyence.AS.ImagerApplication.MainForm
 			}
 
 			// -- カメラ停止要求 --
-			Action wait = null;
+			ErrorHandler.Action wait = null;
 			{
 				bool succeeded = false;
 				ushort restCount = 0;
@@ -354,12 +354,12 @@ namespace Keyence.AS.ImagerApplication.MainForm
 						// The handler is attached before the modal dialog opens so no message is
 						// missed. It is detached in finally so later messages do not reach a
 						// closed form.
-						Program.MainWindow.UserMessageReceived += onFtpTransfer;
+						Program.MainWindow.UserMessage += onFtpTransfer;
 						try {
 							AppCtrl.ShowDialog(frm, owner);
 						}
 						finally {
-							Program.MainWindow.UserMessageReceived -= onFtpTransfer;
+							Program.MainWindow.UserMessage -= onFtpTransfer;
 						}
 						return ftpTransferSucceeded;
 					}

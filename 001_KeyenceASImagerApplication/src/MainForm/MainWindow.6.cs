@@ -77,6 +77,17 @@ namespace Keyence.AS.ImagerApplication.MainForm
             ExecutingCapture,
         }
 
+        /// <summary>
+        /// 接続種別から見たIPアドレスの表示可否。値は接続種別(teCONNECTION_TYPES)と同じ。
+        /// </summary>
+        public enum eDispname
+        {
+            /// <summary>直接接続: アドレスは自動で割り当てられるので表示しない</summary>
+            Prohibit = 0,
+            /// <summary>ネットワーク接続</summary>
+            Permit = 1,
+        }
+
         #endregion
     }
 }

@@ -200,7 +200,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Controls
 			sb.AppendFormat("{0}\t{1}\t{2}", text, ExportBase.AssertNewline(StringResources.SID_SYSTEM_SETTING_LBL_PROTOCOL), ExportBase.AssertNewline(FrmSystemSettingV2.FieldNetworkProtocolToString(this._systemDataV2.FieldNetworkProtocol))).AppendLine();
 			// The handshake row is written only when a protocol is selected; with FF_PROF_NET_NONE
 			// the section is a single protocol row.
-			if (this._systemDataV2.FieldNetworkProtocol != teFIELD_NETWORK_PROTOCOL.FF_PROF_NET_NONE)
+			if (this._systemDataV2.FieldNetworkProtocol != teFIELD_NETWORK_PROTOCOL.FIELD_NETWORK_PROTOCOL_DISABLE)
 			{
 				sb.AppendFormat("{0}\t{1}\t{2}", text, ExportBase.AssertNewline(StringResources.SID_SYSTEM_SETTING_LBL_DATA_HANDSHAKE), ExportBase.AssertNewline(FrmSystemSettingV2.FieldNetworkDataHandshakeToString(this._systemDataV2.FieldNetworkDataHandshake))).AppendLine();
 			}

@@ -419,6 +419,49 @@ namespace Keyence.AS.ImagerApplication.MainForm.Controls
             }
         }
 
+        // Shows the local network interfaces in a list and selects the one used last time.
+        public static void ShowNetworkInterfaces(ComboBox comboBox, List<NetworkInterfaceInfo> nicInfos)
+        {
+            comboBox.Items.Clear();
+            foreach (NetworkInterfaceInfo nicInfo in nicInfos)
+            {
+                comboBox.Items.Add(nicInfo);
+            }
+            comboBox.SelectedIndex = SelectDefaultNetworkInterfaceIndex(nicInfos);
+        }
+
+        // Makes the interface chosen in the list the connector's local one; false if none is chosen or it cannot be used.
+        public static bool SetLocalNetworkInterface(Connector connector, ComboBox comboBox)
+        {
+            NetworkInterfaceInfo nicInfo = comboBox.SelectedItem as NetworkInterfaceInfo;
+            if (nicInfo == null || !ValidateMonitorNetworkInterfaceInfo(nicInfo))
+            {
+                return false;
+            }
+            connector.LocalNetworkInterfaceInfo = nicInfo;
+            return true;
+        }
+
+        // Reports a finished connect: the error of a failure, or the warnings of a success.
+        public static void ShowConnectResult(ConnectResult result)
+        {
+            if (result.ErriErrorHappend)
+            {
+                Program.MainWindow.ShowErriError(result.Erri);
+            }
+            else if (result.HasErrorMessage)
+            {
+                AppCtrl.ShowMessageBox(result.ErrorMessage, StringResources.SID_APPLICATION_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else if (result.HasWarningMessage)
+            {
+                foreach (string message in result.WarningMessages)
+                {
+                    AppCtrl.ShowMessageBox(message, StringResources.SID_APPLICATION_NAME, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+            }
+        }
+
         // Validates monitor network interface info.
         public static bool ValidateMonitorNetworkInterfaceInfo(NetworkInterfaceInfo networkInterfaceInfo)
         {

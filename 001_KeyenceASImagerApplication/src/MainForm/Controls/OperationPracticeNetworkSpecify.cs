@@ -44,7 +44,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Controls
                 // connect starts.
                 ErrorHandler.VerifyAvlc(LogicCtrl.avlcInitConnectionInfo(ConnectionUtils.ToNetSetting(Connector.LocalNetworkInterfaceInfo)));
                 ErrorHandler.VerifyAvlc(LogicCtrl.avlcAutoConnect(
-                    Reconnecting ? teCONNECTS.CONNECT_SPECIFIED_RECONNECT : teCONNECTS.CONNECT_SPECIFIED,
+                    Reconnecting ? teCONNECTS.CONNECT_CHANGE : teCONNECTS.CONNECT_SPECIFY,
                     ConnectionUtils.ToConnectTarget(TargetAddress, TargetPortNo),
                     ConnectionUtils.ToNetSetting(Connector.LocalNetworkInterfaceInfo)));
                 // No takeover confirmation case is handled here, so a CONFIRM message is left

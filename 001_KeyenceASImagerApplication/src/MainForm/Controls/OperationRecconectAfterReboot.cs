@@ -76,7 +76,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Controls
                 con.Load();
                 // Only direct and network connection types set a message; any other type keeps the
                 // form's existing text.
-                if (con.GetType() == teCONNECTION_TYPES.CONNECTION_TYPE_DIR)
+                if (con.GetType() == teCONNECTION_TYPES.CONNECTION_TYPE_DIRECT)
                 {
                     frmProgressBar.Message = StringResources.SID_CONNECTION_CONNECTING_DIRECT;
                 }

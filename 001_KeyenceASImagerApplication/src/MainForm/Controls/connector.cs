@@ -109,7 +109,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Controls
 					teRET_CODE result = LogicCtrl.avlcGetAutoAssignIP(autoAssignIpForLogicCtrl, netSetting);
 					// On a non-normal code autoAssignIp stays null and the method returns Failed
 					// below with no message.
-					if (result != teRET_CODE.RET_CODE_NORMAL)
+					if (result != teRET_CODE.RET_CODE_SUCCESS)
 					{
 						return;
 					}

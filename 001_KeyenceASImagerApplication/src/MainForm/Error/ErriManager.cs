@@ -288,7 +288,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
 
                 // The low 4 bits of ProcessKind select the process kind; only the trigger retry
                 // kind rechecks the cable.
-                if ((int)ErriError.ErrorProcessKind.RetryTrigger == (15 & (int)erriError.ProcessKind))
+                if ((int)ErriError.ErrorProcessKind.Trigger == (15 & (int)erriError.ProcessKind))
                 {
                     // 状態を再確認して、継続チェックを継続・終了する
 
@@ -318,7 +318,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
                 }
 
                 // エラーの通知
-                if ((int)ErriError.ErrorProcessKind.SoftError == (3840 & (int)erriError.ProcessKind))
+                if ((int)ErriError.ErrorProcessKind.NotifyMainWindow == (3840 & (int)erriError.ProcessKind))
                 {
                     // メインウィンドウへエラーを通知する
                     MessageErriEventArgs ee = new MessageErriEventArgs(erriError.Erri,
@@ -333,7 +333,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
                 if (!happend && !e.IsContinue)
                 {
                     // エラークリアしたかチェック
-                    if ((int)ErriError.ErrorProcessKind.ClearCamError == (49152 & (int)erriError.ProcessKind) && e.Done)
+                    if ((int)ErriError.ErrorProcessKind.DelayClearError == (49152 & (int)erriError.ProcessKind) && e.Done)
                     {
                         // カメラのエラーのクリア
                         LogicCtrl.avlcClearCameraError(erriError.Erri);
@@ -343,7 +343,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
                     }
 
                     // すべてのエラーをクリアするかチェック
-                    if ((int)ErriError.ErrorProcessKind.ClearAllError == (12288 & (int)erriError.ProcessKind))
+                    if ((int)ErriError.ErrorProcessKind.AllDelete == (12288 & (int)erriError.ProcessKind))
                     {
                         AllDeleteErrors();
                     }

@@ -35,7 +35,7 @@ internal static class LogicCtrlPINVOKE {
     { "THUMBNAIL_BUFF_IMAGE_LENGTH", Sensor.ThumbWidth * Sensor.ThumbHeight },
     { "COORDINATESCALING", 16 }, { "ANGLESCALING", 10 },
     { "BANK_MAX_NUM", Sensor.Banks }, { "VSA_MAX_NUM", Sensor.Tools }, { "POS_VSA_INDEX", Sensor.PosTool },
-    { "NO_VSA", Sensor.NoTool }, { "LOGIC_OUTPUT_MAX", 4 }, { "MAX_IN_NUM", 6 }, { "MAX_OUT_NUM", 8 },
+    { "NO_VSA", Sensor.NoTool }, { "LOGIC_OUTPUT_MAX", 4 }, { "MAX_IN_NUM", 6 }, { "MAX_OUT_NUM", 4 },
     { "LOG_IMAGE_MAX_NUM", Sensor.LogMax }, { "TAT_IMAGE_MAX", Sensor.RegisteredMax },
     { "COLOR_CMOS_TYPE_LOG_IMAGE_MAX_NUM", Sensor.LogMax }, { "MONO_CMOS_TYPE_LOG_IMAGE_MAX_NUM", Sensor.LogMax },
     { "COLOR_CMOS_TYPE_FTP_ENABLED_LOG_IMAGE_MAX_NUM", Sensor.LogMax / 2 },
@@ -933,315 +933,315 @@ internal static class LogicCtrlPINVOKE {
   public static int WORD_MAX_get() => Const("WORD_MAX");
   public static int WORD_MIN_get() => Const("WORD_MIN");
   public static int WORKMEMORY_SIZE_get() => Const("WORKMEMORY_SIZE");
-  public static int avlcAbortAsyncProcess() => default;
-  public static int avlcAbortWaitFtpTransfer() => default;
-  public static int avlcAddRegisteredImage(int eState, int eSource, short nIndex) => default;
-  public static int avlcAddSimulatorLog__SWIG_0(short nDstIdx, int eSource, short nIndex) => default;
-  public static int avlcAddSimulatorLog__SWIG_1(short nDstIdx, int eSource) => default;
-  public static int avlcAddVsaAreaMask(short nVsaNo, byte byValid, ref teADD_MASK_RESULT peResult) => default;
-  public static int avlcAddVsaSetting(int eType, ref short pnVsaNo) => default;
-  public static int avlcAdjustPictureSizeArea__SWIG_0(int eType, ref teAREA_ADJUST_RESULT peResult) => default;
-  public static int avlcAdjustPictureSizeArea__SWIG_1(int eType) => default;
-  public static int avlcAdjustSearchArea__SWIG_0(int eType, ref teAREA_ADJUST_RESULT peResult) => default;
-  public static int avlcAdjustSearchArea__SWIG_1(int eType) => default;
-  public static int avlcAllDeleteVsaAreaMask(short nVsaNo) => default;
-  public static int avlcAutoBrightnessAdjust() => default;
-  public static int avlcAutoConnect__SWIG_0(int eConnect, HandleRef pTarget, HandleRef pMonitorSetting) => default;
-  public static int avlcAutoConnect__SWIG_1(int eConnect, HandleRef pTarget) => default;
-  public static int avlcAutoConnect__SWIG_2(int eConnect) => default;
-  public static int avlcAutoConnect__SWIG_3() => default;
-  public static int avlcAutoFocus() => default;
-  public static int avlcAutoTuning(int eState, int eSource, short nIndex) => default;
-  public static int avlcAutoTuningFromFile__SWIG_0(int eType) => default;
-  public static int avlcAutoTuningFromFile__SWIG_1() => default;
-  public static int avlcAutoWhiteBalance() => default;
-  public static int avlcBackupBankSetting() => default;
-  public static int avlcBackupCameraMemoryForDAT2(string pwcFilePath) => default;
-  public static int avlcBackupCameraMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => default;
-  public static int avlcBackupCameraMemory__SWIG_1(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter) => default;
-  public static int avlcBackupSimulatorMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => default;
-  public static int avlcBackupSimulatorMemory__SWIG_1(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter) => default;
-  public static int avlcBackupSimulatorSetting() => default;
-  public static int avlcBackupTATData() => default;
-  public static int avlcBackupVsaSetting() => default;
-  public static int avlcCameraFirmwareUpdate(string pwcFilePath) => default;
-  public static int avlcCanChangeVsaDetectRange(ref bool pbChangeAble) => default;
-  public static int avlcCanUndoVsaDetectRange(ref bool pbUndoAble) => default;
-  public static int avlcCancelAutoConnect() => default;
-  public static int avlcCancelAutoTuning() => default;
-  public static int avlcCancelAutoTuningFromFile() => default;
-  public static int avlcCancelBackupCameraMemory() => default;
-  public static int avlcCancelConnect() => default;
-  public static int avlcCancelGetPictureLogImage(ref ushort pwCount) => default;
-  public static int avlcCancelLoadIvmFile() => default;
-  public static int avlcCancelLoadRegisteredImageFile() => default;
-  public static int avlcCancelRegressionSimulatorLogAll() => default;
-  public static int avlcCaptureExecute__SWIG_0(bool bOutputIvp, bool bOutputBmp, string pwcFolder, string pwcName, short nBufIndex) => default;
-  public static int avlcCaptureExecute__SWIG_1(bool bOutputIvp, bool bOutputBmp, string pwcFolder, string pwcName) => default;
-  public static int avlcCaptureExecute__SWIG_2(bool bOutputIvp, bool bOutputBmp, string pwcFolder) => default;
-  public static int avlcChangeBank(short nIndex) => default;
-  public static int avlcChangeState__SWIG_0(int eState, int eKeepImage) => default;
-  public static int avlcChangeState__SWIG_1(int eState) => default;
-  public static int avlcCheckAreaVsaSettingChanged(HandleRef pSrcSetting, ref uint pdwResult) => default;
-  public static int avlcCheckCameraError(int eError, ref bool pbCheck) => default;
-  public static int avlcCheckCameraNameForProfinet(string pwcName, ref bool pbResult) => default;
-  public static int avlcCheckExtractArea(ref bool pbNotZero) => default;
-  public static int avlcCheckFileName(string pwcFileName, ref bool pbCheck) => default;
-  public static int avlcCheckFtpAddr(HandleRef sAddr, ushort wPortNo, ref teCHECK_FTP_ADDR_RESULTS peResult) => default;
-  public static int avlcCheckFtpDirectory(string pwcDirectory, ref bool pbResult) => default;
-  public static int avlcCheckFtpTransfer(ref ushort pnCount) => default;
-  public static int avlcCheckImageFile(string pwcPath, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) => default;
-  public static int avlcCheckIvaFile(string pwcPath, bool bCheckImageLog, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) => default;
-  public static int avlcCheckNetworkParameterForProfinet(HandleRef sSetting, ref tePROFINET_NETWORK_CHECK_RESULTS peResult) => default;
-  public static int avlcCheckNetworkParameter__SWIG_0(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget, HandleRef pMonitorSetting, HandleRef pSettingVersion) => default;
-  public static int avlcCheckNetworkParameter__SWIG_1(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget, HandleRef pMonitorSetting) => default;
-  public static int avlcCheckNetworkParameter__SWIG_2(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget) => default;
-  public static int avlcCheckNetworkParameter__SWIG_3(bool bCamera, HandleRef sSetting, ushort wPortNo) => default;
-  public static int avlcCheckShapeVsaSettingChanged(HandleRef pSrcSetting, ref uint pdwResult) => default;
-  public static int avlcCheckTargetExist(HandleRef sAddr, uint dwTimeout) => default;
-  public static int avlcCheckTuningMemory(uint dwVsaFlags, ref teTUNING_CHECK_RESULTS peResult) => default;
-  public static int avlcClearActiveHandle() => default;
-  public static int avlcClearCameraError(int eError) => default;
-  public static int avlcClearConnectionHistoryList() => default;
-  public static int avlcClearEraser() => default;
-  public static int avlcClearError(int eError) => default;
-  public static int avlcClearHistory() => default;
-  public static int avlcClearMainWindowHandle() => default;
-  public static int avlcClearPictureLog() => default;
-  public static int avlcClearRegistration() => default;
-  public static int avlcClearTuningBuffer(bool bAll, short nVsaNo) => default;
-  public static int avlcClearUndoVsaDetectRange() => default;
-  public static int avlcClearVsaExtractAll() => default;
-  public static int avlcCompareBankSetting(ref bool pbChange) => default;
-  public static int avlcCompareCameraNetwork(bool bEnable, HandleRef sSetting, ushort wPortNo, ref bool pbResult) => default;
-  public static int avlcCompareCameraNetworkMemory(ref bool pbSame) => default;
-  public static int avlcCompareSimulatorSetting(ref uint pdwChanged) => default;
-  public static int avlcCompareVsaSetting(ref bool pbChange) => default;
-  public static int avlcConfirmAutoConnect(bool bConnect) => default;
-  public static int avlcConfirmBankSetting(bool bConfirm) => default;
-  public static int avlcConfirmBankSettingOnlyFlash() => default;
-  public static int avlcConfirmEraser(bool bConfirm) => default;
-  public static int avlcConfirmRegistration() => default;
-  public static int avlcConfirmSystemSetting(bool bConfirm) => default;
-  public static int avlcConnect(HandleRef sIPAddress) => default;
-  public static int avlcConnectSimulator(string pwcPath) => default;
-  public static int avlcCopyBank(short nSrcIndex, short nDstIndex) => default;
-  public static int avlcCopyIvaBankToCommBank(string pwcPath, short nSrcIndex, short nDstIndex, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => default;
-  public static int avlcCopyVsaSetting(short nSrcVsaNo, short nDstVsaNo, ref bool pbOverMemory) => default;
-  public static int avlcDelSimulatorLog(int eType, short nDstIdx) => default;
-  public static int avlcDeleteBank(short nIndex) => default;
-  public static int avlcDeleteRegisteredImage(short nIndex) => default;
-  public static int avlcDeleteVsaSetting(short nVsaNo) => default;
-  public static int avlcDisconnect() => default;
-  public static int avlcExecuteFtpTest(HandleRef sSetting) => default;
-  public static int avlcFinishAutoTuning(bool bCommit) => default;
-  public static int avlcFinishLogSimulator(bool bConfirm) => default;
-  public static int avlcGetAreaTuningInfo(HandleRef pInfo) => default;
-  public static int avlcGetAutoAssignIP(HandleRef pAddr, HandleRef pMonitorSetting) => default;
-  public static int avlcGetBackupDataInfo(ref uint pdwSize1, ref uint pdwSize2, ref uint pdwBankFlags, ref short pnLogCount, ref uint pdwCounter) => default;
-  public static int avlcGetBankList() => default;
-  public static int avlcGetBankSetting() => default;
-  public static int avlcGetCameraState__SWIG_0(ref bool pbConnected, ref teCAMERA_STATES peState, ref bool pbOftenChange, ref bool pbConnectedAll) => default;
-  public static int avlcGetCameraState__SWIG_1(ref bool pbConnected, ref teCAMERA_STATES peState, ref bool pbOftenChange) => default;
-  public static int avlcGetCameraState__SWIG_2(ref bool pbConnected, ref teCAMERA_STATES peState) => default;
-  public static int avlcGetDisconnectedErrorCount(ref short pnCount) => default;
-  public static int avlcGetErrorCount(ref short pnCount) => default;
-  public static int avlcGetErrorLevel(int eError, HandleRef pbyLevel) => default;
-  public static int avlcGetFreeRun(ref bool pbFree) => default;
-  public static int avlcGetGUIVersion(ref ushort pwVersion) => default;
-  public static int avlcGetHistory() => default;
-  public static int avlcGetImageProcessingResult(int eSource, short nIndex) => default;
-  public static int avlcGetImageUpdateMode(ref bool pbUpdate) => default;
-  public static int avlcGetIvaBankList(string pwcPath, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => default;
-  public static int avlcGetIvmRegisteredImageFileInfo(string pwcPath, ref short pnOK, ref short pnNG, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) => default;
-  public static int avlcGetMasterCountFromFile(string pwcPath, ref short pnCount, ref uint pdwBankFlag) => default;
-  public static int avlcGetOutlineInfo__SWIG_0(int eType, short nVsaNum) => default;
-  public static int avlcGetOutlineInfo__SWIG_1(int eType) => default;
-  public static int avlcGetPictureLogCount(ref ushort pwCount) => default;
-  public static int avlcGetPictureLogCountFromFile(string pwcPath, ref ushort pwCount) => default;
-  public static int avlcGetPictureLogImage(ushort wImageNo, ushort wCount, bool bAttr, short nIndex) => default;
-  public static int avlcGetPictureLogImageFromFile(string pwcPath, ushort wImageNo, ushort wCount, short nIndex) => default;
-  public static int avlcGetRecoverDataInfo__SWIG_0(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr, HandleRef psExtInfo) => default;
-  public static int avlcGetRecoverDataInfo__SWIG_1(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => default;
-  public static int avlcGetRegistStatus() => default;
-  public static int avlcGetRegisteredImageFileInfo(string pwcPath, HandleRef pInfo) => default;
-  public static int avlcGetRegressionResult(HandleRef pRegressionResult) => default;
-  public static int avlcGetSaveIvmRegisteredImageInfo(ref uint pdwSize, string pwcDefaultName, short nBufLen) => default;
-  public static int avlcGetSaveRegisteredImageInfo(ref uint pdwSize) => default;
-  public static int avlcGetShapeTuningTable(HandleRef pTableBuffer, short nIdx) => default;
-  public static int avlcGetVsaFreeIndex(int eType, ref short pnVsaNo) => default;
-  public static int avlcGetVsaPositionTrapezoidBlackArea(ref bool pbBlackArea) => default;
-  public static int avlcHitCheckActiveVsa(HandleRef sPoint, ref bool pbHitResult) => default;
-  public static int avlcHitCheckActiveVsaFrame(HandleRef sPoint, ref bool pbHitResult) => default;
-  public static int avlcHitCheckLightAdjust(HandleRef sPoint, ref bool pbHitResult) => default;
-  public static int avlcInitConnectionInfo__SWIG_0(HandleRef pMonitorSetting) => default;
-  public static int avlcInitConnectionInfo__SWIG_1() => default;
-  public static int avlcInitializeCameraNetwork() => default;
-  public static int avlcInitializeCamera__SWIG_0(bool bFullInit) => default;
-  public static int avlcInitializeCamera__SWIG_1() => default;
-  public static int avlcInitializeLogicCtrl() => default;
-  public static int avlcInitializeLogicCtrlForPCApp() => default;
-  public static int avlcLoadImageFile(string pwcPath, short nIndex, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) => default;
-  public static int avlcLoadIvmFile(string pwcPath) => default;
-  public static int avlcLoadMasterImage(string pwcPath, short nStartIndex, uint dwBankFlag) => default;
-  public static int avlcLoadRegisteredImageFile(string pwcPath) => default;
-  public static int avlcMakeThumbnail(int eType, short nSrcIndex, short nDstIndex) => default;
-  public static int avlcModifyLightAdjust__SWIG_0(bool bEnable, ref ushort pwWidth, ref ushort pwHeight, HandleRef psCenterPoint) => default;
-  public static int avlcModifyLightAdjust__SWIG_1(bool bEnable, ref ushort pwWidth, ref ushort pwHeight) => default;
-  public static int avlcModifyLightAdjust__SWIG_2(bool bEnable, ref ushort pwWidth) => default;
-  public static int avlcModifyLightAdjust__SWIG_3(bool bEnable) => default;
-  public static int avlcMoveFocus(uint dwLevel, bool bNotify) => default;
-  public static int avlcMoveSimulatorLog(short nSrc, short nDst) => default;
-  public static int avlcNotifyVramTransferCompleted() => default;
-  public static int avlcNotifyVsaEditEnd(short nVsaNo) => default;
-  public static int avlcOnChangeImageSizeFinished(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnChangeImageSizeMove(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnChangeImageSizeStarted(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnDetectVsaFinished(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnDetectVsaMove(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnDetectVsaStarted(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnDraw(IntPtr hDC) => default;
-  public static int avlcOnDrawOverview(IntPtr hDC) => default;
-  public static int avlcOnEditLightAdjustFinished(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnEditLightAdjustMove(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnEditLightAdjustStarted(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnEditVsaFinished(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnEditVsaMove(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnEditVsaStarted(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnMessage(uint dwMessageID, int lLhsParam, int lRhsParam) => default;
-  public static int avlcOnMouseHover(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnScreenScrollFinished(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnScreenScrollMove(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnScreenScrollStarted(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnSelectVsaFinished(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnSelectVsaMove(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcOnSelectVsaStarted(HandleRef sPoint, ref bool pbInvalidateImage) => default;
-  public static int avlcPeekDisconnectedError(ref teERRI peError) => default;
-  public static int avlcPeekError(ref teERRI peError) => default;
-  public static int avlcPopDisconnectedError(ref teERRI peError) => default;
-  public static int avlcPopError(ref teERRI peError) => default;
-  public static int avlcPreCheckTuning() => default;
-  public static int avlcRebootSensor() => default;
-  public static int avlcRecoverBankSetting__SWIG_0(bool bCommit, short nVsaNum) => default;
-  public static int avlcRecoverBankSetting__SWIG_1(bool bCommit) => default;
-  public static int avlcRecoverCameraMemory__SWIG_0(string pwcPath, uint dwBankFlags, bool bSendAll) => default;
-  public static int avlcRecoverCameraMemory__SWIG_1(string pwcPath, uint dwBankFlags) => default;
-  public static int avlcRecoverSimulatorMemory(string pwcPath, uint dwBankFlags) => default;
-  public static int avlcRecoverTATData() => default;
-  public static int avlcRedoEraser() => default;
-  public static int avlcRegressionSimulatorLog(short nIndex) => default;
-  public static int avlcRegressionSimulatorLogAll() => default;
-  public static int avlcResetSimulatorLogRegression() => default;
-  public static int avlcResetVsaAngle(short nVsaNo) => default;
-  public static int avlcRestoreMaster() => default;
-  public static int avlcRestoreViewSetting() => default;
-  public static int avlcSaveCameraNetwork__SWIG_0(HandleRef sSetting, ushort wPortNo) => default;
-  public static int avlcSaveCameraNetwork__SWIG_1(HandleRef sSetting) => default;
-  public static int avlcSaveIvmRegisteredImage(string pwcPath) => default;
-  public static int avlcSaveRegisteredImage(string pwcPath) => default;
-  public static int avlcSaveViewSetting() => default;
-  public static int avlcSearchCamera() => default;
-  public static int avlcSelectBank(short nIndex) => default;
-  public static int avlcSendAllVsaSetting() => default;
-  public static int avlcSendOutputState(short nIndex, bool bOn) => default;
-  public static int avlcSendTrigger() => default;
-  public static int avlcSensorCheckUpdateStatus(ref bool pbCanProceed, ref teERRI peErr) => default;
-  public static int avlcSensorPrepareUpdate(string pFilePath, string pRevision, ref bool pbCommVer, ref teERRI peErr) => default;
-  public static int avlcSensorToUpdateMode() => default;
-  public static int avlcSensorUpdate() => default;
-  public static int avlcSetActiveSimulatorLogVsaNumber(short nVsaNum) => default;
-  public static int avlcSetActiveVsaNumber(short nVsaNum) => default;
-  public static int avlcSetAngleUnitMin(byte byUnitMin) => default;
-  public static int avlcSetAnimationState(bool bStart) => default;
-  public static int avlcSetApplicationRevision(string pwcRevision) => default;
-  public static int avlcSetAreaTuningInfo(HandleRef sInfo) => default;
-  public static int avlcSetBankName(short nIndex, string pwcName) => default;
-  public static int avlcSetBrightLevel(ushort wLevel) => default;
-  public static int avlcSetCameraIOType(int eType) => default;
-  public static int avlcSetCameraNetwork(HandleRef sNetSetting) => default;
-  public static int avlcSetCameraSystemSetting(string pwcName, HandleRef sSecurity) => default;
-  public static int avlcSetChangeBankSetting(bool bSwitchProgram, bool bAutoFocusSameAll) => default;
-  public static int avlcSetColorFilter(int eColor) => default;
-  public static int avlcSetConnectionInfo__SWIG_0(int eType, HandleRef pTarget) => default;
-  public static int avlcSetConnectionInfo__SWIG_1(int eType) => default;
-  public static int avlcSetConnectionType__SWIG_0(int eType, bool bCommit) => default;
-  public static int avlcSetConnectionType__SWIG_1(int eType) => default;
-  public static int avlcSetDisplayAreaSize(uint dwSizeWidth, uint dwSizeHeight) => default;
-  public static int avlcSetDisplayPattern(int eDisplayPattern) => default;
-  public static int avlcSetDisplayPosition(int lPosX, int lPosY) => default;
-  public static int avlcSetDisplaySetting__SWIG_0(bool bManualTriggerDisp, bool bRunningImageDisp, bool bCommit) => default;
-  public static int avlcSetDisplaySetting__SWIG_1(bool bManualTriggerDisp, bool bRunningImageDisp) => default;
-  public static int avlcSetDistinctionAreaText__SWIG_0(string pwcText, string pwcFontName, int lHeight, int lWeight) => default;
-  public static int avlcSetDistinctionAreaText__SWIG_1(string pwcText, string pwcFontName, int lHeight) => default;
-  public static int avlcSetDrawMode(int eMode) => default;
-  public static int avlcSetEdgeSensitivity(int teEdgeSens) => default;
-  public static int avlcSetEditVsaTool(int eTool) => default;
-  public static int avlcSetEraserSize(int eEraserSize) => default;
-  public static int avlcSetErrorLevelState(int Level, int State) => default;
-  public static int avlcSetFieldNetwork(int eProtocol, int eHandshake) => default;
-  public static int avlcSetFocus(uint dwFocus) => default;
-  public static int avlcSetFreeRun(bool bFree) => default;
-  public static int avlcSetFtpSetting(bool bEnable, HandleRef sSetting) => default;
-  public static int avlcSetImageUpdateMode(bool bUpdate) => default;
-  public static int avlcSetInOutSetting(HandleRef sInput, HandleRef sOutput, int eType) => default;
-  public static int avlcSetLightAdjust(bool bSpecified, bool bEnable, HandleRef sCenter, HandleRef sSize) => default;
-  public static int avlcSetLightAdjustLiveImageAll(bool bEnable) => default;
-  public static int avlcSetLightingMode(int eMode) => default;
-  public static int avlcSetLogicOutputSetting(short nLogicIndex, HandleRef sSetting) => default;
-  public static int avlcSetMainWindowHandle(IntPtr hWnd) => default;
-  public static int avlcSetMaskAreaType(short nVsaNo, int eType) => default;
-  public static int avlcSetMaster__SWIG_0(ref bool pbOverMemory, int eSource, short nIndex) => default;
-  public static int avlcSetMaster__SWIG_1(ref bool pbOverMemory, int eSource) => default;
-  public static int avlcSetOutputPattern(HandleRef sPatterns, bool bTrigErr, bool bCommit) => default;
-  public static int avlcSetOutputPatternWithTotal(int eTotalType, HandleRef sPatterns, bool bTrigErr, bool bCommit) => default;
-  public static int avlcSetPictureBufferIndex(short nIndex) => default;
-  public static int avlcSetPictureLogActiveVsaNumber(short nIndex, short nVsaNum) => default;
-  public static int avlcSetPictureLogCondition(int eCond) => default;
-  public static int avlcSetPictureLogState(int eState) => default;
-  public static int avlcSetPictureSize(bool bSpecified, bool bMaximize, HandleRef sCenter, HandleRef sSize) => default;
-  public static int avlcSetPictureSizeForce__SWIG_0(bool bMaximize, HandleRef sCenter, HandleRef sSize, bool bLinked) => default;
-  public static int avlcSetPictureSizeForce__SWIG_1(bool bMaximize, HandleRef sCenter, HandleRef sSize) => default;
-  public static int avlcSetPictureZoom(bool bZoom) => default;
-  public static int avlcSetRegressionImage(HandleRef pRegressionImage) => default;
-  public static int avlcSetRegressionImageActiveVsaNumber(short nVsaNum) => default;
-  public static int avlcSetRegressionImageAndResult(HandleRef pRegressionImage, HandleRef pRegressionResult, HandleRef pRegressionInfo) => default;
-  public static int avlcSetRegressionImagePictureNumber(short nPictureNum) => default;
-  public static int avlcSetRegressionInfo(HandleRef pRegressionInfo) => default;
-  public static int avlcSetScreenReverse(bool bReverse) => default;
-  public static int avlcSetShapeTuningTable(HandleRef sTableBuffer, short nIdx) => default;
-  public static int avlcSetShootingCondition(ushort wLevel, bool bLight, int eBrightness) => default;
-  public static int avlcSetTATExtractSetting() => default;
-  public static int avlcSetTempBankActiveVsaNumber(short nVsaNum) => default;
-  public static int avlcSetTemporaryPictureSizeMaximized() => default;
-  public static int avlcSetTriggerSettingsSynchronized(HandleRef sSetting) => default;
-  public static int avlcSetTriggerTimerSettings(HandleRef sSetting) => default;
-  public static int avlcSetUndefinedCameraNetwork(HandleRef sMAC, HandleRef sSetting) => default;
-  public static int avlcSetVsaAreaType(short nVsaNo, int eTypeEx) => default;
-  public static int avlcSetVsaDetectPoint(HandleRef sPoint) => default;
-  public static int avlcSetVsaDetectRange(int eAreaDetectRange) => default;
-  public static int avlcSetVsaDisplayPattern(int eKind, int eVsaDisplayPattern) => default;
-  public static int avlcSetVsaHSV__SWIG_0(short nVsaNo, ushort wHS, ushort wHE, ushort wSS, ushort wSE, ushort wVS, ushort wVE, int eCommitType) => default;
-  public static int avlcSetVsaHSV__SWIG_1(short nVsaNo, ushort wHS, ushort wHE, ushort wSS, ushort wSE, ushort wVS, ushort wVE) => default;
-  public static int avlcSetVsaSetting(short nVsaNo, HandleRef sSetting, int eMode, int eCommit, ref bool pbOverMemory) => default;
-  public static int avlcSetVsaThreshold(short nVsaNo, HandleRef sSetting) => default;
-  public static int avlcSetWhiteBalance(bool bEnable, uint dwRed, uint dwGreen, uint dwBlue) => default;
-  public static int avlcSetZoomRate__SWIG_0(int eRate, bool bResetZoomCenter) => default;
-  public static int avlcSetZoomRate__SWIG_1(int eRate) => default;
-  public static int avlcStartAutoTuning__SWIG_0(bool bClear, bool bChanged, HandleRef pVsa) => default;
-  public static int avlcStartAutoTuning__SWIG_1(bool bClear, bool bChanged) => default;
-  public static int avlcStartAutoTuning__SWIG_2(bool bClear) => default;
-  public static int avlcStartAutoTuning__SWIG_3() => default;
-  public static int avlcStartLogSimulator() => default;
-  public static int avlcStopLogicCtrl(ref teSTOP_LOGIC_CTRL_RESULTS peResult) => default;
-  public static int avlcTrapezoidAngleSetting(short nHorizontal, short nVertical) => default;
-  public static int avlcTrapezoidModification(int eDir, short nHorizontal, short nVertical) => default;
-  public static int avlcUndoEraser() => default;
-  public static int avlcUndoSimulatorLog(ref short pnIndex) => default;
-  public static int avlcUndoVsaAreaMask(short nVsaNo) => default;
-  public static int avlcUndoVsaDetectRange() => default;
-  public static int avlcUpdateValidRegionVsaArea(short nVsaNo) => default;
-  public static int avlcValidateVsaSearchArea(ref uint pdwVsaNoFlag, bool bCheckOnly) => default;
-  public static int avlcWaitFtpTransfer() => default;
+  public static int avlcAbortAsyncProcess() => Sensor.OK;
+  public static int avlcAbortWaitFtpTransfer() { Sensor.Post(teUSER_MESSAGES.UM_WAIT_FTP_TRANSFER_ABORTED); return Sensor.OK; }
+  public static int avlcAddRegisteredImage(int eState, int eSource, short nIndex) => Sensor.Register((teTUNING_STATES)eState, (tePICTURE_TYPES)eSource, nIndex);
+  public static int avlcAddSimulatorLog__SWIG_0(short nDstIdx, int eSource, short nIndex) => Sensor.AddSimulatorLog(nDstIdx, (tePICTURE_TYPES)eSource, nIndex);
+  public static int avlcAddSimulatorLog__SWIG_1(short nDstIdx, int eSource) => Sensor.AddSimulatorLog(nDstIdx, (tePICTURE_TYPES)eSource, (short)Sensor.PictureBufferIndex);
+  public static int avlcAddVsaAreaMask(short nVsaNo, byte byValid, ref teADD_MASK_RESULT peResult) { peResult = default(teADD_MASK_RESULT); Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@ExistEraser", byValid != 0); return Sensor.OK; }
+  public static int avlcAddVsaSetting(int eType, ref short pnVsaNo) { pnVsaNo = Sensor.AddTool(Sensor.ActiveBank, eType); return pnVsaNo < 0 ? Sensor.FAILED : Sensor.OK; }
+  public static int avlcAdjustPictureSizeArea__SWIG_0(int eType, ref teAREA_ADJUST_RESULT peResult) { peResult = default(teAREA_ADJUST_RESULT); Sensor.Put("g/PictureSizeAdjust", eType); return Sensor.OK; }
+  public static int avlcAdjustPictureSizeArea__SWIG_1(int eType) { Sensor.Put("g/PictureSizeAdjust", eType); return Sensor.OK; }
+  public static int avlcAdjustSearchArea__SWIG_0(int eType, ref teAREA_ADJUST_RESULT peResult) { peResult = default(teAREA_ADJUST_RESULT); Sensor.Put("g/SearchAreaAdjust", eType); Sensor.Post(teUSER_MESSAGES.UM_CHANGED_SEARCH_AREA); return Sensor.OK; }
+  public static int avlcAdjustSearchArea__SWIG_1(int eType) { Sensor.Put("g/SearchAreaAdjust", eType); Sensor.Post(teUSER_MESSAGES.UM_CHANGED_SEARCH_AREA); return Sensor.OK; }
+  public static int avlcAllDeleteVsaAreaMask(short nVsaNo) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@ExistEraser", false); return Sensor.OK; }
+  public static int avlcAutoBrightnessAdjust() { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "BrightLevel"), (ushort)50); Sensor.Post(teUSER_MESSAGES.UM_AUTO_BRIGHTNESS_ADJUST_FINISHED); return Sensor.OK; }
+  public static int avlcAutoConnect__SWIG_0(int eConnect, HandleRef pTarget, HandleRef pMonitorSetting) { Sensor.Connect(pTarget); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
+  public static int avlcAutoConnect__SWIG_1(int eConnect, HandleRef pTarget) { Sensor.Connect(pTarget); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
+  public static int avlcAutoConnect__SWIG_2(int eConnect) { Sensor.Connect(new HandleRef(null, IntPtr.Zero)); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
+  public static int avlcAutoConnect__SWIG_3() { Sensor.Connect(new HandleRef(null, IntPtr.Zero)); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
+  public static int avlcAutoFocus() { Sensor.AutoFocus(); Sensor.Post(teUSER_MESSAGES.UM_AUTO_FOCUS_FINISHED); return Sensor.OK; }
+  public static int avlcAutoTuning(int eState, int eSource, short nIndex) { Sensor.Register((teTUNING_STATES)eState, (tePICTURE_TYPES)eSource, nIndex); Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FINISHED); return Sensor.OK; }
+  public static int avlcAutoTuningFromFile__SWIG_0(int eType) { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
+  public static int avlcAutoTuningFromFile__SWIG_1() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
+  public static int avlcAutoWhiteBalance() { Sensor.Put("g/WhiteBalanceEnabled", true); for (int i = 0; i < 3; i++) { Sensor.Put("g/WhiteBalanceRGB#" + i, 100u); } Sensor.Post(teUSER_MESSAGES.UM_AUTO_WHITE_BALANCE_FINISHED); return Sensor.OK; }
+  public static int avlcBackupBankSetting() { Sensor.Snapshot("bank", Sensor.ActiveBank); return Sensor.OK; }
+  public static int avlcBackupCameraMemoryForDAT2(string pwcFilePath) => Sensor.Backup(pwcFilePath, 0xFFFFFFFF);
+  public static int avlcBackupCameraMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => Sensor.Backup(pwcFilePath, dwBankFlags);
+  public static int avlcBackupCameraMemory__SWIG_1(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter) => Sensor.Backup(pwcFilePath, dwBankFlags);
+  public static int avlcBackupSimulatorMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => Sensor.Backup(pwcFilePath, dwBankFlags);
+  public static int avlcBackupSimulatorMemory__SWIG_1(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter) => Sensor.Backup(pwcFilePath, dwBankFlags);
+  public static int avlcBackupSimulatorSetting() { Sensor.Snapshot("simsetting", Sensor.ActiveBank); return Sensor.OK; }
+  public static int avlcBackupTATData() { Sensor.Snapshot("tat", Sensor.ActiveBank); return Sensor.OK; }
+  public static int avlcBackupVsaSetting() { Sensor.Snapshot("vsa", Sensor.ActiveBank); return Sensor.OK; }
+  public static int avlcCameraFirmwareUpdate(string pwcFilePath) { Sensor.Post(teUSER_MESSAGES.UM_CAMERA_FIRMWARE_UPDATE_FINISHED); return Sensor.OK; }
+  public static int avlcCanChangeVsaDetectRange(ref bool pbChangeAble) { pbChangeAble = true; return Sensor.OK; }
+  public static int avlcCanUndoVsaDetectRange(ref bool pbUndoAble) { pbUndoAble = Sensor.Val<bool>("g/CanUndoVsaDetectRange"); return Sensor.OK; }
+  public static int avlcCancelAutoConnect() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_CANCELED); return Sensor.OK; }
+  public static int avlcCancelAutoTuning() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_CANCELED); return Sensor.OK; }
+  public static int avlcCancelAutoTuningFromFile() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_CANCELED); return Sensor.OK; }
+  public static int avlcCancelBackupCameraMemory() { Sensor.Post(teUSER_MESSAGES.UM_BACKUP_CAMERA_MEMORY_CANCELED); return Sensor.OK; }
+  public static int avlcCancelConnect() { Sensor.Post(teUSER_MESSAGES.UM_CANCEL_CONNECT_FINISHED); return Sensor.OK; }
+  public static int avlcCancelGetPictureLogImage(ref ushort pwCount) { pwCount = 0; Sensor.Post(teUSER_MESSAGES.UM_GET_PICTURE_LOG_CANCELED); return Sensor.OK; }
+  public static int avlcCancelLoadIvmFile() { Sensor.Post(teUSER_MESSAGES.UM_IVM_FILE_LOAD_CANCELED); return Sensor.OK; }
+  public static int avlcCancelLoadRegisteredImageFile() => Sensor.OK;
+  public static int avlcCancelRegressionSimulatorLogAll() { Sensor.Post(teUSER_MESSAGES.UM_REGRESSION_SIMULATOR_LOG_ALL_CANCELED); return Sensor.OK; }
+  public static int avlcCaptureExecute__SWIG_0(bool bOutputIvp, bool bOutputBmp, string pwcFolder, string pwcName, short nBufIndex) => Sensor.Capture(bOutputIvp, bOutputBmp, pwcFolder, pwcName, nBufIndex);
+  public static int avlcCaptureExecute__SWIG_1(bool bOutputIvp, bool bOutputBmp, string pwcFolder, string pwcName) => Sensor.Capture(bOutputIvp, bOutputBmp, pwcFolder, pwcName, -1);
+  public static int avlcCaptureExecute__SWIG_2(bool bOutputIvp, bool bOutputBmp, string pwcFolder) => Sensor.Capture(bOutputIvp, bOutputBmp, pwcFolder, null, -1);
+  public static int avlcChangeBank(short nIndex) => Sensor.SelectBank(nIndex);
+  public static int avlcChangeState__SWIG_0(int eState, int eKeepImage) => Sensor.ChangeState((teCAMERA_STATES)eState);
+  public static int avlcChangeState__SWIG_1(int eState) => Sensor.ChangeState((teCAMERA_STATES)eState);
+  public static int avlcCheckAreaVsaSettingChanged(HandleRef pSrcSetting, ref uint pdwResult) { pdwResult = Sensor.ChangedDetails(pSrcSetting, true); return Sensor.OK; }
+  public static int avlcCheckCameraError(int eError, ref bool pbCheck) { pbCheck = Sensor.Errors.Contains(eError); return Sensor.OK; }
+  public static int avlcCheckCameraNameForProfinet(string pwcName, ref bool pbResult) { pbResult = !string.IsNullOrEmpty(pwcName); return Sensor.OK; }
+  public static int avlcCheckExtractArea(ref bool pbNotZero) { pbNotZero = true; return Sensor.OK; }
+  public static int avlcCheckFileName(string pwcFileName, ref bool pbCheck) { pbCheck = !string.IsNullOrEmpty(pwcFileName) && pwcFileName.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) < 0; return Sensor.OK; }
+  public static int avlcCheckFtpAddr(HandleRef sAddr, ushort wPortNo, ref teCHECK_FTP_ADDR_RESULTS peResult) { peResult = default(teCHECK_FTP_ADDR_RESULTS); return Sensor.OK; }
+  public static int avlcCheckFtpDirectory(string pwcDirectory, ref bool pbResult) { pbResult = pwcDirectory != null && pwcDirectory.IndexOfAny(System.IO.Path.GetInvalidPathChars()) < 0; return Sensor.OK; }
+  public static int avlcCheckFtpTransfer(ref ushort pnCount) { pnCount = 0; return Sensor.OK; }
+  public static int avlcCheckImageFile(string pwcPath, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) { int w, h, bpp; peErr = Sensor.ReadIvp(pwcPath, out w, out h, out bpp) ? teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_NONE : teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_READ; return Sensor.OK; }
+  public static int avlcCheckIvaFile(string pwcPath, bool bCheckImageLog, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) { peErr = Sensor.IsSensorFile(Sensor.ReadFile(pwcPath)) ? teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_NONE : teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_READ; return Sensor.OK; }
+  public static int avlcCheckNetworkParameterForProfinet(HandleRef sSetting, ref tePROFINET_NETWORK_CHECK_RESULTS peResult) { peResult = default(tePROFINET_NETWORK_CHECK_RESULTS); return Sensor.OK; }
+  public static int avlcCheckNetworkParameter__SWIG_0(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget, HandleRef pMonitorSetting, HandleRef pSettingVersion) { Sensor.Post(teUSER_MESSAGES.UM_CHECK_NETWORK_PARAMETER_FINISHED); return Sensor.OK; }
+  public static int avlcCheckNetworkParameter__SWIG_1(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget, HandleRef pMonitorSetting) { Sensor.Post(teUSER_MESSAGES.UM_CHECK_NETWORK_PARAMETER_FINISHED); return Sensor.OK; }
+  public static int avlcCheckNetworkParameter__SWIG_2(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget) { Sensor.Post(teUSER_MESSAGES.UM_CHECK_NETWORK_PARAMETER_FINISHED); return Sensor.OK; }
+  public static int avlcCheckNetworkParameter__SWIG_3(bool bCamera, HandleRef sSetting, ushort wPortNo) { Sensor.Post(teUSER_MESSAGES.UM_CHECK_NETWORK_PARAMETER_FINISHED); return Sensor.OK; }
+  public static int avlcCheckShapeVsaSettingChanged(HandleRef pSrcSetting, ref uint pdwResult) { pdwResult = Sensor.ChangedDetails(pSrcSetting, false); return Sensor.OK; }
+  public static int avlcCheckTargetExist(HandleRef sAddr, uint dwTimeout) {  Sensor.Post(teUSER_MESSAGES.UM_CHECK_TARGET_EXIST_FINISHED); return Sensor.OK; }
+  public static int avlcCheckTuningMemory(uint dwVsaFlags, ref teTUNING_CHECK_RESULTS peResult) { peResult = teTUNING_CHECK_RESULTS.TUNING_CHECK_RESULT_OK; return Sensor.OK; }
+  public static int avlcClearActiveHandle() => Sensor.OK;
+  public static int avlcClearCameraError(int eError) { Sensor.Errors.Remove(eError); return Sensor.OK; }
+  public static int avlcClearConnectionHistoryList() => Sensor.OK;
+  public static int avlcClearEraser() { Sensor.Put("g/CanClear", false); return Sensor.OK; }
+  public static int avlcClearError(int eError) { Sensor.Errors.Remove(eError); return Sensor.OK; }
+  public static int avlcClearHistory() { Sensor.ClearStatistics(); return Sensor.OK; }
+  public static int avlcClearMainWindowHandle() { Sensor.SetWindow(IntPtr.Zero); return Sensor.OK; }
+  public static int avlcClearPictureLog() { Sensor.Pictures("Log").Clear(); return Sensor.OK; }
+  public static int avlcClearRegistration() { Sensor.Pictures("Registered").Clear(); return Sensor.OK; }
+  public static int avlcClearTuningBuffer(bool bAll, short nVsaNo) { if (bAll) { Sensor.Pictures("Registered").Clear(); } return Sensor.OK; }
+  public static int avlcClearUndoVsaDetectRange() { Sensor.Put("g/CanUndoVsaDetectRange", false); return Sensor.OK; }
+  public static int avlcClearVsaExtractAll() => Sensor.OK;
+  public static int avlcCompareBankSetting(ref bool pbChange) { pbChange = Sensor.BankChanged("bank", Sensor.ActiveBank); return Sensor.OK; }
+  public static int avlcCompareCameraNetwork(bool bEnable, HandleRef sSetting, ushort wPortNo, ref bool pbResult) { pbResult = Sensor.Val<bool>("g/Enabled") == bEnable && Sensor.SameStruct("g/NetSetting", sSetting) && Sensor.Val<ushort>("g/PortNo") == wPortNo; return Sensor.OK; }
+  public static int avlcCompareCameraNetworkMemory(ref bool pbSame) { pbSame = true; return Sensor.OK; }
+  public static int avlcCompareSimulatorSetting(ref uint pdwChanged) { pdwChanged = Sensor.BankChanged("simsetting", Sensor.ActiveBank) ? 1u : 0u; return Sensor.OK; }
+  public static int avlcCompareVsaSetting(ref bool pbChange) { pbChange = Sensor.BankChanged("vsa", Sensor.ActiveBank); return Sensor.OK; }
+  public static int avlcConfirmAutoConnect(bool bConnect) { if (!bConnect) { Sensor.Connected = false; } return Sensor.OK; }
+  public static int avlcConfirmBankSetting(bool bConfirm) { if (bConfirm) { Sensor.Drop("bank"); Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "Configured"), true); } else { Sensor.Restore("bank", Sensor.ActiveBank); } Sensor.Post(teUSER_MESSAGES.UM_CONFIRM_BANK_SETTING_FINISHED); return Sensor.OK; }
+  public static int avlcConfirmBankSettingOnlyFlash() { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "Configured"), true); Sensor.Post(teUSER_MESSAGES.UM_CONFIRM_BANK_SETTING_FINISHED); return Sensor.OK; }
+  public static int avlcConfirmEraser(bool bConfirm) { Sensor.Put("g/CanUndo", false); Sensor.Put("g/CanRedo", false); return Sensor.OK; }
+  public static int avlcConfirmRegistration() => Sensor.OK;
+  public static int avlcConfirmSystemSetting(bool bConfirm) => Sensor.OK;
+  public static int avlcConnect(HandleRef sIPAddress) { Sensor.ConnectTo(sIPAddress); Sensor.Post(teUSER_MESSAGES.UM_CONNECT_FINISHED); return Sensor.OK; }
+  public static int avlcConnectSimulator(string pwcPath) => Sensor.ConnectSimulator(pwcPath);
+  public static int avlcCopyBank(short nSrcIndex, short nDstIndex) { Sensor.CopyBank(nSrcIndex, nDstIndex); Sensor.Post(teUSER_MESSAGES.UM_COPY_BANK_SETTING_FINISHED); return Sensor.OK; }
+  public static int avlcCopyIvaBankToCommBank(string pwcPath, short nSrcIndex, short nDstIndex, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => Sensor.CopyFileBank(pwcPath, nSrcIndex, nDstIndex, ref peErr);
+  public static int avlcCopyVsaSetting(short nSrcVsaNo, short nDstVsaNo, ref bool pbOverMemory) { pbOverMemory = false; Sensor.CopyTool(Sensor.ActiveBank, nSrcVsaNo, nDstVsaNo); return Sensor.OK; }
+  public static int avlcDelSimulatorLog(int eType, short nDstIdx) => Sensor.DeleteSimulatorLog(nDstIdx);
+  public static int avlcDeleteBank(short nIndex) { Sensor.DeleteBank(nIndex); if (nIndex == 0) { Sensor.Put(Sensor.BankKey(0, "Configured"), true); } Sensor.Post(teUSER_MESSAGES.UM_DELETE_BANK_SETTING_FINISHED); return Sensor.OK; }
+  public static int avlcDeleteRegisteredImage(short nIndex) { if (nIndex >= 0 && nIndex < Sensor.Pictures("Registered").Count) { Sensor.Pictures("Registered").RemoveAt(nIndex); } return Sensor.OK; }
+  public static int avlcDeleteVsaSetting(short nVsaNo) { Sensor.DeleteTool(Sensor.ActiveBank, nVsaNo); return Sensor.OK; }
+  public static int avlcDisconnect() { Sensor.Connected = false; return Sensor.OK; }
+  public static int avlcExecuteFtpTest(HandleRef sSetting) { Sensor.Post(teUSER_MESSAGES.UM_EXECUTE_FTP_TEST_FINISHED); return Sensor.OK; }
+  public static int avlcFinishAutoTuning(bool bCommit) { Sensor.Post(teUSER_MESSAGES.UM_FINISH_AUTO_TUNING_FINISHED); return Sensor.OK; }
+  public static int avlcFinishLogSimulator(bool bConfirm) { if (!bConfirm) { Sensor.Restore("simulator", Sensor.ActiveBank); } else { Sensor.Drop("simulator"); } return Sensor.OK; }
+  public static int avlcGetAreaTuningInfo(HandleRef pInfo) { Sensor.CopyOut("g/AreaTuningInfo", pInfo); return Sensor.OK; }
+  public static int avlcGetAutoAssignIP(HandleRef pAddr, HandleRef pMonitorSetting) { Sensor.CopyOut("g/IPAddr", pAddr); return Sensor.OK; }
+  public static int avlcGetBackupDataInfo(ref uint pdwSize1, ref uint pdwSize2, ref uint pdwBankFlags, ref short pnLogCount, ref uint pdwCounter) { pdwSize1 = (uint)Sensor.Save("").Length; pdwSize2 = 0; pdwBankFlags = Sensor.ConfiguredBankFlags(); pnLogCount = (short)Sensor.Pictures("Log").Count; pdwCounter = Sensor.Val<uint>("g/TriggerNumber"); return Sensor.OK; }
+  public static int avlcGetBankList() => Sensor.OK;
+  public static int avlcGetBankSetting() { Sensor.Snapshot("bank", Sensor.ActiveBank); return Sensor.OK; }
+  public static int avlcGetCameraState__SWIG_0(ref bool pbConnected, ref teCAMERA_STATES peState, ref bool pbOftenChange, ref bool pbConnectedAll) { pbConnected = Sensor.Connected; peState = Sensor.State; pbOftenChange = false; pbConnectedAll = Sensor.Connected; return Sensor.OK; }
+  public static int avlcGetCameraState__SWIG_1(ref bool pbConnected, ref teCAMERA_STATES peState, ref bool pbOftenChange) { pbConnected = Sensor.Connected; peState = Sensor.State; pbOftenChange = false; return Sensor.OK; }
+  public static int avlcGetCameraState__SWIG_2(ref bool pbConnected, ref teCAMERA_STATES peState) { pbConnected = Sensor.Connected; peState = Sensor.State; return Sensor.OK; }
+  public static int avlcGetDisconnectedErrorCount(ref short pnCount) { pnCount = 0; return Sensor.OK; }
+  public static int avlcGetErrorCount(ref short pnCount) { pnCount = (short)Sensor.Errors.Count; return Sensor.OK; }
+  public static int avlcGetErrorLevel(int eError, HandleRef pbyLevel) { Mem.SetItem(pbyLevel, 0, Sensor.ErrorLevel(eError)); return Sensor.OK; }
+  public static int avlcGetFreeRun(ref bool pbFree) { pbFree = Sensor.Val<bool>("g/FreeRun"); return Sensor.OK; }
+  public static int avlcGetGUIVersion(ref ushort pwVersion) { pwVersion = Sensor.Val<ushort>("g/GUIVersion"); return Sensor.OK; }
+  public static int avlcGetHistory() => Sensor.OK;
+  public static int avlcGetImageProcessingResult(int eSource, short nIndex) { Sensor.Post(teUSER_MESSAGES.UM_GET_IMAGE_PROCESSING_RESULT_FINISHED); return Sensor.OK; }
+  public static int avlcGetImageUpdateMode(ref bool pbUpdate) { pbUpdate = Sensor.Val<bool>("g/ImageUpdateMode"); return Sensor.OK; }
+  public static int avlcGetIvaBankList(string pwcPath, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => Sensor.ReadBankList(pwcPath, ref peErr);
+  public static int avlcGetIvmRegisteredImageFileInfo(string pwcPath, ref short pnOK, ref short pnNG, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) => Sensor.PicturesInFile(pwcPath, ref pnOK, ref pnNG, ref peErr);
+  public static int avlcGetMasterCountFromFile(string pwcPath, ref short pnCount, ref uint pdwBankFlag) => Sensor.MasterCountFromFile(pwcPath, ref pnCount, ref pdwBankFlag);
+  public static int avlcGetOutlineInfo__SWIG_0(int eType, short nVsaNum) => Sensor.OK;
+  public static int avlcGetOutlineInfo__SWIG_1(int eType) => Sensor.OK;
+  public static int avlcGetPictureLogCount(ref ushort pwCount) { pwCount = (ushort)Sensor.Pictures("Log").Count; return Sensor.OK; }
+  public static int avlcGetPictureLogCountFromFile(string pwcPath, ref ushort pwCount) { pwCount = 0; return Sensor.OK; }
+  public static int avlcGetPictureLogImage(ushort wImageNo, ushort wCount, bool bAttr, short nIndex) => Sensor.GetPictureLog(wImageNo, wCount, nIndex);
+  public static int avlcGetPictureLogImageFromFile(string pwcPath, ushort wImageNo, ushort wCount, short nIndex) { Sensor.Post(teUSER_MESSAGES.UM_GET_PICTURE_LOG_FINISHED); return Sensor.OK; }
+  public static int avlcGetRecoverDataInfo__SWIG_0(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr, HandleRef psExtInfo) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr);
+  public static int avlcGetRecoverDataInfo__SWIG_1(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr);
+  public static int avlcGetRegistStatus() => Sensor.OK;
+  public static int avlcGetRegisteredImageFileInfo(string pwcPath, HandleRef pInfo) { Sensor.CopyOut("g/RegisteredImageFileInfo", pInfo); return Sensor.OK; }
+  public static int avlcGetRegressionResult(HandleRef pRegressionResult) { Sensor.CopyOut("g/RegressionResult", pRegressionResult); return Sensor.OK; }
+  public static int avlcGetSaveIvmRegisteredImageInfo(ref uint pdwSize, string pwcDefaultName, short nBufLen) { pdwSize = (uint)(Sensor.Pictures("Registered").Count * Sensor.Width * Sensor.Height * Sensor.ColorBytes); return Sensor.OK; }
+  public static int avlcGetSaveRegisteredImageInfo(ref uint pdwSize) { pdwSize = (uint)(Sensor.Pictures("Registered").Count * Sensor.Width * Sensor.Height * Sensor.ColorBytes); return Sensor.OK; }
+  public static int avlcGetShapeTuningTable(HandleRef pTableBuffer, short nIdx) { Sensor.CopyOut("g/ShapeTuningTable#" + nIdx, pTableBuffer); return Sensor.OK; }
+  public static int avlcGetVsaFreeIndex(int eType, ref short pnVsaNo) { pnVsaNo = Sensor.FreeTool(Sensor.ActiveBank); return Sensor.OK; }
+  public static int avlcGetVsaPositionTrapezoidBlackArea(ref bool pbBlackArea) { pbBlackArea = false; return Sensor.OK; }
+  public static int avlcHitCheckActiveVsa(HandleRef sPoint, ref bool pbHitResult) { pbHitResult = false; return Sensor.OK; }
+  public static int avlcHitCheckActiveVsaFrame(HandleRef sPoint, ref bool pbHitResult) { pbHitResult = false; return Sensor.OK; }
+  public static int avlcHitCheckLightAdjust(HandleRef sPoint, ref bool pbHitResult) { pbHitResult = false; return Sensor.OK; }
+  public static int avlcInitConnectionInfo__SWIG_0(HandleRef pMonitorSetting) { Sensor.Put("g/Type", (int)teCONNECTION_TYPES.CONNECTION_TYPE_NETWORK); Sensor.Put("g/IPAddr", Sensor.Address(127, 0, 0, 1)); return Sensor.OK; }
+  public static int avlcInitConnectionInfo__SWIG_1() { Sensor.Put("g/Type", (int)teCONNECTION_TYPES.CONNECTION_TYPE_NETWORK); Sensor.Put("g/IPAddr", Sensor.Address(127, 0, 0, 1)); return Sensor.OK; }
+  public static int avlcInitializeCameraNetwork() { Sensor.Put("g/NetSetting", Sensor.NetSetting(Sensor.Address(127, 0, 0, 1), Sensor.Address(255, 0, 0, 0), Sensor.Address(0, 0, 0, 0))); Sensor.Put("g/PortNo", Sensor.Val<ushort>("g/DefaultPortNo")); return Sensor.OK; }
+  public static int avlcInitializeCamera__SWIG_0(bool bFullInit) { Sensor.InitializeCamera(bFullInit); Sensor.Post(teUSER_MESSAGES.UM_INITIALIZE_CAMERA_FINISHED); return Sensor.OK; }
+  public static int avlcInitializeCamera__SWIG_1() { Sensor.InitializeCamera(false); Sensor.Post(teUSER_MESSAGES.UM_INITIALIZE_CAMERA_FINISHED); return Sensor.OK; }
+  public static int avlcInitializeLogicCtrl() { Sensor.Reset(); Sensor.Initialized = true; return Sensor.OK; }
+  public static int avlcInitializeLogicCtrlForPCApp() { Sensor.Initialized = true; return Sensor.OK; }
+  public static int avlcLoadImageFile(string pwcPath, short nIndex, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) => Sensor.LoadImageFile(pwcPath, nIndex, ref peErr);
+  public static int avlcLoadIvmFile(string pwcPath) { int r = Sensor.LoadPictures(pwcPath, "Registered"); Sensor.Post(r == Sensor.OK ? teUSER_MESSAGES.UM_IVM_FILE_LOAD_FINISHED : teUSER_MESSAGES.UM_IVM_FILE_LOAD_FAILED); return r; }
+  public static int avlcLoadMasterImage(string pwcPath, short nStartIndex, uint dwBankFlag) => Sensor.LoadMasterImage(pwcPath, nStartIndex, dwBankFlag);
+  public static int avlcLoadRegisteredImageFile(string pwcPath) => Sensor.LoadPictures(pwcPath, "Registered");
+  public static int avlcMakeThumbnail(int eType, short nSrcIndex, short nDstIndex) => Sensor.OK;
+  public static int avlcModifyLightAdjust__SWIG_0(bool bEnable, ref ushort pwWidth, ref ushort pwHeight, HandleRef psCenterPoint) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "EnableLightAdjust"), bEnable); pwWidth = (ushort)Sensor.Width; pwHeight = (ushort)Sensor.Height; Sensor.CopyOut(Sensor.BankKey(Sensor.ActiveBank, "LightAdjustCenter"), psCenterPoint); return Sensor.OK; }
+  public static int avlcModifyLightAdjust__SWIG_1(bool bEnable, ref ushort pwWidth, ref ushort pwHeight) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "EnableLightAdjust"), bEnable); pwWidth = (ushort)Sensor.Width; pwHeight = (ushort)Sensor.Height; return Sensor.OK; }
+  public static int avlcModifyLightAdjust__SWIG_2(bool bEnable, ref ushort pwWidth) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "EnableLightAdjust"), bEnable); pwWidth = (ushort)Sensor.Width; return Sensor.OK; }
+  public static int avlcModifyLightAdjust__SWIG_3(bool bEnable) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "EnableLightAdjust"), bEnable); return Sensor.OK; }
+  public static int avlcMoveFocus(uint dwLevel, bool bNotify) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "FocusPosition"), dwLevel); if (bNotify) { Sensor.Post(teUSER_MESSAGES.UM_MOVE_FOCUS_FINISHED); } return Sensor.OK; }
+  public static int avlcMoveSimulatorLog(short nSrc, short nDst) => Sensor.MoveSimulatorLog(nSrc, nDst);
+  public static int avlcNotifyVramTransferCompleted() => Sensor.OK;
+  public static int avlcNotifyVsaEditEnd(short nVsaNo) => Sensor.OK;
+  public static int avlcOnChangeImageSizeFinished(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnChangeImageSizeMove(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnChangeImageSizeStarted(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnDetectVsaFinished(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnDetectVsaMove(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnDetectVsaStarted(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnDraw(IntPtr hDC) => Sensor.OK;
+  public static int avlcOnDrawOverview(IntPtr hDC) => Sensor.OK;
+  public static int avlcOnEditLightAdjustFinished(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnEditLightAdjustMove(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnEditLightAdjustStarted(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnEditVsaFinished(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnEditVsaMove(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnEditVsaStarted(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnMessage(uint dwMessageID, int lLhsParam, int lRhsParam) => 0;
+  public static int avlcOnMouseHover(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnScreenScrollFinished(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnScreenScrollMove(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnScreenScrollStarted(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnSelectVsaFinished(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnSelectVsaMove(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcOnSelectVsaStarted(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
+  public static int avlcPeekDisconnectedError(ref teERRI peError) { peError = teERRI.ERRI_NONE; return Sensor.OK; }
+  public static int avlcPeekError(ref teERRI peError) { peError = Sensor.Errors.Count == 0 ? teERRI.ERRI_NONE : (teERRI)Sensor.Errors[0]; return Sensor.OK; }
+  public static int avlcPopDisconnectedError(ref teERRI peError) { peError = teERRI.ERRI_NONE; return Sensor.OK; }
+  public static int avlcPopError(ref teERRI peError) { peError = Sensor.Errors.Count == 0 ? teERRI.ERRI_NONE : (teERRI)Sensor.Errors[0]; if (Sensor.Errors.Count != 0) { Sensor.Errors.RemoveAt(0); } return Sensor.OK; }
+  public static int avlcPreCheckTuning() { Sensor.Post(teUSER_MESSAGES.UM_PRECHECK_TUNING_FINISHED); return Sensor.OK; }
+  public static int avlcRebootSensor() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_RUNNING; return Sensor.OK; }
+  public static int avlcRecoverBankSetting__SWIG_0(bool bCommit, short nVsaNum) { if (!bCommit) { Sensor.Restore("bank", Sensor.ActiveBank); } else { Sensor.Drop("bank"); } Sensor.Post(teUSER_MESSAGES.UM_RECOVER_BANK_SETTING_FINISHED); return Sensor.OK; }
+  public static int avlcRecoverBankSetting__SWIG_1(bool bCommit) { if (!bCommit) { Sensor.Restore("bank", Sensor.ActiveBank); } else { Sensor.Drop("bank"); } Sensor.Post(teUSER_MESSAGES.UM_RECOVER_BANK_SETTING_FINISHED); return Sensor.OK; }
+  public static int avlcRecoverCameraMemory__SWIG_0(string pwcPath, uint dwBankFlags, bool bSendAll) => Sensor.Recover(pwcPath, dwBankFlags);
+  public static int avlcRecoverCameraMemory__SWIG_1(string pwcPath, uint dwBankFlags) => Sensor.Recover(pwcPath, dwBankFlags);
+  public static int avlcRecoverSimulatorMemory(string pwcPath, uint dwBankFlags) => Sensor.Recover(pwcPath, dwBankFlags);
+  public static int avlcRecoverTATData() { Sensor.Restore("tat", Sensor.ActiveBank); return Sensor.OK; }
+  public static int avlcRedoEraser() { Sensor.Put("g/CanRedo", false); Sensor.Put("g/CanUndo", true); return Sensor.OK; }
+  public static int avlcRegressionSimulatorLog(short nIndex) { Sensor.RemeasureSimulatorLog(nIndex); Sensor.Post(teUSER_MESSAGES.UM_SIMULATOR_LOG_CHANGED); return Sensor.OK; }
+  public static int avlcRegressionSimulatorLogAll() { Sensor.RemeasureSimulatorLog(-1); Sensor.Post(teUSER_MESSAGES.UM_REGRESSION_SIMULATOR_LOG_ALL_FINISHED); return Sensor.OK; }
+  public static int avlcResetSimulatorLogRegression() => Sensor.OK;
+  public static int avlcResetVsaAngle(short nVsaNo) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@Angle", (short)0); return Sensor.OK; }
+  public static int avlcRestoreMaster() => Sensor.OK;
+  public static int avlcRestoreViewSetting() => Sensor.OK;
+  public static int avlcSaveCameraNetwork__SWIG_0(HandleRef sSetting, ushort wPortNo) { Sensor.PutStruct("g/NetSetting", sSetting); Sensor.Put("g/PortNo", wPortNo); return Sensor.OK; }
+  public static int avlcSaveCameraNetwork__SWIG_1(HandleRef sSetting) { Sensor.PutStruct("g/NetSetting", sSetting); return Sensor.OK; }
+  public static int avlcSaveIvmRegisteredImage(string pwcPath) => Sensor.SavePictures(pwcPath, "Registered");
+  public static int avlcSaveRegisteredImage(string pwcPath) => Sensor.SavePictures(pwcPath, "Registered");
+  public static int avlcSaveViewSetting() { Sensor.Snapshot("view", -1); return Sensor.OK; }
+  public static int avlcSearchCamera() { Sensor.Put("g/SearchCount", (short)1); Sensor.Post(teUSER_MESSAGES.UM_SEARCH_CAMERA_FINISHED); return Sensor.OK; }
+  public static int avlcSelectBank(short nIndex) => Sensor.SelectBank(nIndex);
+  public static int avlcSendAllVsaSetting() => Sensor.OK;
+  public static int avlcSendOutputState(short nIndex, bool bOn) { Sensor.Put("g/OutputState#" + nIndex, bOn); return Sensor.OK; }
+  public static int avlcSendTrigger() { Sensor.NewPicture(); return Sensor.OK; }
+  public static int avlcSensorCheckUpdateStatus(ref bool pbCanProceed, ref teERRI peErr) { pbCanProceed = true; peErr = teERRI.ERRI_NONE; return Sensor.OK; }
+  public static int avlcSensorPrepareUpdate(string pFilePath, string pRevision, ref bool pbCommVer, ref teERRI peErr) { pbCommVer = true; peErr = teERRI.ERRI_NONE; return Sensor.OK; }
+  public static int avlcSensorToUpdateMode() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_SETTING_UPDATE; return Sensor.OK; }
+  public static int avlcSensorUpdate() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_RUNNING; Sensor.Post(teUSER_MESSAGES.UM_SENSOR_UPDATE_COMPLETED); return Sensor.OK; }
+  public static int avlcSetActiveSimulatorLogVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_LOG_ACTIVE_VSA_CHANGED); return Sensor.OK; }
+  public static int avlcSetActiveVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_ACTIVE_VSA_CHANGED); return Sensor.OK; }
+  public static int avlcSetAngleUnitMin(byte byUnitMin) { Sensor.Put("g/AngleUnitMin", byUnitMin); return Sensor.OK; }
+  public static int avlcSetAnimationState(bool bStart) { Sensor.Put("g/AnimationState", bStart); return Sensor.OK; }
+  public static int avlcSetApplicationRevision(string pwcRevision) { Sensor.Put("g/ApplicationRevision", pwcRevision); return Sensor.OK; }
+  public static int avlcSetAreaTuningInfo(HandleRef sInfo) { Sensor.PutStruct("g/AreaTuningInfo", sInfo); return Sensor.OK; }
+  public static int avlcSetBankName(short nIndex, string pwcName) { Sensor.Put(Sensor.BankKey(nIndex, "BankName"), pwcName ?? ""); Sensor.Post(teUSER_MESSAGES.UM_SET_BANK_NAME_FINISHED); return Sensor.OK; }
+  public static int avlcSetBrightLevel(ushort wLevel) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "BrightLevel"), wLevel); return Sensor.OK; }
+  public static int avlcSetCameraIOType(int eType) { Sensor.Put("g/IOType", eType); return Sensor.OK; }
+  public static int avlcSetCameraNetwork(HandleRef sNetSetting) { Sensor.PutStruct("g/NetSetting", sNetSetting); return Sensor.OK; }
+  public static int avlcSetCameraSystemSetting(string pwcName, HandleRef sSecurity) => Sensor.SetSystem(pwcName, sSecurity);
+  public static int avlcSetChangeBankSetting(bool bSwitchProgram, bool bAutoFocusSameAll) { Sensor.Put("g/OuterProgramSwitch", bSwitchProgram); Sensor.Put("g/AutoFocusSameAll", bAutoFocusSameAll); return Sensor.OK; }
+  public static int avlcSetColorFilter(int eColor) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ColorFilter"), eColor); return Sensor.OK; }
+  public static int avlcSetConnectionInfo__SWIG_0(int eType, HandleRef pTarget) { Sensor.Put("g/Type", eType); Sensor.SetTarget(pTarget); return Sensor.OK; }
+  public static int avlcSetConnectionInfo__SWIG_1(int eType) { Sensor.Put("g/Type", eType); return Sensor.OK; }
+  public static int avlcSetConnectionType__SWIG_0(int eType, bool bCommit) { Sensor.Put("g/Type", eType); return Sensor.OK; }
+  public static int avlcSetConnectionType__SWIG_1(int eType) { Sensor.Put("g/Type", eType); return Sensor.OK; }
+  public static int avlcSetDisplayAreaSize(uint dwSizeWidth, uint dwSizeHeight) { Sensor.Put("g/ViewSize", Sensor.Size((int)dwSizeWidth, (int)dwSizeHeight)); return Sensor.OK; }
+  public static int avlcSetDisplayPattern(int eDisplayPattern) { Sensor.Put("g/ImageDisplayPattern", eDisplayPattern); return Sensor.OK; }
+  public static int avlcSetDisplayPosition(int lPosX, int lPosY) { Sensor.Put("g/ViewPosition", Sensor.Point(lPosX, lPosY)); return Sensor.OK; }
+  public static int avlcSetDisplaySetting__SWIG_0(bool bManualTriggerDisp, bool bRunningImageDisp, bool bCommit) { Sensor.Put("g/ManualTriggerDisp", bManualTriggerDisp); Sensor.Put("g/RunningImageDisp", bRunningImageDisp); return Sensor.OK; }
+  public static int avlcSetDisplaySetting__SWIG_1(bool bManualTriggerDisp, bool bRunningImageDisp) { Sensor.Put("g/ManualTriggerDisp", bManualTriggerDisp); Sensor.Put("g/RunningImageDisp", bRunningImageDisp); return Sensor.OK; }
+  public static int avlcSetDistinctionAreaText__SWIG_0(string pwcText, string pwcFontName, int lHeight, int lWeight) { Sensor.Put("g/DistinctionAreaText", pwcText); return Sensor.OK; }
+  public static int avlcSetDistinctionAreaText__SWIG_1(string pwcText, string pwcFontName, int lHeight) { Sensor.Put("g/DistinctionAreaText", pwcText); return Sensor.OK; }
+  public static int avlcSetDrawMode(int eMode) { Sensor.Put("g/DrawMode", eMode); return Sensor.OK; }
+  public static int avlcSetEdgeSensitivity(int teEdgeSens) { Sensor.Put("g/EdgeSensitivity", teEdgeSens); return Sensor.OK; }
+  public static int avlcSetEditVsaTool(int eTool) { Sensor.Put("g/EditVsaTool", eTool); return Sensor.OK; }
+  public static int avlcSetEraserSize(int eEraserSize) { Sensor.Put("g/EraserSize", eEraserSize); return Sensor.OK; }
+  public static int avlcSetErrorLevelState(int Level, int State) { Sensor.Put("g/ErrorLevelState#" + Level, State); return Sensor.OK; }
+  public static int avlcSetFieldNetwork(int eProtocol, int eHandshake) { Sensor.Put("g/Protocol", eProtocol); Sensor.Put("g/Handshake", eHandshake); return Sensor.OK; }
+  public static int avlcSetFocus(uint dwFocus) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "FocusPosition"), dwFocus); Sensor.Post(teUSER_MESSAGES.UM_CHANGE_FOCUS_FINISHED); return Sensor.OK; }
+  public static int avlcSetFreeRun(bool bFree) { Sensor.Put("g/FreeRun", bFree); if (bFree) { Sensor.NewPicture(); } return Sensor.OK; }
+  public static int avlcSetFtpSetting(bool bEnable, HandleRef sSetting) { Sensor.Put("g/FtpEnabled", bEnable); Sensor.PutStruct("g/FtpSetting", sSetting); return Sensor.OK; }
+  public static int avlcSetImageUpdateMode(bool bUpdate) { Sensor.Put("g/ImageUpdateMode", bUpdate); return Sensor.OK; }
+  public static int avlcSetInOutSetting(HandleRef sInput, HandleRef sOutput, int eType) { Sensor.PutStruct("g/InputSetting", sInput); Sensor.PutStruct("g/OutputSetting", sOutput); Sensor.Put("g/IOType", eType); return Sensor.OK; }
+  public static int avlcSetLightAdjust(bool bSpecified, bool bEnable, HandleRef sCenter, HandleRef sSize) { if (bSpecified) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "LightAdjustCenter"), sCenter); Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "LightAdjustSize"), sSize); } Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "EnableLightAdjust"), bEnable); return Sensor.OK; }
+  public static int avlcSetLightAdjustLiveImageAll(bool bEnable) { Sensor.Put("g/LightAdjustLiveImageAll", bEnable); return Sensor.OK; }
+  public static int avlcSetLightingMode(int eMode) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "LightingMode"), eMode); return Sensor.OK; }
+  public static int avlcSetLogicOutputSetting(short nLogicIndex, HandleRef sSetting) { Sensor.PutStruct(Sensor.Key("LogicOutput", Sensor.ActiveBank, nLogicIndex), sSetting); return Sensor.OK; }
+  public static int avlcSetMainWindowHandle(IntPtr hWnd) { Sensor.SetWindow(hWnd); return Sensor.OK; }
+  public static int avlcSetMaskAreaType(short nVsaNo, int eType) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@MaskAreaType", eType); return Sensor.OK; }
+  public static int avlcSetMaster__SWIG_0(ref bool pbOverMemory, int eSource, short nIndex) { pbOverMemory = false; return Sensor.SetMaster((tePICTURE_TYPES)eSource, nIndex); }
+  public static int avlcSetMaster__SWIG_1(ref bool pbOverMemory, int eSource) { pbOverMemory = false; return Sensor.SetMaster((tePICTURE_TYPES)eSource, (short)Sensor.PictureBufferIndex); }
+  public static int avlcSetOutputPattern(HandleRef sPatterns, bool bTrigErr, bool bCommit) => Sensor.SetOutputPattern(null, sPatterns, bTrigErr);
+  public static int avlcSetOutputPatternWithTotal(int eTotalType, HandleRef sPatterns, bool bTrigErr, bool bCommit) => Sensor.SetOutputPattern(eTotalType, sPatterns, bTrigErr);
+  public static int avlcSetPictureBufferIndex(short nIndex) { Sensor.PictureBufferIndex = nIndex; Sensor.Put("g/PictureType", (int)tePICTURE_TYPES.PICTURE_TYPE_BUFFER); return Sensor.OK; }
+  public static int avlcSetPictureLogActiveVsaNumber(short nIndex, short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); return Sensor.OK; }
+  public static int avlcSetPictureLogCondition(int eCond) { Sensor.Put("g/PictureLogCondition", eCond); return Sensor.OK; }
+  public static int avlcSetPictureLogState(int eState) { Sensor.Put("g/PictureLogState", eState); return Sensor.OK; }
+  public static int avlcSetPictureSize(bool bSpecified, bool bMaximize, HandleRef sCenter, HandleRef sSize) { if (bSpecified) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "CaptureCenter"), sCenter); Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "CaptureSize"), sSize); } Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "MaximizeCaptureSize"), bMaximize); return Sensor.OK; }
+  public static int avlcSetPictureSizeForce__SWIG_0(bool bMaximize, HandleRef sCenter, HandleRef sSize, bool bLinked) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "CaptureCenter"), sCenter); Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "CaptureSize"), sSize); Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "MaximizeCaptureSize"), bMaximize); return Sensor.OK; }
+  public static int avlcSetPictureSizeForce__SWIG_1(bool bMaximize, HandleRef sCenter, HandleRef sSize) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "CaptureCenter"), sCenter); Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "CaptureSize"), sSize); Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "MaximizeCaptureSize"), bMaximize); return Sensor.OK; }
+  public static int avlcSetPictureZoom(bool bZoom) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ZoomState"), bZoom); return Sensor.OK; }
+  public static int avlcSetRegressionImage(HandleRef pRegressionImage) { Sensor.PutStruct("g/RegressionImage", pRegressionImage); return Sensor.OK; }
+  public static int avlcSetRegressionImageActiveVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_REGRESSION_ACTIVE_VSA_CHANGED); return Sensor.OK; }
+  public static int avlcSetRegressionImageAndResult(HandleRef pRegressionImage, HandleRef pRegressionResult, HandleRef pRegressionInfo) { Sensor.PutStruct("g/RegressionImage", pRegressionImage); Sensor.PutStruct("g/RegressionResult", pRegressionResult); Sensor.PutStruct("g/RegressionInfo", pRegressionInfo); return Sensor.OK; }
+  public static int avlcSetRegressionImagePictureNumber(short nPictureNum) { Sensor.Put("g/RegressionPictureNumber", nPictureNum); return Sensor.OK; }
+  public static int avlcSetRegressionInfo(HandleRef pRegressionInfo) { Sensor.PutStruct("g/RegressionInfo", pRegressionInfo); return Sensor.OK; }
+  public static int avlcSetScreenReverse(bool bReverse) { Sensor.Put("g/PictureReverseState", bReverse); return Sensor.OK; }
+  public static int avlcSetShapeTuningTable(HandleRef sTableBuffer, short nIdx) { Sensor.PutStruct("g/ShapeTuningTable#" + nIdx, sTableBuffer); return Sensor.OK; }
+  public static int avlcSetShootingCondition(ushort wLevel, bool bLight, int eBrightness) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "BrightLevel"), wLevel); Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "LightState"), bLight); Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "BrightnessMode"), eBrightness); return Sensor.OK; }
+  public static int avlcSetTATExtractSetting() => Sensor.OK;
+  public static int avlcSetTempBankActiveVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_TEMPBANK_ACTIVE_VSA_CHANGED); return Sensor.OK; }
+  public static int avlcSetTemporaryPictureSizeMaximized() { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "MaximizeCaptureSize"), true); return Sensor.OK; }
+  public static int avlcSetTriggerSettingsSynchronized(HandleRef sSetting) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "TriggerSetting"), sSetting); return Sensor.OK; }
+  public static int avlcSetTriggerTimerSettings(HandleRef sSetting) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "TriggerSetting"), sSetting); return Sensor.OK; }
+  public static int avlcSetUndefinedCameraNetwork(HandleRef sMAC, HandleRef sSetting) { Sensor.PutStruct("g/NetSetting", sSetting); Sensor.Post(teUSER_MESSAGES.UM_SET_UNDEFINED_NETWORK_FINISHED); return Sensor.OK; }
+  public static int avlcSetVsaAreaType(short nVsaNo, int eTypeEx) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@AreaType", eTypeEx); return Sensor.OK; }
+  public static int avlcSetVsaDetectPoint(HandleRef sPoint) { Sensor.PutStruct("g/VsaDetectPoint", sPoint); return Sensor.OK; }
+  public static int avlcSetVsaDetectRange(int eAreaDetectRange) { Sensor.Put("g/VsaDetectRange", eAreaDetectRange); Sensor.Put("g/CanUndoVsaDetectRange", true); return Sensor.OK; }
+  public static int avlcSetVsaDisplayPattern(int eKind, int eVsaDisplayPattern) { Sensor.Put("g/DisplayPattern#" + eKind, eVsaDisplayPattern); return Sensor.OK; }
+  public static int avlcSetVsaHSV__SWIG_0(short nVsaNo, ushort wHS, ushort wHE, ushort wSS, ushort wSE, ushort wVS, ushort wVE, int eCommitType) { Sensor.SetHsv(nVsaNo, wHS, wHE, wSS, wSE, wVS, wVE); return Sensor.OK; }
+  public static int avlcSetVsaHSV__SWIG_1(short nVsaNo, ushort wHS, ushort wHE, ushort wSS, ushort wSE, ushort wVS, ushort wVE) { Sensor.SetHsv(nVsaNo, wHS, wHE, wSS, wSE, wVS, wVE); return Sensor.OK; }
+  public static int avlcSetVsaSetting(short nVsaNo, HandleRef sSetting, int eMode, int eCommit, ref bool pbOverMemory) { pbOverMemory = false; Sensor.StoreTool(Sensor.ActiveBank, nVsaNo, sSetting); return Sensor.OK; }
+  public static int avlcSetVsaThreshold(short nVsaNo, HandleRef sSetting) { Sensor.StoreTool(Sensor.ActiveBank, nVsaNo, sSetting); return Sensor.OK; }
+  public static int avlcSetWhiteBalance(bool bEnable, uint dwRed, uint dwGreen, uint dwBlue) { Sensor.Put("g/WhiteBalanceEnabled", bEnable); Sensor.Put("g/WhiteBalanceRGB#0", dwRed); Sensor.Put("g/WhiteBalanceRGB#1", dwGreen); Sensor.Put("g/WhiteBalanceRGB#2", dwBlue); return Sensor.OK; }
+  public static int avlcSetZoomRate__SWIG_0(int eRate, bool bResetZoomCenter) { Sensor.Put("g/ZoomRate", eRate); return Sensor.OK; }
+  public static int avlcSetZoomRate__SWIG_1(int eRate) { Sensor.Put("g/ZoomRate", eRate); return Sensor.OK; }
+  public static int avlcStartAutoTuning__SWIG_0(bool bClear, bool bChanged, HandleRef pVsa) { if (bClear) { Sensor.Pictures("Registered").Clear(); } return Sensor.OK; }
+  public static int avlcStartAutoTuning__SWIG_1(bool bClear, bool bChanged) { if (bClear) { Sensor.Pictures("Registered").Clear(); } return Sensor.OK; }
+  public static int avlcStartAutoTuning__SWIG_2(bool bClear) { if (bClear) { Sensor.Pictures("Registered").Clear(); } return Sensor.OK; }
+  public static int avlcStartAutoTuning__SWIG_3() => Sensor.OK;
+  public static int avlcStartLogSimulator() { Sensor.Snapshot("simulator", Sensor.ActiveBank); return Sensor.OK; }
+  public static int avlcStopLogicCtrl(ref teSTOP_LOGIC_CTRL_RESULTS peResult) { peResult = teSTOP_LOGIC_CTRL_RESULTS.STOP_LOGIC_CTRL_RESULT_FINISHED; Sensor.Connected = false; Sensor.Initialized = false; return Sensor.OK; }
+  public static int avlcTrapezoidAngleSetting(short nHorizontal, short nVertical) { Sensor.Put("g/TrapezoidHorizontal", nHorizontal); Sensor.Put("g/TrapezoidVertical", nVertical); return Sensor.OK; }
+  public static int avlcTrapezoidModification(int eDir, short nHorizontal, short nVertical) { Sensor.Put("g/TrapezoidDir", eDir); Sensor.Put("g/TrapezoidHorizontal", nHorizontal); Sensor.Put("g/TrapezoidVertical", nVertical); return Sensor.OK; }
+  public static int avlcUndoEraser() { Sensor.Put("g/CanUndo", false); Sensor.Put("g/CanRedo", true); return Sensor.OK; }
+  public static int avlcUndoSimulatorLog(ref short pnIndex) => Sensor.UndoSimulatorLog(ref pnIndex);
+  public static int avlcUndoVsaAreaMask(short nVsaNo) => Sensor.OK;
+  public static int avlcUndoVsaDetectRange() { Sensor.Put("g/CanUndoVsaDetectRange", false); return Sensor.OK; }
+  public static int avlcUpdateValidRegionVsaArea(short nVsaNo) => Sensor.OK;
+  public static int avlcValidateVsaSearchArea(ref uint pdwVsaNoFlag, bool bCheckOnly) { pdwVsaNoFlag = 0; return Sensor.OK; }
+  public static int avlcWaitFtpTransfer() { Sensor.Post(teUSER_MESSAGES.UM_WAIT_FTP_TRANSFER_FINISHED); return Sensor.OK; }
   public static void delete_AccessorBase(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_ActiveVsaIndexAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_AllHistogramAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }

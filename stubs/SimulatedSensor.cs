@@ -36,7 +36,10 @@ internal static class Sensor {
 
   public static bool Initialized, Connected, Simulator;
   public static teCAMERA_STATES State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
-  public static int ActiveBank;
+  public static int ActiveBank {
+    get { return Val<int>("g/ActiveBank"); }
+    set { Put("g/ActiveBank", value); }
+  }
   public static int PictureBufferIndex;
   public static readonly List<int> Errors = new List<int>();
 
@@ -125,25 +128,36 @@ internal static class Sensor {
     }
   }
 
+  /// <summary>A program as the sensor makes it; what the program has set already stays.</summary>
   private static void NewBank(int bank) {
+    lock (sync) { NewBankValues(bank); }
+  }
+
+  private static void PutNew(string key, object value) {
+    if (!vals.ContainsKey(key)) { vals[key] = value; }
+  }
+
+  private static void NewBankValues(int bank) {
     Put(BankKey(bank, "Configured"), true);
-    Put(BankKey(bank, "BankName"), "");
-    Put(BankKey(bank, "BrightLevel"), (ushort)50);
-    Put(BankKey(bank, "ExposureTime"), 40000u);
-    Put(BankKey(bank, "ExposureTimeDC"), 40000u);
-    Put(BankKey(bank, "LightState"), true);
-    Put(BankKey(bank, "FocusPosition"), 500u);
-    Put(BankKey(bank, "FocusValue"), (byte)50);
-    Put(BankKey(bank, "CaptureCenter"), Point(Width / 2, Height / 2));
-    Put(BankKey(bank, "CaptureSize"), Size(Width, Height));
-    Put(BankKey(bank, "MaximizeCaptureSize"), true);
-    Put(BankKey(bank, "LightAdjustCenter"), Point(Width / 2, Height / 2));
-    Put(BankKey(bank, "LightAdjustSize"), Size(Width / 4, Height / 4));
-    Put(BankKey(bank, "ActiveVsaIndex"), (byte)PosTool);
-    Put(BankKey(bank, "MasterSeed"), 0);
+    PutNew(BankKey(bank, "BankName"), "");
+    PutNew(BankKey(bank, "BrightLevel"), (ushort)50);
+    PutNew(BankKey(bank, "ExposureTime"), 40000u);
+    PutNew(BankKey(bank, "ExposureTimeDC"), 40000u);
+    PutNew(BankKey(bank, "LightState"), true);
+    PutNew(BankKey(bank, "FocusPosition"), 500u);
+    PutNew(BankKey(bank, "FocusValue"), (byte)50);
+    PutNew(BankKey(bank, "CaptureCenter"), Point(Width / 2, Height / 2));
+    PutNew(BankKey(bank, "CaptureSize"), Size(Width, Height));
+    PutNew(BankKey(bank, "MaximizeCaptureSize"), true);
+    PutNew(BankKey(bank, "LightAdjustCenter"), Point(Width / 2, Height / 2));
+    PutNew(BankKey(bank, "LightAdjustSize"), Size(Width / 4, Height / 4));
+    PutNew(BankKey(bank, "ActiveVsaIndex"), (byte)PosTool);
+    PutNew(BankKey(bank, "MasterSeed"), 0);
     IntPtr pos = ToolNode(bank, PosTool);
-    Mem.Set(new HandleRef(null, pos), "@Type", (int)teVSA_KIND.VSA_KIND_POS);
-    Mem.Set(new HandleRef(null, pos), "acSensorName", "");
+    if (ToolType(bank, PosTool) == 0) {
+      Mem.Set(new HandleRef(null, pos), "@Type", (int)teVSA_KIND.VSA_KIND_POS);
+      Mem.Set(new HandleRef(null, pos), "acSensorName", "");
+    }
   }
 
   // ---------------------------------------------------------------- values
@@ -931,20 +945,20 @@ internal static class Sensor {
     return null;
   }
 
-  // A node: fields separated by ';', each "key=value" with the key escaped like a value.
+  // A node: fields separated by ';', each "key,value" with key and value encoded, then in base 64.
   private static string EncodeNode(IntPtr n) {
     StringBuilder sb = new StringBuilder();
     foreach (KeyValuePair<object, object> kv in Mem.Entries(n)) {
       string k = Encode(kv.Key), v = Encode(kv.Value);
       if (k == null || v == null) { continue; }
-      sb.Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(k))).Append('=').Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(v))).Append(';');
+      sb.Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(k))).Append(',').Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(v))).Append(';');
     }
     return sb.ToString();
   }
 
   private static void DecodeNode(IntPtr n, string text) {
     foreach (string part in text.Split(';')) {
-      int eq = part.IndexOf('=');
+      int eq = part.IndexOf(',');
       if (eq <= 0) { continue; }
       object k = Decode(Encoding.UTF8.GetString(Convert.FromBase64String(part.Substring(0, eq))));
       object v = Decode(Encoding.UTF8.GetString(Convert.FromBase64String(part.Substring(eq + 1))));
@@ -952,6 +966,441 @@ internal static class Sensor {
       if (v is IntPtr) { Mem.Copy(Mem.Child(n, k), (IntPtr)v); Mem.Free(new HandleRef(null, (IntPtr)v)); }
       else { Mem.Set(new HandleRef(null, n), k, v); }
     }
+  }
+
+  // ---------------------------------------------------------------- what the library's functions do
+
+  /// <summary>Connects to the sensor: the one on this machine, or the target a setting names.</summary>
+  public static void Connect(HandleRef target) {
+    if (target.Handle != IntPtr.Zero) { SetTarget(target); }
+    Connected = true;
+    Simulator = false;
+    State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
+    if (Val<int>("g/LiveSeed") == 0) { NewPicture(); }
+  }
+
+  /// <summary>Connects to the address the program gives (a tsNETWORK_ADDR); the sensor answers there.</summary>
+  public static void ConnectTo(HandleRef address) {
+    if (address.Handle != IntPtr.Zero) { PutStruct("g/IPAddr", address); }
+    Connect(new HandleRef(null, IntPtr.Zero));
+  }
+
+  public static void SetTarget(HandleRef target) {
+    if (target.Handle == IntPtr.Zero) { return; }
+    PutStruct("g/IPAddr", new HandleRef(null, Mem.Child(target.Handle, "sAddr")));
+    Put("g/PortNo", Mem.Get<ushort>(target, "wPortNo"));
+  }
+
+  /// <summary>Starts the simulator on a saved sensor (a backup file) or on a new one when there is no file.</summary>
+  public static int ConnectSimulator(string path) {
+    byte[] data = string.IsNullOrEmpty(path) ? null : ReadFile(path);
+    if (data != null && !IsSensorFile(data)) { return FAILED; }
+    Reset();
+    if (data != null) { Load(data); }
+    Connected = true;
+    Simulator = true;
+    State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
+    NewPicture();
+    Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED);
+    return OK;
+  }
+
+  public static int ChangeState(teCAMERA_STATES state) {
+    if (!Connected) { return NOT_CONNECTED; }
+    State = state;
+    return OK;
+  }
+
+  public static void InitializeCamera(bool full) {
+    bool connected = Connected, simulator = Simulator;
+    List<int> errors = new List<int>(Errors);
+    Reset();
+    Connected = connected;
+    Simulator = simulator;
+    if (!full) { Errors.AddRange(errors); }
+  }
+
+  public static int SelectBank(int bank) {
+    if (bank < 0 || bank >= Banks) { return 1; }
+    if (!BankConfigured(bank)) { NewBank(bank); }
+    ActiveBank = bank;
+    return OK;
+  }
+
+  /// <summary>True when the program differs from the copy kept under name.</summary>
+  public static bool BankChanged(string name, int bank) {
+    lock (sync) {
+      byte[] before;
+      if (!snapshots.TryGetValue(name, out before)) { return false; }
+      return Convert.ToBase64String(before) != Convert.ToBase64String(Save("b" + bank + "/"));
+    }
+  }
+
+  public static uint ConfiguredBankFlags() {
+    uint flags = 0;
+    for (int b = 0; b < Banks && b < 32; b++) { if (BankConfigured(b)) { flags |= 1u << b; } }
+    return flags;
+  }
+
+  public static void AutoFocus() {
+    uint pos = (Val<uint>("g/MaxFocusPosition") + Val<uint>("g/MinFocusPosition")) / 2;
+    Put(BankKey(ActiveBank, "FocusPosition"), pos);
+    Put(BankKey(ActiveBank, "FocusValue"), (byte)Val<byte>("g/MaxFocusValue"));
+    Put("g/AutoFocusCount", (short)1);
+    Put("g/AutoFocusPosition#0", pos);
+  }
+
+  /// <summary>Makes a picture (live, from the buffer or the log) the master picture of the active program.</summary>
+  public static int SetMaster(tePICTURE_TYPES source, int index) {
+    int s;
+    switch (source) {
+      case tePICTURE_TYPES.PICTURE_TYPE_BUFFER: s = Rec<int>("History", index, "Seed"); break;
+      case tePICTURE_TYPES.PICTURE_TYPE_WORK: s = Rec<int>("Registered", index, "Seed"); break;
+      default: s = Val<int>("g/LiveSeed"); break;
+    }
+    if (s == 0) { s = Shoot(); }
+    Put(BankKey(ActiveBank, "MasterSeed"), s);
+    Put(BankKey(ActiveBank, "MasterImageExist"), true);
+    Put(BankKey(ActiveBank, "ThumbnailState"), true);
+    return OK;
+  }
+
+  /// <summary>Master pictures from .ivp files: the programs of the flags, from nStartIndex on, get the file's picture.</summary>
+  public static int LoadMasterImage(string path, int start, uint bankFlags) {
+    int w, h, bpp;
+    if (!ReadIvp(path, out w, out h, out bpp)) { return FAILED; }
+    int s = Math.Abs(path.GetHashCode()) % 1000 + 1;
+    for (int b = Math.Max(start, 0); b < Banks && b < 32; b++) {
+      if ((bankFlags & (1u << b)) == 0) { continue; }
+      Put(BankKey(b, "MasterSeed"), s);
+      Put(BankKey(b, "MasterImageExist"), true);
+      Put(BankKey(b, "ThumbnailState"), true);
+    }
+    return OK;
+  }
+
+  public static int MasterCountFromFile(string path, ref short count, ref uint bankFlags) {
+    byte[] data = ReadFile(path);
+    if (!IsSensorFile(data)) { count = 0; bankFlags = 0; return FAILED; }
+    bankFlags = 0;
+    count = 0;
+    foreach (KeyValuePair<string, object> kv in Peek(data, "b")) {
+      int bank;
+      if (kv.Key.EndsWith("/MasterImageExist") && Conv<bool>(kv.Value) && int.TryParse(kv.Key.Substring(1, kv.Key.IndexOf('/') - 1), out bank)) {
+        bankFlags |= 1u << bank;
+        count++;
+      }
+    }
+    return OK;
+  }
+
+  public static int SetOutputPattern(int? totalType, HandleRef patterns, bool triggerError) {
+    int bank = ActiveBank;
+    HandleRef funcs = new HandleRef(null, Mem.Child(patterns.Handle, "aeFuncs"));
+    for (int i = 0; i < LogicCtrlPINVOKE.MAX_OUT_NUM_get(); i++) { Put(BankKey(bank, "OutPattern#" + i), Mem.Item<int>(funcs, i)); }
+    Put(BankKey(bank, "TriggerError"), triggerError);
+    if (totalType.HasValue) { Put(BankKey(bank, "TotalType"), totalType.Value); }
+    return OK;
+  }
+
+  public static int SetSystem(string name, HandleRef security) {
+    if (name != null) { Put("g/CameraName", name); }
+    if (security.Handle != IntPtr.Zero) {
+      Put("g/Password", Mem.Get<string>(security, "acPassword") ?? "");
+      Put("g/PasswordState", Mem.Get<bool>(security, "bPassword"));
+    }
+    return OK;
+  }
+
+  /// <summary>Saves a picture of the buffer (or the live one) as .ivp and/or .bmp in the folder.</summary>
+  public static int Capture(bool ivp, bool bmp, string folder, string name, int bufIndex) {
+    try {
+      int s = bufIndex >= 0 ? Rec<int>("History", bufIndex, "Seed") : Val<int>("g/LiveSeed");
+      if (s == 0) { s = Shoot(); }
+      if (string.IsNullOrEmpty(name)) { name = DateTime.Now.ToString("yyyyMMdd_HHmmss_fff"); }
+      Directory.CreateDirectory(folder);
+      if (ivp) { WriteIvp(Path.Combine(folder, name + ".ivp"), s, Color); }
+      if (bmp) { WriteBmp(Path.Combine(folder, name + ".bmp"), s, Color); }
+    } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException) {
+      Post(teUSER_MESSAGES.UM_CAPTURE_FAILED);
+      return FAILED;
+    }
+    Post(teUSER_MESSAGES.UM_CAPTURE_FINISHED);
+    return OK;
+  }
+
+  /// <summary>Loads an .ivp picture into the image buffer at index (the picture's pixels come from its file).</summary>
+  public static int LoadImageFile(string path, int index, ref teIV_FILE_LOAD_ERRORS error) {
+    int w, h, bpp;
+    if (!ReadIvp(path, out w, out h, out bpp)) { error = teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_READ; return FAILED; }
+    if (w != Width || h != Height) { error = teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_SIZE; return FAILED; }
+    error = teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_NONE;
+    Dictionary<string, object> r = Measure(Math.Abs(path.GetHashCode()) % 1000 + 1);
+    List<Dictionary<string, object>> l = Pictures("History");
+    lock (sync) {
+      while (l.Count <= index) { l.Add(null); }
+      if (index >= 0) { l[index] = r; }
+    }
+    return OK;
+  }
+
+  /// <summary>Copies wCount pictures of the sensor's log, from wImageNo on, into the image buffer at index.</summary>
+  public static int GetPictureLog(int imageNo, int count, int index) {
+    lock (sync) {
+      List<Dictionary<string, object>> log = Pictures("Log"), buf = Pictures("History");
+      for (int i = 0; i < count && imageNo + i < log.Count; i++) {
+        while (buf.Count <= index + i) { buf.Add(null); }
+        buf[index + i] = new Dictionary<string, object>(log[imageNo + i]);
+      }
+    }
+    Post(teUSER_MESSAGES.UM_GET_PICTURE_LOG_FINISHED);
+    return OK;
+  }
+
+  public static short FreeTool(int bank) {
+    for (int i = 1; i < Tools; i++) { if (!ToolExists(bank, i)) { return (short)i; } }
+    return -1;
+  }
+
+  public static void SetHsv(int tool, ushort hs, ushort he, ushort ss, ushort se, ushort vs, ushort ve) {
+    HandleRef n = new HandleRef(null, ToolNode(ActiveBank, tool));
+    Mem.Set(n, "@ThresholdH#0", hs); Mem.Set(n, "@ThresholdH#1", he);
+    Mem.Set(n, "@ThresholdS#0", ss); Mem.Set(n, "@ThresholdS#1", se);
+    Mem.Set(n, "@ThresholdV#0", vs); Mem.Set(n, "@ThresholdV#1", ve);
+  }
+
+  /// <summary>What a tool's settings (given) change against the stored ones, as change-detail bits.</summary>
+  public static uint ChangedDetails(HandleRef given, bool area) {
+    if (given.Handle == IntPtr.Zero) { return 0; }
+    HandleRef now = new HandleRef(null, ToolNode(ActiveBank, ActiveTool()));
+    Func<string, bool> differs = p => !Equals(Mem.Get<object>(given, "@" + p), Mem.Get<object>(now, "@" + p));
+    uint bits = 0;
+    if (area) {
+      bool low = differs("LowThreshold"), high = differs("HiThreshold") || differs("HiThresholdType");
+      if (low && high) { bits |= (uint)teAREA_VSA_CHANGE_DETAILS.AREA_VSA_CHANGE_DETAIL_THRESHOLD_UL; }
+      else if (low) { bits |= (uint)teAREA_VSA_CHANGE_DETAILS.AREA_VSA_CHANGE_DETAIL_THRESHOLD_L; }
+      else if (high) { bits |= (uint)teAREA_VSA_CHANGE_DETAILS.AREA_VSA_CHANGE_DETAIL_THRESHOLD_U; }
+      foreach (string p in new[] { "ThresholdH#0", "ThresholdH#1", "ThresholdS#0", "ThresholdS#1", "ThresholdV#0", "ThresholdV#1" }) {
+        if (differs(p)) { bits |= (uint)teAREA_VSA_CHANGE_DETAILS.AREA_VSA_CHANGE_DETAIL_HSV; }
+      }
+    } else {
+      if (differs("SearchPrecision") || differs("SearchArea")) { bits |= (uint)teSHAPE_VSA_CHANGE_DETAILS.SHAPE_VSA_CHANGE_DETAIL_SEARCH; }
+      if (differs("Angle") || differs("AngleMargin")) { bits |= (uint)teSHAPE_VSA_CHANGE_DETAILS.SHAPE_VSA_CHANGE_DETAIL_ANGLE; }
+      if (differs("Score")) { bits |= (uint)teSHAPE_VSA_CHANGE_DETAILS.SHAPE_VSA_CHANGE_DETAIL_THRESHOLD; }
+    }
+    return bits;
+  }
+
+  /// <summary>Registers a picture (live, buffer or log) for tuning, as OK or NG.</summary>
+  public static int Register(teTUNING_STATES state, tePICTURE_TYPES source, int index) {
+    lock (sync) {
+      List<Dictionary<string, object>> l = Pictures("Registered");
+      if (l.Count >= RegisteredMax) { return FAILED; }
+      Dictionary<string, object> from = source == tePICTURE_TYPES.PICTURE_TYPE_BUFFER ? Picture("History", index) : null;
+      Dictionary<string, object> r = from != null ? new Dictionary<string, object>(from) : Measure(Val<int>("g/LiveSeed") == 0 ? Shoot() : Val<int>("g/LiveSeed"));
+      r["State"] = (int)state;
+      r["Unregistered"] = false;
+      l.Add(r);
+      return OK;
+    }
+  }
+
+  /// <summary>Saves a list of pictures (their records) in the stand-in's file layout.</summary>
+  public static int SavePictures(string path, string list) {
+    try {
+      StringBuilder sb = new StringBuilder(FileSignature + "\n");
+      foreach (Dictionary<string, object> r in Pictures(list)) {
+        if (r == null) { continue; }
+        StringBuilder line = new StringBuilder("picture\t");
+        foreach (KeyValuePair<string, object> kv in r) {
+          string v = Encode(kv.Value);
+          if (v != null) { line.Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(kv.Key))).Append(',').Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(v))).Append(';'); }
+        }
+        sb.Append(line).Append('\n');
+      }
+      File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
+      return OK;
+    } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException) {
+      return FAILED;
+    }
+  }
+
+  private static List<Dictionary<string, object>> ReadPictures(string path) {
+    byte[] data = ReadFile(path);
+    if (!IsSensorFile(data)) { return null; }
+    List<Dictionary<string, object>> l = new List<Dictionary<string, object>>();
+    foreach (string line in Encoding.UTF8.GetString(data).Split('\n')) {
+      if (!line.StartsWith("picture\t")) { continue; }
+      Dictionary<string, object> r = new Dictionary<string, object>();
+      foreach (string part in line.Substring(8).Split(';')) {
+        int eq = part.IndexOf(',');
+        if (eq <= 0) { continue; }
+        r[Encoding.UTF8.GetString(Convert.FromBase64String(part.Substring(0, eq)))] =
+          Decode(Encoding.UTF8.GetString(Convert.FromBase64String(part.Substring(eq + 1))));
+      }
+      l.Add(r);
+    }
+    return l;
+  }
+
+  public static int LoadPictures(string path, string list) {
+    List<Dictionary<string, object>> l = ReadPictures(path);
+    if (l == null) { return FAILED; }
+    lock (sync) {
+      Pictures(list).Clear();
+      Pictures(list).AddRange(l);
+    }
+    return OK;
+  }
+
+  public static int PicturesInFile(string path, ref short ok, ref short ng, ref teIV_FILE_LOAD_ERRORS error) {
+    List<Dictionary<string, object>> l = ReadPictures(path);
+    ok = ng = 0;
+    if (l == null) { error = teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_READ; return FAILED; }
+    error = teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_NONE;
+    foreach (Dictionary<string, object> r in l) {
+      object st;
+      r.TryGetValue("State", out st);
+      if (Conv<int>(st) == (int)teTUNING_STATES.TUNING_STATE_OK) { ok++; } else { ng++; }
+    }
+    return OK;
+  }
+
+  // The simulator's logged pictures: added from the buffer, deleted into a trash (undo brings them back).
+
+  public static int AddSimulatorLog(int dst, tePICTURE_TYPES source, int index) {
+    lock (sync) {
+      List<Dictionary<string, object>> l = Pictures("SimLog");
+      if (l.Count >= SimLogMax) { return FAILED; }
+      Dictionary<string, object> from = source == tePICTURE_TYPES.PICTURE_TYPE_BUFFER ? Picture("History", index) : null;
+      Dictionary<string, object> r = from != null ? new Dictionary<string, object>(from) : Measure(Shoot());
+      l.Insert(dst < 0 || dst > l.Count ? l.Count : dst, r);
+    }
+    Post(teUSER_MESSAGES.UM_SIMULATOR_LOG_CHANGED);
+    return OK;
+  }
+
+  public static int DeleteSimulatorLog(int index) {
+    lock (sync) {
+      List<Dictionary<string, object>> l = Pictures("SimLog");
+      if (index < 0 || index >= l.Count) { return 1; }
+      Dictionary<string, object> r = l[index];
+      r["TrashIndex"] = index;
+      Pictures("Trash").Insert(0, r);
+      l.RemoveAt(index);
+    }
+    Post(teUSER_MESSAGES.UM_SIMULATOR_LOG_CHANGED);
+    return OK;
+  }
+
+  public static int MoveSimulatorLog(int src, int dst) {
+    lock (sync) {
+      List<Dictionary<string, object>> l = Pictures("SimLog");
+      if (src < 0 || src >= l.Count) { return 1; }
+      Dictionary<string, object> r = l[src];
+      l.RemoveAt(src);
+      l.Insert(Math.Max(0, Math.Min(dst, l.Count)), r);
+    }
+    Post(teUSER_MESSAGES.UM_SIMULATOR_LOG_CHANGED);
+    return OK;
+  }
+
+  public static int UndoSimulatorLog(ref short index) {
+    lock (sync) {
+      List<Dictionary<string, object>> trash = Pictures("Trash"), l = Pictures("SimLog");
+      if (trash.Count == 0) { index = -1; return OK; }
+      Dictionary<string, object> r = trash[0];
+      trash.RemoveAt(0);
+      int at = Math.Min(Conv<int>(r.ContainsKey("TrashIndex") ? r["TrashIndex"] : null), l.Count);
+      l.Insert(at, r);
+      index = (short)at;
+    }
+    Post(teUSER_MESSAGES.UM_SIMULATOR_LOG_CHANGED);
+    return OK;
+  }
+
+  /// <summary>Runs the program again on the logged pictures (all when index is -1).</summary>
+  public static void RemeasureSimulatorLog(int index) {
+    lock (sync) {
+      List<Dictionary<string, object>> l = Pictures("SimLog");
+      for (int i = 0; i < l.Count; i++) {
+        if (index >= 0 && i != index) { continue; }
+        l[i] = Measure(Conv<int>(l[i]["Seed"]));
+      }
+    }
+  }
+
+  // Backup files of the whole sensor (or of some programs): the stand-in's own text layout.
+
+  public static int Backup(string path, uint bankFlags) {
+    try {
+      StringBuilder sb = new StringBuilder(Encoding.UTF8.GetString(Save("g/")));
+      for (int b = 0; b < Banks && b < 32; b++) {
+        if ((bankFlags & (1u << b)) == 0 || !BankConfigured(b)) { continue; }
+        string part = Encoding.UTF8.GetString(Save("b" + b + "/"));
+        sb.Append(part.Substring(part.IndexOf('\n') + 1));
+      }
+      File.WriteAllText(path, sb.ToString(), new UTF8Encoding(false));
+    } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException) {
+      Post(teUSER_MESSAGES.UM_BACKUP_CAMERA_MEMORY_FAILED);
+      return FAILED;
+    }
+    Post(teUSER_MESSAGES.UM_BACKUP_CAMERA_MEMORY_FINISHED);
+    return OK;
+  }
+
+  public static int Recover(string path, uint bankFlags) {
+    byte[] data = ReadFile(path);
+    if (!IsSensorFile(data)) { Post(teUSER_MESSAGES.UM_RECOVER_CAMERA_MEMORY_FAILED); return FAILED; }
+    StringBuilder keep = new StringBuilder(FileSignature + "\n");
+    foreach (string line in Encoding.UTF8.GetString(data).Split('\n')) {
+      string key = line.StartsWith("tool:") ? line.Substring(5) : line;
+      int bank, slash = key.IndexOf('/');
+      bool isBank = key.StartsWith("b") && slash > 1 && int.TryParse(key.Substring(1, slash - 1), out bank);
+      if (isBank && int.TryParse(key.Substring(1, slash - 1), out bank) && (bankFlags & (1u << bank)) == 0) { continue; }
+      if (line.Length > 0 && line != FileSignature) { keep.Append(line).Append('\n'); }
+    }
+    for (int b = 0; b < Banks && b < 32; b++) { if ((bankFlags & (1u << b)) != 0) { DeleteBank(b); } }
+    Load(Encoding.UTF8.GetBytes(keep.ToString()));
+    Post(teUSER_MESSAGES.UM_RECOVER_CAMERA_MEMORY_FINISHED);
+    return OK;
+  }
+
+  public static int RecoverInfo(string path, ref uint bankFlags, ref short bankNum, ref teRECOVER_FILE_ERRORS error) {
+    byte[] data = ReadFile(path);
+    if (data == null) { error = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_OPEN; return FAILED; }
+    if (!IsSensorFile(data)) { error = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_IVA; return FAILED; }
+    error = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_NONE;
+    bankFlags = FileBankFlags(data);
+    bankNum = 0;
+    for (uint f = bankFlags; f != 0; f >>= 1) { bankNum += (short)(f & 1); }
+    return OK;
+  }
+
+  public static int ReadBankList(string path, ref teRECOVER_FILE_ERRORS error) {
+    byte[] data = ReadFile(path);
+    if (data == null) { error = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_OPEN; return FAILED; }
+    if (!IsSensorFile(data)) { error = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_IVA; return FAILED; }
+    error = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_NONE;
+    ReadFileBanks(data);
+    return OK;
+  }
+
+  /// <summary>Copies one program of a backup file into a program of the sensor.</summary>
+  public static int CopyFileBank(string path, int src, int dst, ref teRECOVER_FILE_ERRORS error) {
+    byte[] data = ReadFile(path);
+    if (!IsSensorFile(data)) { error = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_IVA; Post(teUSER_MESSAGES.UM_COPY_IVA_BANK_FAILED); return FAILED; }
+    error = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_NONE;
+    string sp = "b" + src + "/", dp = "b" + dst + "/";
+    StringBuilder sb = new StringBuilder(FileSignature + "\n");
+    foreach (string line in Encoding.UTF8.GetString(data).Split('\n')) {
+      if (line.StartsWith(sp)) { sb.Append(dp).Append(line.Substring(sp.Length)).Append('\n'); }
+      else if (line.StartsWith("tool:" + sp)) { sb.Append("tool:" + dp).Append(line.Substring(5 + sp.Length)).Append('\n'); }
+    }
+    DeleteBank(dst);
+    Load(Encoding.UTF8.GetBytes(sb.ToString()));
+    Post(teUSER_MESSAGES.UM_COPY_IVA_BANK_FINISHED);
+    return OK;
   }
 
   // ---------------------------------------------------------------- messages to the main window

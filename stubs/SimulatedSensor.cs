@@ -999,6 +999,7 @@ internal static class Sensor {
     if (data != null) { Load(data); }
     Connected = true;
     Simulator = true;
+    Put("g/Type", (int)teCONNECTION_TYPES.CONNECTION_TYPE_OFFLINE);
     State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
     NewPicture();
     Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED);

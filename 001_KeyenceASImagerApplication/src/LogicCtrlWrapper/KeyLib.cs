@@ -554,6 +554,14 @@ namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper
         /// </summary>
         CAMERA_STATE_INSTALL_ADJUST,
         /// <summary>
+        /// 設定中のライブ（モノクロ）
+        /// </summary>
+        CAMERA_STATE_SETTING_MONO_LIVE,
+        /// <summary>
+        /// 設定中のライブ（カラー）
+        /// </summary>
+        CAMERA_STATE_SETTING_COLOR_LIVE,
+        /// <summary>
         /// for check
         /// </summary>
         CAMERA_STATE_MAX,
@@ -799,6 +807,10 @@ namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper
         /// ネットワーク接続
         /// </summary>
         CONNECTION_TYPE_NETWORK,
+        /// <summary>
+        /// No sensor: the simulator runs on a saved setting.
+        /// </summary>
+        CONNECTION_TYPE_OFFLINE,
         /// <summary>
         /// 無効最終ナンバー
         /// </summary>

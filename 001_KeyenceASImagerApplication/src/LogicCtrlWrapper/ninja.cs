@@ -649,7 +649,9 @@ namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper
 		TUNING_STATE_NG = 2,
 		TUNING_STATE_NG_LARGE = 3,
 		TUNING_STATE_NG_SMALL = 4,
-		TUNING_STATE_MAX = 5,
+		TUNING_STATE_EXCESS = 5,
+		TUNING_STATE_MAX = 6,
+		TUNING_STATE_UNKNOWN = -1,
 	}
 
 	public enum teTUNING_TYPES : int

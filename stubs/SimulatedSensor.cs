@@ -729,7 +729,7 @@ internal static class Sensor {
       r["ActiveVsaIndex"] = Val<byte>(BankKey(bank, "ActiveVsaIndex"));
       r["EnableLightAdjust"] = Val<bool>(BankKey(bank, "EnableLightAdjust"));
       r["VsaSettingNumMatched"] = true;
-      bool allOk = true;
+      bool allOk = true, counting = State == teCAMERA_STATES.CAMERA_STATE_RUNNING;
       uint time = 0;
       for (int t = 0; t < Tools; t++) {
         if (!ToolExists(bank, t)) { continue; }
@@ -753,7 +753,8 @@ internal static class Sensor {
         r["UpperThresholdState#" + t] = hasHigh;
         r["MinLowerThreshold#" + t] = 0u;
         r["MaxUpperThreshold#" + t] = 999u;
-        // Statistics of the running information.
+        // Statistics of the running information: only measurements while running count.
+        if (!counting) { continue; }
         string v = "g/Vsa" + t + "/";
         Inc(v + (ok ? "OKCount" : "NGCount"));
         uint count = Val<uint>(v + "OKCount") + Val<uint>(v + "NGCount");
@@ -770,6 +771,7 @@ internal static class Sensor {
       r["DetectTime"] = time;
       r["RunningTime"] = time;
       Put(BankKey(bank, "DetectTime"), time);
+      if (!counting) { return r; }
       Put("g/TotalJudge", total);
       Put("g/ExecTime", time);
       Inc("g/TriggerCount");
@@ -1406,7 +1408,32 @@ internal static class Sensor {
 
   // ---------------------------------------------------------------- messages to the main window
 
-  public static void SetWindow(IntPtr hWnd) { window = hWnd; }
+  public static void SetWindow(IntPtr hWnd) {
+    window = hWnd;
+    lock (sync) {
+      if (hWnd != IntPtr.Zero && clock == null) { clock = new System.Threading.Timer(Tick, null, 1000, 1000); }
+      if (hWnd == IntPtr.Zero && clock != null) { clock.Dispose(); clock = null; }
+    }
+  }
+
+  private static System.Threading.Timer clock;
+
+  /// <summary>
+  /// The sensor's own trigger: while connected it takes a picture every second in free run, and when running
+  /// with the internal trigger (the trigger setting's eTypes 0) at the setting's interval (ms, at least 1 s).
+  /// </summary>
+  private static void Tick(object unused) {
+    if (!Connected || window == IntPtr.Zero) { return; }
+    bool free = Val<bool>("g/FreeRun");
+    bool running = State == teCAMERA_STATES.CAMERA_STATE_RUNNING;
+    object trig = Raw(BankKey(ActiveBank, "TriggerSetting"));
+    HandleRef t = new HandleRef(null, trig is IntPtr ? (IntPtr)trig : IntPtr.Zero);
+    bool internalTrigger = t.Handle == IntPtr.Zero || Mem.Get<int>(t, "eTypes") == (int)teTRIGGER_TYPES.TRIGGER_TYPE_INTERNAL;
+    int interval = t.Handle == IntPtr.Zero ? 0 : Mem.Get<ushort>(t, "wInterval");
+    if (!free && !(running && internalTrigger)) { return; }
+    if (!free && interval > 1000 && (Environment.TickCount / 1000) % (interval / 1000) != 0) { return; }
+    NewPicture();
+  }
 
   /// <summary>
   /// Tells the main window that something has finished, as the library does with a posted window message:

@@ -486,8 +486,8 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
             SWIGTYPE_p_unsigned_char point = buffer.cast();
             // If the level query fails, _level keeps its default value and no abort, save or
             // delete flag is added.
-            teAPP_RESULT_CODE code = LogicCtrl.avlcGetErrorLevel( eErri, point );
-            if ( teAPP_RESULT_CODE.APP_NORMAL == code )
+            teRET_CODE code = LogicCtrl.avlcGetErrorLevel( eErri, point );
+            if ( teRET_CODE.RET_CODE_SUCCESS == code )
             {
                 buffer = BYTE_Array.frompointer( point ); 
                 _level = ( teERROR_LEVELS )buffer.getitem( 0 ); ;

@@ -215,7 +215,7 @@ public partial class ToolAutoTuningManager : Views.Common.States.StateList<ToolA
 
         ErrorHandler.WithErrorHandler(() =>
         {
-            ErrorHandler.VerifyAvlc(LogicCtrl.avlcCheckTuningMemory(vsaFlags, out results));
+            ErrorHandler.VerifyAvlc(LogicCtrl.avlcCheckTuningMemory(vsaFlags, ref results));
             succeeded = true;
         });
 

@@ -104,7 +104,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
                 regPictureLoad.Execute();
 
                 var pictureList = new List<RegressionPicture>();
-                foreach ( var picture in regPictureLoad.Images )
+                foreach ( RegressionPicture picture in regPictureLoad.Images )
                 {
                     pictureList.Add(picture);
                 }

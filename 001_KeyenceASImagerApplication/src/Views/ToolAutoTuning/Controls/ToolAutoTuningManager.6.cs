@@ -546,7 +546,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 
             OwnerImagePanel.ImageDrawClear = true;
 
-            this.LoadFormInfo(_frmToolSelection);
+            LoadFormInfo(_frmToolSelection);
             DialogResult result = AppCtrl.ShowDialog(_frmToolSelection, OwnerForm);
 
             if (result == DialogResult.OK)

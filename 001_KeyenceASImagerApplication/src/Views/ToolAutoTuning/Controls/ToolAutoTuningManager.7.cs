@@ -163,7 +163,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
                     // モデル転記の設定
                     this.RegistPicture(_frmAutoTuneRegist.RegressionPictureNotLive);
                     // 画面情報クリア
-                    this.ClearFormInfo();
+                    ClearFormInfo();
                     this._stateResult = StateResult.Cancel;
                     break;
                 case DialogResult.No:
@@ -173,7 +173,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
                         _frmAutoTuneRegist.RegressionPictureNotLive = null;
                     }
                     // 画面情報クリア
-                    this.ClearFormInfo();
+                    ClearFormInfo();
                     this._stateResult = StateResult.Cancel;
                     break;
                 case DialogResult.Cancel:
@@ -206,7 +206,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
             if (log_num < 1)
             { // log image empty
                 AppCtrl.ShowMessageBox(StringResources.SID_MSG_PICTURE_LOG_EMPTY, StringResources.SID_APPLICATION_NAME, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                this.ClearFormInfo();
+                ClearFormInfo();
                 return false;
             }
             return true;
@@ -399,7 +399,8 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
             NextTool,
             ExecCancel,
             End,
-            Error
+            Error,
+            Warning
         }
 
         public enum AddImageType

@@ -818,6 +818,409 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
             _stateResult = StateResult.Cancel;
         }
 
+        #region State table, handlers of the dialogs
+
+        /// <summary>
+        /// The transitions ModeChange and the rollbacks use: each row is a pair (from, to).
+        /// </summary>
+        static ToolAutoTuningManager()
+        {
+            _formInfoDic = new Dictionary<string, FormInfo>();
+            CHANGEABLE_STATES = new[,]
+            {
+                { State.Init, State.IvmApp },
+                { State.Init, State.ToolSelecting },
+                { State.IvmApp, State.IvmLoading },
+                { State.IvmApp, State.End },
+                { State.IvmLoading, State.IvmLoadFinished },
+                { State.IvmLoading, State.IvmApp },
+                { State.IvmLoading, State.End },
+                { State.IvmLoadFinished, State.IvmAutoTuningExecuting },
+                { State.IvmLoadFinished, State.End },
+                { State.IvmAutoTuningExecuting, State.ToolSelecting },
+                { State.IvmAutoTuningExecuting, State.IvmAutoTuningCancel },
+                { State.IvmAutoTuningExecuting, State.IvmApp },
+                { State.IvmAutoTuningExecuting, State.End },
+                { State.IvmAutoTuningCancel, State.IvmApp },
+                { State.IvmAutoTuningCancel, State.End },
+                { State.ToolSelecting, State.StartAutoTuning },
+                { State.ToolSelecting, State.End },
+                { State.StartAutoTuning, State.AutoTuningOperation },
+                { State.StartAutoTuning, State.End },
+                { State.AutoTuningOperation, State.ToolSelecting },
+                { State.AutoTuningOperation, State.ImageSelecting },
+                { State.AutoTuningOperation, State.ImageConfirm },
+                { State.AutoTuningOperation, State.End },
+                { State.ImageSelecting, State.LiveImageApp },
+                { State.ImageSelecting, State.LogImageThumbnail },
+                { State.ImageSelecting, State.FileImageApp },
+                { State.ImageSelecting, State.AutoTuningOperation },
+                { State.ImageSelecting, State.End },
+                { State.LiveImageApp, State.AutoTuningApp },
+                { State.LiveImageApp, State.AutoTuningOperation },
+                { State.LiveImageApp, State.End },
+                { State.LogImageThumbnail, State.ImageConfirm },
+                { State.LogImageThumbnail, State.AutoTuningOperation },
+                { State.LogImageThumbnail, State.End },
+                { State.FileImageApp, State.ImageConfirm },
+                { State.FileImageApp, State.AutoTuningOperation },
+                { State.FileImageApp, State.End },
+                { State.ImageConfirm, State.AutoTuningApp },
+                { State.ImageConfirm, State.LogImageThumbnail },
+                { State.ImageConfirm, State.FileImageApp },
+                { State.ImageConfirm, State.AutoTuningOperation },
+                { State.ImageConfirm, State.End },
+                { State.AutoTuningApp, State.AutoTuningExecuting },
+                { State.AutoTuningApp, State.LiveImageApp },
+                { State.AutoTuningApp, State.ImageConfirm },
+                { State.AutoTuningApp, State.LogImageThumbnail },
+                { State.AutoTuningApp, State.FileImageApp },
+                { State.AutoTuningApp, State.AutoTuningOperation },
+                { State.AutoTuningApp, State.End },
+                { State.AutoTuningExecuting, State.AutoTuningApp },
+                { State.AutoTuningExecuting, State.LiveImageApp },
+                { State.AutoTuningExecuting, State.LogImageThumbnail },
+                { State.AutoTuningExecuting, State.FileImageApp },
+                { State.AutoTuningExecuting, State.AutoTuningOperation },
+                { State.AutoTuningExecuting, State.End },
+            };
+        }
+
+        // Listeners of the picture-log load messages (progress, finished, cancelled) while the log
+        // picture selection is shown; see ShowFrmSelectLogPicture.
+        private MessageEventDelegate ajh;
+        private MessageEventDelegate ajg;
+        private MessageEventDelegate aji;
+
+        private void NotifyGetPictureLogProgress(object sender, MessageEventArgs e)
+        {
+            ajh?.Invoke(sender, e);
+        }
+
+        private void NotifyGetPictureLogFinished(object sender, MessageEventArgs e)
+        {
+            ajg?.Invoke(sender, e);
+        }
+
+        private void NotifyGetPictureLogCanceled(object sender, MessageEventArgs e)
+        {
+            aji?.Invoke(sender, e);
+        }
+
+        /// <summary>
+        /// ivmファイル名
+        /// </summary>
+        private string GetIvmFileName(FileNameType type)
+        {
+            switch (type)
+            {
+                case FileNameType.DefaultFileName:
+                    return StringResources.SID_TAT_IVM_FILE_NAME_PREFIX + ProgramNumber.ToString("00") + IVM_EXTENSION;
+                case FileNameType.SettingFileName:
+                    return Path.GetFileName(_ivmFileName);
+                case FileNameType.NewFileName:
+                    return StringResources.SID_NEW_FILE_NAME;
+                default:
+                    return string.Empty;
+            }
+        }
+
+        /// <summary>
+        /// ファイルからのチューニングを取り消し、バンク設定を元に戻す。
+        /// The restore ends with UM_RECOVER_BANK_SETTING_FINISHED, which closes the progress form.
+        /// </summary>
+        /// <returns>要求を出せた場合はtrue</returns>
+        private bool CancelSetting()
+        {
+            var succeeded = false;
+            ErrorHandler.WithErrorHandler(() =>
+            {
+                ErrorHandler.VerifyAvlc(LogicCtrl.avlcRecoverBankSetting(true));
+                ErrorHandler.VerifyAvlc(LogicCtrl.avlcClearTuningBuffer(true, 0));
+                succeeded = true;
+            });
+            return succeeded;
+        }
+
+        /// <summary>
+        /// 選択したツールが自動チューニングできるか
+        /// </summary>
+        protected virtual bool CheckTatValidVsaSelected()
+        {
+            _vsaSettingAc.Load();
+            if (_vsaSettingAc.GetValid(ActiveToolData.VsaNo)
+                && VsaSettingChecker.CreateInstance().IsTatValidVsa(_vsaSettingAc, (byte)ActiveToolData.VsaNo))
+            {
+                return true;
+            }
+            AppCtrl.ShowMessageBox(OwnerForm, StringResources.SID_MSG_TAT_NOTAVAILABLE_TOOL,
+                StringResources.SID_APPLICATION_NAME, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return false;
+        }
+
+        /// <summary>
+        /// 選択画像の回帰分析が終わった: 結果を回帰画像に設定し、画像の確認へ進む
+        /// </summary>
+        private void RegressionFinishHandler(object sender, MessageEventArgs e)
+        {
+            var picture = sender as RegressionPicture;
+            if (picture == null || picture != SelectPicture)
+            {
+                return;
+            }
+            if (IntPtr.Zero == e.LhsParam || !picture.RegressionSetData())
+            {
+                AppCtrl.ShowMessageBox(OwnerForm, StringResources.SID_AUTOTUNE_REGIST_MSG_FAILD,
+                    StringResources.SID_APPLICATION_NAME, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                // The picker states go back to the tuning screen; from the tuning screen itself
+                // (a log picture handed over) nothing is left to undo.
+                if (Mode == State.LogImageThumbnail || Mode == State.FileImageApp)
+                {
+                    _stateResult = StateResult.Cancel;
+                    ModeChange();
+                }
+                return;
+            }
+            Mode = State.ImageConfirm;
+            ContinueImageRegistration();
+        }
+
+        /// <summary>
+        /// Moves on from the states a registration dialog leaves behind without a next step:
+        /// after "register and take another" the flow goes back to where the picture came from.
+        /// It stops in a state that waits for the user or for the sensor.
+        /// </summary>
+        private void ContinueImageRegistration()
+        {
+            while (true)
+            {
+                var mode = Mode;
+                if (mode == State.AutoTuningExecuting)
+                {
+                    _stateResult = StateResult.Continue;
+                }
+                else if (mode == State.AutoTuningApp && _addImageType == AddImageType.Live)
+                {
+                    _stateResult = StateResult.ExecCancel;
+                }
+                else
+                {
+                    return;
+                }
+                ModeChange();
+                if (mode == Mode)
+                {
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 現在のツールのチューニングを終了する (確定する場合は設定を反映する)。
+        /// The end is reported by UM_FINISH_AUTO_TUNING_FINISHED/FAILED, which closes the progress form.
+        /// </summary>
+        private bool FinishAutoTuning(bool commit)
+        {
+            var succeeded = false;
+            ErrorHandler.WithErrorHandler(() =>
+            {
+                ErrorHandler.VerifyAvlc(LogicCtrl.avlcFinishAutoTuning(commit));
+                succeeded = true;
+            });
+            if (!succeeded)
+            {
+                return false;
+            }
+            using (_frmProgressBar = new FrmProgressBar
+            {
+                Message = commit ? StringResources.SID_TAT_FINISH_REFLECTING : StringResources.SID_STEP_CHANGER_CANCELING,
+                MaxValue = 0,
+                ShowCancel = false
+            })
+            {
+                AppCtrl.ShowDialog(_frmProgressBar, _frmToolAutoTuning);
+            }
+            return true;
+        }
+
+        private bool frmToolSlection_OkHandler(object sender, ParamEventArgs e)
+        {
+            if (!CheckTatValidVsaSelected())
+            {
+                return false;
+            }
+            using (var accessor = new RegistStatusAccessor())
+            {
+                accessor.Load();
+                if (accessor.GetExistWarning()
+                    && !VsaUtility.ShowVsaRegistStatusWarningsForToolAutoTuning(accessor, ActiveToolData.VsaNo))
+                {
+                    return false;
+                }
+            }
+            var checkMemoryResults = CheckTuningMemory(new List<short> { ActiveToolData.VsaNo });
+            if (teTUNING_CHECK_RESULTS.TUNING_CHECK_RESULT_MEMORY_SHORT == checkMemoryResults)
+            {
+                AppCtrl.ShowMessageBox(_frmToolSelection, StringResources.SID_MSG_WARNING_REGIST_MEMORY_OVER_FOR_TAT,
+                    StringResources.SID_APPLICATION_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            return teTUNING_CHECK_RESULTS.TUNING_CHECK_RESULT_OK == checkMemoryResults;
+        }
+
+        private bool frmToolSlection_CancelHandler(object sender, ParamEventArgs e)
+        {
+            return true;
+        }
+
+        private bool frmToolAutoTuning_AddImageHandler(object sender, ParamEventArgs e)
+        {
+            Mode = State.ImageSelecting;
+            ContinueImageRegistration();
+            return true;
+        }
+
+        /// <summary>
+        /// チューニング後: しきい値をツールデータに取り込み、登録画像の表示を更新する
+        /// </summary>
+        private bool frmToolAutoTuning_AutoTunedHandler(object sender, ParamEventArgs e)
+        {
+            _registeredImageAc.Load();
+            if (0 < _registeredImageAc.GetCountOK() + _registeredImageAc.GetCountNG())
+            {
+                switch (ActiveToolData.VsaKind)
+                {
+                    case teVSA_KIND.VSA_KIND_SHAPE:
+                        ActiveToolData.Score = (ushort)_registeredImageAc.GetActiveVsaThreshold1();
+                        break;
+                    case teVSA_KIND.VSA_KIND_COLOR_AREA:
+                    case teVSA_KIND.VSA_KIND_MONOCHROME_AREA:
+                        ActiveToolData.LowThreshold = _registeredImageAc.GetActiveVsaThreshold1();
+                        ActiveToolData.HiThreshold = _registeredImageAc.GetActiveVsaThreshold2();
+                        ActiveToolData.EnableUpperThresholdLimit = _registeredImageAc.GetActiveVsaThreshold2State();
+                        break;
+                }
+            }
+            _pnlToolAutoTuning?.UpdateRegisteredImageInfo();
+            return true;
+        }
+
+        private bool frmToolAutoTuning_DisplayImageHandler(object sender, ParamEventArgs e)
+        {
+            MenuDisplayImage();
+            return true;
+        }
+
+        private bool frmToolAutoTuning_DisplayMasterHandler(object sender, ParamEventArgs e)
+        {
+            MenuDisplayMaster();
+            return true;
+        }
+
+        private bool frmToolAutoTuning_TestRunHandler(object sender, ParamEventArgs e)
+        {
+            ShowTestRun();
+            return true;
+        }
+
+        private bool frmToolAutoTuning_DeleteImageHandler(object sender, ParamEventArgs e)
+        {
+            return MenuDeleteImage();
+        }
+
+        /// <summary>
+        /// 次のツールへ: 今のツールの調整結果を反映してから移る
+        /// </summary>
+        private bool frmToolAutoTuning_NextToolHandler(object sender, ParamEventArgs e)
+        {
+            return FinishAutoTuning(true);
+        }
+
+        /// <summary>
+        /// 終了: 変更があれば反映するか確認する (取消なら画面に残る)
+        /// </summary>
+        private bool frmToolAutoTuning_ExitHandler(object sender, ParamEventArgs e)
+        {
+            var commit = false;
+            if (IsImageChanged || ActiveToolData.IsSettingChanged)
+            {
+                switch (AppCtrl.ShowMessageBox(_frmToolAutoTuning, StringResources.SID_TAT_FINISH_CONFIRM,
+                            StringResources.SID_APPLICATION_NAME, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question))
+                {
+                    case DialogResult.Yes:
+                        commit = true;
+                        break;
+                    case DialogResult.No:
+                        break;
+                    default:
+                        e.Result = false;
+                        return false;
+                }
+            }
+            e.Result = FinishAutoTuning(commit);
+            return (bool)e.Result;
+        }
+
+        private bool frmAutoTuneRegist_PreCheckedHandler(object sender, ParamEventArgs e)
+        {
+            // Params[0] tells whether the pre-check passed; a failed check ends the dialog.
+            return (bool)e.Params[0];
+        }
+
+        private bool frmAutoTuneRegist_AutoTuningExecutingHandler(object sender, ParamEventArgs e)
+        {
+            _frmToolAutoTuning.ButtonEnabled(false);
+            return true;
+        }
+
+        /// <summary>
+        /// 調整成功: 結果のメッセージを出し、選ばれたボタン(OK/キャンセル)をResultで返す
+        /// </summary>
+        private bool frmAutoTuneRegist_AutoTuningSucceededHandler(object sender, ParamEventArgs e)
+        {
+            var message = (MessageEventArgs)e.Params[0];
+            e.Result = ShowAutoTuneFinishMsg(message, States.AutoTuneMessage.MessageType.ImageRegit, _frmAutoTuneRegist);
+            _frmToolAutoTuning.ButtonEnabled(true);
+            return true;
+        }
+
+        private bool frmAutoTuneRegist_AutoTuningCancelHandler(object sender, ParamEventArgs e)
+        {
+            _frmToolAutoTuning.ButtonEnabled(true);
+            return true;
+        }
+
+        private bool frmAutoTuneRegist_AutoTuningFailedHandler(object sender, ParamEventArgs e)
+        {
+            _frmToolAutoTuning.ButtonEnabled(true);
+            return true;
+        }
+
+        /// <summary>
+        /// 登録画面の調整が終わった: 調整画面の表示を更新し、登録画面を閉じるかを返す
+        /// </summary>
+        private bool frmAutoTuneRegist_AutoTuneFinishedHandler(object sender, ParamEventArgs e)
+        {
+            _frmToolAutoTuning.AutoTuneFinishedHandler(sender, new ParamEventArgs());
+            return IsAutoTuneRegistClosing((AutoTuneExitFlag)e.Params[0]);
+        }
+
+        /// <summary>
+        /// The registration dialog stays open after Cancel (back to the picture) and after None
+        /// (a new live shot was started); every other exit closes it.
+        /// </summary>
+        internal static bool IsAutoTuneRegistClosing(AutoTuneExitFlag exitFlag)
+        {
+            return exitFlag != AutoTuneExitFlag.None && exitFlag != AutoTuneExitFlag.AutoTuneCancel;
+        }
+
+        private bool frmAutoTuneRegist_LiveReShootHandler(object sender, ParamEventArgs e)
+        {
+            Program.MainWindow.NewImage();
+            return true;
+        }
+
+        #endregion
+
         #region UM Process
 
         /// <summary>

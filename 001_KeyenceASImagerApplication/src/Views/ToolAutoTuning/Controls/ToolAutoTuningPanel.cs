@@ -866,7 +866,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 			foreach (RegressionPicture regressionPicture in this._toolData.Picture)
 			{
 				// Pictures with unknown state are skipped and never placed on either panel.
-				if (regressionPicture != null && regressionPicture.TuningState != teTUNING_STATES.TUNING_STATE_UNKNOWN)
+				if (regressionPicture != null && regressionPicture.TuningState != teTUNING_STATES.TUNING_STATE_MAX)
 				{
 					// ID label non-display.
 					regressionPicture.LblIdVisible = false;
@@ -1069,8 +1069,8 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 			regressionPicture.EnableUpperThresholdLimit = this._registeredImageAccessor.GetActiveVsaThreshold2State();
 
 			// Threshold of target tools.
-			int nThreshold1 = this._registeredImageAccessor.GetActiveVsaThreshold1();
-			int nThreshold2 = this._registeredImageAccessor.GetActiveVsaThreshold2();
+			uint nThreshold1 = this._registeredImageAccessor.GetActiveVsaThreshold1();
+			uint nThreshold2 = this._registeredImageAccessor.GetActiveVsaThreshold2();
 
 			regressionPicture.LowThreshold = nThreshold1;
 			regressionPicture.HiThreshold = nThreshold2;

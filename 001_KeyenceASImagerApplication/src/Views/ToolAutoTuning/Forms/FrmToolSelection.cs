@@ -83,7 +83,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
             {
                 // Null entries and noise-mask tools get no summary, so the list can hold fewer
                 // entries than _toolDatas, or none at all.
-                if (data == null || data.VsaKind == teVISION_KIND.VISION_KIND_NOISE_MASK)
+                if (data == null || data.VsaKind == teVSA_KIND.VSA_KIND_NONE)
                 {
                     continue;
                 }
@@ -95,7 +95,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
                 vsaInfo.ResultImageVisible = false;
                 vsaInfo.TabStop = false;
                 vsaInfo.Width = TOOL_VSA_INFO_WIDTH;
-                vsaInfo.vsaOutlineControl.JudgmentValue = 0.0f;
+                vsaInfo.vsaOutlineControl.JudgmentValue = 0;
                 vsaInfo.vsaOutlineControl.JudgmentTextVisible = false;
                 vsaInfo.vsaOutlineControl.Width = TOOL_VSA_INFO_WIDTH;
 

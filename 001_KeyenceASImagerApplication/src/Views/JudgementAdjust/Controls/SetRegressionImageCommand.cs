@@ -84,7 +84,8 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust.Controls
         /// </summary>
         private void MainWindow_UserMessage(object sender, MessageEventArgs e)
         {
-            if (!Executing)
+            // A result taken by an earlier command (Done) is not read a second time.
+            if (!Executing || e.Done)
             {
                 return;
             }

@@ -67,6 +67,8 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Forms
         {
             InitializeComponent();
             FontManager.SetCultureFont(this);
+            // Each selection form keeps its own saved size and place (the key is the name).
+            Name = GetType().Name;
 
             _maxSelectCount = maxSelectCount;
             _receiveMessages = receiveMessages;

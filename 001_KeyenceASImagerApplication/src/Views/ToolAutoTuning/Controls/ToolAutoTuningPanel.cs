@@ -866,7 +866,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 			foreach (RegressionPicture regressionPicture in this._toolData.Picture)
 			{
 				// Pictures with unknown state are skipped and never placed on either panel.
-				if (regressionPicture != null && regressionPicture.TuningState != teTUNING_STATES.TUNING_STATE_MAX)
+				if (regressionPicture != null && regressionPicture.TuningState != teTUNING_STATES.TUNING_STATE_UNKNOWN)
 				{
 					// ID label non-display.
 					regressionPicture.LblIdVisible = false;

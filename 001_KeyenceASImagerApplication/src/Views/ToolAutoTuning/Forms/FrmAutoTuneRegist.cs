@@ -981,7 +981,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
                 ErrorHandler.WithErrorHandler(() =>
                 {
                     //登録画像追加
-                    ErrorHandler.VerifyAvlc(LogicCtrl.avlcAddRegisteredImage((teTUNING_STATES.TUNING_STATE_OK == this._tuningState ? teTUNING_STATES.TUNING_STATE_OK : teTUNING_STATES.TUNING_STATE_NG), tePICTURE_TYPES.PICTURE_TYPE_IVS_WORK, 0));
+                    ErrorHandler.VerifyAvlc(LogicCtrl.avlcAddRegisteredImage((teTUNING_STATES.TUNING_STATE_OK == this._tuningState ? teTUNING_STATES.TUNING_STATE_OK : teTUNING_STATES.TUNING_STATE_EXCESS), tePICTURE_TYPES.PICTURE_TYPE_IVS_WORK, 0));
                     //TAT連携データ退避
                     ErrorHandler.VerifyAvlc(LogicCtrl.avlcBackupTATData());
                     this._backupedTatData = true;
@@ -1273,7 +1273,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
                 //いったん、登録画像は尽く削除
                 ErrorHandler.VerifyAvlc(LogicCtrl.avlcDeleteRegisteredImage(0));
                 //登録画像追加
-                ErrorHandler.VerifyAvlc(LogicCtrl.avlcAddRegisteredImage((teTUNING_STATES.TUNING_STATE_OK == this._tuningState ? teTUNING_STATES.TUNING_STATE_OK : teTUNING_STATES.TUNING_STATE_NG), tePICTURE_TYPES.PICTURE_TYPE_IVS_WORK, 0));
+                ErrorHandler.VerifyAvlc(LogicCtrl.avlcAddRegisteredImage((teTUNING_STATES.TUNING_STATE_OK == this._tuningState ? teTUNING_STATES.TUNING_STATE_OK : teTUNING_STATES.TUNING_STATE_EXCESS), tePICTURE_TYPES.PICTURE_TYPE_IVS_WORK, 0));
                 // The state is sent again without being kept, so the logic layer sees it before
                 // the pre-check starts.
                 if (this.UpdateTuningState(this._tuningState, true, false))
@@ -1373,7 +1373,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
             {
                 // Tuning itself finishes asynchronously. The finished, failed and canceled
                 // messages close this progress window.
-                ErrorHandler.VerifyAvlc(LogicCtrl.avlcAutoTuning((teTUNING_STATES.TUNING_STATE_OK == this._tuningState ? teTUNING_STATES.TUNING_STATE_OK : teTUNING_STATES.TUNING_STATE_NG), tePICTURE_TYPES.PICTURE_TYPE_IVS_WORK, 0));
+                ErrorHandler.VerifyAvlc(LogicCtrl.avlcAutoTuning((teTUNING_STATES.TUNING_STATE_OK == this._tuningState ? teTUNING_STATES.TUNING_STATE_OK : teTUNING_STATES.TUNING_STATE_EXCESS), tePICTURE_TYPES.PICTURE_TYPE_IVS_WORK, 0));
                 succeeded = true;
             });
 

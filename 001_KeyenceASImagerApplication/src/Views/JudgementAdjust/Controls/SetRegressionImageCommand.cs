@@ -8,7 +8,8 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust.Controls
 {
     /// <summary>
     /// 回帰分析を開始するコマンド
-    /// Execute hands the regression image to the logic controller. The result arrives later with
+    /// Execute hands the regression image to the logic controller and asks for the processing
+    /// result of that work picture. The result arrives later with
     /// UM_GET_IMAGE_PROCESSING_RESULT_FINISHED (or _FAILED); CommandCompleted then carries the
     /// tsREGRESSION_RESULT read back from the controller, or null when the run failed.
     /// </summary>
@@ -43,7 +44,10 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust.Controls
             Executing = true;
             try
             {
+                // The image becomes the regression work picture; the sensor then runs the
+                // current setting over it and reports the result with a message.
                 ErrorHandler.VerifyAvlc(LogicCtrl.avlcSetRegressionImage(image));
+                ErrorHandler.VerifyAvlc(LogicCtrl.avlcGetImageProcessingResult(tePICTURE_TYPES.PICTURE_TYPE_IVS_WORK, 0));
             }
             catch
             {

@@ -1,12 +1,12 @@
-extern alias Converter;
+extern alias converter;
 
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Threading;
-using Converter::Keyence.AS.IvpConverter.Controllers;
-using Converter::Keyence.AS.IvpConverter.Properties;
+using converter::Keyence.AS.IvpConverter.Controllers;
+using converter::Keyence.AS.IvpConverter.Properties;
 using Xunit;
 
 namespace Tests.Converter

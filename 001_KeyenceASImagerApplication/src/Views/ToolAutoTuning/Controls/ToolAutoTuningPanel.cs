@@ -1069,8 +1069,8 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 			regressionPicture.EnableUpperThresholdLimit = this._registeredImageAccessor.GetActiveVsaThreshold2State();
 
 			// Threshold of target tools.
-			int nThreshold1 = this._registeredImageAccessor.GetActiveVsaThreshold1();
-			int nThreshold2 = this._registeredImageAccessor.GetActiveVsaThreshold2();
+			uint nThreshold1 = this._registeredImageAccessor.GetActiveVsaThreshold1();
+			uint nThreshold2 = this._registeredImageAccessor.GetActiveVsaThreshold2();
 
 			regressionPicture.LowThreshold = nThreshold1;
 			regressionPicture.HiThreshold = nThreshold2;

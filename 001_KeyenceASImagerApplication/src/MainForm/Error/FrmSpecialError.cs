@@ -113,7 +113,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
             MinimizeBox = false;
             Name = "FrmSpecialError";
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             TopMost = true;
             ResumeLayout(false);
         }

@@ -125,7 +125,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Forms
             MinimizeBox = false;
             Name = "FrmDirectConnection";
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             ResumeLayout(false);
         }
     }

@@ -290,7 +290,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Forms
             MinimizeBox = false;
             Name = "FrmNetworkConnection";
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             ((System.ComponentModel.ISupportInitialize)nudPortNo).EndInit();
             ResumeLayout(false);
         }

@@ -180,7 +180,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Forms
             MinimizeBox = false;
             Name = "FrmNetworkSetting";
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             ((System.ComponentModel.ISupportInitialize)nudPortNo).EndInit();
             ResumeLayout(false);
         }

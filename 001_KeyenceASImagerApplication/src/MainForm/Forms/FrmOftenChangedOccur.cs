@@ -78,7 +78,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Forms
             MinimizeBox = false;
             Name = "FrmOftenChangedOccur";
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             ResumeLayout(false);
         }
     }

@@ -77,7 +77,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Forms
             MinimizeBox = false;
             Name = "VersionInfomation";
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             ResumeLayout(false);
         }
     }

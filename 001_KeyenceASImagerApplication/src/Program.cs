@@ -98,6 +98,11 @@ namespace Keyence.AS.ImagerApplication
         /// GUIバージョン保持用バックエンドフィールド
         /// </summary>
         private static ushort? _guiVersion;
+
+        /// <summary>
+        /// 起動中を示すロックファイル
+        /// </summary>
+        private static FileStream _instanceLock;
         #endregion
 
         #region <<  Public Properties  >>
@@ -360,6 +365,7 @@ namespace Keyence.AS.ImagerApplication
                 // With initiallyOwned true, the new mutex is owned by this thread, so ReleaseMutex
                 // in the outer finally is valid on this same thread.
                 applicationMutex = new Mutex( true, MUTEX_NAME, out createdNew );
+                createdNew = createdNew && LockInstanceFile();
             }
             catch ( ApplicationException )
             {
@@ -589,6 +595,26 @@ namespace Keyence.AS.ImagerApplication
 
             //上記以外はエラー
             return false;
+        }
+
+        /// <summary>
+        /// 起動中を示すファイルをロックします。名前付きMutexはMonoではプロセス間で共有されないため、多重起動はこのロックでも判定します。
+        /// </summary>
+        /// <returns>ロックできた場合はtrue、他のプロセスがロックしている場合はfalse。</returns>
+        private static bool LockInstanceFile()
+        {
+            try
+            {
+                // The stream stays open, and the file locked, until the process ends.
+                _instanceLock = new FileStream( Path.Combine( Path.GetTempPath(), "ImagerApplication.lock" ),
+                    FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite );
+                _instanceLock.Lock( 0, 1 );
+                return true;
+            }
+            catch ( IOException )
+            {
+                return false;
+            }
         }
 
         /// <summary>

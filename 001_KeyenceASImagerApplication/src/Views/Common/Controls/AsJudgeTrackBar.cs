@@ -785,6 +785,9 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
         /// </summary>
         public AsJudgeTrackBar()
         {
+            // The lower thumb starts active, as the property's DefaultValue states: the track bar
+            // draws its thumbs around the active one and needs a valid index from the first paint.
+            ActiveThumbIndex = ThumbType.ThumbTypeLower;
             ThumbEditLowerImage = Resources.TrackBar_Edit_Thumb_Upper;
             ThumbEditUpperImage = Resources.TrackBar_Edit_Thumb_Upper;
             ThumbEditLowerHoverImage = Resources.TrackBar_Edit_Thumb_Upper_o;

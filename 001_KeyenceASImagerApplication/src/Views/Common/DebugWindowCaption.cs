@@ -9,8 +9,11 @@ namespace Keyence.AS.ImagerApplication.Views.Common
 {
 	public static class DebugWindowCaption
 	{
-		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true)]
-		public static extern bool SetWindowText(IntPtr hwnd, string str);
+		// user32.dll's SetWindowText, reached through its stand-in in stubs/User32.cs.
+		public static bool SetWindowText(IntPtr hwnd, string str)
+		{
+			return User32.SetWindowText(hwnd, str);
+		}
 
 		private static readonly Dictionary<string, int> DIC_THUMBNAIL_IDX = new Dictionary<string, int>();
 

@@ -1074,9 +1074,9 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcHitCheckActiveVsa(HandleRef sPoint, ref bool pbHitResult) { pbHitResult = false; return Sensor.OK; }
   public static int avlcHitCheckActiveVsaFrame(HandleRef sPoint, ref bool pbHitResult) { pbHitResult = false; return Sensor.OK; }
   public static int avlcHitCheckLightAdjust(HandleRef sPoint, ref bool pbHitResult) { pbHitResult = false; return Sensor.OK; }
-  public static int avlcInitConnectionInfo__SWIG_0(HandleRef pMonitorSetting) { Sensor.Put("g/Type", (int)teCONNECTION_TYPES.CONNECTION_TYPE_NETWORK); Sensor.Put("g/IPAddr", Sensor.Address(127, 0, 0, 1)); return Sensor.OK; }
-  public static int avlcInitConnectionInfo__SWIG_1() { Sensor.Put("g/Type", (int)teCONNECTION_TYPES.CONNECTION_TYPE_NETWORK); Sensor.Put("g/IPAddr", Sensor.Address(127, 0, 0, 1)); return Sensor.OK; }
-  public static int avlcInitializeCameraNetwork() { Sensor.Put("g/NetSetting", Sensor.NetSetting(Sensor.Address(127, 0, 0, 1), Sensor.Address(255, 0, 0, 0), Sensor.Address(0, 0, 0, 0))); Sensor.Put("g/PortNo", Sensor.Val<ushort>("g/DefaultPortNo")); return Sensor.OK; }
+  public static int avlcInitConnectionInfo__SWIG_0(HandleRef pMonitorSetting) { Sensor.Put("g/Type", (int)teCONNECTION_TYPES.CONNECTION_TYPE_NETWORK); Sensor.Put("g/IPAddr", Sensor.Address(Sensor.OwnAddress)); return Sensor.OK; }
+  public static int avlcInitConnectionInfo__SWIG_1() { Sensor.Put("g/Type", (int)teCONNECTION_TYPES.CONNECTION_TYPE_NETWORK); Sensor.Put("g/IPAddr", Sensor.Address(Sensor.OwnAddress)); return Sensor.OK; }
+  public static int avlcInitializeCameraNetwork() { Sensor.Put("g/NetSetting", Sensor.NetSetting(Sensor.Address(Sensor.OwnAddress), Sensor.Address(255, 0, 0, 0), Sensor.Address(0, 0, 0, 0))); Sensor.Put("g/PortNo", Sensor.Val<ushort>("g/DefaultPortNo")); return Sensor.OK; }
   public static int avlcInitializeCamera__SWIG_0(bool bFullInit) { Sensor.InitializeCamera(bFullInit); Sensor.Post(teUSER_MESSAGES.UM_INITIALIZE_CAMERA_FINISHED); return Sensor.OK; }
   public static int avlcInitializeCamera__SWIG_1() { Sensor.InitializeCamera(false); Sensor.Post(teUSER_MESSAGES.UM_INITIALIZE_CAMERA_FINISHED); return Sensor.OK; }
   public static int avlcInitializeLogicCtrl() { Sensor.Reset(); Sensor.Initialized = true; return Sensor.OK; }

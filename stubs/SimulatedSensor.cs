@@ -120,8 +120,9 @@ internal static class Sensor {
       Put("g/ViewSize", Size(Width, Height));
       Put("g/ViewPosition", Point(0, 0));
       Put("g/PictureType", (int)tePICTURE_TYPES.PICTURE_TYPE_LIVE);
-      Put("g/IpAddress", Address(127, 0, 0, 1));
-      Put("g/NetSetting", NetSetting(Address(127, 0, 0, 1), Address(255, 0, 0, 0), Address(0, 0, 0, 0)));
+      byte[] ip = OwnAddress;
+      Put("g/IpAddress", Address(ip));
+      Put("g/NetSetting", NetSetting(Address(ip), Address(255, 0, 0, 0), Address(0, 0, 0, 0)));
       Put("g/MacAddress", Mac(0x02, 0, 0, 0, 0, 1));
       Put("g/GUIVersion", (ushort)LogicCtrlPINVOKE.GUI_VERSION_200_get());
       NewBank(0);
@@ -521,6 +522,14 @@ internal static class Sensor {
     Mem.Set(h, "lCx", cx);
     Mem.Set(h, "lCy", cy);
     return p;
+  }
+
+  /// <summary>
+  /// The sensor answers on this machine, at an address that is not one of the PC's own (the program refuses
+  /// those); the environment variable SENSOR_STANDIN_ADDRESS points it elsewhere.
+  /// </summary>
+  public static byte[] OwnAddress {
+    get { return System.Net.IPAddress.Parse(Environment.GetEnvironmentVariable("SENSOR_STANDIN_ADDRESS") ?? "127.0.0.2").GetAddressBytes(); }
   }
 
   /// <summary>A tsNETWORK_ADDR (abyAddr holds the four bytes).</summary>

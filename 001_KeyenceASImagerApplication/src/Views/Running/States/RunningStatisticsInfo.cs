@@ -195,6 +195,9 @@ namespace Keyence.AS.ImagerApplication.Views.Running.States
             //----------------------------------------------------------------
             SetOutputName();
 
+            // Leaves Invalid: the View menu's data info check then shows or hides the panel.
+            Mode = RunningStatisticsInfoState.Hide;
+
             return true;
         }
 

@@ -61,7 +61,7 @@ namespace Keyence.AS.ImagerApplication.Views.Running.States
         /// Updates the display with the current results.
         /// </summary>
         public override void NewImage() {
-            if (Mode != RunningVsaDetailState.Valid) {
+            if (Mode == RunningVsaDetailState.Init) {
                 return;
             }
 

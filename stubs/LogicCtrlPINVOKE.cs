@@ -957,8 +957,8 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcAutoWhiteBalance() { Sensor.Put("g/WhiteBalanceEnabled", true); for (int i = 0; i < 3; i++) { Sensor.Put("g/WhiteBalanceRGB#" + i, 100u); } Sensor.Post(teUSER_MESSAGES.UM_AUTO_WHITE_BALANCE_FINISHED); return Sensor.OK; }
   public static int avlcBackupBankSetting() { Sensor.Snapshot("bank", Sensor.ActiveBank); return Sensor.OK; }
   public static int avlcBackupCameraMemoryForDAT2(string pwcFilePath) => Sensor.Backup(pwcFilePath, 0xFFFFFFFF);
-  public static int avlcBackupCameraMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => Sensor.Backup(pwcFilePath, dwBankFlags);
-  public static int avlcBackupCameraMemory__SWIG_1(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter) => Sensor.Backup(pwcFilePath, dwBankFlags);
+  public static int avlcBackupCameraMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => Sensor.Backup(pwcFilePath, dwBankFlags, nLogCount);
+  public static int avlcBackupCameraMemory__SWIG_1(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter) => Sensor.Backup(pwcFilePath, dwBankFlags, nLogCount);
   public static int avlcBackupSimulatorMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => Sensor.Backup(pwcFilePath, dwBankFlags);
   public static int avlcBackupSimulatorMemory__SWIG_1(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter) => Sensor.Backup(pwcFilePath, dwBankFlags);
   public static int avlcBackupSimulatorSetting() { Sensor.Snapshot("simsetting", Sensor.ActiveBank); return Sensor.OK; }
@@ -1058,9 +1058,9 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcGetOutlineInfo__SWIG_0(int eType, short nVsaNum) => Sensor.OK;
   public static int avlcGetOutlineInfo__SWIG_1(int eType) => Sensor.OK;
   public static int avlcGetPictureLogCount(ref ushort pwCount) { pwCount = (ushort)Sensor.Pictures("Log").Count; return Sensor.OK; }
-  public static int avlcGetPictureLogCountFromFile(string pwcPath, ref ushort pwCount) { pwCount = 0; return Sensor.OK; }
-  public static int avlcGetPictureLogImage(ushort wImageNo, ushort wCount, bool bAttr, short nIndex) => Sensor.GetPictureLog(wImageNo, wCount, nIndex);
-  public static int avlcGetPictureLogImageFromFile(string pwcPath, ushort wImageNo, ushort wCount, short nIndex) { Sensor.Post(teUSER_MESSAGES.UM_GET_PICTURE_LOG_FINISHED); return Sensor.OK; }
+  public static int avlcGetPictureLogCountFromFile(string pwcPath, ref ushort pwCount) { var log = Sensor.FilePictureLog(pwcPath); pwCount = (ushort)(log == null ? 0 : log.Count); return log == null ? Sensor.FAILED : Sensor.OK; }
+  public static int avlcGetPictureLogImage(ushort wImageNo, ushort wCount, bool bAttr, short nIndex) => Sensor.GetPictureLog(Sensor.Pictures("Log"), wImageNo, wCount, nIndex);
+  public static int avlcGetPictureLogImageFromFile(string pwcPath, ushort wImageNo, ushort wCount, short nIndex) => Sensor.GetPictureLog(Sensor.FilePictureLog(pwcPath), wImageNo, wCount, nIndex);
   public static int avlcGetRecoverDataInfo__SWIG_0(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr, HandleRef psExtInfo) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr);
   public static int avlcGetRecoverDataInfo__SWIG_1(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr);
   public static int avlcGetRegistStatus() => Sensor.OK;

@@ -813,8 +813,11 @@ internal static class Sensor {
     lock (sync) {
       int s = Shoot();
       Dictionary<string, object> r = Measure(s);
-      Pictures("History").Insert(0, r);
-      if (Pictures("History").Count > LogMax) { Pictures("History").RemoveAt(LogMax); }
+      // While picture logs are shown (draw mode LOG) the image buffer holds the log's pictures, by index.
+      if (Val<int>("g/DrawMode") != (int)teDRAW_MODE.DRAW_MODE_LOG) {
+        Pictures("History").Insert(0, r);
+        if (Pictures("History").Count > LogMax) { Pictures("History").RemoveAt(LogMax); }
+      }
       if (State == teCAMERA_STATES.CAMERA_STATE_RUNNING && Val<int>("g/PictureLogState") == 0) {
         Pictures("Log").Insert(0, new Dictionary<string, object>(r));
         if (Pictures("Log").Count > LogMax) { Pictures("Log").RemoveAt(LogMax); }
@@ -1126,6 +1129,8 @@ internal static class Sensor {
 
   /// <summary>Saves a picture of the buffer (or the live one) as .ivp and/or .bmp in the folder.</summary>
   public static int Capture(bool ivp, bool bmp, string folder, string name, int bufIndex) {
+    // Without an index the shown picture is saved: in draw mode LOG the buffer's picture on display.
+    if (bufIndex < 0 && Val<int>("g/DrawMode") == (int)teDRAW_MODE.DRAW_MODE_LOG) { bufIndex = PictureBufferIndex; }
     try {
       int s = bufIndex >= 0 ? Rec<int>("History", bufIndex, "Seed") : Val<int>("g/LiveSeed");
       if (s == 0) { s = Shoot(); }
@@ -1156,17 +1161,32 @@ internal static class Sensor {
     return OK;
   }
 
-  /// <summary>Copies wCount pictures of the sensor's log, from wImageNo on, into the image buffer at index.</summary>
-  public static int GetPictureLog(int imageNo, int count, int index) {
+  /// <summary>
+  /// Copies count pictures of a picture log (the sensor's, or one read from a file), from imageNo on, into the
+  /// image buffer at index. Each picture is reported with UM_GET_PICTURE_LOG_PROGRESS (LhsParam = its buffer
+  /// index, RhsParam = 1 when it is missing), the last one with UM_GET_PICTURE_LOG_FINISHED.
+  /// </summary>
+  public static int GetPictureLog(List<Dictionary<string, object>> log, int imageNo, int count, int index) {
+    if (log == null) { return FAILED; }
+    List<int> missing = new List<int>();
     lock (sync) {
-      List<Dictionary<string, object>> log = Pictures("Log"), buf = Pictures("History");
-      for (int i = 0; i < count && imageNo + i < log.Count; i++) {
+      List<Dictionary<string, object>> buf = Pictures("History");
+      for (int i = 0; i < count; i++) {
         while (buf.Count <= index + i) { buf.Add(null); }
-        buf[index + i] = new Dictionary<string, object>(log[imageNo + i]);
+        bool exists = imageNo + i < log.Count && log[imageNo + i] != null;
+        buf[index + i] = exists ? new Dictionary<string, object>(log[imageNo + i]) : null;
+        missing.Add(exists ? 0 : 1);
       }
     }
-    Post(teUSER_MESSAGES.UM_GET_PICTURE_LOG_FINISHED);
+    for (int i = 0; i < count; i++) {
+      Post(i + 1 < count ? teUSER_MESSAGES.UM_GET_PICTURE_LOG_PROGRESS : teUSER_MESSAGES.UM_GET_PICTURE_LOG_FINISHED, index + i, missing[i]);
+    }
     return OK;
+  }
+
+  /// <summary>The picture log kept in a backup file (null when the file is not one of this stand-in's).</summary>
+  public static List<Dictionary<string, object>> FilePictureLog(string path) {
+    return ReadPictures(path);
   }
 
   public static short FreeTool(int bank) {
@@ -1222,19 +1242,22 @@ internal static class Sensor {
     try {
       StringBuilder sb = new StringBuilder(FileSignature + "\n");
       foreach (Dictionary<string, object> r in Pictures(list)) {
-        if (r == null) { continue; }
-        StringBuilder line = new StringBuilder("picture\t");
-        foreach (KeyValuePair<string, object> kv in r) {
-          string v = Encode(kv.Value);
-          if (v != null) { line.Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(kv.Key))).Append(',').Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(v))).Append(';'); }
-        }
-        sb.Append(line).Append('\n');
+        if (r != null) { sb.Append(PictureLine(r)).Append('\n'); }
       }
       File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
       return OK;
     } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException) {
       return FAILED;
     }
+  }
+
+  private static string PictureLine(Dictionary<string, object> r) {
+    StringBuilder line = new StringBuilder("picture\t");
+    foreach (KeyValuePair<string, object> kv in r) {
+      string v = Encode(kv.Value);
+      if (v != null) { line.Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(kv.Key))).Append(',').Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(v))).Append(';'); }
+    }
+    return line.ToString();
   }
 
   private static List<Dictionary<string, object>> ReadPictures(string path) {
@@ -1344,7 +1367,7 @@ internal static class Sensor {
 
   // Backup files of the whole sensor (or of some programs): the stand-in's own text layout.
 
-  public static int Backup(string path, uint bankFlags) {
+  public static int Backup(string path, uint bankFlags, int logCount = 0) {
     try {
       StringBuilder sb = new StringBuilder(Encoding.UTF8.GetString(Save("g/")));
       for (int b = 0; b < Banks && b < 32; b++) {
@@ -1352,6 +1375,9 @@ internal static class Sensor {
         string part = Encoding.UTF8.GetString(Save("b" + b + "/"));
         sb.Append(part.Substring(part.IndexOf('\n') + 1));
       }
+      // The newest logCount pictures of the picture log go with the settings, as SavePictures writes them.
+      List<Dictionary<string, object>> log = Pictures("Log");
+      for (int i = 0; i < logCount && i < log.Count; i++) { sb.Append(PictureLine(log[i])).Append('\n'); }
       File.WriteAllText(path, sb.ToString(), new UTF8Encoding(false));
     } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException) {
       Post(teUSER_MESSAGES.UM_BACKUP_CAMERA_MEMORY_FAILED);

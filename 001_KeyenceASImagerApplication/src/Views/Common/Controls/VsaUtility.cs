@@ -169,17 +169,24 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
         {
             // In RGB565 each pixel takes 2 bytes, so bytePerPixel is expected to be 2. For
             // example, 640 x 480 x 2 gives 614400 bytes copied.
+            // Mono's GDI+ can neither lock nor draw a 16bpp RGB565 bitmap, so the pixels are widened
+            // to 32bpp RGB here, row for row as they are stored.
             Bitmap image = new Bitmap(width, height
-                , PixelFormat.Format16bppRgb565);
+                , PixelFormat.Format32bppRgb);
             BitmapData bitmapData = image.LockBits(
                 new Rectangle(0, 0, width, height)
                 , ImageLockMode.ReadWrite
-                , PixelFormat.Format16bppRgb565);
+                , PixelFormat.Format32bppRgb);
 
-            //Bitmapは下からデータが格納されているため
-            CopyMemory(bitmapData.Scan0
-                , scan0
-                , width * height * bytePerPixel);
+            short[] rgb565 = new short[width * height * bytePerPixel / 2];
+            Marshal.Copy(scan0, rgb565, 0, rgb565.Length);
+            int[] rgb = new int[width * height];
+            for (int i = 0; i < rgb.Length && i < rgb565.Length; i++)
+            {
+                int p = (ushort)rgb565[i];
+                rgb[i] = (((p >> 11) & 0x1F) * 255 / 31 << 16) | (((p >> 5) & 0x3F) * 255 / 63 << 8) | ((p & 0x1F) * 255 / 31);
+            }
+            Marshal.Copy(rgb, 0, bitmapData.Scan0, rgb.Length);
 
             image.UnlockBits(bitmapData);
 

@@ -36,6 +36,14 @@ internal static class Sensor {
 
   public static bool Initialized, Connected, Simulator;
   public static teCAMERA_STATES State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
+
+  /// <summary>Running, or test running while a setting is tried (test run, threshold adjustment): the sensor measures.</summary>
+  public static bool Measuring {
+    get {
+      return State == teCAMERA_STATES.CAMERA_STATE_RUNNING || State == teCAMERA_STATES.CAMERA_STATE_SETTING_TESTRUN
+        || State == teCAMERA_STATES.CAMERA_STATE_SETTING_THRESHOLD;
+    }
+  }
   public static int ActiveBank {
     get { return Val<int>("g/ActiveBank"); }
     set { Put("g/ActiveBank", value); }
@@ -738,7 +746,7 @@ internal static class Sensor {
       r["ActiveVsaIndex"] = Val<byte>(BankKey(bank, "ActiveVsaIndex"));
       r["EnableLightAdjust"] = Val<bool>(BankKey(bank, "EnableLightAdjust"));
       r["VsaSettingNumMatched"] = true;
-      bool allOk = true, counting = State == teCAMERA_STATES.CAMERA_STATE_RUNNING;
+      bool allOk = true, counting = Measuring;
       uint time = 0;
       for (int t = 0; t < Tools; t++) {
         if (!ToolExists(bank, t)) { continue; }
@@ -1455,12 +1463,12 @@ internal static class Sensor {
 
   /// <summary>
   /// The sensor's own trigger: while connected it takes a picture every second in free run, and when running
-  /// with the internal trigger (the trigger setting's eTypes 0) at the setting's interval (ms, at least 1 s).
+  /// (or test running) with the internal trigger (the trigger setting's eTypes 0) at the setting's interval (ms, at least 1 s).
   /// </summary>
   private static void Tick(object unused) {
     if (!Connected || window == IntPtr.Zero) { return; }
     bool free = Val<bool>("g/FreeRun");
-    bool running = State == teCAMERA_STATES.CAMERA_STATE_RUNNING;
+    bool running = Measuring;
     object trig = Raw(BankKey(ActiveBank, "TriggerSetting"));
     HandleRef t = new HandleRef(null, trig is IntPtr ? (IntPtr)trig : IntPtr.Zero);
     bool internalTrigger = t.Handle == IntPtr.Zero || Mem.Get<int>(t, "eTypes") == (int)teTRIGGER_TYPES.TRIGGER_TYPE_INTERNAL;

@@ -180,8 +180,8 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust.States
 
             // 画像更新して画面表示
             Mode = JudgementAdjustVsaInfoState.Invalid;
-            // Mode is forced to Invalid before NewImage. NewImage returns at once while Mode is
-            // Invalid, so the first load does not refresh the panel and the panel starts hidden.
+            // Mode is forced to Invalid before NewImage, which then shows the panel when its tool is
+            // valid.
             NewImage();
         }
 
@@ -394,7 +394,7 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust.States
         public override void NewImage()
         {
             // VSAリスト情報が無効
-            if (Mode == JudgementAdjustVsaInfoState.Invalid) return;
+            if (Mode == JudgementAdjustVsaInfoState.Init) return;
 
             // 最新の情報に更新
             _vsaSettingAc.Load();

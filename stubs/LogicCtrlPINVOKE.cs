@@ -753,7 +753,7 @@ internal static class LogicCtrlPINVOKE {
   public static uint SimulatorHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Histogram" + Sensor.Index(swigCPtr, 0) + "#" + index);
   public static uint SimulatorHistogramAccessor_GetLowerThreshold(HandleRef swigCPtr) => Sensor.ToolThreshold(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0), false);
   public static uint SimulatorHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MaxThreshold");
-  public static uint SimulatorHistogramAccessor_GetMaxUpperThreshold(HandleRef swigCPtr) => 999u;
+  public static uint SimulatorHistogramAccessor_GetMaxUpperThreshold(HandleRef swigCPtr) => Sensor.ToolScaleMax(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0));
   public static uint SimulatorHistogramAccessor_GetMinLowerThreshold(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "MinLowerThreshold");
   public static uint SimulatorHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MinThreshold");
   public static uint SimulatorHistogramAccessor_GetNGCount(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/NGCount");
@@ -802,13 +802,13 @@ internal static class LogicCtrlPINVOKE {
   public static int SimulatorLogAccessor_GetVsaType(HandleRef swigCPtr, short index) => Sensor.Rec<int>("SimLog", Sensor.Index(swigCPtr, 0), "VsaType", index);
   public static IntPtr SimulatorLogAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static void SimulatorLogAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
-  public static uint SimulatorLogHistogramAccessor_GetAverageThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/AverageThreshold");
+  public static uint SimulatorLogHistogramAccessor_GetAverageThreshold(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Average");
   public static uint SimulatorLogHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "DivideCount");
-  public static uint SimulatorLogHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Histogram" + Sensor.Index(swigCPtr, 0) + "#" + index);
-  public static uint SimulatorLogHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MaxThreshold");
-  public static uint SimulatorLogHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MinThreshold");
-  public static uint SimulatorLogHistogramAccessor_GetNGCount(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/NGCount");
-  public static uint SimulatorLogHistogramAccessor_GetOKCount(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/OKCount");
+  public static uint SimulatorLogHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Histogram#" + index);
+  public static uint SimulatorLogHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Max");
+  public static uint SimulatorLogHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Min");
+  public static uint SimulatorLogHistogramAccessor_GetNGCount(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "NGCount");
+  public static uint SimulatorLogHistogramAccessor_GetOKCount(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "OKCount");
   public static int SimulatorLogHistogramAccessor_GetVsaType(HandleRef swigCPtr) => Sensor.ToolType(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0));
   public static IntPtr SimulatorLogHistogramAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static void SimulatorLogHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { Sensor.SetIndex(swigCPtr, nIdx); }
@@ -827,11 +827,11 @@ internal static class LogicCtrlPINVOKE {
   public static bool SimulatorLogImageAccessor_GetValid(HandleRef swigCPtr) => Sensor.Picture("SimLog", Sensor.Index(swigCPtr, 0)) != null;
   public static IntPtr SimulatorLogImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static void SimulatorLogImageAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
-  public static short SimulatorLogInfoAccessor_GetActiveIndex(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "ActiveIndex");
+  public static short SimulatorLogInfoAccessor_GetActiveIndex(HandleRef swigCPtr) => Sensor.SimLogActive;
   public static byte SimulatorLogInfoAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => (byte)Sensor.ActiveTool();
   public static short SimulatorLogInfoAccessor_GetLogCount(HandleRef swigCPtr) => (short)Sensor.Pictures("SimLog").Count;
   public static short SimulatorLogInfoAccessor_GetMaxLogCount(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "MaxLogCount");
-  public static short SimulatorLogInfoAccessor_GetProcessedLogCount(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "ProcessedLogCount");
+  public static short SimulatorLogInfoAccessor_GetProcessedLogCount(HandleRef swigCPtr) => (short)Sensor.SimLogFigure(0, "Processed");
   public static short SimulatorLogInfoAccessor_GetTrashCount(HandleRef swigCPtr) => (short)Sensor.Pictures("Trash").Count;
   public static IntPtr SimulatorLogInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static int TAT_IMAGE_MAX_get() => Const("TAT_IMAGE_MAX");
@@ -1149,7 +1149,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcSensorPrepareUpdate(string pFilePath, string pRevision, ref bool pbCommVer, ref teERRI peErr) { pbCommVer = true; peErr = teERRI.ERRI_NONE; return Sensor.OK; }
   public static int avlcSensorToUpdateMode() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_SETTING_UPDATE; return Sensor.OK; }
   public static int avlcSensorUpdate() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_RUNNING; Sensor.Post(teUSER_MESSAGES.UM_SENSOR_UPDATE_COMPLETED); return Sensor.OK; }
-  public static int avlcSetActiveSimulatorLogVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_LOG_ACTIVE_VSA_CHANGED); return Sensor.OK; }
+  public static int avlcSetActiveSimulatorLogVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_LOG_ACTIVE_VSA_CHANGED); Sensor.Post(teUSER_MESSAGES.UM_NEW_IMAGE); return Sensor.OK; }
   public static int avlcSetActiveVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_ACTIVE_VSA_CHANGED); return Sensor.OK; }
   public static int avlcSetAngleUnitMin(byte byUnitMin) { Sensor.Put("g/AngleUnitMin", byUnitMin); return Sensor.OK; }
   public static int avlcSetAnimationState(bool bStart) { Sensor.Put("g/AnimationState", bStart); return Sensor.OK; }

@@ -318,6 +318,20 @@ internal static class Sensor {
     return tool >= 0 && tool < Tools && ToolType(bank, tool) != (int)teVSA_KIND.VSA_KIND_NONE;
   }
 
+  /// <summary>The top of a tool's scale: 100 for position and shape, 21 for count (20, then no upper limit), else the area's range.</summary>
+  public static uint ToolScaleMax(int bank, int tool) {
+    switch ((teVSA_KIND)ToolType(bank, tool)) {
+      case teVSA_KIND.VSA_KIND_POS:
+      case teVSA_KIND.VSA_KIND_SHAPE: return 100u;
+      case teVSA_KIND.VSA_KIND_COUNT: return 21u;
+    }
+    switch ((teHITHRESHOLDSETTING)Conv<int>(Mem.Get<object>(new HandleRef(null, ToolNode(bank, tool)), "@HiThresholdType"))) {
+      case teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200: return 200u;
+      case teHITHRESHOLDSETTING.HITHRESHOLDSETTING_999: return 999u;
+      default: return 100u;
+    }
+  }
+
   public static int ToolType(int bank, int tool) {
     if (tool < 0 || tool >= Tools) { return (int)teVSA_KIND.VSA_KIND_NONE; }
     return Mem.Get<int>(new HandleRef(null, ToolNode(bank, tool)), "@Type");
@@ -746,7 +760,8 @@ internal static class Sensor {
       r["ActiveVsaIndex"] = Val<byte>(BankKey(bank, "ActiveVsaIndex"));
       r["EnableLightAdjust"] = Val<bool>(BankKey(bank, "EnableLightAdjust"));
       r["VsaSettingNumMatched"] = true;
-      bool allOk = true, counting = Measuring;
+      // The simulator has no camera: its running statistics stay those of the setting file.
+      bool allOk = true, counting = Measuring && !Simulator;
       uint time = 0;
       for (int t = 0; t < Tools; t++) {
         if (!ToolExists(bank, t)) { continue; }
@@ -769,7 +784,7 @@ internal static class Sensor {
         r["UpperThreshold#" + t] = high;
         r["UpperThresholdState#" + t] = hasHigh;
         r["MinLowerThreshold#" + t] = 0u;
-        r["MaxUpperThreshold#" + t] = 999u;
+        r["MaxUpperThreshold#" + t] = ToolScaleMax(bank, t);
         // Statistics of the running information: only measurements while running count.
         if (!counting) { continue; }
         string v = "g/Vsa" + t + "/";
@@ -1311,13 +1326,21 @@ internal static class Sensor {
 
   // The simulator's logged pictures: added from the buffer, deleted into a trash (undo brings them back).
 
+  /// <summary>The simulator's active logged picture (the last one added, moved or run again); -1 when there is none.</summary>
+  public static short SimLogActive {
+    get { int n = Pictures("SimLog").Count; return (short)(n == 0 ? -1 : Math.Min(Val<int>("g/SimLogActive"), n - 1)); }
+    set { Put("g/SimLogActive", (int)value); }
+  }
+
   public static int AddSimulatorLog(int dst, tePICTURE_TYPES source, int index) {
     lock (sync) {
       List<Dictionary<string, object>> l = Pictures("SimLog");
       if (l.Count >= SimLogMax) { return FAILED; }
       Dictionary<string, object> from = source == tePICTURE_TYPES.PICTURE_TYPE_BUFFER ? Picture("History", index) : null;
       Dictionary<string, object> r = from != null ? new Dictionary<string, object>(from) : Measure(Shoot());
-      l.Insert(dst < 0 || dst > l.Count ? l.Count : dst, r);
+      int at = dst < 0 || dst > l.Count ? l.Count : dst;
+      l.Insert(at, r);
+      SimLogActive = (short)at;
     }
     Post(teUSER_MESSAGES.UM_SIMULATOR_LOG_CHANGED);
     return OK;
@@ -1342,7 +1365,9 @@ internal static class Sensor {
       if (src < 0 || src >= l.Count) { return 1; }
       Dictionary<string, object> r = l[src];
       l.RemoveAt(src);
-      l.Insert(Math.Max(0, Math.Min(dst, l.Count)), r);
+      int at = Math.Max(0, Math.Min(dst, l.Count));
+      l.Insert(at, r);
+      SimLogActive = (short)at;
     }
     Post(teUSER_MESSAGES.UM_SIMULATOR_LOG_CHANGED);
     return OK;
@@ -1356,7 +1381,7 @@ internal static class Sensor {
       trash.RemoveAt(0);
       int at = Math.Min(Conv<int>(r.ContainsKey("TrashIndex") ? r["TrashIndex"] : null), l.Count);
       l.Insert(at, r);
-      index = (short)at;
+      index = SimLogActive = (short)at;
     }
     Post(teUSER_MESSAGES.UM_SIMULATOR_LOG_CHANGED);
     return OK;
@@ -1369,7 +1394,44 @@ internal static class Sensor {
       for (int i = 0; i < l.Count; i++) {
         if (index >= 0 && i != index) { continue; }
         l[i] = Measure(Conv<int>(l[i]["Seed"]));
+        l[i]["Processed"] = true;
       }
+      if (index >= 0 && index < l.Count) { SimLogActive = (short)index; }
+    }
+  }
+
+  /// <summary>
+  /// A figure of one tool over the simulator's logged pictures run again so far: "OKCount", "NGCount", "Max",
+  /// "Min", "Average" (of the scores), "Histogram#bin", or "Processed" (the number of pictures run again).
+  /// </summary>
+  public static uint SimLogFigure(int tool, string figure) {
+    lock (sync) {
+      uint ok = 0, ng = 0, max = 0, min = uint.MaxValue, sum = 0, processed = 0;
+      uint[] bins = new uint[HistogramDivide];
+      foreach (Dictionary<string, object> r in Pictures("SimLog")) {
+        object v;
+        if (r == null || !r.TryGetValue("Processed", out v) || !Conv<bool>(v)) { continue; }
+        processed++;
+        if (!r.TryGetValue("MatchingRate#" + tool, out v)) { continue; }
+        uint score = Conv<uint>(v);
+        r.TryGetValue("EachResult#" + tool, out v);
+        if (Conv<int>(v) == (int)teSENSORJUDGERESULT.SENSORJUDGERESULT_OK) { ok++; } else { ng++; }
+        max = Math.Max(max, score);
+        min = Math.Min(min, score);
+        sum += score;
+        bins[Math.Min(score * HistogramDivide / 100, (uint)HistogramDivide - 1)]++;
+      }
+      uint n = ok + ng;
+      switch (figure) {
+        case "OKCount": return ok;
+        case "NGCount": return ng;
+        case "Max": return max;
+        case "Min": return n == 0 ? 0 : min;
+        case "Average": return n == 0 ? 0 : sum / n;
+        case "Processed": return processed;
+      }
+      int bin;
+      return figure.StartsWith("Histogram#") && int.TryParse(figure.Substring(10), out bin) && bin >= 0 && bin < bins.Length ? bins[bin] : 0;
     }
   }
 
@@ -1466,7 +1528,7 @@ internal static class Sensor {
   /// (or test running) with the internal trigger (the trigger setting's eTypes 0) at the setting's interval (ms, at least 1 s).
   /// </summary>
   private static void Tick(object unused) {
-    if (!Connected || window == IntPtr.Zero) { return; }
+    if (!Connected || Simulator || window == IntPtr.Zero) { return; }   // the simulator has no camera
     bool free = Val<bool>("g/FreeRun");
     bool running = Measuring;
     object trig = Raw(BankKey(ActiveBank, "TriggerSetting"));

@@ -332,7 +332,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Forms
                 Size = new Size(75, 23),
                 TabIndex = 2
             };
-            pnlBottom = new Panel { Dock = DockStyle.Bottom, Height = 40, Name = "pnlBottom" };
+            pnlBottom = new Panel { Dock = DockStyle.Bottom, Size = new Size(600, 40), Name = "pnlBottom" };
             pnlBottom.Controls.Add(lblDescription);
             pnlBottom.Controls.Add(btnOK);
             pnlBottom.Controls.Add(btnCancel);

@@ -1,8 +1,13 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Net;
+using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
+using Keyence.AS.ImagerApplication.MainForm.Controls;
+using Keyence.AS.ImagerApplication.Views.BankList.DataSource;
+using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Properties;
 using AppResources = Keyence.AS.ImagerApplication.Properties.Resources;
 using Xunit;
@@ -12,12 +17,31 @@ namespace Tests.Resources
     public class ResourcesTests
     {
         [Fact]
-        public void StringTable_FormattedMessageFillsItsPlaceholders()
+        public void FormattedTexts_CarryWhatTheirCallersFillIn()
         {
-            // As the backup form builds its size label.
-            Assert.Equal("Size to be saved: 12MB", string.Format(StringResources.SID_BACKUP_LBL_NEED_SIZE, 12));
-            Assert.Equal("IP address:10.1.2.3  Port:8500",
-                string.Format(StringResources.SID_CONNECTION_IP_ADDRESS_AND_PORT_NO_FORMAT, "10.1.2.3", 8500));
+            // As the sensor search shows a sensor on another port, and the program list names a program.
+            Assert.Equal("10.1.2.3:8500", ConnectionUtils.FormatIPAddressAndPortNo(IPAddress.Parse("10.1.2.3"), 8500));
+            Assert.Equal("00-1A-2B-3C-4D-5E", ConnectionUtils.FormatMacAddress(PhysicalAddress.Parse("001A2B3C4D5E")));
+            var program = new BankListData { Index = 3, BankName = "Work", Configured = true };
+            Assert.Equal("03 Work", program.DisplayName);
+        }
+
+        [Fact]
+        public void FileDescriptions_AreFiltersAsTheDialogsJoinThem()
+        {
+            // As the setting and image dialogs join the three descriptions; Filter refuses a text
+            // that is not "description|pattern" pairs.
+            using (var dialog = new AsOpenFileDialog())
+            {
+                dialog.Filter = StringResources.SID_FILE_DESCRIPTION_IVA_IVP + "|" + StringResources.SID_FILE_DESCRIPTION_IVA
+                                + "|" + StringResources.SID_FILE_DESCRIPTION_IVP;
+                foreach (string single in new[] { StringResources.SID_FILE_DESCRIPTION_BIN, StringResources.SID_FILE_DESCRIPTION_IVM,
+                                                  StringResources.SID_FILE_DESCRIPTION_TXT })
+                {
+                    dialog.Filter = single;
+                }
+            }
+            Assert.EndsWith("|*.iva", StringResources.SID_FILE_DESCRIPTION_IVA);
         }
 
         [Fact]

@@ -154,6 +154,13 @@ internal static class Sensor {
     PutNew(BankKey(bank, "LightAdjustSize"), Size(Width / 4, Height / 4));
     PutNew(BankKey(bank, "ActiveVsaIndex"), (byte)PosTool);
     PutNew(BankKey(bank, "MasterSeed"), 0);
+    if (!vals.ContainsKey(BankKey(bank, "TriggerSetting"))) {
+      // A new program triggers itself once a second (the interval is in ms, 1 to 10000 in the setting view).
+      IntPtr trig = Mem.New();
+      Mem.Set(new HandleRef(null, trig), "eTypes", (int)teTRIGGER_TYPES.TRIGGER_TYPE_INTERNAL);
+      Mem.Set(new HandleRef(null, trig), "wInterval", (ushort)1000);
+      vals[BankKey(bank, "TriggerSetting")] = trig;
+    }
     IntPtr pos = ToolNode(bank, PosTool);
     if (ToolType(bank, PosTool) == 0) {
       Mem.Set(new HandleRef(null, pos), "@Type", (int)teVSA_KIND.VSA_KIND_POS);

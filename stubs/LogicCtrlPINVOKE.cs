@@ -950,7 +950,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcAutoConnect__SWIG_1(int eConnect, HandleRef pTarget) { Sensor.Connect(pTarget); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
   public static int avlcAutoConnect__SWIG_2(int eConnect) { Sensor.Connect(new HandleRef(null, IntPtr.Zero)); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
   public static int avlcAutoConnect__SWIG_3() { Sensor.Connect(new HandleRef(null, IntPtr.Zero)); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
-  public static int avlcAutoFocus() { Sensor.AutoFocus(); Sensor.Post(teUSER_MESSAGES.UM_AUTO_FOCUS_FINISHED); return Sensor.OK; }
+  public static int avlcAutoFocus() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_FOCUS_FINISHED, (int)Sensor.AutoFocus()); return Sensor.OK; }
   public static int avlcAutoTuning(int eState, int eSource, short nIndex) { Sensor.Register((teTUNING_STATES)eState, (tePICTURE_TYPES)eSource, nIndex); Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FINISHED); return Sensor.OK; }
   public static int avlcAutoTuningFromFile__SWIG_0(int eType) { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
   public static int avlcAutoTuningFromFile__SWIG_1() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }

@@ -147,6 +147,7 @@ internal static class Sensor {
     PutNew(BankKey(bank, "LightState"), true);
     PutNew(BankKey(bank, "FocusPosition"), 500u);
     PutNew(BankKey(bank, "FocusValue"), (byte)50);
+    PutNew(BankKey(bank, "AutoFocus"), true);  // a model with auto focus: the lens moves where the program sets it
     PutNew(BankKey(bank, "CaptureCenter"), Point(Width / 2, Height / 2));
     PutNew(BankKey(bank, "CaptureSize"), Size(Width, Height));
     PutNew(BankKey(bank, "MaximizeCaptureSize"), true);
@@ -154,6 +155,12 @@ internal static class Sensor {
     PutNew(BankKey(bank, "LightAdjustSize"), Size(Width / 4, Height / 4));
     PutNew(BankKey(bank, "ActiveVsaIndex"), (byte)PosTool);
     PutNew(BankKey(bank, "MasterSeed"), 0);
+    if (Raw(BankKey(bank, "TriggerSetting")) == null) {
+      IntPtr trig = Mem.New();
+      Mem.Set(new HandleRef(null, trig), "eTypes", (int)teTRIGGER_TYPES.TRIGGER_TYPE_INTERNAL);
+      Mem.Set(new HandleRef(null, trig), "wInterval", (ushort)1000);
+      Put(BankKey(bank, "TriggerSetting"), trig);
+    }
     IntPtr pos = ToolNode(bank, PosTool);
     if (ToolType(bank, PosTool) == 0) {
       Mem.Set(new HandleRef(null, pos), "@Type", (int)teVSA_KIND.VSA_KIND_POS);
@@ -1054,12 +1061,14 @@ internal static class Sensor {
     return flags;
   }
 
-  public static void AutoFocus() {
+  /// <summary>Focuses and gives the lens position chosen (the library hands it with the finished message).</summary>
+  public static uint AutoFocus() {
     uint pos = (Val<uint>("g/MaxFocusPosition") + Val<uint>("g/MinFocusPosition")) / 2;
     Put(BankKey(ActiveBank, "FocusPosition"), pos);
     Put(BankKey(ActiveBank, "FocusValue"), (byte)Val<byte>("g/MaxFocusValue"));
     Put("g/AutoFocusCount", (short)1);
     Put("g/AutoFocusPosition#0", pos);
+    return pos;
   }
 
   /// <summary>Makes a picture (live, from the buffer or the log) the master picture of the active program.</summary>

@@ -1302,7 +1302,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
         {
             // The name is folder\yyyyMMdd_HHmmss, followed by a suffix slot. The name is taken
             // only if none of the .ivp, .bmp or _screen.bmp files exists.
-            string fileName = folderPath + "\\" + currentTime.ToString("yyyyMMdd_HHmmss") + "{0}";
+            string fileName = Path.Combine(folderPath, currentTime.ToString("yyyyMMdd_HHmmss") + "{0}");
             string retryCountStr = string.Empty;
             int retryCount = 0;
             string fullFileName = string.Format(fileName, retryCountStr);

@@ -689,7 +689,7 @@ namespace Keyence.AS.ImagerApplication.MainForm
             // tmPolling
             // 
             this.tmPolling.Enabled = true;
-            this.tmPolling.Tick += new System.EventHandler(this.tmPolling_Tick);
+            this.tmPolling.Tick += new System.EventHandler(this.tmPolling_TickHandled);
             // 
             // pnlMain
             // 

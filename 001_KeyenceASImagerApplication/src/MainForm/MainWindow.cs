@@ -529,6 +529,19 @@ namespace Keyence.AS.ImagerApplication.MainForm {
         #region イベントハンドラ
 
         /// <summary>
+        /// ポーリングタイマーのTick。Windowsではタイマーの例外が<see cref="Application.ThreadException"/>に届くが、
+        /// Monoでは届かずアプリケーションが落ちるため、ここで同じ処理へ渡す。
+        /// </summary>
+        private void tmPolling_TickHandled( object sender, EventArgs e ) {
+            try {
+                tmPolling_Tick( sender, e );
+            }
+            catch( Exception error ) {
+                Program.ApplicationException( this, new System.Threading.ThreadExceptionEventArgs( error ) );
+            }
+        }
+
+        /// <summary>
         /// タイマーのTick。
         /// 強制終了の確認とポーリングの通知を行う。
         /// </summary>

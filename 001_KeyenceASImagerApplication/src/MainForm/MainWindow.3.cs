@@ -1070,6 +1070,13 @@ namespace Keyence.AS.ImagerApplication.MainForm
                 new { Item = tsMenuItemDisplayPatternZone1, Pattern = teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_ZONE1 },
                 new { Item = tsMenuItemDisplayPatternZone2, Pattern = teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_ZONE2 },
             };
+            // The zone picture is one item ("treatment") when the panel offers one zone, and two
+            // items (1 and 2) when it offers a second zone; the other form is hidden.
+            bool twoZones = panel.PatternParam != null && Array.Exists(panel.PatternParam,
+                param => param.VsaDisplayPattern == teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_ZONE2);
+            tsMenuItemDisplayPatternZone.Available = !twoZones;
+            tsMenuItemDisplayPatternZone1.Available = twoZones;
+            tsMenuItemDisplayPatternZone2.Available = twoZones;
             foreach (var entry in items)
             {
                 bool offered = false;
@@ -1081,7 +1088,7 @@ namespace Keyence.AS.ImagerApplication.MainForm
                     }
                 }
                 entry.Item.Enabled = offered;
-                entry.Item.Checked = (panel.DisplayPattern == entry.Pattern);
+                entry.Item.Checked = entry.Item.Available && (panel.DisplayPattern == entry.Pattern);
             }
         }
 

@@ -1,5 +1,3 @@
-// Waits as .pending: the start's classes are in NotYetCompiled until the main tool compiles as one;
-// rename to .cs then (checked passing against a build with -p:AllSources=true).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -13,7 +11,6 @@ using Xunit;
 namespace Tests.Start
 {
     /// <summary>The start's jobs and rules: the command line, the exports, the password lock and the connection addresses.</summary>
-    [Collection("Simulated sensor")]
     public class StartTests
     {
         public StartTests()

@@ -1216,7 +1216,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcSetTriggerSettingsSynchronized(HandleRef sSetting) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "TriggerSetting"), sSetting); return Sensor.OK; }
   public static int avlcSetTriggerTimerSettings(HandleRef sSetting) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "TriggerSetting"), sSetting); return Sensor.OK; }
   public static int avlcSetUndefinedCameraNetwork(HandleRef sMAC, HandleRef sSetting) { Sensor.PutStruct("g/NetSetting", sSetting); Sensor.Post(teUSER_MESSAGES.UM_SET_UNDEFINED_NETWORK_FINISHED); return Sensor.OK; }
-  public static int avlcSetVsaAreaType(short nVsaNo, int eTypeEx) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@AreaType", eTypeEx); return Sensor.OK; }
+  public static int avlcSetVsaAreaType(short nVsaNo, int eTypeEx) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@VectorType", eTypeEx); return Sensor.OK; }
   public static int avlcSetVsaDetectPoint(HandleRef sPoint) { Sensor.PutStruct("g/VsaDetectPoint", sPoint); return Sensor.OK; }
   public static int avlcSetVsaDetectRange(int eAreaDetectRange) { Sensor.Put("g/VsaDetectRange", eAreaDetectRange); Sensor.Put("g/CanUndoVsaDetectRange", true); return Sensor.OK; }
   public static int avlcSetVsaDisplayPattern(int eKind, int eVsaDisplayPattern) { Sensor.Put("g/DisplayPattern#" + eKind, eVsaDisplayPattern); return Sensor.OK; }

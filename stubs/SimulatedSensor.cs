@@ -69,7 +69,7 @@ internal static class Sensor {
       PictureBufferIndex = 0;
       State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
       Errors.Clear();
-      // The sensor's own values as it comes from the box: one program, the position tool, this machine.
+      // The sensor's own values as it comes from the box: one program (its position tool not yet in use), this machine.
       Put("g/CameraName", "SENSOR");
       Put("g/ModelName", "VS-SIM");
       Put("g/SerialNo", "00000001");
@@ -313,7 +313,9 @@ internal static class Sensor {
     }
   }
 
+  /// <summary>A tool in use; the position tool's slot keeps its kind and is in use once added (@Valid).</summary>
   public static bool ToolExists(int bank, int tool) {
+    if (tool == PosTool) { return Mem.Get<bool>(new HandleRef(null, ToolNode(bank, PosTool)), "@Valid"); }
     return tool >= 0 && tool < Tools && ToolType(bank, tool) != (int)teVSA_KIND.VSA_KIND_NONE;
   }
 
@@ -378,6 +380,12 @@ internal static class Sensor {
   }
 
   public static short AddTool(int bank, int type) {
+    if (type == (int)teVSA_KIND.VSA_KIND_POS) {
+      if (ToolExists(bank, PosTool)) { return -1; }
+      Mem.Set(new HandleRef(null, ToolNode(bank, PosTool)), "@Valid", true);
+      UpdateBankSummary(bank);
+      return (short)PosTool;
+    }
     for (int i = 1; i < Tools; i++) {
       if (!ToolExists(bank, i)) {
         IntPtr n = ToolNode(bank, i);
@@ -392,8 +400,9 @@ internal static class Sensor {
   }
 
   public static void DeleteTool(int bank, int tool) {
-    if (tool <= PosTool || tool >= Tools) { return; }
+    if (tool < PosTool || tool >= Tools) { return; }
     Mem.Clear(ToolNode(bank, tool));
+    if (tool == PosTool) { Mem.Set(new HandleRef(null, ToolNode(bank, PosTool)), "@Type", (int)teVSA_KIND.VSA_KIND_POS); }
     if (Val<int>(BankKey(bank, "ActiveVsaIndex")) == tool) { Put(BankKey(bank, "ActiveVsaIndex"), (byte)NoTool); }
     UpdateBankSummary(bank);
   }
@@ -406,15 +415,15 @@ internal static class Sensor {
 
   public static int ValidToolCount(int bank) {
     int n = 0;
-    for (int i = 1; i < Tools; i++) { if (ToolExists(bank, i)) { n++; } }
+    for (int i = 0; i < Tools; i++) { if (ToolExists(bank, i)) { n++; } }
     return n;
   }
 
   public static uint ValidToolTypes(int bank) {
     uint bits = 0;
-    for (int i = 1; i < Tools; i++) {
+    for (int i = 0; i < Tools; i++) {
       int t = ToolType(bank, i);
-      if (t > 0) { bits |= 1u << (t - 1); }
+      if (t > 0 && ToolExists(bank, i)) { bits |= 1u << (t - 1); }
     }
     return bits;
   }
@@ -769,9 +778,10 @@ internal static class Sensor {
         r["UpperThresholdState#" + t] = hasHigh;
         r["MinLowerThreshold#" + t] = 0u;
         r["MaxUpperThreshold#" + t] = 999u;
-        // Statistics of the running information: only measurements while running count.
-        if (!counting) { continue; }
+        // The latest judgement of each tool (read during a test run too); statistics count only while running.
         string v = "g/Vsa" + t + "/";
+        Put(v + "Judge", judge);
+        if (!counting) { continue; }
         Inc(v + (ok ? "OKCount" : "NGCount"));
         uint count = Val<uint>(v + "OKCount") + Val<uint>(v + "NGCount");
         Put(v + "Threshold", score);
@@ -779,7 +789,6 @@ internal static class Sensor {
         Put(v + "MinThreshold", count == 1 ? score : Math.Min(Val<uint>(v + "MinThreshold"), score));
         Put(v + "SumThreshold", Val<uint>(v + "SumThreshold") + score);
         Put(v + "AverageThreshold", Val<uint>(v + "SumThreshold") / count);
-        Put(v + "Judge", judge);
         Inc("g/Histogram" + t + "#" + (int)(score * HistogramDivide / 100));
       }
       int total = (int)(allOk ? teSENSORJUDGERESULT.SENSORJUDGERESULT_OK : teSENSORJUDGERESULT.SENSORJUDGERESULT_NG);
@@ -1443,7 +1452,8 @@ internal static class Sensor {
   private static void Tick(object unused) {
     if (!Connected || window == IntPtr.Zero) { return; }
     bool free = Val<bool>("g/FreeRun");
-    bool running = State == teCAMERA_STATES.CAMERA_STATE_RUNNING;
+    // A tool's test run inspects on the trigger as running does.
+    bool running = State == teCAMERA_STATES.CAMERA_STATE_RUNNING || State == teCAMERA_STATES.CAMERA_STATE_SETTING_TESTRUN;
     object trig = Raw(BankKey(ActiveBank, "TriggerSetting"));
     HandleRef t = new HandleRef(null, trig is IntPtr ? (IntPtr)trig : IntPtr.Zero);
     bool internalTrigger = t.Handle == IntPtr.Zero || Mem.Get<int>(t, "eTypes") == (int)teTRIGGER_TYPES.TRIGGER_TYPE_INTERNAL;

@@ -77,7 +77,7 @@ internal static class Sensor {
       PictureBufferIndex = 0;
       State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
       Errors.Clear();
-      // The sensor's own values as it comes from the box: one program, the position tool, this machine.
+      // The sensor's own values as it comes from the box: one program (its position tool not yet in use), this machine.
       Put("g/CameraName", "SENSOR");
       Put("g/ModelName", "VS-SIM");
       Put("g/SerialNo", "00000001");
@@ -321,7 +321,9 @@ internal static class Sensor {
     }
   }
 
+  /// <summary>A tool in use; the position tool's slot keeps its kind and is in use once added (@Valid).</summary>
   public static bool ToolExists(int bank, int tool) {
+    if (tool == PosTool) { return Mem.Get<bool>(new HandleRef(null, ToolNode(bank, PosTool)), "@Valid"); }
     return tool >= 0 && tool < Tools && ToolType(bank, tool) != (int)teVSA_KIND.VSA_KIND_NONE;
   }
 
@@ -386,6 +388,12 @@ internal static class Sensor {
   }
 
   public static short AddTool(int bank, int type) {
+    if (type == (int)teVSA_KIND.VSA_KIND_POS) {
+      if (ToolExists(bank, PosTool)) { return -1; }
+      Mem.Set(new HandleRef(null, ToolNode(bank, PosTool)), "@Valid", true);
+      UpdateBankSummary(bank);
+      return (short)PosTool;
+    }
     for (int i = 1; i < Tools; i++) {
       if (!ToolExists(bank, i)) {
         IntPtr n = ToolNode(bank, i);
@@ -400,8 +408,9 @@ internal static class Sensor {
   }
 
   public static void DeleteTool(int bank, int tool) {
-    if (tool <= PosTool || tool >= Tools) { return; }
+    if (tool < PosTool || tool >= Tools) { return; }
     Mem.Clear(ToolNode(bank, tool));
+    if (tool == PosTool) { Mem.Set(new HandleRef(null, ToolNode(bank, PosTool)), "@Type", (int)teVSA_KIND.VSA_KIND_POS); }
     if (Val<int>(BankKey(bank, "ActiveVsaIndex")) == tool) { Put(BankKey(bank, "ActiveVsaIndex"), (byte)NoTool); }
     UpdateBankSummary(bank);
   }
@@ -414,15 +423,15 @@ internal static class Sensor {
 
   public static int ValidToolCount(int bank) {
     int n = 0;
-    for (int i = 1; i < Tools; i++) { if (ToolExists(bank, i)) { n++; } }
+    for (int i = 0; i < Tools; i++) { if (ToolExists(bank, i)) { n++; } }
     return n;
   }
 
   public static uint ValidToolTypes(int bank) {
     uint bits = 0;
-    for (int i = 1; i < Tools; i++) {
+    for (int i = 0; i < Tools; i++) {
       int t = ToolType(bank, i);
-      if (t > 0) { bits |= 1u << (t - 1); }
+      if (t > 0 && ToolExists(bank, i)) { bits |= 1u << (t - 1); }
     }
     return bits;
   }
@@ -777,9 +786,10 @@ internal static class Sensor {
         r["UpperThresholdState#" + t] = hasHigh;
         r["MinLowerThreshold#" + t] = 0u;
         r["MaxUpperThreshold#" + t] = 999u;
-        // Statistics of the running information: only measurements while running count.
-        if (!counting) { continue; }
+        // The latest judgement of each tool (read during a test run too); statistics count only while running.
         string v = "g/Vsa" + t + "/";
+        Put(v + "Judge", judge);
+        if (!counting) { continue; }
         Inc(v + (ok ? "OKCount" : "NGCount"));
         uint count = Val<uint>(v + "OKCount") + Val<uint>(v + "NGCount");
         Put(v + "Threshold", score);
@@ -787,7 +797,6 @@ internal static class Sensor {
         Put(v + "MinThreshold", count == 1 ? score : Math.Min(Val<uint>(v + "MinThreshold"), score));
         Put(v + "SumThreshold", Val<uint>(v + "SumThreshold") + score);
         Put(v + "AverageThreshold", Val<uint>(v + "SumThreshold") / count);
-        Put(v + "Judge", judge);
         Inc("g/Histogram" + t + "#" + (int)(score * HistogramDivide / 100));
       }
       int total = (int)(allOk ? teSENSORJUDGERESULT.SENSORJUDGERESULT_OK : teSENSORJUDGERESULT.SENSORJUDGERESULT_NG);

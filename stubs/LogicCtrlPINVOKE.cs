@@ -950,7 +950,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcAutoConnect__SWIG_1(int eConnect, HandleRef pTarget) { Sensor.Connect(pTarget); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
   public static int avlcAutoConnect__SWIG_2(int eConnect) { Sensor.Connect(new HandleRef(null, IntPtr.Zero)); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
   public static int avlcAutoConnect__SWIG_3() { Sensor.Connect(new HandleRef(null, IntPtr.Zero)); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
-  public static int avlcAutoFocus() { Sensor.AutoFocus(); Sensor.Post(teUSER_MESSAGES.UM_AUTO_FOCUS_FINISHED); return Sensor.OK; }
+  public static int avlcAutoFocus() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_FOCUS_FINISHED, (int)Sensor.AutoFocus()); return Sensor.OK; }
   public static int avlcAutoTuning(int eState, int eSource, short nIndex) { Sensor.Register((teTUNING_STATES)eState, (tePICTURE_TYPES)eSource, nIndex); Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FINISHED); return Sensor.OK; }
   public static int avlcAutoTuningFromFile__SWIG_0(int eType) { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
   public static int avlcAutoTuningFromFile__SWIG_1() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
@@ -1147,7 +1147,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcSendTrigger() { Sensor.NewPicture(); return Sensor.OK; }
   public static int avlcSensorCheckUpdateStatus(ref bool pbCanProceed, ref teERRI peErr) { pbCanProceed = true; peErr = teERRI.ERRI_NONE; return Sensor.OK; }
   public static int avlcSensorPrepareUpdate(string pFilePath, string pRevision, ref bool pbCommVer, ref teERRI peErr) { pbCommVer = true; peErr = teERRI.ERRI_NONE; return Sensor.OK; }
-  public static int avlcSensorToUpdateMode() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_SETTING_UPDATE; return Sensor.OK; }
+  public static int avlcSensorToUpdateMode() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_SETTING_UPDATE; Sensor.Post(teUSER_MESSAGES.UM_SENSOR_UPDATE_REBOOT_COMPLETED); return Sensor.OK; }
   public static int avlcSensorUpdate() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_RUNNING; Sensor.Post(teUSER_MESSAGES.UM_SENSOR_UPDATE_COMPLETED); return Sensor.OK; }
   public static int avlcSetActiveSimulatorLogVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_LOG_ACTIVE_VSA_CHANGED); Sensor.Post(teUSER_MESSAGES.UM_NEW_IMAGE); return Sensor.OK; }
   public static int avlcSetActiveVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_ACTIVE_VSA_CHANGED); return Sensor.OK; }
@@ -1216,7 +1216,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcSetTriggerSettingsSynchronized(HandleRef sSetting) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "TriggerSetting"), sSetting); return Sensor.OK; }
   public static int avlcSetTriggerTimerSettings(HandleRef sSetting) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "TriggerSetting"), sSetting); return Sensor.OK; }
   public static int avlcSetUndefinedCameraNetwork(HandleRef sMAC, HandleRef sSetting) { Sensor.PutStruct("g/NetSetting", sSetting); Sensor.Post(teUSER_MESSAGES.UM_SET_UNDEFINED_NETWORK_FINISHED); return Sensor.OK; }
-  public static int avlcSetVsaAreaType(short nVsaNo, int eTypeEx) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@AreaType", eTypeEx); return Sensor.OK; }
+  public static int avlcSetVsaAreaType(short nVsaNo, int eTypeEx) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@VectorType", eTypeEx); return Sensor.OK; }
   public static int avlcSetVsaDetectPoint(HandleRef sPoint) { Sensor.PutStruct("g/VsaDetectPoint", sPoint); return Sensor.OK; }
   public static int avlcSetVsaDetectRange(int eAreaDetectRange) { Sensor.Put("g/VsaDetectRange", eAreaDetectRange); Sensor.Put("g/CanUndoVsaDetectRange", true); return Sensor.OK; }
   public static int avlcSetVsaDisplayPattern(int eKind, int eVsaDisplayPattern) { Sensor.Put("g/DisplayPattern#" + eKind, eVsaDisplayPattern); return Sensor.OK; }

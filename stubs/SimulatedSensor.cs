@@ -77,7 +77,7 @@ internal static class Sensor {
       PictureBufferIndex = 0;
       State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
       Errors.Clear();
-      // The sensor's own values as it comes from the box: one program, the position tool, this machine.
+      // The sensor's own values as it comes from the box: one program (its position tool not yet in use), this machine.
       Put("g/CameraName", "SENSOR");
       Put("g/ModelName", "VS-SIM");
       Put("g/SerialNo", "00000001");
@@ -155,6 +155,7 @@ internal static class Sensor {
     PutNew(BankKey(bank, "LightState"), true);
     PutNew(BankKey(bank, "FocusPosition"), 500u);
     PutNew(BankKey(bank, "FocusValue"), (byte)50);
+    PutNew(BankKey(bank, "AutoFocus"), true);  // a model with auto focus: the lens moves where the program sets it
     PutNew(BankKey(bank, "CaptureCenter"), Point(Width / 2, Height / 2));
     PutNew(BankKey(bank, "CaptureSize"), Size(Width, Height));
     PutNew(BankKey(bank, "MaximizeCaptureSize"), true);
@@ -162,6 +163,12 @@ internal static class Sensor {
     PutNew(BankKey(bank, "LightAdjustSize"), Size(Width / 4, Height / 4));
     PutNew(BankKey(bank, "ActiveVsaIndex"), (byte)PosTool);
     PutNew(BankKey(bank, "MasterSeed"), 0);
+    if (Raw(BankKey(bank, "TriggerSetting")) == null) {
+      IntPtr trig = Mem.New();
+      Mem.Set(new HandleRef(null, trig), "eTypes", (int)teTRIGGER_TYPES.TRIGGER_TYPE_INTERNAL);
+      Mem.Set(new HandleRef(null, trig), "wInterval", (ushort)1000);
+      Put(BankKey(bank, "TriggerSetting"), trig);
+    }
     IntPtr pos = ToolNode(bank, PosTool);
     if (ToolType(bank, PosTool) == 0) {
       Mem.Set(new HandleRef(null, pos), "@Type", (int)teVSA_KIND.VSA_KIND_POS);
@@ -314,7 +321,9 @@ internal static class Sensor {
     }
   }
 
+  /// <summary>A tool in use; the position tool's slot keeps its kind and is in use once added (@Valid).</summary>
   public static bool ToolExists(int bank, int tool) {
+    if (tool == PosTool) { return Mem.Get<bool>(new HandleRef(null, ToolNode(bank, PosTool)), "@Valid"); }
     return tool >= 0 && tool < Tools && ToolType(bank, tool) != (int)teVSA_KIND.VSA_KIND_NONE;
   }
 
@@ -393,6 +402,12 @@ internal static class Sensor {
   }
 
   public static short AddTool(int bank, int type) {
+    if (type == (int)teVSA_KIND.VSA_KIND_POS) {
+      if (ToolExists(bank, PosTool)) { return -1; }
+      Mem.Set(new HandleRef(null, ToolNode(bank, PosTool)), "@Valid", true);
+      UpdateBankSummary(bank);
+      return (short)PosTool;
+    }
     for (int i = 1; i < Tools; i++) {
       if (!ToolExists(bank, i)) {
         IntPtr n = ToolNode(bank, i);
@@ -407,8 +422,9 @@ internal static class Sensor {
   }
 
   public static void DeleteTool(int bank, int tool) {
-    if (tool <= PosTool || tool >= Tools) { return; }
+    if (tool < PosTool || tool >= Tools) { return; }
     Mem.Clear(ToolNode(bank, tool));
+    if (tool == PosTool) { Mem.Set(new HandleRef(null, ToolNode(bank, PosTool)), "@Type", (int)teVSA_KIND.VSA_KIND_POS); }
     if (Val<int>(BankKey(bank, "ActiveVsaIndex")) == tool) { Put(BankKey(bank, "ActiveVsaIndex"), (byte)NoTool); }
     UpdateBankSummary(bank);
   }
@@ -421,15 +437,15 @@ internal static class Sensor {
 
   public static int ValidToolCount(int bank) {
     int n = 0;
-    for (int i = 1; i < Tools; i++) { if (ToolExists(bank, i)) { n++; } }
+    for (int i = 0; i < Tools; i++) { if (ToolExists(bank, i)) { n++; } }
     return n;
   }
 
   public static uint ValidToolTypes(int bank) {
     uint bits = 0;
-    for (int i = 1; i < Tools; i++) {
+    for (int i = 0; i < Tools; i++) {
       int t = ToolType(bank, i);
-      if (t > 0) { bits |= 1u << (t - 1); }
+      if (t > 0 && ToolExists(bank, i)) { bits |= 1u << (t - 1); }
     }
     return bits;
   }
@@ -785,9 +801,10 @@ internal static class Sensor {
         r["UpperThresholdState#" + t] = hasHigh;
         r["MinLowerThreshold#" + t] = 0u;
         r["MaxUpperThreshold#" + t] = ToolScaleMax(bank, t);
-        // Statistics of the running information: only measurements while running count.
-        if (!counting) { continue; }
+        // The latest judgement of each tool (read during a test run too); statistics count only while running.
         string v = "g/Vsa" + t + "/";
+        Put(v + "Judge", judge);
+        if (!counting) { continue; }
         Inc(v + (ok ? "OKCount" : "NGCount"));
         uint count = Val<uint>(v + "OKCount") + Val<uint>(v + "NGCount");
         Put(v + "Threshold", score);
@@ -795,7 +812,6 @@ internal static class Sensor {
         Put(v + "MinThreshold", count == 1 ? score : Math.Min(Val<uint>(v + "MinThreshold"), score));
         Put(v + "SumThreshold", Val<uint>(v + "SumThreshold") + score);
         Put(v + "AverageThreshold", Val<uint>(v + "SumThreshold") / count);
-        Put(v + "Judge", judge);
         Inc("g/Histogram" + t + "#" + (int)(score * HistogramDivide / 100));
       }
       int total = (int)(allOk ? teSENSORJUDGERESULT.SENSORJUDGERESULT_OK : teSENSORJUDGERESULT.SENSORJUDGERESULT_NG);
@@ -1080,12 +1096,14 @@ internal static class Sensor {
     return flags;
   }
 
-  public static void AutoFocus() {
+  /// <summary>Focuses and gives the lens position chosen (the library hands it with the finished message).</summary>
+  public static uint AutoFocus() {
     uint pos = (Val<uint>("g/MaxFocusPosition") + Val<uint>("g/MinFocusPosition")) / 2;
     Put(BankKey(ActiveBank, "FocusPosition"), pos);
     Put(BankKey(ActiveBank, "FocusValue"), (byte)Val<byte>("g/MaxFocusValue"));
     Put("g/AutoFocusCount", (short)1);
     Put("g/AutoFocusPosition#0", pos);
+    return pos;
   }
 
   /// <summary>Makes a picture (live, from the buffer or the log) the master picture of the active program.</summary>

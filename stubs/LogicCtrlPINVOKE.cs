@@ -951,7 +951,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcAutoConnect__SWIG_2(int eConnect) { Sensor.Connect(new HandleRef(null, IntPtr.Zero)); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
   public static int avlcAutoConnect__SWIG_3() { Sensor.Connect(new HandleRef(null, IntPtr.Zero)); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
   public static int avlcAutoFocus() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_FOCUS_FINISHED, (int)Sensor.AutoFocus()); return Sensor.OK; }
-  public static int avlcAutoTuning(int eState, int eSource, short nIndex) { Sensor.Register((teTUNING_STATES)eState, (tePICTURE_TYPES)eSource, nIndex); Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FINISHED); return Sensor.OK; }
+  public static int avlcAutoTuning(int eState, int eSource, short nIndex) { Sensor.AutoTune(); return Sensor.OK; }
   public static int avlcAutoTuningFromFile__SWIG_0(int eType) { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
   public static int avlcAutoTuningFromFile__SWIG_1() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
   public static int avlcAutoWhiteBalance() { Sensor.Put("g/WhiteBalanceEnabled", true); for (int i = 0; i < 3; i++) { Sensor.Put("g/WhiteBalanceRGB#" + i, 100u); } Sensor.Post(teUSER_MESSAGES.UM_AUTO_WHITE_BALANCE_FINISHED); return Sensor.OK; }
@@ -1021,7 +1021,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcConfirmBankSetting(bool bConfirm) { if (bConfirm) { Sensor.Drop("bank"); Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "Configured"), true); } else { Sensor.Restore("bank", Sensor.ActiveBank); } Sensor.Post(teUSER_MESSAGES.UM_CONFIRM_BANK_SETTING_FINISHED); return Sensor.OK; }
   public static int avlcConfirmBankSettingOnlyFlash() { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "Configured"), true); Sensor.Post(teUSER_MESSAGES.UM_CONFIRM_BANK_SETTING_FINISHED); return Sensor.OK; }
   public static int avlcConfirmEraser(bool bConfirm) { Sensor.Put("g/CanUndo", false); Sensor.Put("g/CanRedo", false); return Sensor.OK; }
-  public static int avlcConfirmRegistration() => Sensor.OK;
+  public static int avlcConfirmRegistration() { Sensor.ConfirmRegistration(); return Sensor.OK; }
   public static int avlcConfirmSystemSetting(bool bConfirm) => Sensor.OK;
   public static int avlcConnect(HandleRef sIPAddress) { Sensor.ConnectTo(sIPAddress); Sensor.Post(teUSER_MESSAGES.UM_CONNECT_FINISHED); return Sensor.OK; }
   public static int avlcConnectSimulator(string pwcPath) => Sensor.ConnectSimulator(pwcPath);
@@ -1120,7 +1120,8 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcPeekError(ref teERRI peError) { peError = Sensor.Errors.Count == 0 ? teERRI.ERRI_NONE : (teERRI)Sensor.Errors[0]; return Sensor.OK; }
   public static int avlcPopDisconnectedError(ref teERRI peError) { peError = teERRI.ERRI_NONE; return Sensor.OK; }
   public static int avlcPopError(ref teERRI peError) { peError = Sensor.Errors.Count == 0 ? teERRI.ERRI_NONE : (teERRI)Sensor.Errors[0]; if (Sensor.Errors.Count != 0) { Sensor.Errors.RemoveAt(0); } return Sensor.OK; }
-  public static int avlcPreCheckTuning() { Sensor.Post(teUSER_MESSAGES.UM_PRECHECK_TUNING_FINISHED); return Sensor.OK; }
+  // The pre-check passes (LhsParam 1) when the active tool exists and another picture can still be registered.
+  public static int avlcPreCheckTuning() { Sensor.Post(teUSER_MESSAGES.UM_PRECHECK_TUNING_FINISHED, Sensor.ToolExists(Sensor.ActiveBank, Sensor.ActiveTool()) && Sensor.Pictures("Registered").Count < Sensor.RegisteredMax ? 1 : 0); return Sensor.OK; }
   public static int avlcRebootSensor() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_RUNNING; return Sensor.OK; }
   public static int avlcRecoverBankSetting__SWIG_0(bool bCommit, short nVsaNum) { if (!bCommit) { Sensor.Restore("bank", Sensor.ActiveBank); } else { Sensor.Drop("bank"); } Sensor.Post(teUSER_MESSAGES.UM_RECOVER_BANK_SETTING_FINISHED); return Sensor.OK; }
   public static int avlcRecoverBankSetting__SWIG_1(bool bCommit) { if (!bCommit) { Sensor.Restore("bank", Sensor.ActiveBank); } else { Sensor.Drop("bank"); } Sensor.Post(teUSER_MESSAGES.UM_RECOVER_BANK_SETTING_FINISHED); return Sensor.OK; }

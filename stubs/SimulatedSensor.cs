@@ -801,13 +801,13 @@ internal static class Sensor {
         r["UpperThresholdState#" + t] = hasHigh;
         r["MinLowerThreshold#" + t] = 0u;
         r["MaxUpperThreshold#" + t] = ToolScaleMax(bank, t);
-        // The latest judgement of each tool (read during a test run too); statistics count only while running.
+        // The latest score and judgement of each tool (read during a test run too); statistics count only while running.
         string v = "g/Vsa" + t + "/";
         Put(v + "Judge", judge);
+        Put(v + "Threshold", score);
         if (!counting) { continue; }
         Inc(v + (ok ? "OKCount" : "NGCount"));
         uint count = Val<uint>(v + "OKCount") + Val<uint>(v + "NGCount");
-        Put(v + "Threshold", score);
         Put(v + "MaxThreshold", count == 1 ? score : Math.Max(Val<uint>(v + "MaxThreshold"), score));
         Put(v + "MinThreshold", count == 1 ? score : Math.Min(Val<uint>(v + "MinThreshold"), score));
         Put(v + "SumThreshold", Val<uint>(v + "SumThreshold") + score);
@@ -1242,8 +1242,9 @@ internal static class Sensor {
     Mem.Set(n, "@ThresholdV#0", vs); Mem.Set(n, "@ThresholdV#1", ve);
   }
 
-  /// <summary>What a tool's settings (given) change against the stored ones, as change-detail bits.</summary>
+  /// <summary>What a tool's settings (given; none: as before the last tuning) change against the stored ones, as change-detail bits.</summary>
   public static uint ChangedDetails(HandleRef given, bool area) {
+    if (given.Handle == IntPtr.Zero && Raw("t/TuningBefore") is IntPtr) { given = new HandleRef(null, (IntPtr)Raw("t/TuningBefore")); }
     if (given.Handle == IntPtr.Zero) { return 0; }
     HandleRef now = new HandleRef(null, ToolNode(ActiveBank, ActiveTool()));
     Func<string, bool> differs = p => !Equals(Mem.Get<object>(given, "@" + p), Mem.Get<object>(now, "@" + p));
@@ -1264,7 +1265,10 @@ internal static class Sensor {
     return bits;
   }
 
-  /// <summary>Registers a picture (live, buffer or log) for tuning, as OK or NG.</summary>
+  /// <summary>
+  /// Registers a picture (live, buffer or log) for tuning, as OK or NG. It waits as picture 0, unregistered, until the
+  /// registration is confirmed (the program deletes picture 0 to drop it, and a new one takes its place).
+  /// </summary>
   public static int Register(teTUNING_STATES state, tePICTURE_TYPES source, int index) {
     lock (sync) {
       List<Dictionary<string, object>> l = Pictures("Registered");
@@ -1272,10 +1276,53 @@ internal static class Sensor {
       Dictionary<string, object> from = source == tePICTURE_TYPES.PICTURE_TYPE_BUFFER ? Picture("History", index) : null;
       Dictionary<string, object> r = from != null ? new Dictionary<string, object>(from) : Measure(Val<int>("g/LiveSeed") == 0 ? Shoot() : Val<int>("g/LiveSeed"));
       r["State"] = (int)state;
-      r["Unregistered"] = false;
-      l.Add(r);
+      r["Unregistered"] = true;
+      l.RemoveAll(p => p != null && Conv<bool>(p["Unregistered"]));   // one picture waits at a time
+      l.Insert(0, r);
       return OK;
     }
+  }
+
+  /// <summary>Confirms the waiting registration.</summary>
+  public static void ConfirmRegistration() {
+    lock (sync) {
+      foreach (Dictionary<string, object> r in Pictures("Registered")) { if (r != null) { r["Unregistered"] = false; } }
+    }
+  }
+
+  /// <summary>
+  /// Tunes the active tool on the registered pictures: its lower threshold goes between the NG pictures' scores and
+  /// the OK pictures' scores (below the lowest OK score, above the highest NG score). Reported with
+  /// UM_AUTO_TUNING_FINISHED: LhsParam 1 when it could be tuned, RhsParam the detail.
+  /// </summary>
+  public static void AutoTune() {
+    int bank = ActiveBank, tool = ActiveTool();
+    int minOk = int.MaxValue, maxNg = -1;
+    lock (sync) {
+      foreach (Dictionary<string, object> r in Pictures("Registered")) {
+        object v, st;
+        if (r == null || !r.TryGetValue("MatchingRate#" + tool, out v)) { continue; }
+        r.TryGetValue("State", out st);
+        int score = Conv<int>(v), state = Conv<int>(st);
+        if (state == (int)teTUNING_STATES.TUNING_STATE_OK) { minOk = Math.Min(minOk, score); }
+        else if (state != (int)teTUNING_STATES.TUNING_STATE_NONE) { maxNg = Math.Max(maxNg, score); }
+      }
+    }
+    teTUNING_RESULT_DETAILS detail = teTUNING_RESULT_DETAILS.TUNING_RESULT_DETAIL_OK;
+    int threshold = 0;
+    if (!ToolExists(bank, tool) || (minOk == int.MaxValue && maxNg < 0)) { detail = teTUNING_RESULT_DETAILS.TUNING_RESULT_DETAIL_NG_NO_IMAGE; }
+    else if (maxNg < 0) { threshold = minOk; }
+    else if (minOk == int.MaxValue) { threshold = maxNg + 1; }
+    else if (minOk > maxNg) { threshold = (minOk + maxNg + 1) / 2; }
+    else { detail = teTUNING_RESULT_DETAILS.TUNING_RESULT_DETAIL_NG_THRE; }
+    if (detail == teTUNING_RESULT_DETAILS.TUNING_RESULT_DETAIL_OK) {
+      Put("t/TuningBefore", Mem.Clone(ToolNode(bank, tool)));   // what a change check without settings compares with
+      teVSA_KIND kind = (teVSA_KIND)ToolType(bank, tool);
+      bool area = kind == teVSA_KIND.VSA_KIND_COLOR_AREA || kind == teVSA_KIND.VSA_KIND_MONOCHROME_AREA;
+      HandleRef node = new HandleRef(null, ToolNode(bank, tool));
+      if (area) { Mem.Set(node, "@LowThreshold", (uint)threshold); } else { Mem.Set(node, "@Score", (ushort)threshold); }
+    }
+    Post(teUSER_MESSAGES.UM_AUTO_TUNING_FINISHED, detail == teTUNING_RESULT_DETAILS.TUNING_RESULT_DETAIL_OK ? 1 : 0, (int)detail);
   }
 
   /// <summary>Saves a list of pictures (their records) in the stand-in's file layout.</summary>
@@ -1542,19 +1589,19 @@ internal static class Sensor {
   private static System.Threading.Timer clock;
 
   /// <summary>
-  /// The sensor's own trigger: while connected it takes a picture every second in free run, and when running
+  /// The sensor's own trigger: while connected it takes a picture every second in free run and tuning, and when running
   /// (or test running) with the internal trigger (the trigger setting's eTypes 0) at the setting's interval (ms, at least 1 s).
   /// </summary>
   private static void Tick(object unused) {
     if (!Connected || Simulator || window == IntPtr.Zero) { return; }   // the simulator has no camera
     bool free = Val<bool>("g/FreeRun");
-    bool running = Measuring;
+    bool running = Measuring, live = State == teCAMERA_STATES.CAMERA_STATE_SETTING_TUNING;   // tuning shows the live picture
     object trig = Raw(BankKey(ActiveBank, "TriggerSetting"));
     HandleRef t = new HandleRef(null, trig is IntPtr ? (IntPtr)trig : IntPtr.Zero);
     bool internalTrigger = t.Handle == IntPtr.Zero || Mem.Get<int>(t, "eTypes") == (int)teTRIGGER_TYPES.TRIGGER_TYPE_INTERNAL;
     int interval = t.Handle == IntPtr.Zero ? 0 : Mem.Get<ushort>(t, "wInterval");
-    if (!free && !(running && internalTrigger)) { return; }
-    if (!free && interval > 1000 && (Environment.TickCount / 1000) % (interval / 1000) != 0) { return; }
+    if (!free && !live && !(running && internalTrigger)) { return; }
+    if (!free && !live && interval > 1000 && (Environment.TickCount / 1000) % (interval / 1000) != 0) { return; }
     NewPicture();
   }
 

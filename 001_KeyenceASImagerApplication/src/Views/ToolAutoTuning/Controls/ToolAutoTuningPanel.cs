@@ -47,6 +47,13 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 				this._registeredImageAccessor.Dispose();
 				this._registeredImageAccessor = null;
 			}
+			if (disposing && (components != null))
+			{
+				components.Dispose( );
+			}
+			// The tool strips go first: while they are disposed they still measure their text in
+			// these fonts.
+			base.Dispose( disposing );
 			// These fonts are created in SetCustomFont and owned by this control, so they are
 			// disposed here.
 			if (disposing && this._customFonts != null && this._customFonts.Length > 0)
@@ -58,11 +65,6 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 
 				this._customFonts = null;
 			}
-			if (disposing && (components != null))
-			{
-				components.Dispose( );
-			}
-			base.Dispose( disposing );
 		}
 
 		private void InitializeComponent()

@@ -1,5 +1,3 @@
-// Waits as .pending: the classes it tests are in NotYetCompiled until the main tool compiles as one;
-// rename to .cs then (checked passing against a build with -p:AllSources=true).
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Views.JudgementAdjust.Controls;
 using Keyence.AS.ImagerApplication.Views.Running.States;

@@ -212,9 +212,9 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.States
         /// </summary>
         public override void NewImage()
         {
-            // Skipped while Invalid or after Dispose has nulled the accessors, so a message
-            // arriving during teardown does not touch disposed objects.
-            if (this.Mode == AutoTuneJudgeTrackBarState.Invalid
+            // Skipped before the control is loaded or after Dispose has nulled the accessors, so a
+            // message arriving during teardown does not touch disposed objects.
+            if (this.Mode == AutoTuneJudgeTrackBarState.Init
              || _vsaSettingAc == null || _runningAc == null)
                 return;
 
@@ -223,8 +223,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.States
 
             VsaNo = _vsaSettingAc.GetActiveVsaIndex();
             // Any index outside 0 up to the maximum count, or a tool that is not valid, switches
-            // the control to Invalid, and later refreshes are then skipped until something sets
-            // Mode back to Valid.
+            // the control to Invalid until a refresh finds a valid tool.
             if (VsaNo < 0 || _vsaSettingAc.GetMaxVsaCount() <= VsaNo || !_vsaSettingAc.GetValid(VsaNo))
             {
                 this.Mode = AutoTuneJudgeTrackBarState.Invalid;

@@ -1,0 +1,240 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Keyence.AS.ImagerApplication;
+using Keyence.AS.ImagerApplication.Factories;
+using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
+using Keyence.AS.ImagerApplication.MainForm;
+using Keyence.AS.ImagerApplication.Views.Navi.Controls;
+using Keyence.AS.ImagerApplication.Views.PictureLog;
+using Keyence.AS.ImagerApplication.Views.Running;
+using Keyence.AS.ImagerApplication.Views.Running.Commands;
+using Keyence.AS.ImagerApplication.Views.Running.States;
+using Keyence.AS.ImagerApplication.Views.Simulator.Controls;
+using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.States;
+using Keyence.AS.ImagerApplication.Views.Common.Controls;
+using Xunit;
+
+namespace Tests.Runtime
+{
+    /// <summary>The run-time views' jobs through their own panels and forms, on the simulated sensor.</summary>
+    public class RuntimeJobsTests : IDisposable
+    {
+        private readonly MainWindow _main;
+        private readonly short _shape;
+
+        public RuntimeJobsTests()
+        {
+            // A connected, running sensor with a master picture and a shape tool judging at 50.
+            LogicCtrl.avlcInitializeLogicCtrl();
+            LogicCtrl.avlcAutoConnect();
+            Program.LoadGuiVersion();
+            FontManager.CreateCultureFont();
+            bool overMemory = false;
+            LogicCtrl.avlcSetMaster(ref overMemory, tePICTURE_TYPES.PICTURE_TYPE_LIVE);
+            short shape = 0;
+            LogicCtrl.avlcAddVsaSetting(teVSA_KIND.VSA_KIND_SHAPE, ref shape);
+            _shape = shape;
+            var helper = (ShapeVsaSettingHelper)CreateVsaHelper.Create(shape);
+            helper.SetScore(50);
+            LogicCtrl.avlcSetVsaThreshold(shape, helper.GetData());
+            LogicCtrl.avlcSetActiveVsaNumber(shape);
+            _main = new MainWindow(Screen.PrimaryScreen);
+            Program.MainWindow = _main;
+            // Only the test's own triggers take pictures.
+            LogicCtrl.avlcClearMainWindowHandle();
+            new ClearHistoryCommand(_ => true).Execute(null);
+        }
+
+        public void Dispose()
+        {
+            LogicCtrl.avlcClearMainWindowHandle();
+            Program.MainWindow = null;
+            _main.Dispose();
+        }
+
+        private static Form Host(Control control)
+        {
+            var form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static string Text(Control parent, string name)
+        {
+            return parent.Controls.Find(name, true)[0].Text;
+        }
+
+        /// <summary>The buffer's newest pictures (one per trigger): how many the tool judged OK, and its scores.</summary>
+        private static (int ok, int[] scores) Buffer(int count, short tool)
+        {
+            using (var buffer = new ImageBufferAccessor())
+            {
+                int ok = 0;
+                var scores = new int[count];
+                for (short i = 0; i < count; i++)
+                {
+                    buffer.SetIndex(i);
+                    buffer.Load();
+                    ok += buffer.GetEachResult(tool) == teSENSORJUDGERESULT.SENSORJUDGERESULT_OK ? 1 : 0;
+                    scores[i] = buffer.GetMatchingRate(tool);
+                }
+                return (ok, scores);
+            }
+        }
+
+        private static void Trigger(int count)
+        {
+            for (int i = 0; i < count; i++)
+            {
+                LogicCtrl.avlcSendTrigger();
+            }
+            RunningView.LoadAccessor();
+        }
+
+        [Fact]
+        public void RunningStatistics_CountTheTriggersAndTheirJudgements_AndClearingHistoryEmptiesThem()
+        {
+            var statistics = RunningStatisticsInfo.CreateInstance(CameraVersion.CameraVersion1);
+            using (Host(statistics))
+            {
+                statistics.Construct(null);
+                statistics.Visible = true;
+                Trigger(6);
+                statistics.NewImage();
+
+                int totalOk = 0;
+                using (var buffer = new ImageBufferAccessor())
+                {
+                    for (short i = 0; i < 6; i++)
+                    {
+                        buffer.SetIndex(i);
+                        buffer.Load();
+                        totalOk += buffer.GetTotalResult() == teSENSOR_DETECT.SENSOR_DETECT_OK ? 1 : 0;
+                    }
+                }
+                Assert.Equal("6", Text(statistics, "lblResultTriggerNumNum"));
+                Assert.Equal(totalOk.ToString(), Text(statistics, "lblResultOkNum"));
+                Assert.Equal((6 - totalOk).ToString(), Text(statistics, "lblResultNgNum"));
+
+                new ClearHistoryCommand(_ => true).Execute(null);
+                RunningView.LoadAccessor();
+                statistics.NewImage();
+                Assert.Equal("0", Text(statistics, "lblResultTriggerNumNum"));
+                statistics.Destruct();
+            }
+        }
+
+        [Fact]
+        public void RunningHistogram_ShowsTheActiveToolsCountsAndScoreRange()
+        {
+            var histogram = new RunningVsaDetailJudgmentHistogram(CameraVersion.CameraVersion1);
+            using (Host(histogram))
+            {
+                histogram.Construct(null);
+                Trigger(6);
+                histogram.NewImage();
+
+                var (ok, scores) = Buffer(6, _shape);
+                Assert.Equal(ok.ToString(), Text(histogram, "lblOkNum"));
+                Assert.Equal((6 - ok).ToString(), Text(histogram, "lblNgNum"));
+                Assert.Equal(scores.Max().ToString(), Text(histogram, "lblMaxNum"));
+                Assert.Equal(scores.Min().ToString(), Text(histogram, "lblMinNum"));
+                histogram.Destruct();
+            }
+        }
+
+        [Fact]
+        public void PictureLog_ListsEveryLoggedPicture_AndSavesThePictureShown()
+        {
+            Trigger(3);
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            LogicCtrl.avlcSetMainWindowHandle(_main.Handle);
+            // The form is hidden at the end, not disposed: in the test host Mono's default font is gone by the
+            // time the form's tool strip lets go of its combo box (the running program closes it cleanly).
+            FrmPictureLog log = FrmPictureLog.CreateInstance(CameraVersion.CameraVersion1, teDRAW_MODE.DRAW_MODE_RUNNING, true);
+            {
+                try
+                {
+                    log.Show();
+                    var loader = (LogPictureLoader<ThumbnailLogPicture>)typeof(FrmPictureLog)
+                        .GetField("_pictureLoader", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(log);
+                    ushort logged = 0;
+                    LogicCtrl.avlcGetPictureLogCount(ref logged);
+                    for (int wait = 0; wait < 100 && loader.LoadedCount < logged; wait++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.True(logged >= 3);
+                    Assert.Equal(logged, loader.Images.Count);
+                    Assert.Equal(logged, loader.LoadedCount);
+                    Assert.All(loader.Images, picture => Assert.True(picture.Valid));
+
+                    PropertyInfo active = typeof(FrmPictureLog).GetProperty("ActiveLogIndex");
+                    MethodInfo capture = typeof(FrmPictureLog).GetMethod("CaptureImage", BindingFlags.Instance | BindingFlags.NonPublic);
+                    active.SetValue(log, (short)0);
+                    Assert.True((bool)capture.Invoke(log, new object[] { Path.Combine(folder, "first") }));
+                    active.SetValue(log, (short)2);
+                    Assert.True((bool)capture.Invoke(log, new object[] { Path.Combine(folder, "third") }));
+                    Assert.NotEqual(File.ReadAllBytes(Path.Combine(folder, "first.ivp")), File.ReadAllBytes(Path.Combine(folder, "third.ivp")));
+                }
+                finally
+                {
+                    LogicCtrl.avlcClearMainWindowHandle();
+                    log.Hide();
+                    if (Directory.Exists(folder))
+                    {
+                        Directory.Delete(folder, true);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void Simulator_RunAgainOverItsPictures_JudgesThemWithTheChangedThreshold()
+        {
+            LogicCtrl.avlcConnectSimulator(null);
+            short shape = 0;
+            LogicCtrl.avlcAddVsaSetting(teVSA_KIND.VSA_KIND_SHAPE, ref shape);
+            LogicCtrl.avlcSetActiveSimulatorLogVsaNumber(shape);
+            for (short i = 0; i < 5; i++)
+            {
+                LogicCtrl.avlcSendTrigger();
+                LogicCtrl.avlcAddSimulatorLog(i, tePICTURE_TYPES.PICTURE_TYPE_BUFFER, 0);
+            }
+            var helper = (ShapeVsaSettingHelper)CreateVsaHelper.Create(shape);
+            helper.SetScore(101);   // no score reaches it: every picture is NG once run again
+            LogicCtrl.avlcSetVsaThreshold(shape, helper.GetData());
+            LogicCtrl.avlcRegressionSimulatorLogAll();
+
+            var loader = new SimLogPictureLoader();
+            loader.Execute();
+            Assert.Equal(5, loader.Images.Count);
+            Assert.All(loader.Images, picture => Assert.Equal(teSENSOR_DETECT.SENSOR_DETECT_NG, ((ThumbnailPictureSim)picture).Result));
+        }
+
+        [Theory]
+        [InlineData(teVSA_KIND.VSA_KIND_SHAPE, 100)]
+        [InlineData(teVSA_KIND.VSA_KIND_COUNT, 21)]
+        [InlineData(teVSA_KIND.VSA_KIND_MONOCHROME_AREA, 100)]
+        public void TuningJudgeTrackBar_SpansTheToolsScoreRange(teVSA_KIND kind, int max)
+        {
+            short tool = 0;
+            LogicCtrl.avlcAddVsaSetting(kind, ref tool);
+            LogicCtrl.avlcSetActiveVsaNumber(tool);
+            var judge = new AutoTuneJudgeTrackBar(CameraVersion.CameraVersion1);
+            using (Host(judge))
+            {
+                judge.NewImage();
+                var bar = (AsJudgeTrackBar)judge.Controls.Find("ctlJudgeTrackBar", true)[0];
+                Assert.Equal(0, bar.MinValue);
+                Assert.Equal(max, bar.MaxValue);
+            }
+        }
+    }
+}

@@ -1033,7 +1033,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcDeleteRegisteredImage(short nIndex) { if (nIndex >= 0 && nIndex < Sensor.Pictures("Registered").Count) { Sensor.Pictures("Registered").RemoveAt(nIndex); } return Sensor.OK; }
   public static int avlcDeleteVsaSetting(short nVsaNo) { Sensor.DeleteTool(Sensor.ActiveBank, nVsaNo); return Sensor.OK; }
   public static int avlcDisconnect() { Sensor.Connected = false; return Sensor.OK; }
-  public static int avlcExecuteFtpTest(HandleRef sSetting) { Sensor.Post(teUSER_MESSAGES.UM_EXECUTE_FTP_TEST_FINISHED); return Sensor.OK; }
+  public static int avlcExecuteFtpTest(HandleRef sSetting) => Sensor.FtpTest(sSetting);
   public static int avlcFinishAutoTuning(bool bCommit) { Sensor.Post(teUSER_MESSAGES.UM_FINISH_AUTO_TUNING_FINISHED); return Sensor.OK; }
   public static int avlcFinishLogSimulator(bool bConfirm) { if (!bConfirm) { Sensor.Restore("simulator", Sensor.ActiveBank); } else { Sensor.Drop("simulator"); } return Sensor.OK; }
   public static int avlcGetAreaTuningInfo(HandleRef pInfo) { Sensor.CopyOut("g/AreaTuningInfo", pInfo); return Sensor.OK; }
@@ -2275,7 +2275,7 @@ internal static class LogicCtrlPINVOKE {
   public static void tsSCREEN_AREA_byPadding_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byPadding", value1); }
   public static IntPtr tsSCREEN_AREA_sArea_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sArea");
   public static void tsSCREEN_AREA_sArea_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sArea", value1); }
-  public static string tsSECURITY_SETTING_acPassword_get(HandleRef swigCPtr) => Mem.Get<string>(swigCPtr, "acPassword");
+  public static string tsSECURITY_SETTING_acPassword_get(HandleRef swigCPtr) => Mem.Get<string>(swigCPtr, "acPassword") ?? "";
   public static void tsSECURITY_SETTING_acPassword_set(HandleRef swigCPtr, string value1) { Mem.Set(swigCPtr, "acPassword", value1); }
   public static bool tsSECURITY_SETTING_bPassword_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bPassword");
   public static void tsSECURITY_SETTING_bPassword_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bPassword", value1); }

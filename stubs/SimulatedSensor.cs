@@ -71,6 +71,7 @@ internal static class Sensor {
       Errors.Clear();
       // The sensor's own values as it comes from the box: one program, the position tool, this machine.
       Put("g/CameraName", "SENSOR");
+      Put("g/Password", "");
       Put("g/ModelName", "VS-SIM");
       Put("g/SerialNo", "00000001");
       Put("g/SOName", "");
@@ -94,6 +95,9 @@ internal static class Sensor {
       Put("g/TrapezoidAngleMax", (short)30);
       Put("g/TrapezoidAngleMin", (short)-30);
       Put("g/IOType", (int)teIO_TYPE.IO_TYPE_NPN);
+      IntPtr input = Mem.New();
+      Mem.SetItem(new HandleRef(null, Mem.Child(input, "eFuncs")), 0, (int)teIN_PATTERN.IN_PTN_TRIGGER_UP);
+      Put("g/InputSetting", input);
       Put("g/Type", (int)teCONNECTION_TYPES.CONNECTION_TYPE_NETWORK);
       Put("g/DisplayPattern", (int)teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_FRAME);
       Put("g/RunningImageDisp", true);
@@ -1112,6 +1116,27 @@ internal static class Sensor {
     for (int i = 0; i < LogicCtrlPINVOKE.MAX_OUT_NUM_get(); i++) { Put(BankKey(bank, "OutPattern#" + i), Mem.Item<int>(funcs, i)); }
     Put(BankKey(bank, "TriggerError"), triggerError);
     if (totalType.HasValue) { Put(BankKey(bank, "TotalType"), totalType.Value); }
+    return OK;
+  }
+
+  /// <summary>The FTP test: the finish message's LhsParam is 1 when the server of the setting accepts a connection.</summary>
+  public static int FtpTest(HandleRef setting) {
+    IntPtr connection = Mem.Child(setting.Handle, "sConnection");
+    HandleRef addr = new HandleRef(null, Mem.Child(Mem.Child(connection, "sAddr"), "abyAddr"));
+    byte[] ip = new byte[4];
+    for (int i = 0; i < ip.Length; i++) { ip[i] = Mem.Item<byte>(addr, i); }
+    ushort port = Mem.Get<ushort>(new HandleRef(null, connection), "wPortNo");
+    System.Threading.ThreadPool.QueueUserWorkItem(state => {
+      bool answered = false;
+      try {
+        using (System.Net.Sockets.TcpClient client = new System.Net.Sockets.TcpClient()) {
+          answered = client.ConnectAsync(new System.Net.IPAddress(ip), port).Wait(2000) && client.Connected;
+        }
+      } catch (Exception e) when (e is AggregateException || e is System.Net.Sockets.SocketException || e is ArgumentException) {
+        // No server there: the test fails.
+      }
+      Post(teUSER_MESSAGES.UM_EXECUTE_FTP_TEST_FINISHED, answered ? 1 : 0);
+    });
     return OK;
   }
 

@@ -44,8 +44,9 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
         public static Image CreateStringImage(string text, Size size)
         {
             // The caller owns the returned bitmap and must dispose it; only the Graphics, Font and
-            // Brush are released here. The 16bpp RGB565 format has no alpha channel.
-            Bitmap image = new Bitmap(size.Width, size.Height, PixelFormat.Format16bppRgb565);
+            // Brush are released here. The 24bpp RGB format has no alpha channel; Mono's GDI+ cannot
+            // draw on a 16bpp RGB565 bitmap.
+            Bitmap image = new Bitmap(size.Width, size.Height, PixelFormat.Format24bppRgb);
             using (Graphics gr = Graphics.FromImage(image))
             using (Font font = new Font(FontManager.CultureFont.FontFamily, FONT_SIZE))
             using (Brush brush = new SolidBrush(FONT_COLOR))

@@ -954,7 +954,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcAutoTuning(int eState, int eSource, short nIndex) { Sensor.Register((teTUNING_STATES)eState, (tePICTURE_TYPES)eSource, nIndex); Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FINISHED); return Sensor.OK; }
   public static int avlcAutoTuningFromFile__SWIG_0(int eType) { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
   public static int avlcAutoTuningFromFile__SWIG_1() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
-  public static int avlcAutoWhiteBalance() { Sensor.Put("g/WhiteBalanceEnabled", true); for (int i = 0; i < 3; i++) { Sensor.Put("g/WhiteBalanceRGB#" + i, 100u); } Sensor.Post(teUSER_MESSAGES.UM_AUTO_WHITE_BALANCE_FINISHED); return Sensor.OK; }
+  public static int avlcAutoWhiteBalance() => Sensor.AutoWhiteBalance();
   public static int avlcBackupBankSetting() { Sensor.Snapshot("bank", Sensor.ActiveBank); return Sensor.OK; }
   public static int avlcBackupCameraMemoryForDAT2(string pwcFilePath) => Sensor.Backup(pwcFilePath, 0xFFFFFFFF);
   public static int avlcBackupCameraMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => Sensor.Backup(pwcFilePath, dwBankFlags);
@@ -1061,8 +1061,8 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcGetPictureLogCountFromFile(string pwcPath, ref ushort pwCount) { pwCount = 0; return Sensor.OK; }
   public static int avlcGetPictureLogImage(ushort wImageNo, ushort wCount, bool bAttr, short nIndex) => Sensor.GetPictureLog(wImageNo, wCount, nIndex);
   public static int avlcGetPictureLogImageFromFile(string pwcPath, ushort wImageNo, ushort wCount, short nIndex) { Sensor.Post(teUSER_MESSAGES.UM_GET_PICTURE_LOG_FINISHED); return Sensor.OK; }
-  public static int avlcGetRecoverDataInfo__SWIG_0(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr, HandleRef psExtInfo) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr);
-  public static int avlcGetRecoverDataInfo__SWIG_1(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr);
+  public static int avlcGetRecoverDataInfo__SWIG_0(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr, HandleRef psExtInfo) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr, pwcName, pwcModelName, psExtInfo);
+  public static int avlcGetRecoverDataInfo__SWIG_1(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr, pwcName, pwcModelName);
   public static int avlcGetRegistStatus() => Sensor.OK;
   public static int avlcGetRegisteredImageFileInfo(string pwcPath, HandleRef pInfo) { Sensor.CopyOut("g/RegisteredImageFileInfo", pInfo); return Sensor.OK; }
   public static int avlcGetRegressionResult(HandleRef pRegressionResult) { Sensor.CopyOut("g/RegressionResult", pRegressionResult); return Sensor.OK; }
@@ -1124,7 +1124,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcRebootSensor() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_RUNNING; return Sensor.OK; }
   public static int avlcRecoverBankSetting__SWIG_0(bool bCommit, short nVsaNum) { if (!bCommit) { Sensor.Restore("bank", Sensor.ActiveBank); } else { Sensor.Drop("bank"); } Sensor.Post(teUSER_MESSAGES.UM_RECOVER_BANK_SETTING_FINISHED); return Sensor.OK; }
   public static int avlcRecoverBankSetting__SWIG_1(bool bCommit) { if (!bCommit) { Sensor.Restore("bank", Sensor.ActiveBank); } else { Sensor.Drop("bank"); } Sensor.Post(teUSER_MESSAGES.UM_RECOVER_BANK_SETTING_FINISHED); return Sensor.OK; }
-  public static int avlcRecoverCameraMemory__SWIG_0(string pwcPath, uint dwBankFlags, bool bSendAll) => Sensor.Recover(pwcPath, dwBankFlags);
+  public static int avlcRecoverCameraMemory__SWIG_0(string pwcPath, uint dwBankFlags, bool bSendAll) => Sensor.Recover(pwcPath, dwBankFlags, bSendAll);
   public static int avlcRecoverCameraMemory__SWIG_1(string pwcPath, uint dwBankFlags) => Sensor.Recover(pwcPath, dwBankFlags);
   public static int avlcRecoverSimulatorMemory(string pwcPath, uint dwBankFlags) => Sensor.Recover(pwcPath, dwBankFlags);
   public static int avlcRecoverTATData() { Sensor.Restore("tat", Sensor.ActiveBank); return Sensor.OK; }

@@ -1119,6 +1119,23 @@ internal static class Sensor {
     return OK;
   }
 
+  /// <summary>Auto white balance: gains (percent) that bring the live picture's mean red and blue to its mean green.</summary>
+  public static int AutoWhiteBalance() {
+    int s = Val<int>("g/LiveSeed");
+    byte[] px = Pixels(s == 0 ? Shoot() : s, true, Width, Height);
+    long[] sum = new long[3];
+    for (int i = 0; i + 1 < px.Length; i += 2) {
+      int v = px[i] | (px[i + 1] << 8);
+      sum[0] += ((v >> 11) & 0x1F) << 3;
+      sum[1] += ((v >> 5) & 0x3F) << 2;
+      sum[2] += (v & 0x1F) << 3;
+    }
+    Put("g/WhiteBalanceEnabled", true);
+    for (int c = 0; c < 3; c++) { Put("g/WhiteBalanceRGB#" + c, (uint)(sum[c] == 0 ? 100 : sum[1] * 100 / sum[c])); }
+    Post(teUSER_MESSAGES.UM_AUTO_WHITE_BALANCE_FINISHED);
+    return OK;
+  }
+
   /// <summary>The FTP test: the finish message's LhsParam is 1 when the server of the setting accepts a connection.</summary>
   public static int FtpTest(HandleRef setting) {
     IntPtr connection = Mem.Child(setting.Handle, "sConnection");
@@ -1386,7 +1403,10 @@ internal static class Sensor {
     return OK;
   }
 
-  public static int Recover(string path, uint bankFlags) {
+  /// <summary>Values that a restore sends only when the program asks to send all (those the setting send form lists).</summary>
+  private static readonly string[] sentWithAll = { "g/IOType", "g/Enabled", "g/NetSetting", "g/PortNo", "g/CameraName" };
+
+  public static int Recover(string path, uint bankFlags, bool sendAll = true) {
     byte[] data = ReadFile(path);
     if (!IsSensorFile(data)) { Post(teUSER_MESSAGES.UM_RECOVER_CAMERA_MEMORY_FAILED); return FAILED; }
     StringBuilder keep = new StringBuilder(FileSignature + "\n");
@@ -1395,6 +1415,7 @@ internal static class Sensor {
       int bank, slash = key.IndexOf('/');
       bool isBank = key.StartsWith("b") && slash > 1 && int.TryParse(key.Substring(1, slash - 1), out bank);
       if (isBank && int.TryParse(key.Substring(1, slash - 1), out bank) && (bankFlags & (1u << bank)) == 0) { continue; }
+      if (!sendAll && Array.IndexOf(sentWithAll, key.Split('\t')[0]) >= 0) { continue; }
       if (line.Length > 0 && line != FileSignature) { keep.Append(line).Append('\n'); }
     }
     for (int b = 0; b < Banks && b < 32; b++) { if ((bankFlags & (1u << b)) != 0) { DeleteBank(b); } }
@@ -1403,7 +1424,8 @@ internal static class Sensor {
     return OK;
   }
 
-  public static int RecoverInfo(string path, ref uint bankFlags, ref short bankNum, ref teRECOVER_FILE_ERRORS error) {
+  public static int RecoverInfo(string path, ref uint bankFlags, ref short bankNum, ref teRECOVER_FILE_ERRORS error,
+                                string name = null, string modelName = null, HandleRef info = default(HandleRef)) {
     byte[] data = ReadFile(path);
     if (data == null) { error = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_OPEN; return FAILED; }
     if (!IsSensorFile(data)) { error = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_IVA; return FAILED; }
@@ -1411,7 +1433,40 @@ internal static class Sensor {
     bankFlags = FileBankFlags(data);
     bankNum = 0;
     for (uint f = bankFlags; f != 0; f >>= 1) { bankNum += (short)(f & 1); }
+    Dictionary<string, object> g = Peek(data, "g/");
+    WriteInto(name, Conv<string>(Value(g, "g/CameraName")));
+    WriteInto(modelName, Conv<string>(Value(g, "g/ModelName")));
+    if (info.Handle != IntPtr.Zero) {
+      // What the file would change besides the programs: its system settings, FTP and field network.
+      Mem.Set(info, "eIoType", Conv<int>(Value(g, "g/IOType")));
+      IntPtr network = Mem.Child(info.Handle, "sCameraNetwork");
+      Mem.Set(new HandleRef(null, network), "bEnable", Conv<bool>(Value(g, "g/Enabled")));
+      Mem.Set(new HandleRef(null, network), "wPortNo", Conv<ushort>(Value(g, "g/PortNo")));
+      IntPtr net = Value(g, "g/NetSetting") as IntPtr? ?? IntPtr.Zero;
+      if (net != IntPtr.Zero) { Mem.Copy(Mem.Child(network, "sSetting"), net); }
+      bool ftp = Conv<bool>(Value(g, "g/FtpEnabled"));
+      Mem.Set(info, "bFtpEnabled", ftp);
+      Mem.Set(info, "bChange_FtpEnabled", ftp != Val<bool>("g/FtpEnabled"));
+      int protocol = Conv<int>(Value(g, "g/Protocol"));
+      Mem.Set(info, "eFieldNwProtocol", protocol);
+      Mem.Set(info, "bReboot_Change_FieldNW", protocol != Val<int>("g/Protocol"));
+    }
+    foreach (object v in g.Values) { if (v is IntPtr) { Mem.Free(new HandleRef(null, (IntPtr)v)); } }
     return OK;
+  }
+
+  private static object Value(Dictionary<string, object> values, string key) {
+    object v;
+    return values.TryGetValue(key, out v) ? v : null;
+  }
+
+  /// <summary>Writes text into a string buffer the program hands in, as the library writes into the buffer it is given.</summary>
+  private static void WriteInto(string buffer, string text) {
+    if (buffer == null || text == null) { return; }
+    char[] chars = new char[buffer.Length];
+    text.CopyTo(0, chars, 0, Math.Min(text.Length, Math.Max(buffer.Length - 1, 0)));
+    GCHandle pin = GCHandle.Alloc(buffer, GCHandleType.Pinned);
+    try { Marshal.Copy(chars, 0, pin.AddrOfPinnedObject(), chars.Length); } finally { pin.Free(); }
   }
 
   public static int ReadBankList(string path, ref teRECOVER_FILE_ERRORS error) {

@@ -147,8 +147,7 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms
 				{
 					if (CameraUtility.IsIoTypeUndefined(_recoverExtendInfo.eIoType))
 					{
-						// btnSend carries DialogResult.OK, so the dialog would close on return.
-						// Setting None keeps it open so the operator can correct the choice.
+						// Setting None keeps the dialog open so the operator can correct the choice.
 						DialogResult = DialogResult.None;
 						AppCtrl.ShowMessageBox(this, StringResources.SID_MSG_CAMERA_RESTORE_SETTING_IOTYPE_UNDEFINED,
 							StringResources.SID_APPLICATION_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -168,8 +167,6 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms
 					DialogResult = DialogResult.None;
 					if (!ConfirmForSendAll())
 						return;
-
-					DialogResult = DialogResult.OK;
 				}
 
 				if (!FileIoUtility.SetDestFileAndCompareFile(_filePath))
@@ -244,8 +241,10 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms
 
 					var completed = OnCompleted();
 					e.Done = true;
+					// The send button carries no DialogResult: Mono raises the close events as soon as
+					// a modal form's DialogResult is set, which would end this form before the send.
 					if (completed)
-						Close();
+						DialogResult = DialogResult.OK;
 					break;
 				case teUSER_MESSAGES.UM_RECOVER_CAMERA_MEMORY_PROGRESS:
 					OnRecoverCameraMemoryProgress((int)e.LhsParam, (int)e.RhsParam);
@@ -270,7 +269,7 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms
 						_imageDisplayPanel.ImageDrawClear = false;
 					Program.MainWindow.NewImage();
 					e.Done = true;
-					Close();
+					DialogResult = DialogResult.OK;
 					break;
 			}
 		}
@@ -988,7 +987,6 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms
 			// btnSend
 			// 
 			this.btnSend.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-			this.btnSend.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnSend.Location = new System.Drawing.Point(479, 338);
 			this.btnSend.Name = "btnSend";
 			this.btnSend.Size = new System.Drawing.Size(114, 30);

@@ -2598,14 +2598,16 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
 									  this.cmbTestRangeOnTest );
 
 			// Ticking the checkbox applies the range now shown in the combo. Unticking sets the
-			// range to INVALID, which means no upper limit.
+			// range to INVALID, which means no upper limit. While there is no upper limit the combo
+			// may hold no selection (INVALID is not one of its items): its first range, 200, applies.
 			this.chkLimitUpper.CheckedChanged
 								+= ( object sender, EventArgs e ) =>
 									{
 										this.ChangeHiThresholdType(
 											this.chkLimitUpper.Checked
 												? ( teHITHRESHOLDSETTING )
-													this.cmbTestRange.SelectedValue
+													( this.cmbTestRange.SelectedValue
+														?? teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200 )
 												: teHITHRESHOLDSETTING
 													.HITHRESHOLDSETTING_INVALID );
 									};
@@ -2616,7 +2618,8 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
 										this.ChangeHiThresholdType(
 											this.chkLimitUpperOnTest.Checked
 												? ( teHITHRESHOLDSETTING )
-													this.cmbTestRangeOnTest.SelectedValue
+													( this.cmbTestRangeOnTest.SelectedValue
+														?? teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200 )
 												: teHITHRESHOLDSETTING
 													.HITHRESHOLDSETTING_INVALID );
 									};
@@ -3175,9 +3178,10 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
 			this.jtbTolerance	.UpperLimitShow	=
 			this.jtbToleranceOnTest.UpperLimitShow
 										= !invalidLimit;
-			// Only cmbTestRange gets SelectedItem here. The on-test combo follows through its
-			// binding when UpdateViewTestRange runs.
-			this.cmbTestRange	.SelectedItem
+			// Only cmbTestRange gets its selection here. The on-test combo follows through its
+			// binding when UpdateViewTestRange runs. The items are (text, range) entries, so the
+			// range is chosen by value.
+			this.cmbTestRange	.SelectedValue
 										= this.VsaAreaData.HiThresholdType;
 			this.jtbTolerance	.MaxValue	=
 			this.jtbToleranceOnTest.MaxValue

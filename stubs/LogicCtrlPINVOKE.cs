@@ -753,7 +753,7 @@ internal static class LogicCtrlPINVOKE {
   public static uint SimulatorHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Histogram" + Sensor.Index(swigCPtr, 0) + "#" + index);
   public static uint SimulatorHistogramAccessor_GetLowerThreshold(HandleRef swigCPtr) => Sensor.ToolThreshold(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0), false);
   public static uint SimulatorHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MaxThreshold");
-  public static uint SimulatorHistogramAccessor_GetMaxUpperThreshold(HandleRef swigCPtr) => 999u;
+  public static uint SimulatorHistogramAccessor_GetMaxUpperThreshold(HandleRef swigCPtr) => Sensor.ToolScaleMax(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0));
   public static uint SimulatorHistogramAccessor_GetMinLowerThreshold(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "MinLowerThreshold");
   public static uint SimulatorHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MinThreshold");
   public static uint SimulatorHistogramAccessor_GetNGCount(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/NGCount");
@@ -802,13 +802,13 @@ internal static class LogicCtrlPINVOKE {
   public static int SimulatorLogAccessor_GetVsaType(HandleRef swigCPtr, short index) => Sensor.Rec<int>("SimLog", Sensor.Index(swigCPtr, 0), "VsaType", index);
   public static IntPtr SimulatorLogAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static void SimulatorLogAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
-  public static uint SimulatorLogHistogramAccessor_GetAverageThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/AverageThreshold");
+  public static uint SimulatorLogHistogramAccessor_GetAverageThreshold(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Average");
   public static uint SimulatorLogHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "DivideCount");
-  public static uint SimulatorLogHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Histogram" + Sensor.Index(swigCPtr, 0) + "#" + index);
-  public static uint SimulatorLogHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MaxThreshold");
-  public static uint SimulatorLogHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MinThreshold");
-  public static uint SimulatorLogHistogramAccessor_GetNGCount(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/NGCount");
-  public static uint SimulatorLogHistogramAccessor_GetOKCount(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/OKCount");
+  public static uint SimulatorLogHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Histogram#" + index);
+  public static uint SimulatorLogHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Max");
+  public static uint SimulatorLogHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Min");
+  public static uint SimulatorLogHistogramAccessor_GetNGCount(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "NGCount");
+  public static uint SimulatorLogHistogramAccessor_GetOKCount(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "OKCount");
   public static int SimulatorLogHistogramAccessor_GetVsaType(HandleRef swigCPtr) => Sensor.ToolType(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0));
   public static IntPtr SimulatorLogHistogramAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static void SimulatorLogHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { Sensor.SetIndex(swigCPtr, nIdx); }
@@ -827,11 +827,11 @@ internal static class LogicCtrlPINVOKE {
   public static bool SimulatorLogImageAccessor_GetValid(HandleRef swigCPtr) => Sensor.Picture("SimLog", Sensor.Index(swigCPtr, 0)) != null;
   public static IntPtr SimulatorLogImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static void SimulatorLogImageAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
-  public static short SimulatorLogInfoAccessor_GetActiveIndex(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "ActiveIndex");
+  public static short SimulatorLogInfoAccessor_GetActiveIndex(HandleRef swigCPtr) => Sensor.SimLogActive;
   public static byte SimulatorLogInfoAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => (byte)Sensor.ActiveTool();
   public static short SimulatorLogInfoAccessor_GetLogCount(HandleRef swigCPtr) => (short)Sensor.Pictures("SimLog").Count;
   public static short SimulatorLogInfoAccessor_GetMaxLogCount(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "MaxLogCount");
-  public static short SimulatorLogInfoAccessor_GetProcessedLogCount(HandleRef swigCPtr) => Sensor.Get<short>(swigCPtr, "ProcessedLogCount");
+  public static short SimulatorLogInfoAccessor_GetProcessedLogCount(HandleRef swigCPtr) => (short)Sensor.SimLogFigure(0, "Processed");
   public static short SimulatorLogInfoAccessor_GetTrashCount(HandleRef swigCPtr) => (short)Sensor.Pictures("Trash").Count;
   public static IntPtr SimulatorLogInfoAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static int TAT_IMAGE_MAX_get() => Const("TAT_IMAGE_MAX");
@@ -950,15 +950,15 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcAutoConnect__SWIG_1(int eConnect, HandleRef pTarget) { Sensor.Connect(pTarget); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
   public static int avlcAutoConnect__SWIG_2(int eConnect) { Sensor.Connect(new HandleRef(null, IntPtr.Zero)); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
   public static int avlcAutoConnect__SWIG_3() { Sensor.Connect(new HandleRef(null, IntPtr.Zero)); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
-  public static int avlcAutoFocus() { Sensor.AutoFocus(); Sensor.Post(teUSER_MESSAGES.UM_AUTO_FOCUS_FINISHED); return Sensor.OK; }
+  public static int avlcAutoFocus() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_FOCUS_FINISHED, (int)Sensor.AutoFocus()); return Sensor.OK; }
   public static int avlcAutoTuning(int eState, int eSource, short nIndex) { Sensor.Register((teTUNING_STATES)eState, (tePICTURE_TYPES)eSource, nIndex); Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FINISHED); return Sensor.OK; }
   public static int avlcAutoTuningFromFile__SWIG_0(int eType) { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
   public static int avlcAutoTuningFromFile__SWIG_1() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
   public static int avlcAutoWhiteBalance() => Sensor.AutoWhiteBalance();
   public static int avlcBackupBankSetting() { Sensor.Snapshot("bank", Sensor.ActiveBank); return Sensor.OK; }
   public static int avlcBackupCameraMemoryForDAT2(string pwcFilePath) => Sensor.Backup(pwcFilePath, 0xFFFFFFFF);
-  public static int avlcBackupCameraMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => Sensor.Backup(pwcFilePath, dwBankFlags);
-  public static int avlcBackupCameraMemory__SWIG_1(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter) => Sensor.Backup(pwcFilePath, dwBankFlags);
+  public static int avlcBackupCameraMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => Sensor.Backup(pwcFilePath, dwBankFlags, nLogCount);
+  public static int avlcBackupCameraMemory__SWIG_1(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter) => Sensor.Backup(pwcFilePath, dwBankFlags, nLogCount);
   public static int avlcBackupSimulatorMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => Sensor.Backup(pwcFilePath, dwBankFlags);
   public static int avlcBackupSimulatorMemory__SWIG_1(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter) => Sensor.Backup(pwcFilePath, dwBankFlags);
   public static int avlcBackupSimulatorSetting() { Sensor.Snapshot("simsetting", Sensor.ActiveBank); return Sensor.OK; }
@@ -1058,9 +1058,9 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcGetOutlineInfo__SWIG_0(int eType, short nVsaNum) => Sensor.OK;
   public static int avlcGetOutlineInfo__SWIG_1(int eType) => Sensor.OK;
   public static int avlcGetPictureLogCount(ref ushort pwCount) { pwCount = (ushort)Sensor.Pictures("Log").Count; return Sensor.OK; }
-  public static int avlcGetPictureLogCountFromFile(string pwcPath, ref ushort pwCount) { pwCount = 0; return Sensor.OK; }
-  public static int avlcGetPictureLogImage(ushort wImageNo, ushort wCount, bool bAttr, short nIndex) => Sensor.GetPictureLog(wImageNo, wCount, nIndex);
-  public static int avlcGetPictureLogImageFromFile(string pwcPath, ushort wImageNo, ushort wCount, short nIndex) { Sensor.Post(teUSER_MESSAGES.UM_GET_PICTURE_LOG_FINISHED); return Sensor.OK; }
+  public static int avlcGetPictureLogCountFromFile(string pwcPath, ref ushort pwCount) { var log = Sensor.FilePictureLog(pwcPath); pwCount = (ushort)(log == null ? 0 : log.Count); return log == null ? Sensor.FAILED : Sensor.OK; }
+  public static int avlcGetPictureLogImage(ushort wImageNo, ushort wCount, bool bAttr, short nIndex) => Sensor.GetPictureLog(Sensor.Pictures("Log"), wImageNo, wCount, nIndex);
+  public static int avlcGetPictureLogImageFromFile(string pwcPath, ushort wImageNo, ushort wCount, short nIndex) => Sensor.GetPictureLog(Sensor.FilePictureLog(pwcPath), wImageNo, wCount, nIndex);
   public static int avlcGetRecoverDataInfo__SWIG_0(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr, HandleRef psExtInfo) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr, pwcName, pwcModelName, psExtInfo);
   public static int avlcGetRecoverDataInfo__SWIG_1(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr, pwcName, pwcModelName);
   public static int avlcGetRegistStatus() => Sensor.OK;
@@ -1147,9 +1147,9 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcSendTrigger() { Sensor.NewPicture(); return Sensor.OK; }
   public static int avlcSensorCheckUpdateStatus(ref bool pbCanProceed, ref teERRI peErr) { pbCanProceed = true; peErr = teERRI.ERRI_NONE; return Sensor.OK; }
   public static int avlcSensorPrepareUpdate(string pFilePath, string pRevision, ref bool pbCommVer, ref teERRI peErr) { pbCommVer = true; peErr = teERRI.ERRI_NONE; return Sensor.OK; }
-  public static int avlcSensorToUpdateMode() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_SETTING_UPDATE; return Sensor.OK; }
+  public static int avlcSensorToUpdateMode() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_SETTING_UPDATE; Sensor.Post(teUSER_MESSAGES.UM_SENSOR_UPDATE_REBOOT_COMPLETED); return Sensor.OK; }
   public static int avlcSensorUpdate() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_RUNNING; Sensor.Post(teUSER_MESSAGES.UM_SENSOR_UPDATE_COMPLETED); return Sensor.OK; }
-  public static int avlcSetActiveSimulatorLogVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_LOG_ACTIVE_VSA_CHANGED); return Sensor.OK; }
+  public static int avlcSetActiveSimulatorLogVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_LOG_ACTIVE_VSA_CHANGED); Sensor.Post(teUSER_MESSAGES.UM_NEW_IMAGE); return Sensor.OK; }
   public static int avlcSetActiveVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_ACTIVE_VSA_CHANGED); return Sensor.OK; }
   public static int avlcSetAngleUnitMin(byte byUnitMin) { Sensor.Put("g/AngleUnitMin", byUnitMin); return Sensor.OK; }
   public static int avlcSetAnimationState(bool bStart) { Sensor.Put("g/AnimationState", bStart); return Sensor.OK; }
@@ -1216,7 +1216,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcSetTriggerSettingsSynchronized(HandleRef sSetting) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "TriggerSetting"), sSetting); return Sensor.OK; }
   public static int avlcSetTriggerTimerSettings(HandleRef sSetting) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "TriggerSetting"), sSetting); return Sensor.OK; }
   public static int avlcSetUndefinedCameraNetwork(HandleRef sMAC, HandleRef sSetting) { Sensor.PutStruct("g/NetSetting", sSetting); Sensor.Post(teUSER_MESSAGES.UM_SET_UNDEFINED_NETWORK_FINISHED); return Sensor.OK; }
-  public static int avlcSetVsaAreaType(short nVsaNo, int eTypeEx) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@AreaType", eTypeEx); return Sensor.OK; }
+  public static int avlcSetVsaAreaType(short nVsaNo, int eTypeEx) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@VectorType", eTypeEx); return Sensor.OK; }
   public static int avlcSetVsaDetectPoint(HandleRef sPoint) { Sensor.PutStruct("g/VsaDetectPoint", sPoint); return Sensor.OK; }
   public static int avlcSetVsaDetectRange(int eAreaDetectRange) { Sensor.Put("g/VsaDetectRange", eAreaDetectRange); Sensor.Put("g/CanUndoVsaDetectRange", true); return Sensor.OK; }
   public static int avlcSetVsaDisplayPattern(int eKind, int eVsaDisplayPattern) { Sensor.Put("g/DisplayPattern#" + eKind, eVsaDisplayPattern); return Sensor.OK; }

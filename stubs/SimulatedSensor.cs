@@ -36,6 +36,14 @@ internal static class Sensor {
 
   public static bool Initialized, Connected, Simulator;
   public static teCAMERA_STATES State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
+
+  /// <summary>Running, or test running while a setting is tried (test run, threshold adjustment): the sensor measures.</summary>
+  public static bool Measuring {
+    get {
+      return State == teCAMERA_STATES.CAMERA_STATE_RUNNING || State == teCAMERA_STATES.CAMERA_STATE_SETTING_TESTRUN
+        || State == teCAMERA_STATES.CAMERA_STATE_SETTING_THRESHOLD;
+    }
+  }
   public static int ActiveBank {
     get { return Val<int>("g/ActiveBank"); }
     set { Put("g/ActiveBank", value); }
@@ -69,7 +77,7 @@ internal static class Sensor {
       PictureBufferIndex = 0;
       State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
       Errors.Clear();
-      // The sensor's own values as it comes from the box: one program, the position tool, this machine.
+      // The sensor's own values as it comes from the box: one program (its position tool not yet in use), this machine.
       Put("g/CameraName", "SENSOR");
       Put("g/Password", "");
       Put("g/ModelName", "VS-SIM");
@@ -151,6 +159,7 @@ internal static class Sensor {
     PutNew(BankKey(bank, "LightState"), true);
     PutNew(BankKey(bank, "FocusPosition"), 500u);
     PutNew(BankKey(bank, "FocusValue"), (byte)50);
+    PutNew(BankKey(bank, "AutoFocus"), true);  // a model with auto focus: the lens moves where the program sets it
     PutNew(BankKey(bank, "CaptureCenter"), Point(Width / 2, Height / 2));
     PutNew(BankKey(bank, "CaptureSize"), Size(Width, Height));
     PutNew(BankKey(bank, "MaximizeCaptureSize"), true);
@@ -158,6 +167,12 @@ internal static class Sensor {
     PutNew(BankKey(bank, "LightAdjustSize"), Size(Width / 4, Height / 4));
     PutNew(BankKey(bank, "ActiveVsaIndex"), (byte)PosTool);
     PutNew(BankKey(bank, "MasterSeed"), 0);
+    if (Raw(BankKey(bank, "TriggerSetting")) == null) {
+      IntPtr trig = Mem.New();
+      Mem.Set(new HandleRef(null, trig), "eTypes", (int)teTRIGGER_TYPES.TRIGGER_TYPE_INTERNAL);
+      Mem.Set(new HandleRef(null, trig), "wInterval", (ushort)1000);
+      Put(BankKey(bank, "TriggerSetting"), trig);
+    }
     IntPtr pos = ToolNode(bank, PosTool);
     if (ToolType(bank, PosTool) == 0) {
       Mem.Set(new HandleRef(null, pos), "@Type", (int)teVSA_KIND.VSA_KIND_POS);
@@ -310,8 +325,24 @@ internal static class Sensor {
     }
   }
 
+  /// <summary>A tool in use; the position tool's slot keeps its kind and is in use once added (@Valid).</summary>
   public static bool ToolExists(int bank, int tool) {
+    if (tool == PosTool) { return Mem.Get<bool>(new HandleRef(null, ToolNode(bank, PosTool)), "@Valid"); }
     return tool >= 0 && tool < Tools && ToolType(bank, tool) != (int)teVSA_KIND.VSA_KIND_NONE;
+  }
+
+  /// <summary>The top of a tool's scale: 100 for position and shape, 21 for count (20, then no upper limit), else the area's range.</summary>
+  public static uint ToolScaleMax(int bank, int tool) {
+    switch ((teVSA_KIND)ToolType(bank, tool)) {
+      case teVSA_KIND.VSA_KIND_POS:
+      case teVSA_KIND.VSA_KIND_SHAPE: return 100u;
+      case teVSA_KIND.VSA_KIND_COUNT: return 21u;
+    }
+    switch ((teHITHRESHOLDSETTING)Conv<int>(Mem.Get<object>(new HandleRef(null, ToolNode(bank, tool)), "@HiThresholdType"))) {
+      case teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200: return 200u;
+      case teHITHRESHOLDSETTING.HITHRESHOLDSETTING_999: return 999u;
+      default: return 100u;
+    }
   }
 
   public static int ToolType(int bank, int tool) {
@@ -375,6 +406,12 @@ internal static class Sensor {
   }
 
   public static short AddTool(int bank, int type) {
+    if (type == (int)teVSA_KIND.VSA_KIND_POS) {
+      if (ToolExists(bank, PosTool)) { return -1; }
+      Mem.Set(new HandleRef(null, ToolNode(bank, PosTool)), "@Valid", true);
+      UpdateBankSummary(bank);
+      return (short)PosTool;
+    }
     for (int i = 1; i < Tools; i++) {
       if (!ToolExists(bank, i)) {
         IntPtr n = ToolNode(bank, i);
@@ -389,8 +426,9 @@ internal static class Sensor {
   }
 
   public static void DeleteTool(int bank, int tool) {
-    if (tool <= PosTool || tool >= Tools) { return; }
+    if (tool < PosTool || tool >= Tools) { return; }
     Mem.Clear(ToolNode(bank, tool));
+    if (tool == PosTool) { Mem.Set(new HandleRef(null, ToolNode(bank, PosTool)), "@Type", (int)teVSA_KIND.VSA_KIND_POS); }
     if (Val<int>(BankKey(bank, "ActiveVsaIndex")) == tool) { Put(BankKey(bank, "ActiveVsaIndex"), (byte)NoTool); }
     UpdateBankSummary(bank);
   }
@@ -403,15 +441,15 @@ internal static class Sensor {
 
   public static int ValidToolCount(int bank) {
     int n = 0;
-    for (int i = 1; i < Tools; i++) { if (ToolExists(bank, i)) { n++; } }
+    for (int i = 0; i < Tools; i++) { if (ToolExists(bank, i)) { n++; } }
     return n;
   }
 
   public static uint ValidToolTypes(int bank) {
     uint bits = 0;
-    for (int i = 1; i < Tools; i++) {
+    for (int i = 0; i < Tools; i++) {
       int t = ToolType(bank, i);
-      if (t > 0) { bits |= 1u << (t - 1); }
+      if (t > 0 && ToolExists(bank, i)) { bits |= 1u << (t - 1); }
     }
     return bits;
   }
@@ -742,7 +780,8 @@ internal static class Sensor {
       r["ActiveVsaIndex"] = Val<byte>(BankKey(bank, "ActiveVsaIndex"));
       r["EnableLightAdjust"] = Val<bool>(BankKey(bank, "EnableLightAdjust"));
       r["VsaSettingNumMatched"] = true;
-      bool allOk = true, counting = State == teCAMERA_STATES.CAMERA_STATE_RUNNING;
+      // The simulator has no camera: its running statistics stay those of the setting file.
+      bool allOk = true, counting = Measuring && !Simulator;
       uint time = 0;
       for (int t = 0; t < Tools; t++) {
         if (!ToolExists(bank, t)) { continue; }
@@ -765,10 +804,11 @@ internal static class Sensor {
         r["UpperThreshold#" + t] = high;
         r["UpperThresholdState#" + t] = hasHigh;
         r["MinLowerThreshold#" + t] = 0u;
-        r["MaxUpperThreshold#" + t] = 999u;
-        // Statistics of the running information: only measurements while running count.
-        if (!counting) { continue; }
+        r["MaxUpperThreshold#" + t] = ToolScaleMax(bank, t);
+        // The latest judgement of each tool (read during a test run too); statistics count only while running.
         string v = "g/Vsa" + t + "/";
+        Put(v + "Judge", judge);
+        if (!counting) { continue; }
         Inc(v + (ok ? "OKCount" : "NGCount"));
         uint count = Val<uint>(v + "OKCount") + Val<uint>(v + "NGCount");
         Put(v + "Threshold", score);
@@ -776,7 +816,6 @@ internal static class Sensor {
         Put(v + "MinThreshold", count == 1 ? score : Math.Min(Val<uint>(v + "MinThreshold"), score));
         Put(v + "SumThreshold", Val<uint>(v + "SumThreshold") + score);
         Put(v + "AverageThreshold", Val<uint>(v + "SumThreshold") / count);
-        Put(v + "Judge", judge);
         Inc("g/Histogram" + t + "#" + (int)(score * HistogramDivide / 100));
       }
       int total = (int)(allOk ? teSENSORJUDGERESULT.SENSORJUDGERESULT_OK : teSENSORJUDGERESULT.SENSORJUDGERESULT_NG);
@@ -817,8 +856,11 @@ internal static class Sensor {
     lock (sync) {
       int s = Shoot();
       Dictionary<string, object> r = Measure(s);
-      Pictures("History").Insert(0, r);
-      if (Pictures("History").Count > LogMax) { Pictures("History").RemoveAt(LogMax); }
+      // While picture logs are shown (draw mode LOG) the image buffer holds the log's pictures, by index.
+      if (Val<int>("g/DrawMode") != (int)teDRAW_MODE.DRAW_MODE_LOG) {
+        Pictures("History").Insert(0, r);
+        if (Pictures("History").Count > LogMax) { Pictures("History").RemoveAt(LogMax); }
+      }
       if (State == teCAMERA_STATES.CAMERA_STATE_RUNNING && Val<int>("g/PictureLogState") == 0) {
         Pictures("Log").Insert(0, new Dictionary<string, object>(r));
         if (Pictures("Log").Count > LogMax) { Pictures("Log").RemoveAt(LogMax); }
@@ -1058,12 +1100,14 @@ internal static class Sensor {
     return flags;
   }
 
-  public static void AutoFocus() {
+  /// <summary>Focuses and gives the lens position chosen (the library hands it with the finished message).</summary>
+  public static uint AutoFocus() {
     uint pos = (Val<uint>("g/MaxFocusPosition") + Val<uint>("g/MinFocusPosition")) / 2;
     Put(BankKey(ActiveBank, "FocusPosition"), pos);
     Put(BankKey(ActiveBank, "FocusValue"), (byte)Val<byte>("g/MaxFocusValue"));
     Put("g/AutoFocusCount", (short)1);
     Put("g/AutoFocusPosition#0", pos);
+    return pos;
   }
 
   /// <summary>Makes a picture (live, from the buffer or the log) the master picture of the active program.</summary>
@@ -1168,6 +1212,8 @@ internal static class Sensor {
 
   /// <summary>Saves a picture of the buffer (or the live one) as .ivp and/or .bmp in the folder.</summary>
   public static int Capture(bool ivp, bool bmp, string folder, string name, int bufIndex) {
+    // Without an index the shown picture is saved: in draw mode LOG the buffer's picture on display.
+    if (bufIndex < 0 && Val<int>("g/DrawMode") == (int)teDRAW_MODE.DRAW_MODE_LOG) { bufIndex = PictureBufferIndex; }
     try {
       int s = bufIndex >= 0 ? Rec<int>("History", bufIndex, "Seed") : Val<int>("g/LiveSeed");
       if (s == 0) { s = Shoot(); }
@@ -1198,17 +1244,32 @@ internal static class Sensor {
     return OK;
   }
 
-  /// <summary>Copies wCount pictures of the sensor's log, from wImageNo on, into the image buffer at index.</summary>
-  public static int GetPictureLog(int imageNo, int count, int index) {
+  /// <summary>
+  /// Copies count pictures of a picture log (the sensor's, or one read from a file), from imageNo on, into the
+  /// image buffer at index. Each picture is reported with UM_GET_PICTURE_LOG_PROGRESS (LhsParam = its buffer
+  /// index, RhsParam = 1 when it is missing), the last one with UM_GET_PICTURE_LOG_FINISHED.
+  /// </summary>
+  public static int GetPictureLog(List<Dictionary<string, object>> log, int imageNo, int count, int index) {
+    if (log == null) { return FAILED; }
+    List<int> missing = new List<int>();
     lock (sync) {
-      List<Dictionary<string, object>> log = Pictures("Log"), buf = Pictures("History");
-      for (int i = 0; i < count && imageNo + i < log.Count; i++) {
+      List<Dictionary<string, object>> buf = Pictures("History");
+      for (int i = 0; i < count; i++) {
         while (buf.Count <= index + i) { buf.Add(null); }
-        buf[index + i] = new Dictionary<string, object>(log[imageNo + i]);
+        bool exists = imageNo + i < log.Count && log[imageNo + i] != null;
+        buf[index + i] = exists ? new Dictionary<string, object>(log[imageNo + i]) : null;
+        missing.Add(exists ? 0 : 1);
       }
     }
-    Post(teUSER_MESSAGES.UM_GET_PICTURE_LOG_FINISHED);
+    for (int i = 0; i < count; i++) {
+      Post(i + 1 < count ? teUSER_MESSAGES.UM_GET_PICTURE_LOG_PROGRESS : teUSER_MESSAGES.UM_GET_PICTURE_LOG_FINISHED, index + i, missing[i]);
+    }
     return OK;
+  }
+
+  /// <summary>The picture log kept in a backup file (null when the file is not one of this stand-in's).</summary>
+  public static List<Dictionary<string, object>> FilePictureLog(string path) {
+    return ReadPictures(path);
   }
 
   public static short FreeTool(int bank) {
@@ -1264,19 +1325,22 @@ internal static class Sensor {
     try {
       StringBuilder sb = new StringBuilder(FileSignature + "\n");
       foreach (Dictionary<string, object> r in Pictures(list)) {
-        if (r == null) { continue; }
-        StringBuilder line = new StringBuilder("picture\t");
-        foreach (KeyValuePair<string, object> kv in r) {
-          string v = Encode(kv.Value);
-          if (v != null) { line.Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(kv.Key))).Append(',').Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(v))).Append(';'); }
-        }
-        sb.Append(line).Append('\n');
+        if (r != null) { sb.Append(PictureLine(r)).Append('\n'); }
       }
       File.WriteAllText(path, sb.ToString(), Encoding.UTF8);
       return OK;
     } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException) {
       return FAILED;
     }
+  }
+
+  private static string PictureLine(Dictionary<string, object> r) {
+    StringBuilder line = new StringBuilder("picture\t");
+    foreach (KeyValuePair<string, object> kv in r) {
+      string v = Encode(kv.Value);
+      if (v != null) { line.Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(kv.Key))).Append(',').Append(Convert.ToBase64String(Encoding.UTF8.GetBytes(v))).Append(';'); }
+    }
+    return line.ToString();
   }
 
   private static List<Dictionary<string, object>> ReadPictures(string path) {
@@ -1322,13 +1386,21 @@ internal static class Sensor {
 
   // The simulator's logged pictures: added from the buffer, deleted into a trash (undo brings them back).
 
+  /// <summary>The simulator's active logged picture (the last one added, moved or run again); -1 when there is none.</summary>
+  public static short SimLogActive {
+    get { int n = Pictures("SimLog").Count; return (short)(n == 0 ? -1 : Math.Min(Val<int>("g/SimLogActive"), n - 1)); }
+    set { Put("g/SimLogActive", (int)value); }
+  }
+
   public static int AddSimulatorLog(int dst, tePICTURE_TYPES source, int index) {
     lock (sync) {
       List<Dictionary<string, object>> l = Pictures("SimLog");
       if (l.Count >= SimLogMax) { return FAILED; }
       Dictionary<string, object> from = source == tePICTURE_TYPES.PICTURE_TYPE_BUFFER ? Picture("History", index) : null;
       Dictionary<string, object> r = from != null ? new Dictionary<string, object>(from) : Measure(Shoot());
-      l.Insert(dst < 0 || dst > l.Count ? l.Count : dst, r);
+      int at = dst < 0 || dst > l.Count ? l.Count : dst;
+      l.Insert(at, r);
+      SimLogActive = (short)at;
     }
     Post(teUSER_MESSAGES.UM_SIMULATOR_LOG_CHANGED);
     return OK;
@@ -1353,7 +1425,9 @@ internal static class Sensor {
       if (src < 0 || src >= l.Count) { return 1; }
       Dictionary<string, object> r = l[src];
       l.RemoveAt(src);
-      l.Insert(Math.Max(0, Math.Min(dst, l.Count)), r);
+      int at = Math.Max(0, Math.Min(dst, l.Count));
+      l.Insert(at, r);
+      SimLogActive = (short)at;
     }
     Post(teUSER_MESSAGES.UM_SIMULATOR_LOG_CHANGED);
     return OK;
@@ -1367,7 +1441,7 @@ internal static class Sensor {
       trash.RemoveAt(0);
       int at = Math.Min(Conv<int>(r.ContainsKey("TrashIndex") ? r["TrashIndex"] : null), l.Count);
       l.Insert(at, r);
-      index = (short)at;
+      index = SimLogActive = (short)at;
     }
     Post(teUSER_MESSAGES.UM_SIMULATOR_LOG_CHANGED);
     return OK;
@@ -1380,13 +1454,50 @@ internal static class Sensor {
       for (int i = 0; i < l.Count; i++) {
         if (index >= 0 && i != index) { continue; }
         l[i] = Measure(Conv<int>(l[i]["Seed"]));
+        l[i]["Processed"] = true;
       }
+      if (index >= 0 && index < l.Count) { SimLogActive = (short)index; }
+    }
+  }
+
+  /// <summary>
+  /// A figure of one tool over the simulator's logged pictures run again so far: "OKCount", "NGCount", "Max",
+  /// "Min", "Average" (of the scores), "Histogram#bin", or "Processed" (the number of pictures run again).
+  /// </summary>
+  public static uint SimLogFigure(int tool, string figure) {
+    lock (sync) {
+      uint ok = 0, ng = 0, max = 0, min = uint.MaxValue, sum = 0, processed = 0;
+      uint[] bins = new uint[HistogramDivide];
+      foreach (Dictionary<string, object> r in Pictures("SimLog")) {
+        object v;
+        if (r == null || !r.TryGetValue("Processed", out v) || !Conv<bool>(v)) { continue; }
+        processed++;
+        if (!r.TryGetValue("MatchingRate#" + tool, out v)) { continue; }
+        uint score = Conv<uint>(v);
+        r.TryGetValue("EachResult#" + tool, out v);
+        if (Conv<int>(v) == (int)teSENSORJUDGERESULT.SENSORJUDGERESULT_OK) { ok++; } else { ng++; }
+        max = Math.Max(max, score);
+        min = Math.Min(min, score);
+        sum += score;
+        bins[Math.Min(score * HistogramDivide / 100, (uint)HistogramDivide - 1)]++;
+      }
+      uint n = ok + ng;
+      switch (figure) {
+        case "OKCount": return ok;
+        case "NGCount": return ng;
+        case "Max": return max;
+        case "Min": return n == 0 ? 0 : min;
+        case "Average": return n == 0 ? 0 : sum / n;
+        case "Processed": return processed;
+      }
+      int bin;
+      return figure.StartsWith("Histogram#") && int.TryParse(figure.Substring(10), out bin) && bin >= 0 && bin < bins.Length ? bins[bin] : 0;
     }
   }
 
   // Backup files of the whole sensor (or of some programs): the stand-in's own text layout.
 
-  public static int Backup(string path, uint bankFlags) {
+  public static int Backup(string path, uint bankFlags, int logCount = 0) {
     try {
       StringBuilder sb = new StringBuilder(Encoding.UTF8.GetString(Save("g/")));
       for (int b = 0; b < Banks && b < 32; b++) {
@@ -1394,6 +1505,9 @@ internal static class Sensor {
         string part = Encoding.UTF8.GetString(Save("b" + b + "/"));
         sb.Append(part.Substring(part.IndexOf('\n') + 1));
       }
+      // The newest logCount pictures of the picture log go with the settings, as SavePictures writes them.
+      List<Dictionary<string, object>> log = Pictures("Log");
+      for (int i = 0; i < logCount && i < log.Count; i++) { sb.Append(PictureLine(log[i])).Append('\n'); }
       File.WriteAllText(path, sb.ToString(), new UTF8Encoding(false));
     } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException) {
       Post(teUSER_MESSAGES.UM_BACKUP_CAMERA_MEMORY_FAILED);
@@ -1509,12 +1623,12 @@ internal static class Sensor {
 
   /// <summary>
   /// The sensor's own trigger: while connected it takes a picture every second in free run, and when running
-  /// with the internal trigger (the trigger setting's eTypes 0) at the setting's interval (ms, at least 1 s).
+  /// (or test running) with the internal trigger (the trigger setting's eTypes 0) at the setting's interval (ms, at least 1 s).
   /// </summary>
   private static void Tick(object unused) {
-    if (!Connected || window == IntPtr.Zero) { return; }
+    if (!Connected || Simulator || window == IntPtr.Zero) { return; }   // the simulator has no camera
     bool free = Val<bool>("g/FreeRun");
-    bool running = State == teCAMERA_STATES.CAMERA_STATE_RUNNING;
+    bool running = Measuring;
     object trig = Raw(BankKey(ActiveBank, "TriggerSetting"));
     HandleRef t = new HandleRef(null, trig is IntPtr ? (IntPtr)trig : IntPtr.Zero);
     bool internalTrigger = t.Handle == IntPtr.Zero || Mem.Get<int>(t, "eTypes") == (int)teTRIGGER_TYPES.TRIGGER_TYPE_INTERNAL;

@@ -163,20 +163,30 @@ internal static class Mem {
     }
   }
 
-  /// <summary>True when two nodes hold the same values (inner nodes compared in turn).</summary>
+  /// <summary>True when two nodes hold the same values (inner nodes compared in turn); a field never set reads as zero, as in C.</summary>
   public static bool Equal(IntPtr a, IntPtr b) {
     lock (nodes) {
       Node x, y;
       if (!nodes.TryGetValue(a, out x) || !nodes.TryGetValue(b, out y)) { return a == b; }
       foreach (KeyValuePair<object, object> kv in x.Values) {
         object w;
-        if (!y.Values.TryGetValue(kv.Key, out w)) { return false; }
+        if (!y.Values.TryGetValue(kv.Key, out w)) { if (!IsZero(kv.Value)) { return false; } continue; }
         if (kv.Value is IntPtr && w is IntPtr) { if (!Equal((IntPtr)kv.Value, (IntPtr)w)) { return false; } }
         else if (!Equals(kv.Value, w)) { return false; }
       }
-      foreach (object k in y.Values.Keys) { if (!x.Values.ContainsKey(k)) { return false; } }
+      foreach (KeyValuePair<object, object> kv in y.Values) { if (!x.Values.ContainsKey(kv.Key) && !IsZero(kv.Value)) { return false; } }
       return true;
     }
+  }
+
+  private static bool IsZero(object v) {
+    Node n;
+    if (v is IntPtr) { return !nodes.TryGetValue((IntPtr)v, out n) || new List<object>(n.Values.Values).TrueForAll(IsZero); }
+    if (v is string) { return ((string)v).Length == 0; }
+    if (v is bool) { return !(bool)v; }
+    if (v is char) { return (char)v == 0; }
+    if (v is IConvertible) { return Convert.ToDouble(v) == 0; }
+    return v == null;
   }
 
   /// <summary>A new node holding a deep copy of src.</summary>

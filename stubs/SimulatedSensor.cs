@@ -545,7 +545,9 @@ internal static class Sensor {
   /// <summary>True when a struct the program hands in holds the same values as the stored one.</summary>
   public static bool SameStruct(string key, HandleRef s) {
     object v = Raw(key);
-    return v is IntPtr ? Mem.Equal((IntPtr)v, s.Handle) : false;
+    if (v is IntPtr) { return Mem.Equal((IntPtr)v, s.Handle); }
+    IntPtr unset = Mem.New();
+    try { return Mem.Equal(unset, s.Handle); } finally { Mem.Free(new HandleRef(null, unset)); }
   }
 
   // ---------------------------------------------------------------- structs made by the sensor

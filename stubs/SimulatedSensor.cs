@@ -161,7 +161,7 @@ internal static class Sensor {
     PutNew(BankKey(bank, "MaximizeCaptureSize"), true);
     PutNew(BankKey(bank, "LightAdjustCenter"), Point(Width / 2, Height / 2));
     PutNew(BankKey(bank, "LightAdjustSize"), Size(Width / 4, Height / 4));
-    PutNew(BankKey(bank, "ActiveVsaIndex"), (byte)PosTool);
+    PutNew(BankKey(bank, "ActiveVsaIndex"), (byte)NoTool);  // no tool in use yet
     PutNew(BankKey(bank, "MasterSeed"), 0);
     if (Raw(BankKey(bank, "TriggerSetting")) == null) {
       IntPtr trig = Mem.New();

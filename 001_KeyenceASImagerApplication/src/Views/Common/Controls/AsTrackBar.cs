@@ -1752,8 +1752,9 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                         int index = sortIndex[i];
                         // Only thumbs that are shown, have an image, and lie within [MinValue,
                         // MaxValue] are drawn. Thumbs out of range keep the rectangles from their
-                        // last paint, which are still used for hit tests.
-                        if (IsShowThumb(index) &&
+                        // last paint, which are still used for hit tests. A style whose thumb image
+                        // is not set yet (while the designer code runs) draws no thumb.
+                        if (IsShowThumb(index) && image[index] != null &&
                             _minValue <= _thumbCollection[index].ThumbValue &&
                             _thumbCollection[index].ThumbValue <= _maxValue)
                         {

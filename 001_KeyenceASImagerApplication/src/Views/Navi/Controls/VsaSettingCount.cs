@@ -2146,9 +2146,9 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
             this._rdoPrecisionBinding = new RadioButtonListDataBinding<teSHAPESEARCHPRECISION>(
                     () => { return this.VsaCountData.Precision; },
                     new Setter<teSHAPESEARCHPRECISION>( this.ChangePrecision ) );
-            this._rdoPrecisionBinding.AddItem( this.rdbRectangle,
+            this._rdoPrecisionBinding.AddItem( this.rdbPrecise,
                 teSHAPESEARCHPRECISION.SHAPESEARCHPRECISION_PRECISE );
-            this._rdoPrecisionBinding.AddItem( this.rdbCircle,
+            this._rdoPrecisionBinding.AddItem( this.rdbRobust,
                 teSHAPESEARCHPRECISION.SHAPESEARCHPRECISION_ROBUST );
 
             this._txtVsaNameBinding = new AsMaskedTextBoxDataBinding(

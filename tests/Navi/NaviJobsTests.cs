@@ -1,5 +1,3 @@
-// Waits as .pending: the wizard's classes are in NotYetCompiled until the main tool compiles as one;
-// rename to .cs then (checked passing against a build with -p:AllSources=true).
 using Keyence.AS.ImagerApplication;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Views.Navi.Commands;
@@ -10,7 +8,6 @@ using Xunit;
 namespace Tests.Navi
 {
     /// <summary>The wizard's jobs through its commands and setting panels, on the simulated sensor.</summary>
-    [Collection("Simulated sensor")]
     public class NaviJobsTests
     {
         public NaviJobsTests()

@@ -1,0 +1,224 @@
+using System;
+using System.Windows.Forms;
+using Keyence.AS.ImagerApplication;
+using Keyence.AS.ImagerApplication.Factories;
+using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
+using Keyence.AS.ImagerApplication.MainForm;
+using Keyence.AS.ImagerApplication.Views.Navi;
+using Keyence.AS.ImagerApplication.Views.Navi.Commands;
+using Keyence.AS.ImagerApplication.Views.Navi.Controls;
+using Keyence.AS.ImagerApplication.Views.Navi.DataSource;
+using Xunit;
+
+namespace Tests.Navi
+{
+    /// <summary>The setup wizard as the setting view opens it, driven through its own controls, on the simulated sensor.</summary>
+    public class NaviWizardTests
+    {
+        private static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>Opens the wizard as the setting view does (bank settings read and backed up first) and runs the job in it.</summary>
+        private static void InWizard(Action<NaviView> job)
+        {
+            using (var main = new MainWindow(Screen.PrimaryScreen))
+            {
+                Program.MainWindow = main;
+                try
+                {
+                    LogicCtrl.avlcGetBankSetting();
+                    LogicCtrl.avlcBackupBankSetting();
+                    using (NaviView navi = NaviView.CreateInstance(CameraVersion.CameraVersion1))
+                    {
+                        navi.Show();
+                        Application.DoEvents();
+                        job(navi);
+                        Application.DoEvents();
+                    }
+                }
+                finally
+                {
+                    Program.MainWindow = null;
+                }
+            }
+        }
+
+        public NaviWizardTests()
+        {
+            // The culture and its font as the program sets them at start.
+            CultureManager.SetCurrentCulture(CultureManager.LanguageLcid);
+            FontManager.CreateCultureFont();
+            LogicCtrl.avlcInitializeLogicCtrl();
+            LogicCtrl.avlcAutoConnect();
+            Program.LoadGuiVersion();
+            LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED);
+        }
+
+        [Fact]
+        public void ShootingConditionsSetInTheConditionStep_ReachTheSensor_AndAreShownWhenTheStepOpensAgain()
+        {
+            InWizard(navi =>
+            {
+                Find<RadioButton>(navi, "rdbExternalTrigger").Checked = true;
+                Find<NumericUpDown>(navi, "nUpDwnDelay").Value = 25;
+                Find<NumericUpDown>(navi, "nUpDwnBrightness").Value = 70;
+                // The focus panel chosen; its bar runs opposite to the lens position (0 to 1000 here).
+                Find<ConditionSelectPanel>(navi, "pnlFocus").Activate = true;
+                Find<TrackBar>(navi, "tbFocus").Value = 700;
+            });
+
+            using (var condition = new ShootingConditionAccessor())
+            {
+                condition.Load();
+                tsTRIGGER_SETTINGS trigger = condition.GetTriggerSetting();
+                Assert.Equal(teTRIGGER_TYPES.TRIGGER_TYPE_EXTERNAL, trigger.eTypes);
+                Assert.Equal(25, trigger.wDelay);
+                Assert.Equal(70, condition.GetBrightLevel());
+                Assert.Equal(300u, condition.GetFocusPosition());
+            }
+
+            InWizard(navi =>
+            {
+                Assert.True(Find<RadioButton>(navi, "rdbExternalTrigger").Checked);
+                Assert.Equal(25, Find<NumericUpDown>(navi, "nUpDwnDelay").Value);
+                Assert.Equal(70, Find<NumericUpDown>(navi, "nUpDwnBrightness").Value);
+                Find<ConditionSelectPanel>(navi, "pnlFocus").Activate = true;
+                Assert.Equal(700, Find<TrackBar>(navi, "tbFocus").Value);
+            });
+        }
+
+        private static teCAMERA_STATES SensorState()
+        {
+            bool connected = false;
+            var state = teCAMERA_STATES.CAMERA_STATE_MAX;
+            LogicCtrl.avlcGetCameraState(ref connected, ref state);
+            return state;
+        }
+
+        /// <summary>A program with a master picture and a tool of the kind, the tool active: the wizard's later steps open.</summary>
+        private static short PrepareMasterAndTool(teVSA_KIND kind = teVSA_KIND.VSA_KIND_SHAPE)
+        {
+            LogicCtrl.avlcSendTrigger();
+            new SetMasterCommand(_ => true).Execute(new NaviShootData { PictureType = MasterSourceType.PictureLog, PictureIndex = 0 });
+            short tool = -1;
+            var add = new AddVsaCommand(kind, _ => true);
+            add.CommandCompleted += (s, e) => tool = (short)e.Result;
+            add.Execute(null);
+            new SetActiveVsaCommand(_ => true).Execute(tool);
+            return tool;
+        }
+
+        private static void NextStep(NaviView navi, int steps)
+        {
+            for (int i = 0; i < steps; i++) { Find<Button>(navi, "btnNext").PerformClick(); }
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void InTheToolEditor_TheEraserKeepsTheTestFromStarting_AndARunningTestKeepsTheEraserFromStarting()
+        {
+            PrepareMasterAndTool();
+            InWizard(navi =>
+            {
+                // Condition step, then master, then tools; the active tool's editor opens.
+                NextStep(navi, 2);
+                Find<Button>(navi, "btnEdit").PerformClick();
+                Application.DoEvents();
+                var eraser = Find<CheckBox>(navi, "chkEraser");
+                var test = Find<CheckBox>(navi, "chkTest");
+
+                eraser.Checked = true;
+                test.Checked = true;
+                Assert.False(test.Checked);
+                Assert.NotEqual(teCAMERA_STATES.CAMERA_STATE_SETTING_TESTRUN, SensorState());
+
+                Find<Button>(navi, "btnCancelEraser").PerformClick();
+                test.Checked = true;
+                Assert.Equal(teCAMERA_STATES.CAMERA_STATE_SETTING_TESTRUN, SensorState());
+                eraser.Checked = true;
+                Assert.False(eraser.Checked);
+            });
+        }
+
+        [Fact]
+        public void OutputPatternsSetInTheOutputStep_ReachTheSensor_AndAreShownWhenTheStepOpensAgain()
+        {
+            PrepareMasterAndTool();
+            InWizard(navi =>
+            {
+                NextStep(navi, 3);
+                Find<ComboBox>(navi, "cboOutFirst").SelectedValue = teOUT_PATTERN.OUT_PTN_TOTAL_NG;
+                Find<RadioButton>(navi, "rdbValidTriggerError").Checked = true;
+            });
+
+            using (var patterns = new OutputPatternAccessor())
+            {
+                patterns.Load();
+                Assert.Equal(teOUT_PATTERN.OUT_PTN_TOTAL_NG, patterns.GetPattern(0));
+                Assert.True(patterns.GetTriggerError());
+            }
+
+            InWizard(navi =>
+            {
+                NextStep(navi, 3);
+                Assert.Equal(teOUT_PATTERN.OUT_PTN_TOTAL_NG, Find<ComboBox>(navi, "cboOutFirst").SelectedValue);
+                Assert.True(Find<RadioButton>(navi, "rdbValidTriggerError").Checked);
+            });
+        }
+
+        [Fact]
+        public void EditingACountTool_StoresItsAreaShapeAndItsSearchPrecisionEachFromItsOwnButtons()
+        {
+            short count = PrepareMasterAndTool(teVSA_KIND.VSA_KIND_COUNT);
+            InWizard(navi =>
+            {
+                NextStep(navi, 2);
+                Find<Button>(navi, "btnEdit").PerformClick();
+                Application.DoEvents();
+                Find<RadioButton>(navi, "rdbCircle").Checked = true;
+                Find<RadioButton>(navi, "rdbPrecise").Checked = true;
+                Assert.True(Find<RadioButton>(navi, "rdbCircle").Checked);
+                Find<Button>(navi, "btnOK").PerformClick();
+            });
+
+            using (var tool = new CountVsaAccessor())
+            {
+                tool.SetIndex(count);
+                tool.Load();
+                Assert.Equal(teVECTORAREAITEM.VECTORAREAITEM_CIRCLE, tool.GetVectorType());
+                Assert.Equal(teSHAPESEARCHPRECISION.SHAPESEARCHPRECISION_PRECISE, tool.GetSearchPrecision());
+            }
+        }
+
+        [Fact]
+        public void GivingAColourAreaToolAnUpperLimit_TakesTheFirstRange_AndTheEditorShowsItWhenItOpensAgain()
+        {
+            short area = PrepareMasterAndTool(teVSA_KIND.VSA_KIND_COLOR_AREA);
+            InWizard(navi =>
+            {
+                NextStep(navi, 2);
+                Find<Button>(navi, "btnEdit").PerformClick();
+                Application.DoEvents();
+                // A new tool has no upper limit, and its range list no selection.
+                Find<CheckBox>(navi, "chkLimitUpper").Checked = true;
+                Find<Button>(navi, "btnOK").PerformClick();
+            });
+
+            using (var tool = new ColorAreaVsaAccessor())
+            {
+                tool.SetIndex(area);
+                tool.Load();
+                Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200, tool.GetHiThresholdType());
+            }
+            InWizard(navi =>
+            {
+                NextStep(navi, 2);
+                Find<Button>(navi, "btnEdit").PerformClick();
+                Application.DoEvents();
+                Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200, Find<ComboBox>(navi, "cmbTestRange").SelectedValue);
+            });
+        }
+    }
+}

@@ -954,7 +954,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcAutoTuning(int eState, int eSource, short nIndex) { Sensor.AutoTune(); return Sensor.OK; }
   public static int avlcAutoTuningFromFile__SWIG_0(int eType) { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
   public static int avlcAutoTuningFromFile__SWIG_1() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_TUNING_FILE_FINISHED); return Sensor.OK; }
-  public static int avlcAutoWhiteBalance() { Sensor.Put("g/WhiteBalanceEnabled", true); for (int i = 0; i < 3; i++) { Sensor.Put("g/WhiteBalanceRGB#" + i, 100u); } Sensor.Post(teUSER_MESSAGES.UM_AUTO_WHITE_BALANCE_FINISHED); return Sensor.OK; }
+  public static int avlcAutoWhiteBalance() => Sensor.AutoWhiteBalance();
   public static int avlcBackupBankSetting() { Sensor.Snapshot("bank", Sensor.ActiveBank); return Sensor.OK; }
   public static int avlcBackupCameraMemoryForDAT2(string pwcFilePath) => Sensor.Backup(pwcFilePath, 0xFFFFFFFF);
   public static int avlcBackupCameraMemory__SWIG_0(string pwcFilePath, uint dwBankFlags, short nLogCount, uint dwCounter, bool bWriteSaveLog) => Sensor.Backup(pwcFilePath, dwBankFlags, nLogCount);
@@ -1033,7 +1033,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcDeleteRegisteredImage(short nIndex) { if (nIndex >= 0 && nIndex < Sensor.Pictures("Registered").Count) { Sensor.Pictures("Registered").RemoveAt(nIndex); } return Sensor.OK; }
   public static int avlcDeleteVsaSetting(short nVsaNo) { Sensor.DeleteTool(Sensor.ActiveBank, nVsaNo); return Sensor.OK; }
   public static int avlcDisconnect() { Sensor.Connected = false; return Sensor.OK; }
-  public static int avlcExecuteFtpTest(HandleRef sSetting) { Sensor.Post(teUSER_MESSAGES.UM_EXECUTE_FTP_TEST_FINISHED); return Sensor.OK; }
+  public static int avlcExecuteFtpTest(HandleRef sSetting) => Sensor.FtpTest(sSetting);
   public static int avlcFinishAutoTuning(bool bCommit) { Sensor.Post(teUSER_MESSAGES.UM_FINISH_AUTO_TUNING_FINISHED); return Sensor.OK; }
   public static int avlcFinishLogSimulator(bool bConfirm) { if (!bConfirm) { Sensor.Restore("simulator", Sensor.ActiveBank); } else { Sensor.Drop("simulator"); } return Sensor.OK; }
   public static int avlcGetAreaTuningInfo(HandleRef pInfo) { Sensor.CopyOut("g/AreaTuningInfo", pInfo); return Sensor.OK; }
@@ -1061,8 +1061,8 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcGetPictureLogCountFromFile(string pwcPath, ref ushort pwCount) { var log = Sensor.FilePictureLog(pwcPath); pwCount = (ushort)(log == null ? 0 : log.Count); return log == null ? Sensor.FAILED : Sensor.OK; }
   public static int avlcGetPictureLogImage(ushort wImageNo, ushort wCount, bool bAttr, short nIndex) => Sensor.GetPictureLog(Sensor.Pictures("Log"), wImageNo, wCount, nIndex);
   public static int avlcGetPictureLogImageFromFile(string pwcPath, ushort wImageNo, ushort wCount, short nIndex) => Sensor.GetPictureLog(Sensor.FilePictureLog(pwcPath), wImageNo, wCount, nIndex);
-  public static int avlcGetRecoverDataInfo__SWIG_0(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr, HandleRef psExtInfo) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr);
-  public static int avlcGetRecoverDataInfo__SWIG_1(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr);
+  public static int avlcGetRecoverDataInfo__SWIG_0(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr, HandleRef psExtInfo) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr, pwcName, pwcModelName, psExtInfo);
+  public static int avlcGetRecoverDataInfo__SWIG_1(string pwcPath, ref uint pdwBankFlags, ref short pnBankNum, string pwcName, short nNameBufLen, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => Sensor.RecoverInfo(pwcPath, ref pdwBankFlags, ref pnBankNum, ref peErr, pwcName, pwcModelName);
   public static int avlcGetRegistStatus() => Sensor.OK;
   public static int avlcGetRegisteredImageFileInfo(string pwcPath, HandleRef pInfo) { Sensor.CopyOut("g/RegisteredImageFileInfo", pInfo); return Sensor.OK; }
   public static int avlcGetRegressionResult(HandleRef pRegressionResult) { Sensor.CopyOut("g/RegressionResult", pRegressionResult); return Sensor.OK; }
@@ -1125,7 +1125,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcRebootSensor() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_RUNNING; return Sensor.OK; }
   public static int avlcRecoverBankSetting__SWIG_0(bool bCommit, short nVsaNum) { if (!bCommit) { Sensor.Restore("bank", Sensor.ActiveBank); } else { Sensor.Drop("bank"); } Sensor.Post(teUSER_MESSAGES.UM_RECOVER_BANK_SETTING_FINISHED); return Sensor.OK; }
   public static int avlcRecoverBankSetting__SWIG_1(bool bCommit) { if (!bCommit) { Sensor.Restore("bank", Sensor.ActiveBank); } else { Sensor.Drop("bank"); } Sensor.Post(teUSER_MESSAGES.UM_RECOVER_BANK_SETTING_FINISHED); return Sensor.OK; }
-  public static int avlcRecoverCameraMemory__SWIG_0(string pwcPath, uint dwBankFlags, bool bSendAll) => Sensor.Recover(pwcPath, dwBankFlags);
+  public static int avlcRecoverCameraMemory__SWIG_0(string pwcPath, uint dwBankFlags, bool bSendAll) => Sensor.Recover(pwcPath, dwBankFlags, bSendAll);
   public static int avlcRecoverCameraMemory__SWIG_1(string pwcPath, uint dwBankFlags) => Sensor.Recover(pwcPath, dwBankFlags);
   public static int avlcRecoverSimulatorMemory(string pwcPath, uint dwBankFlags) => Sensor.Recover(pwcPath, dwBankFlags);
   public static int avlcRecoverTATData() { Sensor.Restore("tat", Sensor.ActiveBank); return Sensor.OK; }
@@ -2276,7 +2276,7 @@ internal static class LogicCtrlPINVOKE {
   public static void tsSCREEN_AREA_byPadding_set(HandleRef swigCPtr, byte value1) { Mem.Set(swigCPtr, "byPadding", value1); }
   public static IntPtr tsSCREEN_AREA_sArea_get(HandleRef swigCPtr) => Mem.Child(swigCPtr, "sArea");
   public static void tsSCREEN_AREA_sArea_set(HandleRef swigCPtr, HandleRef value1) { Mem.Set(swigCPtr, "sArea", value1); }
-  public static string tsSECURITY_SETTING_acPassword_get(HandleRef swigCPtr) => Mem.Get<string>(swigCPtr, "acPassword");
+  public static string tsSECURITY_SETTING_acPassword_get(HandleRef swigCPtr) => Mem.Get<string>(swigCPtr, "acPassword") ?? "";
   public static void tsSECURITY_SETTING_acPassword_set(HandleRef swigCPtr, string value1) { Mem.Set(swigCPtr, "acPassword", value1); }
   public static bool tsSECURITY_SETTING_bPassword_get(HandleRef swigCPtr) => Mem.Get<bool>(swigCPtr, "bPassword");
   public static void tsSECURITY_SETTING_bPassword_set(HandleRef swigCPtr, bool value1) { Mem.Set(swigCPtr, "bPassword", value1); }

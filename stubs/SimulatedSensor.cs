@@ -79,6 +79,7 @@ internal static class Sensor {
       Errors.Clear();
       // The sensor's own values as it comes from the box: one program (its position tool not yet in use), this machine.
       Put("g/CameraName", "SENSOR");
+      Put("g/Password", "");
       Put("g/ModelName", "VS-SIM");
       Put("g/SerialNo", "00000001");
       Put("g/SOName", "");
@@ -102,6 +103,9 @@ internal static class Sensor {
       Put("g/TrapezoidAngleMax", (short)30);
       Put("g/TrapezoidAngleMin", (short)-30);
       Put("g/IOType", (int)teIO_TYPE.IO_TYPE_NPN);
+      IntPtr input = Mem.New();
+      Mem.SetItem(new HandleRef(null, Mem.Child(input, "eFuncs")), 0, (int)teIN_PATTERN.IN_PTN_TRIGGER_UP);
+      Put("g/InputSetting", input);
       Put("g/Type", (int)teCONNECTION_TYPES.CONNECTION_TYPE_NETWORK);
       Put("g/DisplayPattern", (int)teVSA_DISPLAY_PATTERNS.VSA_DISP_PATTERN_FRAME);
       Put("g/RunningImageDisp", true);
@@ -161,7 +165,7 @@ internal static class Sensor {
     PutNew(BankKey(bank, "MaximizeCaptureSize"), true);
     PutNew(BankKey(bank, "LightAdjustCenter"), Point(Width / 2, Height / 2));
     PutNew(BankKey(bank, "LightAdjustSize"), Size(Width / 4, Height / 4));
-    PutNew(BankKey(bank, "ActiveVsaIndex"), (byte)PosTool);
+    PutNew(BankKey(bank, "ActiveVsaIndex"), (byte)NoTool);  // no tool in use yet
     PutNew(BankKey(bank, "MasterSeed"), 0);
     if (Raw(BankKey(bank, "TriggerSetting")) == null) {
       IntPtr trig = Mem.New();
@@ -541,7 +545,9 @@ internal static class Sensor {
   /// <summary>True when a struct the program hands in holds the same values as the stored one.</summary>
   public static bool SameStruct(string key, HandleRef s) {
     object v = Raw(key);
-    return v is IntPtr ? Mem.Equal((IntPtr)v, s.Handle) : false;
+    if (v is IntPtr) { return Mem.Equal((IntPtr)v, s.Handle); }
+    IntPtr unset = Mem.New();
+    try { return Mem.Equal(unset, s.Handle); } finally { Mem.Free(new HandleRef(null, unset)); }
   }
 
   // ---------------------------------------------------------------- structs made by the sensor
@@ -1159,6 +1165,44 @@ internal static class Sensor {
     return OK;
   }
 
+  /// <summary>Auto white balance: gains (percent) that bring the live picture's mean red and blue to its mean green.</summary>
+  public static int AutoWhiteBalance() {
+    int s = Val<int>("g/LiveSeed");
+    byte[] px = Pixels(s == 0 ? Shoot() : s, true, Width, Height);
+    long[] sum = new long[3];
+    for (int i = 0; i + 1 < px.Length; i += 2) {
+      int v = px[i] | (px[i + 1] << 8);
+      sum[0] += ((v >> 11) & 0x1F) << 3;
+      sum[1] += ((v >> 5) & 0x3F) << 2;
+      sum[2] += (v & 0x1F) << 3;
+    }
+    Put("g/WhiteBalanceEnabled", true);
+    for (int c = 0; c < 3; c++) { Put("g/WhiteBalanceRGB#" + c, (uint)(sum[c] == 0 ? 100 : sum[1] * 100 / sum[c])); }
+    Post(teUSER_MESSAGES.UM_AUTO_WHITE_BALANCE_FINISHED);
+    return OK;
+  }
+
+  /// <summary>The FTP test: the finish message's LhsParam is 1 when the server of the setting accepts a connection.</summary>
+  public static int FtpTest(HandleRef setting) {
+    IntPtr connection = Mem.Child(setting.Handle, "sConnection");
+    HandleRef addr = new HandleRef(null, Mem.Child(Mem.Child(connection, "sAddr"), "abyAddr"));
+    byte[] ip = new byte[4];
+    for (int i = 0; i < ip.Length; i++) { ip[i] = Mem.Item<byte>(addr, i); }
+    ushort port = Mem.Get<ushort>(new HandleRef(null, connection), "wPortNo");
+    System.Threading.ThreadPool.QueueUserWorkItem(state => {
+      bool answered = false;
+      try {
+        using (System.Net.Sockets.TcpClient client = new System.Net.Sockets.TcpClient()) {
+          answered = client.ConnectAsync(new System.Net.IPAddress(ip), port).Wait(2000) && client.Connected;
+        }
+      } catch (Exception e) when (e is AggregateException || e is System.Net.Sockets.SocketException || e is ArgumentException) {
+        // No server there: the test fails.
+      }
+      Post(teUSER_MESSAGES.UM_EXECUTE_FTP_TEST_FINISHED, answered ? 1 : 0);
+    });
+    return OK;
+  }
+
   public static int SetSystem(string name, HandleRef security) {
     if (name != null) { Put("g/CameraName", name); }
     if (security.Handle != IntPtr.Zero) {
@@ -1522,7 +1566,10 @@ internal static class Sensor {
     return OK;
   }
 
-  public static int Recover(string path, uint bankFlags) {
+  /// <summary>Values that a restore sends only when the program asks to send all (those the setting send form lists).</summary>
+  private static readonly string[] sentWithAll = { "g/IOType", "g/Enabled", "g/NetSetting", "g/PortNo", "g/CameraName" };
+
+  public static int Recover(string path, uint bankFlags, bool sendAll = true) {
     byte[] data = ReadFile(path);
     if (!IsSensorFile(data)) { Post(teUSER_MESSAGES.UM_RECOVER_CAMERA_MEMORY_FAILED); return FAILED; }
     StringBuilder keep = new StringBuilder(FileSignature + "\n");
@@ -1531,6 +1578,7 @@ internal static class Sensor {
       int bank, slash = key.IndexOf('/');
       bool isBank = key.StartsWith("b") && slash > 1 && int.TryParse(key.Substring(1, slash - 1), out bank);
       if (isBank && int.TryParse(key.Substring(1, slash - 1), out bank) && (bankFlags & (1u << bank)) == 0) { continue; }
+      if (!sendAll && Array.IndexOf(sentWithAll, key.Split('\t')[0]) >= 0) { continue; }
       if (line.Length > 0 && line != FileSignature) { keep.Append(line).Append('\n'); }
     }
     for (int b = 0; b < Banks && b < 32; b++) { if ((bankFlags & (1u << b)) != 0) { DeleteBank(b); } }
@@ -1539,7 +1587,8 @@ internal static class Sensor {
     return OK;
   }
 
-  public static int RecoverInfo(string path, ref uint bankFlags, ref short bankNum, ref teRECOVER_FILE_ERRORS error) {
+  public static int RecoverInfo(string path, ref uint bankFlags, ref short bankNum, ref teRECOVER_FILE_ERRORS error,
+                                string name = null, string modelName = null, HandleRef info = default(HandleRef)) {
     byte[] data = ReadFile(path);
     if (data == null) { error = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_OPEN; return FAILED; }
     if (!IsSensorFile(data)) { error = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_IVA; return FAILED; }
@@ -1547,7 +1596,40 @@ internal static class Sensor {
     bankFlags = FileBankFlags(data);
     bankNum = 0;
     for (uint f = bankFlags; f != 0; f >>= 1) { bankNum += (short)(f & 1); }
+    Dictionary<string, object> g = Peek(data, "g/");
+    WriteInto(name, Conv<string>(Value(g, "g/CameraName")));
+    WriteInto(modelName, Conv<string>(Value(g, "g/ModelName")));
+    if (info.Handle != IntPtr.Zero) {
+      // What the file would change besides the programs: its system settings, FTP and field network.
+      Mem.Set(info, "eIoType", Conv<int>(Value(g, "g/IOType")));
+      IntPtr network = Mem.Child(info.Handle, "sCameraNetwork");
+      Mem.Set(new HandleRef(null, network), "bEnable", Conv<bool>(Value(g, "g/Enabled")));
+      Mem.Set(new HandleRef(null, network), "wPortNo", Conv<ushort>(Value(g, "g/PortNo")));
+      IntPtr net = Value(g, "g/NetSetting") as IntPtr? ?? IntPtr.Zero;
+      if (net != IntPtr.Zero) { Mem.Copy(Mem.Child(network, "sSetting"), net); }
+      bool ftp = Conv<bool>(Value(g, "g/FtpEnabled"));
+      Mem.Set(info, "bFtpEnabled", ftp);
+      Mem.Set(info, "bChange_FtpEnabled", ftp != Val<bool>("g/FtpEnabled"));
+      int protocol = Conv<int>(Value(g, "g/Protocol"));
+      Mem.Set(info, "eFieldNwProtocol", protocol);
+      Mem.Set(info, "bReboot_Change_FieldNW", protocol != Val<int>("g/Protocol"));
+    }
+    foreach (object v in g.Values) { if (v is IntPtr) { Mem.Free(new HandleRef(null, (IntPtr)v)); } }
     return OK;
+  }
+
+  private static object Value(Dictionary<string, object> values, string key) {
+    object v;
+    return values.TryGetValue(key, out v) ? v : null;
+  }
+
+  /// <summary>Writes text into a string buffer the program hands in, as the library writes into the buffer it is given.</summary>
+  private static void WriteInto(string buffer, string text) {
+    if (buffer == null || text == null) { return; }
+    char[] chars = new char[buffer.Length];
+    text.CopyTo(0, chars, 0, Math.Min(text.Length, Math.Max(buffer.Length - 1, 0)));
+    GCHandle pin = GCHandle.Alloc(buffer, GCHandleType.Pinned);
+    try { Marshal.Copy(chars, 0, pin.AddrOfPinnedObject(), chars.Length); } finally { pin.Free(); }
   }
 
   public static int ReadBankList(string path, ref teRECOVER_FILE_ERRORS error) {

@@ -1100,7 +1100,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcOnDetectVsaFinished(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
   public static int avlcOnDetectVsaMove(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
   public static int avlcOnDetectVsaStarted(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
-  public static int avlcOnDraw(IntPtr hDC) => Sensor.OK;
+  public static int avlcOnDraw(IntPtr hDC) => Sensor.Draw(hDC);
   public static int avlcOnDrawOverview(IntPtr hDC) => Sensor.OK;
   public static int avlcOnEditLightAdjustFinished(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }
   public static int avlcOnEditLightAdjustMove(HandleRef sPoint, ref bool pbInvalidateImage) { pbInvalidateImage = false; return Sensor.OK; }

@@ -709,22 +709,54 @@ internal static class Sensor {
 
   /// <summary>A picture in a .bmp file (24-bit), for captures saved as bitmaps.</summary>
   public static void WriteBmp(string path, int seedValue, bool color) {
-    byte[] px = Pixels(seedValue, color, Width, Height);
-    using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(Width, Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb)) {
-      for (int y = 0; y < Height; y++) {
-        for (int x = 0; x < Width; x++) {
-          int r, g, b;
-          if (color) {
-            int v = px[(y * Width + x) * 2] | (px[(y * Width + x) * 2 + 1] << 8);
-            r = ((v >> 11) & 0x1F) << 3; g = ((v >> 5) & 0x3F) << 2; b = (v & 0x1F) << 3;
-          } else {
-            r = g = b = px[y * Width + x];
-          }
-          bmp.SetPixel(x, y, System.Drawing.Color.FromArgb(r, g, b));
-        }
-      }
+    using (System.Drawing.Bitmap bmp = ToBitmap(seedValue, color)) {
       bmp.Save(path, System.Drawing.Imaging.ImageFormat.Bmp);
     }
+  }
+
+  /// <summary>A picture as a 24-bit bitmap.</summary>
+  public static System.Drawing.Bitmap ToBitmap(int seedValue, bool color) {
+    byte[] px = Pixels(seedValue, color, Width, Height);
+    System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(Width, Height, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
+    for (int y = 0; y < Height; y++) {
+      for (int x = 0; x < Width; x++) {
+        int r, g, b;
+        if (color) {
+          int v = px[(y * Width + x) * 2] | (px[(y * Width + x) * 2 + 1] << 8);
+          r = ((v >> 11) & 0x1F) << 3; g = ((v >> 5) & 0x3F) << 2; b = (v & 0x1F) << 3;
+        } else {
+          r = g = b = px[y * Width + x];
+        }
+        bmp.SetPixel(x, y, System.Drawing.Color.FromArgb(r, g, b));
+      }
+    }
+    return bmp;
+  }
+
+  private static System.Drawing.Bitmap shown;
+  private static int shownSeed;
+  private static bool shownColor;
+
+  /// <summary>
+  /// The library draws the picture on display into the program's device context (the program then scales it
+  /// and draws its overlay), fitted to the program's view: in draw mode LOG the buffer's picture, else the live one.
+  /// Tool figures are not drawn.
+  /// </summary>
+  public static int Draw(IntPtr hdc) {
+    int s = Val<int>("g/DrawMode") == (int)teDRAW_MODE.DRAW_MODE_LOG ? Rec<int>("History", PictureBufferIndex, "Seed") : Val<int>("g/LiveSeed");
+    if (s == 0 || hdc == IntPtr.Zero) { return OK; }
+    lock (sync) {
+      if (shown == null || shownSeed != s || shownColor != Color) {
+        if (shown != null) { shown.Dispose(); }
+        shown = ToBitmap(s, Color);
+        shownSeed = s;
+        shownColor = Color;
+      }
+      using (System.Drawing.Graphics g = System.Drawing.Graphics.FromHdc(hdc)) {
+        g.DrawImage(shown, g.VisibleClipBounds);
+      }
+    }
+    return OK;
   }
 
   // ---------------------------------------------------------------- pictures with their results

@@ -46,7 +46,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls {
 		protected internal HScrollBar hscrbarImage;
 		// 画像インスタンスを生成
 		private Bitmap _drawLcImage	= new Bitmap(IMAGE_WIDTH, IMAGE_HEIGHT, PixelFormat.Format24bppRgb);	//論理制御表示画像
-		private Bitmap _drawView = new Bitmap(IMAGE_WIDTH, IMAGE_HEIGHT, PixelFormat.Format24bppRgb);	//画面表示画像
+		private Bitmap _drawView = new Bitmap(IMAGE_WIDTH, IMAGE_HEIGHT, PixelFormat.Format32bppRgb);	//画面表示画像
 		private float _drawScaleXLast;
 		private float _drawScaleYLast;
 		private int _zoomRateIndex;	// 表示率配列のインデックス
@@ -424,7 +424,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls {
 
 					_drawView.Dispose();
 					_drawView = new Bitmap(ClientRectangle.Width, 
-						ClientRectangle.Height, PixelFormat.Format24bppRgb);
+						ClientRectangle.Height, PixelFormat.Format32bppRgb);
 
 					_drawScaleXLast = RealDrawScaleX;
 					_drawScaleYLast = RealDrawScaleY;

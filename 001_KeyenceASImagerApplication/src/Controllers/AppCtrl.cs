@@ -602,6 +602,10 @@ namespace Keyence.AS.ImagerApplication.Controllers
 				MainForm.MainWindow mainWindow = Program.MainWindow;
 				if (mainWindow != null && !mainWindow.IsDisposed)
 				{
+					// Mono re-enables a dialog's owners only in the dialog's FormClosed, which a dialog
+					// disposed here never raises, and ignores a close request to a disabled form: the
+					// main window would be disposed without OnClosing. No dialog is left now.
+					mainWindow.Enabled = true;
 					try
 					{
 						mainWindow.Close();

@@ -1147,7 +1147,11 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcSendOutputState(short nIndex, bool bOn) { Sensor.Put("g/OutputState#" + nIndex, bOn); return Sensor.OK; }
   public static int avlcSendTrigger() { Sensor.NewPicture(); return Sensor.OK; }
   public static int avlcSensorCheckUpdateStatus(ref bool pbCanProceed, ref teERRI peErr) { pbCanProceed = true; peErr = teERRI.ERRI_NONE; return Sensor.OK; }
-  public static int avlcSensorPrepareUpdate(string pFilePath, string pRevision, ref bool pbCommVer, ref teERRI peErr) { pbCommVer = true; peErr = teERRI.ERRI_NONE; return Sensor.OK; }
+  public static int avlcSensorPrepareUpdate(string pFilePath, string pRevision, ref bool pbCommVer, ref teERRI peErr) {
+    // The update file's version, as this stand-in knows it: the file's name without its extension.
+    Sensor.WriteInto(pRevision, System.IO.Path.GetFileNameWithoutExtension(pFilePath));
+    pbCommVer = true; peErr = teERRI.ERRI_NONE; return Sensor.OK;
+  }
   public static int avlcSensorToUpdateMode() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_SETTING_UPDATE; Sensor.Post(teUSER_MESSAGES.UM_SENSOR_UPDATE_REBOOT_COMPLETED); return Sensor.OK; }
   public static int avlcSensorUpdate() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_RUNNING; Sensor.Post(teUSER_MESSAGES.UM_SENSOR_UPDATE_COMPLETED); return Sensor.OK; }
   public static int avlcSetActiveSimulatorLogVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_LOG_ACTIVE_VSA_CHANGED); Sensor.Post(teUSER_MESSAGES.UM_NEW_IMAGE); return Sensor.OK; }

@@ -1624,7 +1624,7 @@ internal static class Sensor {
   }
 
   /// <summary>Writes text into a string buffer the program hands in, as the library writes into the buffer it is given.</summary>
-  private static void WriteInto(string buffer, string text) {
+  internal static void WriteInto(string buffer, string text) {
     if (buffer == null || text == null) { return; }
     char[] chars = new char[buffer.Length];
     text.CopyTo(0, chars, 0, Math.Min(text.Length, Math.Max(buffer.Length - 1, 0)));

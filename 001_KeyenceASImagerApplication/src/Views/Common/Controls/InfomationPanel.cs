@@ -199,6 +199,8 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
             // 
             // cmbProgram
             // 
+            // Narrows with the panel, as the buttons to its right move with the panel's right edge.
+            this.cmbProgram.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.cmbProgram.Location = new Point(3, 26);
             this.cmbProgram.Name = "cmbProgram";
             this.cmbProgram.Size = new Size(250, 20);

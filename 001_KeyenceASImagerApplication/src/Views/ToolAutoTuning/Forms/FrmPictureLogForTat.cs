@@ -326,6 +326,12 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
                                 }
                             }
                         }
+                        else
+                        {
+                            // The OK button carries no DialogResult (under Mono it would close the
+                            // form before this handler ran), so the passed pre-check sets it here.
+                            DialogResult = DialogResult.OK;
+                        }
                     }
                 }
             }
@@ -415,13 +421,13 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
                     // Log images keep the process list, so the window is sized to the right-hand
                     // panel. Master and IVP images also collapse that list and are sized to the
                     // image area.
-                    MinimumSize = new Size(pnlMain.Panel2.Width, pnlMain.Panel2.Height); // 画像ログ画像プロセスリストの幅を最小値とする
+                    MinimumSize = new Size(pnlMain.Panel2.Size.Width, pnlMain.Panel2.Size.Height); // 画像ログ画像プロセスリストの幅を最小値とする
                     pnlMain.Panel1Collapsed = true;
                     Size = MinimumSize;
                     break;
                 case RegressionType.FileIvaMaster:
                 case RegressionType.FileIvp:
-                    MinimumSize = new Size(splitVert.Panel1.Width, pnlMain.Panel2.Height);
+                    MinimumSize = new Size(splitVert.Panel1.Size.Width, pnlMain.Panel2.Size.Height);
                     pnlMain.Panel1Collapsed = true;
                     splitVert.Panel2Collapsed = true;
                     Size = MinimumSize;

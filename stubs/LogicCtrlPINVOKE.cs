@@ -1050,7 +1050,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcGetFreeRun(ref bool pbFree) { pbFree = Sensor.Val<bool>("g/FreeRun"); return Sensor.OK; }
   public static int avlcGetGUIVersion(ref ushort pwVersion) { pwVersion = Sensor.Val<ushort>("g/GUIVersion"); return Sensor.OK; }
   public static int avlcGetHistory() => Sensor.OK;
-  public static int avlcGetImageProcessingResult(int eSource, short nIndex) { Sensor.Post(teUSER_MESSAGES.UM_GET_IMAGE_PROCESSING_RESULT_FINISHED); return Sensor.OK; }
+  public static int avlcGetImageProcessingResult(int eSource, short nIndex) { Sensor.MeasureWorkPicture(); return Sensor.OK; }
   public static int avlcGetImageUpdateMode(ref bool pbUpdate) { pbUpdate = Sensor.Val<bool>("g/ImageUpdateMode"); return Sensor.OK; }
   public static int avlcGetIvaBankList(string pwcPath, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => Sensor.ReadBankList(pwcPath, ref peErr);
   public static int avlcGetIvmRegisteredImageFileInfo(string pwcPath, ref short pnOK, ref short pnNG, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) => Sensor.PicturesInFile(pwcPath, ref pnOK, ref pnNG, ref peErr);
@@ -1203,7 +1203,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcSetPictureSizeForce__SWIG_0(bool bMaximize, HandleRef sCenter, HandleRef sSize, bool bLinked) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "CaptureCenter"), sCenter); Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "CaptureSize"), sSize); Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "MaximizeCaptureSize"), bMaximize); return Sensor.OK; }
   public static int avlcSetPictureSizeForce__SWIG_1(bool bMaximize, HandleRef sCenter, HandleRef sSize) { Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "CaptureCenter"), sCenter); Sensor.PutStruct(Sensor.BankKey(Sensor.ActiveBank, "CaptureSize"), sSize); Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "MaximizeCaptureSize"), bMaximize); return Sensor.OK; }
   public static int avlcSetPictureZoom(bool bZoom) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ZoomState"), bZoom); return Sensor.OK; }
-  public static int avlcSetRegressionImage(HandleRef pRegressionImage) { Sensor.PutStruct("g/RegressionImage", pRegressionImage); return Sensor.OK; }
+  public static int avlcSetRegressionImage(HandleRef pRegressionImage) { Sensor.PutStruct("g/RegressionImage", pRegressionImage); Sensor.SetWorkPicture(pRegressionImage); return Sensor.OK; }
   public static int avlcSetRegressionImageActiveVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_REGRESSION_ACTIVE_VSA_CHANGED); return Sensor.OK; }
   public static int avlcSetRegressionImageAndResult(HandleRef pRegressionImage, HandleRef pRegressionResult, HandleRef pRegressionInfo) { Sensor.PutStruct("g/RegressionImage", pRegressionImage); Sensor.PutStruct("g/RegressionResult", pRegressionResult); Sensor.PutStruct("g/RegressionInfo", pRegressionInfo); return Sensor.OK; }
   public static int avlcSetRegressionImagePictureNumber(short nPictureNum) { Sensor.Put("g/RegressionPictureNumber", nPictureNum); return Sensor.OK; }

@@ -634,12 +634,20 @@ internal static class Sensor {
     return px;
   }
 
+  /// <summary>The picture (seed) of each full-size picture handed out, by its pixels: how a regression image is known.</summary>
+  private static readonly Dictionary<string, int> seedsByPixels = new Dictionary<string, int>();
+
+  private static string PixelKey(byte[] px) {
+    using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create()) { return Convert.ToBase64String(md5.ComputeHash(px)); }
+  }
+
   /// <summary>Real memory holding a picture, kept for the slot and rewritten when its seed changes.</summary>
   public static IntPtr Image(string slot, int seedValue, bool color, bool thumbnail = false) {
     lock (sync) {
       int w = thumbnail ? ThumbWidth : Width, h = thumbnail ? ThumbHeight : Height;
       string key = slot + (color ? "/c" : "/m");
       byte[] px = Pixels(seedValue, color, w, h);
+      if (!thumbnail) { seedsByPixels[PixelKey(px)] = seedValue; }
       IntPtr p;
       if (!images.TryGetValue(key, out p)) { images[key] = p = Marshal.AllocHGlobal(px.Length); }
       Marshal.Copy(px, 0, p, px.Length);
@@ -1318,13 +1326,48 @@ internal static class Sensor {
       List<Dictionary<string, object>> l = Pictures("Registered");
       if (l.Count >= RegisteredMax) { return FAILED; }
       Dictionary<string, object> from = source == tePICTURE_TYPES.PICTURE_TYPE_BUFFER ? Picture("History", index) : null;
-      Dictionary<string, object> r = from != null ? new Dictionary<string, object>(from) : Measure(Val<int>("g/LiveSeed") == 0 ? Shoot() : Val<int>("g/LiveSeed"));
+      // The regression work picture (a picture of the log, a file or the live one) is the one the program chose.
+      int s = source == tePICTURE_TYPES.PICTURE_TYPE_IVS_WORK && Val<int>("g/WorkSeed") != 0 ? Val<int>("g/WorkSeed") : Val<int>("g/LiveSeed");
+      Dictionary<string, object> r = from != null ? new Dictionary<string, object>(from) : Measure(s == 0 ? Shoot() : s);
       r["State"] = (int)state;
       r["Unregistered"] = true;
       l.RemoveAll(p => p != null && Conv<bool>(p["Unregistered"]));   // one picture waits at a time
       l.Insert(0, r);
       return OK;
     }
+  }
+
+  /// <summary>
+  /// The regression work picture: the picture whose pixels the program hands in (copied from one the sensor gave out),
+  /// known by them; when they are none the sensor gave, the live picture.
+  /// </summary>
+  public static void SetWorkPicture(HandleRef image) {
+    bool color = Color;
+    int size = Width * Height * (color ? ColorBytes : MonoBytes), s;
+    IntPtr set = Mem.Child(Mem.Child(image.Handle, "sImageSet"), color ? "sImageSetColor" : "sImageSetMono");
+    byte[] px = new byte[size];
+    Marshal.Copy(Mem.Buffer(new HandleRef(null, Mem.Child(set, color ? "uColor" : "uMono")), "pixels", size), px, 0, size);
+    lock (sync) { Put("g/WorkSeed", seedsByPixels.TryGetValue(PixelKey(px), out s) ? s : Val<int>("g/LiveSeed")); }
+  }
+
+  /// <summary>Runs the active program on the work picture; its judgements become the regression result.</summary>
+  public static void MeasureWorkPicture() {
+    Dictionary<string, object> r = Measure(Val<int>("g/WorkSeed") == 0 ? Shoot() : Val<int>("g/WorkSeed"));
+    lock (sync) {
+      IntPtr result = Mem.New(), attr = Mem.Child(result, "sAttr"), sensors = Mem.Child(attr, "asSensorResult");
+      Mem.Set(new HandleRef(null, attr), "byActiveBankNo", (byte)Conv<int>(r["Bank"]));
+      Mem.Set(new HandleRef(null, attr), "byDetectOk", (byte)(Conv<int>(r["TotalResult"]) == (int)teSENSORJUDGERESULT.SENSORJUDGERESULT_OK ? 1 : 0));
+      Mem.Set(new HandleRef(null, attr), "dwDetectTime", Conv<uint>(r["DetectTime"]));
+      for (int t = 0; t < Tools; t++) {
+        if (!r.ContainsKey("EachResult#" + t)) { continue; }
+        HandleRef item = new HandleRef(null, Mem.Element(new HandleRef(null, sensors), t));
+        Mem.Set(item, "byResult", (byte)Conv<int>(r["EachResult#" + t]));
+        Mem.Set(item, "bySensorType", (byte)Conv<int>(r["VsaType#" + t]));
+      }
+      PutStruct("g/RegressionResult", new HandleRef(null, result));
+      Mem.Free(new HandleRef(null, result));
+    }
+    Post(teUSER_MESSAGES.UM_GET_IMAGE_PROCESSING_RESULT_FINISHED);
   }
 
   /// <summary>Confirms the waiting registration.</summary>

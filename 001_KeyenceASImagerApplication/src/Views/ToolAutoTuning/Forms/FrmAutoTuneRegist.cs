@@ -271,9 +271,10 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
         {
             // Cancel reports OK here so that OnFormClosing does not replace the exit flag with
             // AutoExit. The real result is then taken from _exitFlag, which maps Cancel to
-            // DialogResult.Cancel.
-            this.DialogResult = DialogResult.OK;
+            // DialogResult.Cancel. The flag goes first: under Mono setting DialogResult closes the
+            // form at once, so the button carries none of its own either.
             this._exitFlag = AutoTuneExitFlag.AutoTuneCancel;
+            this.DialogResult = DialogResult.OK;
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
@@ -751,8 +752,9 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
         private void AutoTuneSuccess(object sender, MessageEventArgs e)
         {
             // A zero LhsParam means the tuned result did not match the image. The picture state is
-            // then cleared to None and the result window is not used for registering.
-            this.DialogResult = DialogResult.OK;
+            // then cleared to None and the result window is not used for registering. Under Mono
+            // setting DialogResult closes the form at once, so the result is kept here until the end.
+            var dialogResult = DialogResult.OK;
             // The mode from before Regressioned is saved here, because setting Regressioned below
             // moves _modeLast.
             RegressionType modeCur = this._modeLast;
@@ -827,7 +829,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
                         //モード変更
                         this.Mode = modeCur;
                         this.ApplyRegressionResultState(this._isLiveImage ? this.SelectLivePicture : this.RegressionPictureNotLive, true);
-                        this.DialogResult = DialogResult.None;
+                        dialogResult = DialogResult.None;
                         this._exitFlag = AutoTuneExitFlag.AutoTuneCancel;
                         break;
                     //再実行する
@@ -852,10 +854,9 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
                         {
                             this.RecoverTatData();
                             this.ApplyRegressionResultState(this._isLiveImage ? this.SelectLivePicture : this.RegressionPictureNotLive, true);
-                            this.DialogResult = DialogResult.None;
+                            dialogResult = DialogResult.None;
                             this.Mode = RegressionType.Live;
                             LiveReShootHandler(this, new ParamEventArgs());
-                            this.DialogResult = DialogResult.None;
                             this._exitFlag = AutoTuneExitFlag.None;
                         }
                         else
@@ -871,8 +872,9 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
 
             // The finished handler decides whether the dialog closes, and it receives the exit
             // flag that was chosen.
-            if (this.AutoTuneFinishedHandler(sender, new ParamEventArgs(new object[] { this._exitFlag })))
+            if (this.AutoTuneFinishedHandler(sender, new ParamEventArgs(new object[] { this._exitFlag })) || DialogResult.OK == dialogResult)
             {
+                this.DialogResult = dialogResult;
                 Close();
             }
         }
@@ -1488,7 +1490,6 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
             // btnCancel
             // 
             this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Location = new System.Drawing.Point(723, 416);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(100, 30);

@@ -213,6 +213,9 @@ namespace Keyence.AS.ImagerApplication.Views.Simulator.ForSim
             // runs, so both cases are checked before calling Close.
             if (this._frmProgressBar != null && !this._frmProgressBar.IsDisposed)
             {
+                // The simulation dialog is modal, so the progress form behind it is disabled, and
+                // Mono ignores Close on a disabled form (Windows closes it).
+                this._frmProgressBar.Enabled = true;
                 this._frmProgressBar.Close();
             }
         }

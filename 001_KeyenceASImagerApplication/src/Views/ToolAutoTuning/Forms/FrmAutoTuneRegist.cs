@@ -272,7 +272,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
             // Cancel reports OK here so that OnFormClosing does not replace the exit flag with
             // AutoExit. The real result is then taken from _exitFlag, which maps Cancel to
             // DialogResult.Cancel. The flag goes first: under Mono setting DialogResult closes the
-            // form at once, so the button carries none of its own either.
+            // form at once.
             this._exitFlag = AutoTuneExitFlag.AutoTuneCancel;
             this.DialogResult = DialogResult.OK;
         }
@@ -684,6 +684,9 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
         public FrmAutoTuneRegist(CameraVersion cameraVersion, ToolAutoTuningData toolData, ImageDisplayPanel imageDisplayPanel, bool isLiveImage)
         {
             this.InitializeComponent();
+            // Under Mono a button's DialogResult closes the form before its Click handler runs;
+            // the cancel button (given Cancel as the form's CancelButton) sets it in its handler.
+            this.btnCancel.DialogResult = DialogResult.None;
             this.splitVertical.SplitterWidth = FrmAutoTuneRegist.SPLIT_VERTICAL_SPLITTER_WIDTH;
             FontManager.SetCultureFont(this);
             this.Opacity = 100d;
@@ -1490,6 +1493,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
             // btnCancel
             // 
             this.btnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Location = new System.Drawing.Point(723, 416);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(100, 30);

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -15,6 +16,11 @@ using Keyence.AS.ImagerApplication.Views.Running.States;
 using Keyence.AS.ImagerApplication.Views.Simulator.Controls;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.States;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
+using Keyence.AS.ImagerApplication.Views.Common.Events;
+using Keyence.AS.ImagerApplication.Views.JudgementAdjust.Controls;
+using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls;
+using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.DataSource;
+using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms;
 using Xunit;
 
 namespace Tests.Runtime
@@ -28,6 +34,8 @@ namespace Tests.Runtime
         public RuntimeJobsTests()
         {
             // A connected, running sensor with a master picture and a shape tool judging at 50.
+            // The culture and its font as the program sets them at start.
+            CultureManager.SetCurrentCulture(CultureManager.LanguageLcid);
             LogicCtrl.avlcInitializeLogicCtrl();
             LogicCtrl.avlcAutoConnect();
             Program.LoadGuiVersion();
@@ -216,6 +224,123 @@ namespace Tests.Runtime
             loader.Execute();
             Assert.Equal(5, loader.Images.Count);
             Assert.All(loader.Images, picture => Assert.Equal(teSENSOR_DETECT.SENSOR_DETECT_NG, ((ThumbnailPictureSim)picture).Result));
+        }
+
+        /// <summary>
+        /// A log picture as tool auto-tuning picks it (with its real picture), run through the current setting as
+        /// the tuning does before its preview.
+        /// </summary>
+        private RegressionPicture LogPictureForTuning(int index)
+        {
+            var loader = new LogPictureLoader<RegressionPicture> { UseRealImage = true };
+            EventHandler<MessageEventArgs> route = (s, e) =>
+            {
+                if (e.Message == teUSER_MESSAGES.UM_GET_PICTURE_LOG_PROGRESS) { loader.Loading(s, e); }
+                if (e.Message == teUSER_MESSAGES.UM_GET_PICTURE_LOG_FINISHED) { loader.Loaded(s, e); }
+            };
+            _main.UserMessage += route;
+            loader.Execute();
+            var picture = (RegressionPicture)loader.Images[index];
+            bool done = false;
+            picture.RegressionType = RegressionType.MonitorLog;
+            picture.RegressionFinishHandler = (s, e) => done = true;
+            Pump(() => picture.Valid);
+            picture.RegressionExecute();
+            Pump(() => done);
+            _main.UserMessage -= route;
+            return picture;
+        }
+
+        private static void Pump(Func<bool> until)
+        {
+            for (int wait = 0; wait < 200 && !until(); wait++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.True(until());
+        }
+
+        /// <summary>A modal dialog that does its work once shown, ended as Abort if it is still open after 20 s.</summary>
+        private static DialogResult ShowDialog(Form dialog, Action whenShown)
+        {
+            var timeout = new Timer { Interval = 20000 };
+            timeout.Tick += (s, e) => { timeout.Stop(); dialog.DialogResult = DialogResult.Abort; };
+            dialog.Shown += (s, e) => dialog.BeginInvoke(whenShown);
+            timeout.Start();
+            try { return dialog.ShowDialog(); } finally { timeout.Dispose(); }
+        }
+
+        [Fact]
+        public void ToolAutoTuning_RegistersTheLogPictureConfirmedInItsPreview()
+        {
+            Trigger(3);
+            LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED);
+            LogicCtrl.avlcSetMainWindowHandle(_main.Handle);
+            var picture = LogPictureForTuning(1);
+            var (_, scores) = Buffer(3, _shape);
+            var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1);
+            var preview = new FrmPictureLogForTat(CameraVersion.CameraVersion1, teDRAW_MODE.DRAW_MODE_SENSOR_SELECTING, picture, panel, null);
+            Size shown = Size.Empty;
+            var result = ShowDialog(preview, () =>
+            {
+                shown = preview.Size;
+                ((Button)preview.Controls.Find("btnOK", true)[0]).PerformClick();
+            });
+
+            // The preview keeps the size of the log's picture and tools, and OK registers the picture shown.
+            Assert.True(shown.Width >= 700 && shown.Height >= 600, shown.ToString());
+            Assert.Equal(DialogResult.OK, result);
+            using (var registered = new RegisteredImageAccessor())
+            {
+                registered.Load();
+                Assert.Equal(1, registered.GetCountUnregistOK());
+                Assert.Equal((uint)scores[1], registered.GetActiveVsaScore(0));
+            }
+        }
+
+        [Fact]
+        public void ToolAutoTuning_RegistrationOfALogPicture_StaysOpenWhenTheTunedResultIsCancelled_AndItsCancelUndoesIt()
+        {
+            Trigger(3);
+            LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED);
+            LogicCtrl.avlcSetMainWindowHandle(_main.Handle);
+            var picture = LogPictureForTuning(0);
+            var tool = new ToolAutoTuningData { VsaNo = _shape, VsaKind = teVSA_KIND.VSA_KIND_SHAPE, CameraVer = CameraVersion.CameraVersion1 };
+            var regist = new FrmAutoTuneRegist(CameraVersion.CameraVersion1, tool, new ImageDisplayPanel(CameraVersion.CameraVersion1), false)
+            {
+                RegressionPictureNotLive = picture,
+                ValidReShoot = false,
+                PreCheckedHandler = (s, e) => (bool)e.Params[0],
+                AutoTuningExecutingHandler = (s, e) => true,
+                AutoTuningFailedHandler = (s, e) => true,
+                AutoTuningCancelHandler = (s, e) => true,
+                LiveReShootHandler = (s, e) => true,
+                AutoTuneFinishedHandler = (s, e) => ToolAutoTuningManager.IsAutoTuneRegistClosing((AutoTuneExitFlag)e.Params[0]),
+            };
+            regist.Mode = RegressionType.MonitorLog;
+            bool closed = false, openAfterCancelledResult = false;
+            regist.FormClosed += (s, e) => closed = true;
+            regist.AutoTuningSucceededHandler = (s, e) =>
+            {
+                // The tuned threshold is refused (Cancel in the result message): the dialog stays for another try.
+                e.Result = DialogResult.Cancel;
+                regist.BeginInvoke(new Action(() =>
+                {
+                    openAfterCancelledResult = !closed;
+                    ((Button)regist.Controls.Find("btnCancel", true)[0]).PerformClick();
+                }));
+                return true;
+            };
+            var result = ShowDialog(regist, () => ((Button)regist.Controls.Find("btnRegist", true)[0]).PerformClick());
+
+            Assert.True(openAfterCancelledResult);
+            Assert.Equal(DialogResult.Cancel, result);
+            using (var registered = new RegisteredImageAccessor())
+            {
+                registered.Load();
+                Assert.Equal(0, registered.GetCountOK() + registered.GetCountNG() + registered.GetCountUnregistOK() + registered.GetCountUnregistNG());
+            }
         }
 
         [Theory]

@@ -271,9 +271,10 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
         {
             // Cancel reports OK here so that OnFormClosing does not replace the exit flag with
             // AutoExit. The real result is then taken from _exitFlag, which maps Cancel to
-            // DialogResult.Cancel.
-            this.DialogResult = DialogResult.OK;
+            // DialogResult.Cancel. The flag goes first: under Mono setting DialogResult closes the
+            // form at once.
             this._exitFlag = AutoTuneExitFlag.AutoTuneCancel;
+            this.DialogResult = DialogResult.OK;
         }
 
         protected override void OnFormClosing(FormClosingEventArgs e)
@@ -683,6 +684,9 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
         public FrmAutoTuneRegist(CameraVersion cameraVersion, ToolAutoTuningData toolData, ImageDisplayPanel imageDisplayPanel, bool isLiveImage)
         {
             this.InitializeComponent();
+            // Under Mono a button's DialogResult closes the form before its Click handler runs;
+            // the cancel button (given Cancel as the form's CancelButton) sets it in its handler.
+            this.btnCancel.DialogResult = DialogResult.None;
             this.splitVertical.SplitterWidth = FrmAutoTuneRegist.SPLIT_VERTICAL_SPLITTER_WIDTH;
             FontManager.SetCultureFont(this);
             this.Opacity = 100d;
@@ -751,8 +755,9 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
         private void AutoTuneSuccess(object sender, MessageEventArgs e)
         {
             // A zero LhsParam means the tuned result did not match the image. The picture state is
-            // then cleared to None and the result window is not used for registering.
-            this.DialogResult = DialogResult.OK;
+            // then cleared to None and the result window is not used for registering. Under Mono
+            // setting DialogResult closes the form at once, so the result is kept here until the end.
+            var dialogResult = DialogResult.OK;
             // The mode from before Regressioned is saved here, because setting Regressioned below
             // moves _modeLast.
             RegressionType modeCur = this._modeLast;
@@ -827,7 +832,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
                         //モード変更
                         this.Mode = modeCur;
                         this.ApplyRegressionResultState(this._isLiveImage ? this.SelectLivePicture : this.RegressionPictureNotLive, true);
-                        this.DialogResult = DialogResult.None;
+                        dialogResult = DialogResult.None;
                         this._exitFlag = AutoTuneExitFlag.AutoTuneCancel;
                         break;
                     //再実行する
@@ -852,10 +857,9 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
                         {
                             this.RecoverTatData();
                             this.ApplyRegressionResultState(this._isLiveImage ? this.SelectLivePicture : this.RegressionPictureNotLive, true);
-                            this.DialogResult = DialogResult.None;
+                            dialogResult = DialogResult.None;
                             this.Mode = RegressionType.Live;
                             LiveReShootHandler(this, new ParamEventArgs());
-                            this.DialogResult = DialogResult.None;
                             this._exitFlag = AutoTuneExitFlag.None;
                         }
                         else
@@ -871,8 +875,9 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
 
             // The finished handler decides whether the dialog closes, and it receives the exit
             // flag that was chosen.
-            if (this.AutoTuneFinishedHandler(sender, new ParamEventArgs(new object[] { this._exitFlag })))
+            if (this.AutoTuneFinishedHandler(sender, new ParamEventArgs(new object[] { this._exitFlag })) || DialogResult.OK == dialogResult)
             {
+                this.DialogResult = dialogResult;
                 Close();
             }
         }

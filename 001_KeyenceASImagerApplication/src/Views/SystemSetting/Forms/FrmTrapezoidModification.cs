@@ -446,7 +446,7 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms
          this.Name = "FrmTrapezoidModification";
          this.ShowIcon = false;
          this.ShowInTaskbar = false;
-         this.StartPosition = FormStartPosition.CenterParent;
+         this.StartPosition = FormStartPosition.CenterScreen;
          this.Text = "台形補正";
          this.splitHolizon.Panel1.ResumeLayout(false);
          this.splitHolizon.Panel2.ResumeLayout(false);

@@ -885,7 +885,7 @@ internal static class Sensor {
   public static void ClearStatistics() {
     lock (sync) {
       foreach (string k in new List<string>(vals.Keys)) {
-        if (k.StartsWith("g/Vsa") || k.StartsWith("g/Histogram") || k.StartsWith("g/Total") || k.EndsWith("Time")
+        if (k.StartsWith("g/Vsa") || k.StartsWith("g/Histogram") && k.Contains("#") || k.StartsWith("g/Total") || k.EndsWith("Time")
             || k == "g/TriggerCount") {
           if (k != "g/TotalDataState") { vals.Remove(k); }
         }

@@ -152,6 +152,8 @@ namespace Tests.Runtime
                 Assert.Equal((6 - ok).ToString(), Text(histogram, "lblNgNum"));
                 Assert.Equal(scores.Max().ToString(), Text(histogram, "lblMaxNum"));
                 Assert.Equal(scores.Min().ToString(), Text(histogram, "lblMinNum"));
+                var bars = ((AsHistogramControl)histogram.Controls.Find("ctlHistogram", true)[0]).DataArray;
+                Assert.Equal(6, bars.Sum(b => (int)b));
                 histogram.Destruct();
             }
         }

@@ -97,6 +97,10 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
             // brought to the front below so it stays on top of the image.
             this.pnlVsaInfo.Controls.Add(this._toolAutoTuningVsaInfo);
             this._toolAutoTuningVsaInfo.NewImage();
+            // Under Mono the shared image panel, added in the constructor before this form had a
+            // window, stays out of sight (it was shown in an earlier form); it is added again here.
+            this.pnlImagDisp.Controls.Remove(_imgDispPanel);
+            this.pnlImagDisp.Controls.Add(_imgDispPanel);
 
             // Any type other than TestRun and RegistDisp falls through to the master view.
             switch (_type)

@@ -110,6 +110,14 @@ namespace Tests.Navi
             return tool;
         }
 
+        /// <summary>The output step's extension tab, then its first logic's editor.</summary>
+        private static void OpenLogic1(NaviView navi)
+        {
+            var logic1 = Find<Button>(navi, "btnLogic1");
+            Find<TabControl>(navi, "tabControl").SelectedTab = Find<TabPage>(navi, "tabExtention");
+            logic1.PerformClick();
+        }
+
         private static void NextStep(NaviView navi, int steps)
         {
             for (int i = 0; i < steps; i++) { Find<Button>(navi, "btnNext").PerformClick(); }
@@ -165,6 +173,33 @@ namespace Tests.Navi
                 NextStep(navi, 3);
                 Assert.Equal(teOUT_PATTERN.OUT_PTN_TOTAL_NG, Find<ComboBox>(navi, "cboOutFirst").SelectedValue);
                 Assert.True(Find<RadioButton>(navi, "rdbValidTriggerError").Checked);
+            });
+        }
+
+        [Fact]
+        public void ALogicCombinedInTheOutputStep_ReachesTheSensor_AndIsShownWhenItsEditorOpensAgain()
+        {
+            PrepareMasterAndTool();
+            InWizard(navi =>
+            {
+                NextStep(navi, 3);
+                OpenLogic1(navi);
+                Find<RadioButton>(navi, "rdbOr").Checked = true;
+                Find<Button>(navi, "btnOK").PerformClick();
+            });
+
+            using (var logic = new LogicOutputAccessor())
+            {
+                logic.SetIndex(0);
+                logic.Load();
+                Assert.Equal(teLOGIC_OPERATOR.LOGIC_OPERATOR_OR, logic.GetSetting().eOperator);
+            }
+
+            InWizard(navi =>
+            {
+                NextStep(navi, 3);
+                OpenLogic1(navi);
+                Assert.True(Find<RadioButton>(navi, "rdbOr").Checked);
             });
         }
 

@@ -442,8 +442,62 @@ namespace Keyence.AS.ImagerApplication.MainForm.Controls
             return true;
         }
 
+        // Lays out a connection dialog: the description at the top, a row a caption and its value 30 pixels apart below it,
+        // the buttons in one line at the bottom (connect and cancel at the right, one more at the left), and the dialog's frame.
+        public static void LayOutConnectionForm(Form form, Label description, int descriptionHeight, Control[,] rows,
+            Button connect, Button cancel, Button left = null)
+        {
+            form.SuspendLayout();
+            description.SetBounds(12, 12, 436, descriptionHeight);
+            List<Control> controls = new List<Control> { description };
+            int top = description.Bottom + 12;
+            for (int i = 0; i < rows.GetLength(0); i++, top += 30)
+            {
+                rows[i, 0].SetBounds(12, top, 140, 20);
+                rows[i, 1].SetBounds(158, top - 2, rows[i, 1] is Label || rows[i, 1] is ComboBox ? 290 : 102, 20);
+                controls.Add(rows[i, 0]);
+                controls.Add(rows[i, 1]);
+            }
+            top += 6;
+            left?.SetBounds(12, top, 130, 25);
+            connect.SetBounds(222, top, 130, 25);
+            cancel.SetBounds(358, top, 90, 25);
+            cancel.DialogResult = DialogResult.Cancel;
+            controls.AddRange(left == null ? new Control[] { connect, cancel } : new Control[] { left, connect, cancel });
+            foreach (Control control in controls)
+            {
+                control.TabIndex = form.Controls.Count;
+                form.Controls.Add(control);
+            }
+            form.AcceptButton = connect;
+            form.CancelButton = cancel;
+            form.AutoScaleMode = AutoScaleMode.None;
+            form.ClientSize = new System.Drawing.Size(460, top + 37);
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = form.MinimizeBox = form.ShowInTaskbar = false;
+            form.Name = form.GetType().Name;
+            form.StartPosition = FormStartPosition.CenterScreen;
+            form.ResumeLayout(false);
+        }
+
+        // Ends a connect from a connection dialog: the error of a failure, or the warnings of a success; after a success the
+        // local interface and the target (if any) are kept for the next time, and the dialog closes with OK.
+        public static void EndConnect(Form form, Connector connector, ConnectResult result, ConnectTargetInfo target)
+        {
+            ShowConnectResult(result);
+            if (result.Succeeded)
+            {
+                connector.SaveLocalNetworkInterfaceInfo();
+                if (target != null)
+                {
+                    SaveDefaultConnectTarget(target);
+                }
+                form.DialogResult = DialogResult.OK;
+            }
+        }
+
         // Reports a finished connect: the error of a failure, or the warnings of a success.
-        public static void ShowConnectResult(ConnectResult result)
+        private static void ShowConnectResult(ConnectResult result)
         {
             if (result.ErriErrorHappend)
             {

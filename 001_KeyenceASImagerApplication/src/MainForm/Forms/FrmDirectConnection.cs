@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.MainForm.Controls;
 using Keyence.AS.ImagerApplication.Properties;
@@ -51,82 +50,19 @@ namespace Keyence.AS.ImagerApplication.MainForm.Forms
                 return;
             }
 
-            ConnectResult result = _connector.ConnectDirect();
-            ConnectionUtils.ShowConnectResult(result);
-            if (result.Succeeded)
-            {
-                _connector.SaveLocalNetworkInterfaceInfo();
-                DialogResult = DialogResult.OK;
-            }
+            ConnectionUtils.EndConnect(this, _connector, _connector.ConnectDirect(), null);
         }
 
         private void InitializeComponent()
         {
             lblDescription = new Label();
             lblNetworkCard = new Label();
-            cmbNetworkCard = new ComboBox();
+            cmbNetworkCard = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
             btnConnect = new Button();
             btnCancel = new Button();
-            SuspendLayout();
-            // 
-            // lblDescription
-            // 
-            lblDescription.Location = new Point(12, 12);
-            lblDescription.Name = "lblDescription";
-            lblDescription.Size = new Size(436, 60);
-            lblDescription.TabIndex = 0;
-            // 
-            // lblNetworkCard
-            // 
-            lblNetworkCard.Location = new Point(12, 84);
-            lblNetworkCard.Name = "lblNetworkCard";
-            lblNetworkCard.Size = new Size(140, 20);
-            lblNetworkCard.TabIndex = 1;
-            // 
-            // cmbNetworkCard
-            // 
-            cmbNetworkCard.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbNetworkCard.Location = new Point(158, 81);
-            cmbNetworkCard.Name = "cmbNetworkCard";
-            cmbNetworkCard.Size = new Size(290, 20);
-            cmbNetworkCard.TabIndex = 2;
-            // 
-            // btnConnect
-            // 
-            btnConnect.Location = new Point(222, 122);
-            btnConnect.Name = "btnConnect";
-            btnConnect.Size = new Size(130, 25);
-            btnConnect.TabIndex = 3;
-            btnConnect.UseVisualStyleBackColor = true;
             btnConnect.Click += new EventHandler(btnConnect_Click);
-            // 
-            // btnCancel
-            // 
-            btnCancel.DialogResult = DialogResult.Cancel;
-            btnCancel.Location = new Point(358, 122);
-            btnCancel.Name = "btnCancel";
-            btnCancel.Size = new Size(90, 25);
-            btnCancel.TabIndex = 4;
-            btnCancel.UseVisualStyleBackColor = true;
-            // 
-            // FrmDirectConnection
-            // 
-            AcceptButton = btnConnect;
-            AutoScaleMode = AutoScaleMode.None;
-            CancelButton = btnCancel;
-            ClientSize = new Size(460, 159);
-            Controls.Add(lblDescription);
-            Controls.Add(lblNetworkCard);
-            Controls.Add(cmbNetworkCard);
-            Controls.Add(btnConnect);
-            Controls.Add(btnCancel);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Name = "FrmDirectConnection";
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            ResumeLayout(false);
+            ConnectionUtils.LayOutConnectionForm(this, lblDescription, 60, new Control[,] { { lblNetworkCard, cmbNetworkCard } },
+                btnConnect, btnCancel);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Net;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication.Controllers;
@@ -93,14 +92,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Forms
                 return;
             }
 
-            ConnectResult result = _connector.ConnectNetworkSpecify(target);
-            ConnectionUtils.ShowConnectResult(result);
-            if (result.Succeeded)
-            {
-                _connector.SaveLocalNetworkInterfaceInfo();
-                ConnectionUtils.SaveDefaultConnectTarget(target);
-                DialogResult = DialogResult.OK;
-            }
+            ConnectionUtils.EndConnect(this, _connector, _connector.ConnectNetworkSpecify(target), target);
         }
 
         /// <summary>
@@ -179,120 +171,22 @@ namespace Keyence.AS.ImagerApplication.MainForm.Forms
         {
             lblDescription = new Label();
             lblNetworkCard = new Label();
-            cmbNetworkCard = new ComboBox();
+            cmbNetworkCard = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
             lblIpAddress = new Label();
             txtIpAddress = new IpAddressTextBox();
             lblPortNo = new Label();
-            nudPortNo = new NumericUpDown();
+            nudPortNo = new NumericUpDown { Maximum = ushort.MaxValue, Minimum = 1, Value = 1 };
             btnSearchSensor = new Button();
             btnConnect = new Button();
             btnCancel = new Button();
-            ((System.ComponentModel.ISupportInitialize)nudPortNo).BeginInit();
-            SuspendLayout();
-            // 
-            // lblDescription
-            // 
-            lblDescription.Location = new Point(12, 12);
-            lblDescription.Name = "lblDescription";
-            lblDescription.Size = new Size(436, 60);
-            lblDescription.TabIndex = 0;
-            // 
-            // lblNetworkCard
-            // 
-            lblNetworkCard.Location = new Point(12, 84);
-            lblNetworkCard.Name = "lblNetworkCard";
-            lblNetworkCard.Size = new Size(140, 20);
-            lblNetworkCard.TabIndex = 1;
-            // 
-            // cmbNetworkCard
-            // 
-            cmbNetworkCard.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbNetworkCard.Location = new Point(158, 81);
-            cmbNetworkCard.Name = "cmbNetworkCard";
-            cmbNetworkCard.Size = new Size(290, 20);
-            cmbNetworkCard.TabIndex = 2;
-            // 
-            // lblIpAddress
-            // 
-            lblIpAddress.Location = new Point(12, 114);
-            lblIpAddress.Name = "lblIpAddress";
-            lblIpAddress.Size = new Size(140, 20);
-            lblIpAddress.TabIndex = 3;
-            // 
-            // txtIpAddress
-            // 
-            txtIpAddress.Location = new Point(158, 112);
-            txtIpAddress.Name = "txtIpAddress";
-            txtIpAddress.TabIndex = 4;
-            // 
-            // lblPortNo
-            // 
-            lblPortNo.Location = new Point(12, 144);
-            lblPortNo.Name = "lblPortNo";
-            lblPortNo.Size = new Size(140, 20);
-            lblPortNo.TabIndex = 5;
-            // 
-            // nudPortNo
-            // 
-            nudPortNo.Location = new Point(158, 142);
-            nudPortNo.Maximum = ushort.MaxValue;
-            nudPortNo.Minimum = 1;
-            nudPortNo.Name = "nudPortNo";
-            nudPortNo.Size = new Size(102, 19);
-            nudPortNo.TabIndex = 6;
-            nudPortNo.Value = 1;
-            // 
-            // btnSearchSensor
-            // 
-            btnSearchSensor.Location = new Point(12, 180);
-            btnSearchSensor.Name = "btnSearchSensor";
-            btnSearchSensor.Size = new Size(130, 25);
-            btnSearchSensor.TabIndex = 7;
-            btnSearchSensor.UseVisualStyleBackColor = true;
             btnSearchSensor.Click += new EventHandler(btnSearchSensor_Click);
-            // 
-            // btnConnect
-            // 
-            btnConnect.Location = new Point(222, 180);
-            btnConnect.Name = "btnConnect";
-            btnConnect.Size = new Size(130, 25);
-            btnConnect.TabIndex = 8;
-            btnConnect.UseVisualStyleBackColor = true;
             btnConnect.Click += new EventHandler(btnConnect_Click);
-            // 
-            // btnCancel
-            // 
-            btnCancel.DialogResult = DialogResult.Cancel;
-            btnCancel.Location = new Point(358, 180);
-            btnCancel.Name = "btnCancel";
-            btnCancel.Size = new Size(90, 25);
-            btnCancel.TabIndex = 9;
-            btnCancel.UseVisualStyleBackColor = true;
-            // 
-            // FrmNetworkConnection
-            // 
-            AcceptButton = btnConnect;
-            AutoScaleMode = AutoScaleMode.None;
-            CancelButton = btnCancel;
-            ClientSize = new Size(460, 217);
-            Controls.Add(lblDescription);
-            Controls.Add(lblNetworkCard);
-            Controls.Add(cmbNetworkCard);
-            Controls.Add(lblIpAddress);
-            Controls.Add(txtIpAddress);
-            Controls.Add(lblPortNo);
-            Controls.Add(nudPortNo);
-            Controls.Add(btnSearchSensor);
-            Controls.Add(btnConnect);
-            Controls.Add(btnCancel);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Name = "FrmNetworkConnection";
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            ((System.ComponentModel.ISupportInitialize)nudPortNo).EndInit();
-            ResumeLayout(false);
+            ConnectionUtils.LayOutConnectionForm(this, lblDescription, 60, new Control[,]
+                {
+                    { lblNetworkCard, cmbNetworkCard },
+                    { lblIpAddress, txtIpAddress },
+                    { lblPortNo, nudPortNo },
+                }, btnConnect, btnCancel, btnSearchSensor);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
@@ -94,14 +93,8 @@ namespace Keyence.AS.ImagerApplication.MainForm.Forms
             };
             int portNo = (int)nudPortNo.Value;
 
-            ConnectResult result = _connector.ConnectNetworkUndefine(MacAddress, setting, portNo);
-            ConnectionUtils.ShowConnectResult(result);
-            if (result.Succeeded)
-            {
-                _connector.SaveLocalNetworkInterfaceInfo();
-                ConnectionUtils.SaveDefaultConnectTarget(new ConnectTargetInfo { IPAddress = setting.IPAddress, PortNo = portNo });
-                DialogResult = DialogResult.OK;
-            }
+            ConnectionUtils.EndConnect(this, _connector, _connector.ConnectNetworkUndefine(MacAddress, setting, portNo),
+                new ConnectTargetInfo { IPAddress = setting.IPAddress, PortNo = portNo });
         }
 
         private void InitializeComponent()
@@ -118,71 +111,19 @@ namespace Keyence.AS.ImagerApplication.MainForm.Forms
             lblDefaultGateway = new Label();
             txtDefaultGateway = new IpAddressTextBox();
             lblPortNo = new Label();
-            nudPortNo = new NumericUpDown();
+            nudPortNo = new NumericUpDown { Maximum = ushort.MaxValue, Minimum = 1, Value = 1 };
             btnConnect = new Button();
             btnCancel = new Button();
-            ((System.ComponentModel.ISupportInitialize)nudPortNo).BeginInit();
-            SuspendLayout();
-
-            lblDescription.Location = new Point(12, 12);
-            lblDescription.Name = "lblDescription";
-            lblDescription.Size = new Size(436, 48);
-            lblDescription.TabIndex = 0;
-
-            // The rows below are a caption at x 12 and a value at x 158, 30 pixels apart.
-            Control[,] rows =
-            {
-                { lblModelName, lblModelNameValue },
-                { lblMacAddress, lblMacAddressValue },
-                { lblIpAddress, txtIpAddress },
-                { lblSubnetMask, txtSubnetMask },
-                { lblDefaultGateway, txtDefaultGateway },
-                { lblPortNo, nudPortNo },
-            };
-            for (int i = 0; i < rows.GetLength(0); i++)
-            {
-                rows[i, 0].Location = new Point(12, 72 + 30 * i);
-                rows[i, 0].Size = new Size(140, 20);
-                rows[i, 1].Location = new Point(158, 70 + 30 * i);
-                rows[i, 1].Size = new Size(rows[i, 1] is Label ? 290 : 102, 19);
-                rows[i, 0].TabIndex = 1 + 2 * i;
-                rows[i, 1].TabIndex = 2 + 2 * i;
-                Controls.Add(rows[i, 0]);
-                Controls.Add(rows[i, 1]);
-            }
-            nudPortNo.Maximum = ushort.MaxValue;
-            nudPortNo.Minimum = 1;
-            nudPortNo.Value = 1;
-
-            btnConnect.Location = new Point(222, 256);
-            btnConnect.Name = "btnConnect";
-            btnConnect.Size = new Size(130, 25);
-            btnConnect.TabIndex = 13;
-            btnConnect.UseVisualStyleBackColor = true;
             btnConnect.Click += new EventHandler(btnConnect_Click);
-
-            btnCancel.DialogResult = DialogResult.Cancel;
-            btnCancel.Location = new Point(358, 256);
-            btnCancel.Name = "btnCancel";
-            btnCancel.Size = new Size(90, 25);
-            btnCancel.TabIndex = 14;
-            btnCancel.UseVisualStyleBackColor = true;
-
-            AcceptButton = btnConnect;
-            AutoScaleMode = AutoScaleMode.None;
-            CancelButton = btnCancel;
-            ClientSize = new Size(460, 293);
-            Controls.Add(lblDescription);
-            Controls.Add(btnConnect);
-            Controls.Add(btnCancel);
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Name = "FrmNetworkSetting";
-            ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            ((System.ComponentModel.ISupportInitialize)nudPortNo).EndInit();
-            ResumeLayout(false);
+            ConnectionUtils.LayOutConnectionForm(this, lblDescription, 48, new Control[,]
+                {
+                    { lblModelName, lblModelNameValue },
+                    { lblMacAddress, lblMacAddressValue },
+                    { lblIpAddress, txtIpAddress },
+                    { lblSubnetMask, txtSubnetMask },
+                    { lblDefaultGateway, txtDefaultGateway },
+                    { lblPortNo, nudPortNo },
+                }, btnConnect, btnCancel);
         }
     }
 }

@@ -25,10 +25,12 @@ namespace Tests.Settings
             }
         }
 
-        /// <summary>Runs the job, answering each message box it shows with Yes or OK; any dialog still open after 20 s ends as Abort.</summary>
-        public static void Answering(Action job)
+        /// <summary>Runs the job, answering each message box it shows with Yes or OK and handing each other dialog once to
+        /// fill; any dialog still open after 20 s ends as Abort.</summary>
+        public static void Answering(Action job, Action<Form> fill = null)
         {
             var started = DateTime.Now;
+            var filled = new System.Collections.Generic.List<Form>();
             using (var timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
@@ -38,6 +40,11 @@ namespace Tests.Settings
                         if (form.GetType().Name == "MessageBoxForm")
                         {
                             form.DialogResult = form.Controls.OfType<Button>().Any(b => b.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK;
+                        }
+                        else if (fill != null && !filled.Contains(form))
+                        {
+                            filled.Add(form);
+                            fill(form);
                         }
                         else if ((DateTime.Now - started).TotalSeconds > 20)
                         {

@@ -4,6 +4,7 @@ using Keyence.AS.ImagerApplication.Factories;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.SystemSetting;
+using Keyence.AS.ImagerApplication.Views.SystemSetting.Forms;
 using Xunit;
 
 namespace Tests.Settings
@@ -43,6 +44,45 @@ namespace Tests.Settings
                     Assert.Equal("LINE 2", system.GetCameraName());
                     Assert.NotEqual(teCORRECT_SKEW_DIR.CORRECT_SKEW_DIR_OFF, install.GetTrapezoidDir());
                     Assert.True(install.GetWhiteBalanceState());
+                }
+            });
+        }
+    
+        [Fact]
+        public void FieldNetworkDialog_ChangingTheProtocolAsksForARestartAndHandsOnTheChoice()
+        {
+            SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
+            {
+                using (var dialog = FrmFieldNetworkSetting.CreateInstance(teFIELD_NETWORK_PROTOCOL.FIELD_NETWORK_PROTOCOL_DISABLE,
+                                                                          teFIELD_NETWORK_DATA_HANDSHAKE.FIELD_NETWORK_DATA_HANDSHAKE_DISABLE))
+                {
+                    dialog.Show();
+                    ((RadioButton)dialog.Controls.Find("rdbProtocolEthernetIP", true)[0]).Checked = true;
+                    SettingsSensor.Answering(() => Click(dialog, "btnOK"));
+
+                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                    Assert.True(dialog.CameraRebooting);
+                    Assert.Equal(teFIELD_NETWORK_PROTOCOL.FIELD_NETWORK_PROTOCOL_ETHERNET_IP, dialog.FieldNetworkProtocol);
+                }
+            });
+        }
+
+        [Fact]
+        public void NetworkChange_WithAnEmptyPartOfTheSubnetMask_IsRefused()
+        {
+            SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
+            {
+                using (var dialog = FrmNetworkSettingChange.CreateInstance())
+                {
+                    dialog.Show();
+                    var ok = (Button)dialog.Controls.Find("btnOk", true)[0];
+                    Assert.True(ok.Enabled);
+
+                    dialog.Controls.Find("txtSubnetMask", true)[0].Controls.Find("txtFourth", true)[0].Text = string.Empty;
+                    ok.PerformClick();
+
+                    Assert.False(ok.Enabled);
+                    Assert.Equal(DialogResult.None, dialog.DialogResult);
                 }
             });
         }

@@ -12,9 +12,15 @@ namespace Tests.Settings
     /// <summary>The detail setting form as the setting view opens it, its OK sending what was set to the sensor.</summary>
     public class DetailSettingTests
     {
+        /// <summary>Clicks the button on the tab it stands on, as the user does.</summary>
         private static void Click(Control form, string name)
         {
-            ((Button)form.Controls.Find(name, true)[0]).PerformClick();
+            var button = (Button)form.Controls.Find(name, true)[0];
+            for (var parent = button.Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent is TabPage page) { ((TabControl)page.Parent).SelectedTab = page; }
+            }
+            button.PerformClick();
         }
 
         [Fact]
@@ -83,6 +89,37 @@ namespace Tests.Settings
 
                     Assert.False(ok.Enabled);
                     Assert.Equal(DialogResult.None, dialog.DialogResult);
+                }
+            });
+        }
+    
+        [Fact]
+        public void TrapezoidCorrection_TheAngleSetInItsDialogIsKeptByTheSensor()
+        {
+            SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
+            {
+                int angle = 0;
+                using (var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1))
+                using (var form = FrmSystemSetting.CreateInstance(CameraVersion.CameraVersion1, false, panel))
+                {
+                    form.OwnerImagePanel = panel;
+                    form.Show();
+                    SettingsSensor.Answering(() => Click(form, "btnTrapezoidModify"), dialog =>
+                    {
+                        if (dialog is FrmTrapezoidModification)
+                        {
+                            var slider = (TrackBar)dialog.Controls.Find("tbVertical", true)[0];
+                            slider.Value = angle = slider.Maximum;
+                            Click(dialog, "btnOK");
+                        }
+                    });
+                    SettingsSensor.Answering(() => Click(form, "btnOk"));
+                }
+                using (var install = new InstallSettingAccessor())
+                {
+                    install.Load();
+                    Assert.NotEqual(0, angle);
+                    Assert.Equal(angle * 10, install.GetTrapezoidVertical());
                 }
             });
         }

@@ -24,7 +24,7 @@ namespace Tests.Settings
         }
 
         [Fact]
-        public void CameraNameAndCorrections_ReachTheSensorOnOk()
+        public void CameraNameAndTrapezoidCorrectionUse_ReachTheSensorOnOk()
         {
             SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
             {
@@ -38,7 +38,6 @@ namespace Tests.Settings
                         Click(dialog, "btnOK");
                     });
                     ((CheckBox)form.Controls.Find("chkTrapezoid", true)[0]).Checked = true;
-                    ((CheckBox)form.Controls.Find("chkWhiteBalance", true)[0]).Checked = true;
                     SettingsSensor.Answering(() => Click(form, "btnOk"));
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                 }
@@ -49,7 +48,6 @@ namespace Tests.Settings
                     install.Load();
                     Assert.Equal("LINE 2", system.GetCameraName());
                     Assert.NotEqual(teCORRECT_SKEW_DIR.CORRECT_SKEW_DIR_OFF, install.GetTrapezoidDir());
-                    Assert.True(install.GetWhiteBalanceState());
                 }
             });
         }
@@ -120,6 +118,42 @@ namespace Tests.Settings
                     install.Load();
                     Assert.NotEqual(0, angle);
                     Assert.Equal(angle * 10, install.GetTrapezoidVertical());
+                }
+            });
+        }
+    
+        [Fact]
+        public void WhiteBalance_AdjustedInItsDialogIsKeptByTheSensor()
+        {
+            SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
+            {
+                var before = new uint[3];
+                using (var install = new InstallSettingAccessor())
+                {
+                    install.Load();
+                    for (short c = 0; c < 3; c++) { before[c] = install.GetWhiteBalanceRGB(c); }
+                }
+                using (var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1))
+                using (var form = FrmSystemSetting.CreateInstance(CameraVersion.CameraVersion1, false, panel))
+                {
+                    form.OwnerImagePanel = panel;
+                    form.Show();
+                    ((CheckBox)form.Controls.Find("chkWhiteBalance", true)[0]).Checked = true;
+                    SettingsSensor.Answering(() => Click(form, "btnWhiteBalance"), dialog =>
+                    {
+                        if (dialog is FrmWhiteBalance)
+                        {
+                            Click(dialog, "btnExecWhiteBalance");
+                            Click(dialog, "btnOK");
+                        }
+                    });
+                    SettingsSensor.Answering(() => Click(form, "btnOk"));
+                }
+                using (var install = new InstallSettingAccessor())
+                {
+                    install.Load();
+                    Assert.True(install.GetWhiteBalanceState());
+                    Assert.NotEqual(before, new[] { install.GetWhiteBalanceRGB(0), install.GetWhiteBalanceRGB(1), install.GetWhiteBalanceRGB(2) });
                 }
             });
         }

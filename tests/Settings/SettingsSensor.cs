@@ -26,7 +26,7 @@ namespace Tests.Settings
         }
 
         /// <summary>Runs the job, answering each message box it shows with Yes or OK and handing each other dialog once to
-        /// fill; any dialog still open after 20 s ends as Abort.</summary>
+        /// fill (after the tick, so that the dialogs it opens are answered too); any dialog still open after 20 s ends as Abort.</summary>
         public static void Answering(Action job, Action<Form> fill = null)
         {
             var started = DateTime.Now;
@@ -44,7 +44,7 @@ namespace Tests.Settings
                         else if (fill != null && !filled.Contains(form))
                         {
                             filled.Add(form);
-                            fill(form);
+                            form.BeginInvoke(fill, form);
                         }
                         else if ((DateTime.Now - started).TotalSeconds > 20)
                         {

@@ -12,15 +12,20 @@ namespace Tests.Settings
     /// <summary>The detail setting form as the setting view opens it, its OK sending what was set to the sensor.</summary>
     public class DetailSettingTests
     {
-        /// <summary>Clicks the button on the tab it stands on, as the user does.</summary>
-        private static void Click(Control form, string name)
+        /// <summary>The control, on its tab shown as the user opens it.</summary>
+        private static Control Shown(Control form, string name)
         {
-            var button = (Button)form.Controls.Find(name, true)[0];
-            for (var parent = button.Parent; parent != null; parent = parent.Parent)
+            var control = form.Controls.Find(name, true)[0];
+            for (var parent = control.Parent; parent != null; parent = parent.Parent)
             {
                 if (parent is TabPage page) { ((TabControl)page.Parent).SelectedTab = page; }
             }
-            button.PerformClick();
+            return control;
+        }
+
+        private static void Click(Control form, string name)
+        {
+            ((Button)Shown(form, name)).PerformClick();
         }
 
         [Fact]
@@ -154,6 +159,34 @@ namespace Tests.Settings
                     install.Load();
                     Assert.True(install.GetWhiteBalanceState());
                     Assert.NotEqual(before, new[] { install.GetWhiteBalanceRGB(0), install.GetWhiteBalanceRGB(1), install.GetWhiteBalanceRGB(2) });
+                }
+            });
+        }
+    
+        [Fact]
+        public void InstallationShootingCondition_TheBrightnessSetBesideTheTrapezoidCorrectionIsKept()
+        {
+            SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
+            {
+                using (var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1))
+                using (var form = FrmSystemSetting.CreateInstance(CameraVersion.CameraVersion1, false, panel))
+                {
+                    form.OwnerImagePanel = panel;
+                    form.Show();
+                    SettingsSensor.Answering(() => Click(form, "btnTrapezoidModify"), dialog =>
+                    {
+                        if (dialog is FrmTrapezoidModification)
+                        {
+                            ((TrackBar)Shown(dialog, "tbBrightness")).Value = 70;
+                            Click(dialog, "btnOK");
+                        }
+                    });
+                    SettingsSensor.Answering(() => Click(form, "btnOk"));
+                }
+                using (var shooting = new ShootingConditionAccessor())
+                {
+                    shooting.Load();
+                    Assert.Equal(70, shooting.GetBrightLevel());
                 }
             });
         }

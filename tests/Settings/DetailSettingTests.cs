@@ -190,5 +190,40 @@ namespace Tests.Settings
                 }
             });
         }
+    
+        [Fact]
+        public void BackupThenRestore_SendsTheSavedProgramsBackToTheSensor()
+        {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "settings-backup.iva");
+            System.IO.File.Delete(file);
+            SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
+            {
+                LogicCtrl.avlcSetBankName(0, "LINE B");
+                using (var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1))
+                using (var form = FrmSystemSetting.CreateInstance(CameraVersion.CameraVersion1, false, panel))
+                {
+                    form.OwnerImagePanel = panel;
+                    form.Show();
+                    SettingsSensor.Answering(() => Click(form, "btnSaveSettings"), dialog =>
+                    {
+                        if (dialog is FrmBackUp) { Click(dialog, "btnExcute"); }
+                        else { SettingsSensor.ChooseFile(dialog, file); }
+                    });
+                    Assert.True(System.IO.File.Exists(file));
+
+                    LogicCtrl.avlcSetBankName(0, "OTHER");
+                    SettingsSensor.Answering(() => Click(form, "btnLoadSettings"), dialog =>
+                    {
+                        if (dialog is FrmSettingSend) { Click(dialog, "btnSend"); }
+                        else { SettingsSensor.ChooseFile(dialog, file); }
+                    });
+                }
+                using (var banks = new SelectBankAccessor())
+                {
+                    banks.Load();
+                    Assert.Equal("LINE B", banks.GetBankName(0));
+                }
+            });
+        }
     }
 }

@@ -56,5 +56,22 @@ namespace Tests.Settings
                 job();
             }
         }
+    
+        /// <summary>Types the path into a file dialog's name box and presses its Open or Save button.</summary>
+        public static void ChooseFile(Control dialog, string path)
+        {
+            foreach (Control control in dialog.Controls)
+            {
+                if (control.GetType() == typeof(ComboBox) && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                {
+                    control.Text = path;
+                }
+                ChooseFile(control, path);
+            }
+            foreach (var button in dialog.Controls.OfType<Button>().Where(b => b.Text == "Open" || b.Text == "Save"))
+            {
+                button.PerformClick();
+            }
+        }
     }
 }

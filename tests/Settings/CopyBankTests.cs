@@ -1,7 +1,5 @@
 using System.Windows.Forms;
-using Keyence.AS.ImagerApplication;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.ImagerApplication.MainForm;
 using Keyence.AS.ImagerApplication.Views.BankList.DataSource;
 using Keyence.AS.ImagerApplication.Views.BankList.Forms;
 using Xunit;
@@ -14,15 +12,10 @@ namespace Tests.Settings
         [Fact]
         public void CopyToAnEmptyProgram_MakesItAConfiguredCopyAndSelectsIt()
         {
-            LogicCtrl.avlcInitializeLogicCtrl();
-            LogicCtrl.avlcAutoConnect();
-            LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED);
-            LogicCtrl.avlcSetBankName(0, "LINE A");
-            using (var main = new MainWindow(Screen.PrimaryScreen))
-            using (var dialog = FrmCopyBank.CreateInstance(0))
+            SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
             {
-                Program.MainWindow = main;
-                try
+                LogicCtrl.avlcSetBankName(0, "LINE A");
+                using (var dialog = FrmCopyBank.CreateInstance(0))
                 {
                     dialog.Show();
                     var dest = (ComboBox)dialog.Controls.Find("cboDest", true)[0];
@@ -35,11 +28,7 @@ namespace Tests.Settings
 
                     Assert.Equal(3, dialog.SelectedDestIndex);
                 }
-                finally
-                {
-                    Program.MainWindow = null;
-                }
-            }
+            });
             using (var banks = new SelectBankAccessor())
             {
                 banks.Load();

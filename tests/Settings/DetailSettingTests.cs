@@ -28,24 +28,34 @@ namespace Tests.Settings
             ((Button)Shown(form, name)).PerformClick();
         }
 
+        /// <summary>Opens the detail setting form, lets the job work in it, and presses its OK.</summary>
+        private static void WithDetailSetting(System.Action<Form> job)
+        {
+            using (var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1))
+            using (var form = FrmSystemSetting.CreateInstance(CameraVersion.CameraVersion1, false, panel))
+            {
+                form.OwnerImagePanel = panel;
+                form.Show();
+                job(form);
+                SettingsSensor.Answering(() => Click(form, "btnOk"));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+        }
+
         [Fact]
         public void CameraNameAndTrapezoidCorrectionUse_ReachTheSensorOnOk()
         {
             SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
             {
-                using (var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1))
-                using (var form = FrmSystemSetting.CreateInstance(CameraVersion.CameraVersion1, false, panel))
+                WithDetailSetting(form =>
                 {
-                    form.Show();
                     SettingsSensor.Answering(() => Click(form, "btnCameraNameSetting"), dialog =>
                     {
                         dialog.Controls.Find("txtCameraName", true)[0].Text = "LINE 2";
                         Click(dialog, "btnOK");
                     });
                     ((CheckBox)form.Controls.Find("chkTrapezoid", true)[0]).Checked = true;
-                    SettingsSensor.Answering(() => Click(form, "btnOk"));
-                    Assert.Equal(DialogResult.OK, form.DialogResult);
-                }
+                });
                 using (var system = new CameraSystemSettingAccessor())
                 using (var install = new InstallSettingAccessor())
                 {
@@ -102,11 +112,8 @@ namespace Tests.Settings
             SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
             {
                 int angle = 0;
-                using (var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1))
-                using (var form = FrmSystemSetting.CreateInstance(CameraVersion.CameraVersion1, false, panel))
+                WithDetailSetting(form =>
                 {
-                    form.OwnerImagePanel = panel;
-                    form.Show();
                     SettingsSensor.Answering(() => Click(form, "btnTrapezoidModify"), dialog =>
                     {
                         if (dialog is FrmTrapezoidModification)
@@ -116,8 +123,7 @@ namespace Tests.Settings
                             Click(dialog, "btnOK");
                         }
                     });
-                    SettingsSensor.Answering(() => Click(form, "btnOk"));
-                }
+                });
                 using (var install = new InstallSettingAccessor())
                 {
                     install.Load();
@@ -138,11 +144,8 @@ namespace Tests.Settings
                     install.Load();
                     for (short c = 0; c < 3; c++) { before[c] = install.GetWhiteBalanceRGB(c); }
                 }
-                using (var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1))
-                using (var form = FrmSystemSetting.CreateInstance(CameraVersion.CameraVersion1, false, panel))
+                WithDetailSetting(form =>
                 {
-                    form.OwnerImagePanel = panel;
-                    form.Show();
                     ((CheckBox)form.Controls.Find("chkWhiteBalance", true)[0]).Checked = true;
                     SettingsSensor.Answering(() => Click(form, "btnWhiteBalance"), dialog =>
                     {
@@ -152,8 +155,7 @@ namespace Tests.Settings
                             Click(dialog, "btnOK");
                         }
                     });
-                    SettingsSensor.Answering(() => Click(form, "btnOk"));
-                }
+                });
                 using (var install = new InstallSettingAccessor())
                 {
                     install.Load();
@@ -168,11 +170,8 @@ namespace Tests.Settings
         {
             SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
             {
-                using (var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1))
-                using (var form = FrmSystemSetting.CreateInstance(CameraVersion.CameraVersion1, false, panel))
+                WithDetailSetting(form =>
                 {
-                    form.OwnerImagePanel = panel;
-                    form.Show();
                     SettingsSensor.Answering(() => Click(form, "btnTrapezoidModify"), dialog =>
                     {
                         if (dialog is FrmTrapezoidModification)
@@ -181,8 +180,7 @@ namespace Tests.Settings
                             Click(dialog, "btnOK");
                         }
                     });
-                    SettingsSensor.Answering(() => Click(form, "btnOk"));
-                }
+                });
                 using (var shooting = new ShootingConditionAccessor())
                 {
                     shooting.Load();
@@ -199,11 +197,8 @@ namespace Tests.Settings
             SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
             {
                 LogicCtrl.avlcSetBankName(0, "LINE B");
-                using (var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1))
-                using (var form = FrmSystemSetting.CreateInstance(CameraVersion.CameraVersion1, false, panel))
+                WithDetailSetting(form =>
                 {
-                    form.OwnerImagePanel = panel;
-                    form.Show();
                     SettingsSensor.Answering(() => Click(form, "btnSaveSettings"), dialog =>
                     {
                         if (dialog is FrmBackUp) { Click(dialog, "btnExcute"); }
@@ -217,7 +212,7 @@ namespace Tests.Settings
                         if (dialog is FrmSettingSend) { Click(dialog, "btnSend"); }
                         else { SettingsSensor.ChooseFile(dialog, file); }
                     });
-                }
+                });
                 using (var banks = new SelectBankAccessor())
                 {
                     banks.Load();

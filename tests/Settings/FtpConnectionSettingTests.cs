@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Keyence.AS.ImagerApplication;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.ImagerApplication.MainForm;
 using Keyence.AS.ImagerApplication.Views.SystemSetting.Forms;
 using Xunit;
 
@@ -51,58 +49,38 @@ namespace Tests.Settings
         [Fact]
         public void ServerSetByTheDialog_IsShownAgainFromTheSensor()
         {
-            LogicCtrl.avlcInitializeLogicCtrl();
-            LogicCtrl.avlcAutoConnect();
-            using (var main = new MainWindow(Screen.PrimaryScreen))
+            SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
             {
-                Program.MainWindow = main;
-                try
+                var setting = SensorSetting();
+                Assert.Equal(DialogResult.OK, Edit(setting, dialog =>
                 {
-                    var setting = SensorSetting();
-                    Assert.Equal(DialogResult.OK, Edit(setting, dialog =>
-                    {
-                        string[] address = { "192", "168", "0", "50" };
-                        for (int i = 0; i < address.Length; i++) { Type(dialog, AddressBoxes[i], address[i]); }
-                        Type(dialog, "txtPortNo", "2121");
-                        Type(dialog, "txtUserName", "line1");
-                    }));
-                    LogicCtrl.avlcSetFtpSetting(true, setting);
+                    string[] address = { "192", "168", "0", "50" };
+                    for (int i = 0; i < address.Length; i++) { Type(dialog, AddressBoxes[i], address[i]); }
+                    Type(dialog, "txtPortNo", "2121");
+                    Type(dialog, "txtUserName", "line1");
+                }));
+                LogicCtrl.avlcSetFtpSetting(true, setting);
 
-                    var stored = SensorSetting();
-                    Assert.Equal(2121, stored.sConnection.wPortNo);
-                    Assert.Equal("192.168.0.50", ShownAddress(stored));
-                }
-                finally
-                {
-                    Program.MainWindow = null;
-                }
-            }
+                var stored = SensorSetting();
+                Assert.Equal(2121, stored.sConnection.wPortNo);
+                Assert.Equal("192.168.0.50", ShownAddress(stored));
+            });
         }
 
         [Fact]
         public void ServerAddressWithAnEmptyPart_IsRefusedAndTheSettingKept()
         {
-            LogicCtrl.avlcInitializeLogicCtrl();
-            LogicCtrl.avlcAutoConnect();
-            using (var main = new MainWindow(Screen.PrimaryScreen))
+            SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
             {
-                Program.MainWindow = main;
-                try
+                var setting = SensorSetting();
+                Assert.NotEqual(DialogResult.OK, Edit(setting, dialog =>
                 {
-                    var setting = SensorSetting();
-                    Assert.NotEqual(DialogResult.OK, Edit(setting, dialog =>
-                    {
-                        Type(dialog, "txtFirst", "10");
-                        Type(dialog, "txtFourth", string.Empty);
-                        Type(dialog, "txtPortNo", "21");
-                    }));
-                    Assert.Equal(0, setting.sConnection.wPortNo);
-                }
-                finally
-                {
-                    Program.MainWindow = null;
-                }
-            }
+                    Type(dialog, "txtFirst", "10");
+                    Type(dialog, "txtFourth", string.Empty);
+                    Type(dialog, "txtPortNo", "21");
+                }));
+                Assert.Equal(0, setting.sConnection.wPortNo);
+            });
         }
     }
 }

@@ -89,7 +89,8 @@ internal static class Sensor {
       Put("g/JiguVersion", "1.0.0");
       Put("g/UpdateVersion", "1.0.0");
       Put("g/CurrentVersion", "1.0.0");
-      Put("g/ColorType", (int)teCMOS_TYPE.CMOS_COLOR);
+      // A colour sensor; the environment variable SENSOR_STANDIN_CMOS=mono gives a monochrome one.
+      Put("g/ColorType", (int)(Environment.GetEnvironmentVariable("SENSOR_STANDIN_CMOS") == "mono" ? teCMOS_TYPE.CMOS_MONO : teCMOS_TYPE.CMOS_COLOR));
       Put("g/Enabled", true);
       Put("g/PortNo", (ushort)8500);
       Put("g/DefaultPortNo", (ushort)8500);

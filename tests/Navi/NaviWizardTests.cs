@@ -110,6 +110,14 @@ namespace Tests.Navi
             return tool;
         }
 
+        /// <summary>The output step's extension tab, then its first logic's editor.</summary>
+        private static void OpenLogic1(NaviView navi)
+        {
+            var logic1 = Find<Button>(navi, "btnLogic1");
+            Find<TabControl>(navi, "tabControl").SelectedTab = Find<TabPage>(navi, "tabExtention");
+            logic1.PerformClick();
+        }
+
         private static void NextStep(NaviView navi, int steps)
         {
             for (int i = 0; i < steps; i++) { Find<Button>(navi, "btnNext").PerformClick(); }
@@ -169,6 +177,33 @@ namespace Tests.Navi
         }
 
         [Fact]
+        public void ALogicCombinedInTheOutputStep_ReachesTheSensor_AndIsShownWhenItsEditorOpensAgain()
+        {
+            PrepareMasterAndTool();
+            InWizard(navi =>
+            {
+                NextStep(navi, 3);
+                OpenLogic1(navi);
+                Find<RadioButton>(navi, "rdbOr").Checked = true;
+                Find<Button>(navi, "btnOK").PerformClick();
+            });
+
+            using (var logic = new LogicOutputAccessor())
+            {
+                logic.SetIndex(0);
+                logic.Load();
+                Assert.Equal(teLOGIC_OPERATOR.LOGIC_OPERATOR_OR, logic.GetSetting().eOperator);
+            }
+
+            InWizard(navi =>
+            {
+                NextStep(navi, 3);
+                OpenLogic1(navi);
+                Assert.True(Find<RadioButton>(navi, "rdbOr").Checked);
+            });
+        }
+
+        [Fact]
         public void EditingACountTool_StoresItsAreaShapeAndItsSearchPrecisionEachFromItsOwnButtons()
         {
             short count = PrepareMasterAndTool(teVSA_KIND.VSA_KIND_COUNT);
@@ -189,6 +224,41 @@ namespace Tests.Navi
                 tool.Load();
                 Assert.Equal(teVECTORAREAITEM.VECTORAREAITEM_CIRCLE, tool.GetVectorType());
                 Assert.Equal(teSHAPESEARCHPRECISION.SHAPESEARCHPRECISION_PRECISE, tool.GetSearchPrecision());
+            }
+        }
+
+        [Fact]
+        public void OnAMonochromeSensor_TheAreaToolIsEditedAndTestedThroughItsMonochromeSettings()
+        {
+            Environment.SetEnvironmentVariable("SENSOR_STANDIN_CMOS", "mono");
+            try
+            {
+                LogicCtrl.avlcInitializeLogicCtrl();
+                LogicCtrl.avlcAutoConnect();
+                LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED);
+                short area = PrepareMasterAndTool(teVSA_KIND.VSA_KIND_MONOCHROME_AREA);
+                InWizard(navi =>
+                {
+                    NextStep(navi, 2);
+                    Find<Button>(navi, "btnEdit").PerformClick();
+                    Application.DoEvents();
+                    Find<CheckBox>(navi, "chkLimitUpper").Checked = true;
+                    Find<Button>(navi, "btnTest").PerformClick();
+                    Assert.Equal(teCAMERA_STATES.CAMERA_STATE_SETTING_TESTRUN, SensorState());
+                    Find<Button>(navi, "btnOKScore").PerformClick();
+                    Find<Button>(navi, "btnOK").PerformClick();
+                });
+
+                using (var tool = new MonoAreaVsaAccessor())
+                {
+                    tool.SetIndex(area);
+                    tool.Load();
+                    Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200, tool.GetHiThresholdType());
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SENSOR_STANDIN_CMOS", null);
             }
         }
 

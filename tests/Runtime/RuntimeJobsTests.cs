@@ -17,6 +17,7 @@ using Keyence.AS.ImagerApplication.Views.Simulator.Controls;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.States;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
+using Keyence.AS.ImagerApplication.Views.JudgementAdjust;
 using Keyence.AS.ImagerApplication.Views.JudgementAdjust.Controls;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.DataSource;
@@ -155,6 +156,35 @@ namespace Tests.Runtime
                 var bars = ((AsHistogramControl)histogram.Controls.Find("ctlHistogram", true)[0]).DataArray;
                 Assert.Equal(6, bars.Sum(b => (int)b));
                 histogram.Destruct();
+            }
+        }
+
+        [Fact]
+        public void JudgementAdjust_MovingTheActiveToolsScoreBar_SetsItsThresholdOnTheSensor()
+        {
+            // As the setting view opens the judgement adjustment.
+            LogicCtrl.avlcSetDrawMode(teDRAW_MODE.DRAW_MODE_TEST_RUNNING);
+            LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_SETTING_THRESHOLD);
+            var view = new JudgementAdjustView(CameraVersion.CameraVersion1, false);
+            try
+            {
+                view.Show();
+                Application.DoEvents();
+                var bar = (AsJudgeTrackBar)view.Controls.Find("jtbScore", true)[0];
+                bar.JudgmentLowerValue = 80;
+                typeof(AsTrackBar).GetMethod("NotifyThumbValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(bar, new object[] { bar, new AsTrackBar.AsTrackBarEventArgs(0, 80) });
+
+                using (var shape = new ShapeVsaAccessor())
+                {
+                    shape.SetIndex(_shape);
+                    shape.Load();
+                    Assert.Equal(80, shape.GetScore());
+                }
+            }
+            finally
+            {
+                view.Hide();
             }
         }
 

@@ -679,6 +679,12 @@ internal static class Sensor {
     }
   }
 
+  /// <summary>The red, green and blue (0-255) of the RGB565 pixel at byte i of a colour picture's pixels.</summary>
+  private static void Rgb(byte[] px, int i, out int r, out int g, out int b) {
+    int v = px[i] | (px[i + 1] << 8);
+    r = ((v >> 11) & 0x1F) << 3; g = ((v >> 5) & 0x3F) << 2; b = (v & 0x1F) << 3;
+  }
+
   /// <summary>Writes a picture in the stand-ins' .ivp layout (stubs/README.md).</summary>
   public static void WriteIvp(string path, int seedValue, bool color) {
     byte[] px = Pixels(seedValue, color, Width, Height);
@@ -689,10 +695,10 @@ internal static class Sensor {
       w.Write(color ? 3 : 1);
       if (!color) { w.Write(px); return; }
       for (int i = 0; i < px.Length; i += 2) {
-        int v = px[i] | (px[i + 1] << 8);
-        w.Write((byte)((v & 0x1F) << 3));
-        w.Write((byte)(((v >> 5) & 0x3F) << 2));
-        w.Write((byte)(((v >> 11) & 0x1F) << 3));
+        Rgb(px, i, out int r, out int g, out int b);
+        w.Write((byte)b);
+        w.Write((byte)g);
+        w.Write((byte)r);
       }
     }
   }
@@ -731,8 +737,7 @@ internal static class Sensor {
       for (int x = 0; x < Width; x++) {
         int r, g, b;
         if (color) {
-          int v = px[(y * Width + x) * 2] | (px[(y * Width + x) * 2 + 1] << 8);
-          r = ((v >> 11) & 0x1F) << 3; g = ((v >> 5) & 0x3F) << 2; b = (v & 0x1F) << 3;
+          Rgb(px, (y * Width + x) * 2, out r, out g, out b);
         } else {
           r = g = b = px[y * Width + x];
         }
@@ -1212,10 +1217,8 @@ internal static class Sensor {
     byte[] px = Pixels(s == 0 ? Shoot() : s, true, Width, Height);
     long[] sum = new long[3];
     for (int i = 0; i + 1 < px.Length; i += 2) {
-      int v = px[i] | (px[i + 1] << 8);
-      sum[0] += ((v >> 11) & 0x1F) << 3;
-      sum[1] += ((v >> 5) & 0x3F) << 2;
-      sum[2] += (v & 0x1F) << 3;
+      Rgb(px, i, out int r, out int g, out int b);
+      sum[0] += r; sum[1] += g; sum[2] += b;
     }
     Put("g/WhiteBalanceEnabled", true);
     for (int c = 0; c < 3; c++) { Put("g/WhiteBalanceRGB#" + c, (uint)(sum[c] == 0 ? 100 : sum[1] * 100 / sum[c])); }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication;
 using Keyence.AS.ImagerApplication.Factories;
@@ -20,8 +21,8 @@ namespace Tests.Navi
             return (T)root.Controls.Find(name, true)[0];
         }
 
-        /// <summary>Opens the wizard as the setting view does (bank settings read and backed up first) and runs the job in it.</summary>
-        private static void InWizard(Action<NaviView> job)
+        /// <summary>Opens the wizard as the setting view does (bank settings read and backed up first), of the size given, and runs the job in it.</summary>
+        internal static void InWizard(Action<NaviView> job, Size? size = null)
         {
             using (var main = new MainWindow(Screen.PrimaryScreen))
             {
@@ -32,6 +33,7 @@ namespace Tests.Navi
                     LogicCtrl.avlcBackupBankSetting();
                     using (NaviView navi = NaviView.CreateInstance(CameraVersion.CameraVersion1))
                     {
+                        if (size.HasValue) { navi.Size = size.Value; }
                         navi.Show();
                         Application.DoEvents();
                         job(navi);
@@ -47,7 +49,12 @@ namespace Tests.Navi
 
         public NaviWizardTests()
         {
-            // The culture and its font as the program sets them at start.
+            ConnectInSetting();
+        }
+
+        /// <summary>The culture and its font as the program sets them at start; the sensor connected, in setting mode.</summary>
+        internal static void ConnectInSetting()
+        {
             CultureManager.SetCurrentCulture(CultureManager.LanguageLcid);
             FontManager.CreateCultureFont();
             LogicCtrl.avlcInitializeLogicCtrl();
@@ -98,7 +105,7 @@ namespace Tests.Navi
         }
 
         /// <summary>A program with a master picture and a tool of the kind, the tool active: the wizard's later steps open.</summary>
-        private static short PrepareMasterAndTool(teVSA_KIND kind = teVSA_KIND.VSA_KIND_SHAPE)
+        internal static short PrepareMasterAndTool(teVSA_KIND kind = teVSA_KIND.VSA_KIND_SHAPE)
         {
             LogicCtrl.avlcSendTrigger();
             new SetMasterCommand(_ => true).Execute(new NaviShootData { PictureType = MasterSourceType.PictureLog, PictureIndex = 0 });
@@ -118,7 +125,7 @@ namespace Tests.Navi
             logic1.PerformClick();
         }
 
-        private static void NextStep(NaviView navi, int steps)
+        internal static void NextStep(NaviView navi, int steps)
         {
             for (int i = 0; i < steps; i++) { Find<Button>(navi, "btnNext").PerformClick(); }
             Application.DoEvents();

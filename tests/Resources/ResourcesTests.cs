@@ -4,17 +4,11 @@ using System.IO;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using Keyence.AS.ImagerApplication;
-using Keyence.AS.ImagerApplication.Factories;
+using Tests.Navi;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
-using Keyence.AS.ImagerApplication.MainForm;
 using Keyence.AS.ImagerApplication.MainForm.Controls;
 using Keyence.AS.ImagerApplication.Views.BankList.DataSource;
 using Keyence.AS.ImagerApplication.Views.Common.Controls;
-using Keyence.AS.ImagerApplication.Views.Navi;
-using Keyence.AS.ImagerApplication.Views.Navi.Commands;
-using Keyence.AS.ImagerApplication.Views.Navi.Controls;
-using Keyence.AS.ImagerApplication.Views.Navi.DataSource;
 using Keyence.AS.ImagerApplication.Properties;
 using AppResources = Keyence.AS.ImagerApplication.Properties.Resources;
 using Xunit;
@@ -78,49 +72,21 @@ namespace Tests.Resources
         public void ToolEditorLaidOutFromItsResources_KeepsOkAndCancelInTheWizardsColumn()
         {
             // The column the wizard gives a tool's editor in a 960x720 main window; the editor fills it.
-            CultureManager.SetCurrentCulture(CultureManager.LanguageLcid);
-            FontManager.CreateCultureFont();
-            LogicCtrl.avlcInitializeLogicCtrl();
-            LogicCtrl.avlcAutoConnect();
-            Program.LoadGuiVersion();
-            LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED);
-            LogicCtrl.avlcSendTrigger();
-            new SetMasterCommand(_ => true).Execute(new NaviShootData { PictureType = MasterSourceType.PictureLog, PictureIndex = 0 });
-            short tool = -1;
-            var add = new AddVsaCommand(teVSA_KIND.VSA_KIND_SHAPE, _ => true);
-            add.CommandCompleted += (s, e) => tool = (short)e.Result;
-            add.Execute(null);
-            new SetActiveVsaCommand(_ => true).Execute(tool);
-
-            using (var main = new MainWindow(Screen.PrimaryScreen))
+            NaviWizardTests.ConnectInSetting();
+            NaviWizardTests.PrepareMasterAndTool();
+            NaviWizardTests.InWizard(navi =>
             {
-                Program.MainWindow = main;
-                try
+                // On its tool step with the tool's editor open.
+                NaviWizardTests.NextStep(navi, 2);
+                ((Button)navi.Controls.Find("btnEdit", true)[0]).PerformClick();
+                Application.DoEvents();
+                foreach (string name in new[] { "btnOK", "btnCancel" })
                 {
-                    LogicCtrl.avlcGetBankSetting();
-                    LogicCtrl.avlcBackupBankSetting();
-                    using (NaviView navi = NaviView.CreateInstance(CameraVersion.CameraVersion1))
-                    {
-                        // The wizard as large as a 960x720 main window, on its tool step with the tool's editor open.
-                        navi.Size = new Size(960, 720);
-                        navi.Show();
-                        Application.DoEvents();
-                        for (int step = 0; step < 2; step++) { ((Button)navi.Controls.Find("btnNext", true)[0]).PerformClick(); }
-                        ((Button)navi.Controls.Find("btnEdit", true)[0]).PerformClick();
-                        Application.DoEvents();
-                        foreach (string name in new[] { "btnOK", "btnCancel" })
-                        {
-                            Control button = navi.Controls.Find(name, true)[0];
-                            Rectangle shown = navi.RectangleToClient(button.RectangleToScreen(button.ClientRectangle));
-                            Assert.True(button.Visible && navi.ClientRectangle.Contains(shown), name + " at " + shown);
-                        }
-                    }
+                    Control button = navi.Controls.Find(name, true)[0];
+                    Rectangle shown = navi.RectangleToClient(button.RectangleToScreen(button.ClientRectangle));
+                    Assert.True(button.Visible && navi.ClientRectangle.Contains(shown), name + " at " + shown);
                 }
-                finally
-                {
-                    Program.MainWindow = null;
-                }
-            }
+            }, new Size(960, 720));
         }
     }
 }

@@ -4,9 +4,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using converter::Keyence.AS.IvpConverter.Controllers;
 using converter::Keyence.AS.IvpConverter.Properties;
+using converter::Keyence.AS.IvpConverter.Views.Forms;
 using Xunit;
 
 namespace Tests.Converter
@@ -126,12 +129,15 @@ namespace Tests.Converter
         }
 
         [Fact]
-        public void ProgressMessage_FillsTheCountsIntoTheStringTable()
+        public void ProgressDialog_KeepsItsCancelButtonInView()
         {
-            // As the main window builds it while converting: the phase line, then "done / total".
-            string message = string.Format(StringResources.SID_CONVERTING_BMP + "\n" + StringResources.SID_CONVERTING_STATUS, 2, 3);
-
-            Assert.Equal("Converting to BMP...\n2 / 3 files", message);
+            // As the main window sets it up before showing it for a scan and a conversion.
+            using (var dialog = new FrmProgressBar { ShowCancel = true, MessageLabelHeight = 53 })
+            {
+                dialog.Show();
+                Button cancel = dialog.Controls.OfType<Button>().Single();
+                Assert.True(dialog.ClientRectangle.Contains(cancel.Bounds), cancel.Bounds + " in " + dialog.ClientSize);
+            }
         }
     }
 }

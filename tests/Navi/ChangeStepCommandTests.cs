@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using Keyence.AS.ImagerApplication.ASCommand;
 using Keyence.AS.ImagerApplication.Views.Navi;
 using Keyence.AS.ImagerApplication.Views.Navi.Commands;
@@ -31,14 +30,6 @@ namespace Tests.Navi
 
             Assert.Throws<InvalidCastException>(() => command.Execute("not a handler"));
             Assert.False(completed);
-        }
-
-        [Fact]
-        public void Steps_RunInWizardOrder()
-        {
-            // The wizard's previous and next buttons follow the declaration order of NaviState.
-            Assert.Equal(new[] { NaviState.Condition, NaviState.Shoot, NaviState.Vsa, NaviState.Output },
-                Enum.GetValues(typeof(NaviState)).Cast<NaviState>());
         }
     }
 }

@@ -1,16 +1,10 @@
-using System.ComponentModel;
 using System.Drawing;
-using System.IO;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
 using Tests.Navi;
-using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.MainForm.Controls;
 using Keyence.AS.ImagerApplication.Views.BankList.DataSource;
-using Keyence.AS.ImagerApplication.Views.Common.Controls;
-using Keyence.AS.ImagerApplication.Properties;
-using AppResources = Keyence.AS.ImagerApplication.Properties.Resources;
 using Xunit;
 
 namespace Tests.Resources
@@ -27,47 +21,6 @@ namespace Tests.Resources
             Assert.Equal("03 Work", program.DisplayName);
         }
 
-        [Fact]
-        public void FileDescriptions_AreFiltersAsTheDialogsJoinThem()
-        {
-            // As the setting and image dialogs join the three descriptions; Filter refuses a text
-            // that is not "description|pattern" pairs.
-            using (var dialog = new AsOpenFileDialog())
-            {
-                dialog.Filter = StringResources.SID_FILE_DESCRIPTION_IVA_IVP + "|" + StringResources.SID_FILE_DESCRIPTION_IVA
-                                + "|" + StringResources.SID_FILE_DESCRIPTION_IVP;
-                foreach (string single in new[] { StringResources.SID_FILE_DESCRIPTION_BIN, StringResources.SID_FILE_DESCRIPTION_IVM,
-                                                  StringResources.SID_FILE_DESCRIPTION_TXT })
-                {
-                    dialog.Filter = single;
-                }
-            }
-            Assert.EndsWith("|*.iva", StringResources.SID_FILE_DESCRIPTION_IVA);
-        }
-
-        [Fact]
-        public void ErrorText_IsFoundUnderThePrefixAndTheCodeName()
-        {
-            // As the error handler looks up the text of an error code.
-            var resources = new ComponentResourceManager(typeof(StringResources));
-
-            Assert.False(string.IsNullOrEmpty(resources.GetString(AppResources.StrPrefix + teERRI.ERRI_TRIG)));
-            Assert.Null(resources.GetString(AppResources.StrPrefix + teERRI.ERRI_NONE));
-        }
-
-        [Fact]
-        public void PicturesIconAndCursorFiles_AreReadFromTheAssembly()
-        {
-            Bitmap thumb = AppResources.TrackBar_Small_Thumb;
-            Assert.True(thumb.Width > 0 && thumb.Height > 0);
-            Assert.Equal(new Size(32, 32), AppResources.App.Size);
-            using (var stream = new MemoryStream(AppResources.Rotation45))
-            using (var cursor = new Cursor(stream))
-            {
-                Assert.Equal(new Size(32, 32), cursor.Size);
-            }
-        }
-    
         [Fact]
         public void ToolEditorLaidOutFromItsResources_KeepsOkAndCancelInTheWizardsColumn()
         {

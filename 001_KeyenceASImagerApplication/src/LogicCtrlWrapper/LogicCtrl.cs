@@ -2235,20 +2235,6 @@ public class LogicCtrl {
   /// The tool index that stands for "no active tool" (the 255 that VsaSettingView also tests).
   /// </summary>
   public readonly static int NO_VSA = LogicCtrlPINVOKE.NO_VSA_get();
-
-  /// <summary>
-  /// Named by the main window's usings; no caller reads a value of it yet.
-  /// </summary>
-  public enum TriggerSettingMode {
-  }
-}
-
-/// <summary>
-/// Named by the main window's usings; no caller reads a value of it yet.
-/// </summary>
-public static class teProgramList {
-  public enum IdCode {
-  }
 }
 
 }

@@ -18,7 +18,6 @@ using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;
 using Keyence.AS.ImagerApplication.Views.Common.Interfaces;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
-using CommonAction = Keyence.AS.ImagerApplication.Views.Common.Actions;
 
 
 #endregion

@@ -12,8 +12,6 @@ using Keyence.AS.ImagerApplication.Views.Common.Interfaces;
 using Keyence.AS.ImagerApplication.Views.Setting;
 using Keyence.AS.ImagerApplication.Views.Running;
 using Keyence.AS.ImagerApplication.Views.Common.Forms;
-using TriggerSettingMode = Keyence.AS.ImagerApplication.LogicCtrlWrapper.LogicCtrl.TriggerSettingMode;
-using IdCode = Keyence.AS.ImagerApplication.LogicCtrlWrapper.teProgramList.IdCode;
 using System.Collections.Generic;
 using Keyence.AS.ImagerApplication.Controllers;
 using Keyence.AS.ImagerApplication.Exceptions;

@@ -15,6 +15,7 @@ namespace Keyence.AS.IvpConverter.Views.Forms
         private readonly Label lblMessage = new Label();
         private readonly ProgressBar progressBar = new ProgressBar();
         private readonly Button btnCancel = new Button();
+        private bool showCancel;
 
         /// <summary>
         /// Raised when the cancel button is pushed.
@@ -66,8 +67,8 @@ namespace Keyence.AS.IvpConverter.Views.Forms
 
         public bool ShowCancel
         {
-            get { return btnCancel.Visible; }
-            set { btnCancel.Visible = value; Relayout(); }
+            get { return showCancel; }
+            set { showCancel = btnCancel.Visible = value; Relayout(); }
         }
 
         public bool EnableCancel
@@ -88,7 +89,7 @@ namespace Keyence.AS.IvpConverter.Views.Forms
         {
             progressBar.SetBounds(12, lblMessage.Bottom + 6, 320, 18);
             btnCancel.Location = new Point(257, progressBar.Bottom + 10);
-            ClientSize = new Size(344, (btnCancel.Visible ? btnCancel.Bottom : progressBar.Bottom) + 12);
+            ClientSize = new Size(344, (showCancel ? btnCancel.Bottom : progressBar.Bottom) + 12);
         }
     }
 }

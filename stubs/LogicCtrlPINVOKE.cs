@@ -166,7 +166,7 @@ internal static class LogicCtrlPINVOKE {
   public static string CameraSystemInfoAccessor_GetBootVersion(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "BootVersion");
   public static IntPtr CameraSystemInfoAccessor_GetCameraName(HandleRef swigCPtr) => Sensor.Text(swigCPtr, "CameraName");
   public static string CameraSystemInfoAccessor_GetFpgaVersion(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "FpgaVersion");
-  public static IntPtr CameraSystemInfoAccessor_GetIpAddress(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "IpAddress");
+  public static IntPtr CameraSystemInfoAccessor_GetIpAddress(HandleRef swigCPtr) => Sensor.NetworkAddress();
   public static string CameraSystemInfoAccessor_GetJiguVersion(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "JiguVersion");
   public static IntPtr CameraSystemInfoAccessor_GetMacAddress(HandleRef swigCPtr) => Sensor.Struct(swigCPtr, "MacAddress");
   public static string CameraSystemInfoAccessor_GetModelName(HandleRef swigCPtr) => Sensor.Get<string>(swigCPtr, "ModelName");
@@ -946,8 +946,8 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcAdjustSearchArea__SWIG_1(int eType) { Sensor.Put("g/SearchAreaAdjust", eType); Sensor.Post(teUSER_MESSAGES.UM_CHANGED_SEARCH_AREA); return Sensor.OK; }
   public static int avlcAllDeleteVsaAreaMask(short nVsaNo) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@ExistEraser", false); return Sensor.OK; }
   public static int avlcAutoBrightnessAdjust() { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "BrightLevel"), (ushort)50); Sensor.Post(teUSER_MESSAGES.UM_AUTO_BRIGHTNESS_ADJUST_FINISHED); return Sensor.OK; }
-  public static int avlcAutoConnect__SWIG_0(int eConnect, HandleRef pTarget, HandleRef pMonitorSetting) { Sensor.Connect(pTarget); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
-  public static int avlcAutoConnect__SWIG_1(int eConnect, HandleRef pTarget) { Sensor.Connect(pTarget); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
+  public static int avlcAutoConnect__SWIG_0(int eConnect, HandleRef pTarget, HandleRef pMonitorSetting) => Sensor.AutoConnect(eConnect, pTarget);
+  public static int avlcAutoConnect__SWIG_1(int eConnect, HandleRef pTarget) => Sensor.AutoConnect(eConnect, pTarget);
   public static int avlcAutoConnect__SWIG_2(int eConnect) { Sensor.Connect(new HandleRef(null, IntPtr.Zero)); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
   public static int avlcAutoConnect__SWIG_3() { Sensor.Connect(new HandleRef(null, IntPtr.Zero)); Sensor.Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED); return Sensor.OK; }
   public static int avlcAutoFocus() { Sensor.Post(teUSER_MESSAGES.UM_AUTO_FOCUS_FINISHED, (int)Sensor.AutoFocus()); return Sensor.OK; }
@@ -987,18 +987,18 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcCheckCameraNameForProfinet(string pwcName, ref bool pbResult) { pbResult = !string.IsNullOrEmpty(pwcName); return Sensor.OK; }
   public static int avlcCheckExtractArea(ref bool pbNotZero) { pbNotZero = true; return Sensor.OK; }
   public static int avlcCheckFileName(string pwcFileName, ref bool pbCheck) { pbCheck = !string.IsNullOrEmpty(pwcFileName) && pwcFileName.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) < 0; return Sensor.OK; }
-  public static int avlcCheckFtpAddr(HandleRef sAddr, ushort wPortNo, ref teCHECK_FTP_ADDR_RESULTS peResult) { peResult = default(teCHECK_FTP_ADDR_RESULTS); return Sensor.OK; }
+  public static int avlcCheckFtpAddr(HandleRef sAddr, ushort wPortNo, ref teCHECK_FTP_ADDR_RESULTS peResult) { peResult = Sensor.CheckFtpAddress(sAddr.Handle, wPortNo); return Sensor.OK; }
   public static int avlcCheckFtpDirectory(string pwcDirectory, ref bool pbResult) { pbResult = pwcDirectory != null && pwcDirectory.IndexOfAny(System.IO.Path.GetInvalidPathChars()) < 0; return Sensor.OK; }
   public static int avlcCheckFtpTransfer(ref ushort pnCount) { pnCount = 0; return Sensor.OK; }
   public static int avlcCheckImageFile(string pwcPath, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) { int w, h, bpp; peErr = Sensor.ReadIvp(pwcPath, out w, out h, out bpp) ? teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_NONE : teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_READ; return Sensor.OK; }
   public static int avlcCheckIvaFile(string pwcPath, bool bCheckImageLog, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) { peErr = Sensor.IsSensorFile(Sensor.ReadFile(pwcPath)) ? teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_NONE : teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_READ; return Sensor.OK; }
   public static int avlcCheckNetworkParameterForProfinet(HandleRef sSetting, ref tePROFINET_NETWORK_CHECK_RESULTS peResult) { peResult = default(tePROFINET_NETWORK_CHECK_RESULTS); return Sensor.OK; }
-  public static int avlcCheckNetworkParameter__SWIG_0(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget, HandleRef pMonitorSetting, HandleRef pSettingVersion) { Sensor.Post(teUSER_MESSAGES.UM_CHECK_NETWORK_PARAMETER_FINISHED); return Sensor.OK; }
-  public static int avlcCheckNetworkParameter__SWIG_1(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget, HandleRef pMonitorSetting) { Sensor.Post(teUSER_MESSAGES.UM_CHECK_NETWORK_PARAMETER_FINISHED); return Sensor.OK; }
-  public static int avlcCheckNetworkParameter__SWIG_2(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget) { Sensor.Post(teUSER_MESSAGES.UM_CHECK_NETWORK_PARAMETER_FINISHED); return Sensor.OK; }
-  public static int avlcCheckNetworkParameter__SWIG_3(bool bCamera, HandleRef sSetting, ushort wPortNo) { Sensor.Post(teUSER_MESSAGES.UM_CHECK_NETWORK_PARAMETER_FINISHED); return Sensor.OK; }
+  public static int avlcCheckNetworkParameter__SWIG_0(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget, HandleRef pMonitorSetting, HandleRef pSettingVersion) => Sensor.CheckNetwork(sSetting, wPortNo, pMonitorSetting);
+  public static int avlcCheckNetworkParameter__SWIG_1(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget, HandleRef pMonitorSetting) => Sensor.CheckNetwork(sSetting, wPortNo, pMonitorSetting);
+  public static int avlcCheckNetworkParameter__SWIG_2(bool bCamera, HandleRef sSetting, ushort wPortNo, bool bConnectedTarget) => Sensor.CheckNetwork(sSetting, wPortNo, default(HandleRef));
+  public static int avlcCheckNetworkParameter__SWIG_3(bool bCamera, HandleRef sSetting, ushort wPortNo) => Sensor.CheckNetwork(sSetting, wPortNo, default(HandleRef));
   public static int avlcCheckShapeVsaSettingChanged(HandleRef pSrcSetting, ref uint pdwResult) { pdwResult = Sensor.ChangedDetails(pSrcSetting, false); return Sensor.OK; }
-  public static int avlcCheckTargetExist(HandleRef sAddr, uint dwTimeout) {  Sensor.Post(teUSER_MESSAGES.UM_CHECK_TARGET_EXIST_FINISHED); return Sensor.OK; }
+  public static int avlcCheckTargetExist(HandleRef sAddr, uint dwTimeout) { Sensor.Post(Sensor.AnswersAt(sAddr.Handle) ? teUSER_MESSAGES.UM_CHECK_TARGET_EXIST_FINISHED : teUSER_MESSAGES.UM_CHECK_TARGET_EXIST_FAILED); return Sensor.OK; }
   public static int avlcCheckTuningMemory(uint dwVsaFlags, ref teTUNING_CHECK_RESULTS peResult) { peResult = teTUNING_CHECK_RESULTS.TUNING_CHECK_RESULT_OK; return Sensor.OK; }
   public static int avlcClearActiveHandle() => Sensor.OK;
   public static int avlcClearCameraError(int eError) { Sensor.Errors.Remove(eError); return Sensor.OK; }
@@ -1023,7 +1023,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcConfirmEraser(bool bConfirm) { Sensor.Put("g/CanUndo", false); Sensor.Put("g/CanRedo", false); return Sensor.OK; }
   public static int avlcConfirmRegistration() { Sensor.ConfirmRegistration(); return Sensor.OK; }
   public static int avlcConfirmSystemSetting(bool bConfirm) => Sensor.OK;
-  public static int avlcConnect(HandleRef sIPAddress) { Sensor.ConnectTo(sIPAddress); Sensor.Post(teUSER_MESSAGES.UM_CONNECT_FINISHED); return Sensor.OK; }
+  public static int avlcConnect(HandleRef sIPAddress) { Sensor.ConnectTo(sIPAddress); return Sensor.OK; }
   public static int avlcConnectSimulator(string pwcPath) => Sensor.ConnectSimulator(pwcPath);
   public static int avlcCopyBank(short nSrcIndex, short nDstIndex) { Sensor.CopyBank(nSrcIndex, nDstIndex); Sensor.Post(teUSER_MESSAGES.UM_COPY_BANK_SETTING_FINISHED); return Sensor.OK; }
   public static int avlcCopyIvaBankToCommBank(string pwcPath, short nSrcIndex, short nDstIndex, string pwcModelName, short nModelNameBufLen, ref teRECOVER_FILE_ERRORS peErr) => Sensor.CopyFileBank(pwcPath, nSrcIndex, nDstIndex, ref peErr);

@@ -64,7 +64,7 @@ internal static class Sensor {
   private static readonly Dictionary<string, string> aliases = new Dictionary<string, string> {
     { "Pattern", "OutPattern" }, { "OuterBankSwitch", "OuterProgramSwitch" }, { "ActiveBankNumber", "ActiveBank" },
     { "ProgramNumber", "ActiveBank" }, { "InternalBankNumber", "ActiveBank" }, { "NetworkEnabled", "Enabled" },
-    { "EnableNetwork", "Enabled" }, { "IPAddr", "IpAddress" }, { "Network", "NetSetting" },
+    { "EnableNetwork", "Enabled" }, { "Network", "NetSetting" },
     { "WhiteBalanceState", "WhiteBalanceEnabled" },
   };
 
@@ -134,7 +134,7 @@ internal static class Sensor {
       Put("g/ViewPosition", Point(0, 0));
       Put("g/PictureType", (int)tePICTURE_TYPES.PICTURE_TYPE_LIVE);
       byte[] ip = OwnAddress;
-      Put("g/IpAddress", Address(ip));
+      Put("g/IPAddr", Address(ip));
       Put("g/NetSetting", NetSetting(Address(ip), Address(255, 0, 0, 0), Address(0, 0, 0, 0)));
       Put("g/MacAddress", Mac(0x02, 0, 0, 0, 0, 1));
       Put("g/GUIVersion", (ushort)LogicCtrlPINVOKE.GUI_VERSION_200_get());
@@ -583,6 +583,35 @@ internal static class Sensor {
     HandleRef a = new HandleRef(null, Mem.Child(p, "abyAddr"));
     for (int i = 0; i < bytes.Length; i++) { Mem.Set(a, i, bytes[i]); }
     return p;
+  }
+
+  /// <summary>The sensor's address now (a tsNETWORK_ADDR): the one its network setting keeps, OwnAddress until it is changed.</summary>
+  public static IntPtr NetworkAddress() {
+    IntPtr p = Mem.New();
+    Mem.Copy(Mem.Child(p, "abyAddr"), Mem.Child((IntPtr)Raw("g/NetSetting"), "abyIP"));
+    return p;
+  }
+
+  /// <summary>True when the sensor answers at the address (a tsNETWORK_ADDR): only at its own.</summary>
+  public static bool AnswersAt(IntPtr address) {
+    return Mem.Equal(Mem.Child(address, "abyAddr"), Mem.Child((IntPtr)Raw("g/NetSetting"), "abyIP"));
+  }
+
+  /// <summary>The four bytes of an address (abyAddr, abyIP, abyMask, abyGateway) as one number, the first byte highest.</summary>
+  private static uint Word(IntPtr array) {
+    uint n = 0;
+    for (int i = 0; i < 4; i++) { n = n << 8 | Mem.Item<byte>(new HandleRef(null, array), i); }
+    return n;
+  }
+
+  /// <summary>True when an address can be a host's in the subnet of the mask: not 0.x, multicast or reserved, nor the subnet's network or broadcast address.</summary>
+  private static bool HostAddress(uint ip, uint mask) {
+    return ip >> 24 != 0 && ip >> 24 < 224 && (ip & ~mask) != 0 && (ip | mask) != uint.MaxValue;
+  }
+
+  /// <summary>True when a gateway can serve the address: a host in its subnet.</summary>
+  private static bool GatewayServes(uint gateway, uint ip, uint mask) {
+    return ((gateway ^ ip) & mask) == 0 && HostAddress(gateway, mask);
   }
 
   public static IntPtr Mac(params byte[] bytes) { return Address(bytes); }
@@ -1084,10 +1113,29 @@ internal static class Sensor {
     if (Val<int>("g/LiveSeed") == 0) { NewPicture(); }
   }
 
-  /// <summary>Connects to the address the program gives (a tsNETWORK_ADDR); the sensor answers there.</summary>
+  /// <summary>Connects to the address the program gives (a tsNETWORK_ADDR); the sensor answers only at its own.</summary>
   public static void ConnectTo(HandleRef address) {
+    if (address.Handle != IntPtr.Zero && !AnswersAt(address.Handle)) { Post(teUSER_MESSAGES.UM_CONNECT_FAILED); return; }
     if (address.Handle != IntPtr.Zero) { PutStruct("g/IPAddr", address); }
     Connect(new HandleRef(null, IntPtr.Zero));
+    Post(teUSER_MESSAGES.UM_CONNECT_FINISHED);
+  }
+
+  /// <summary>What an auto connection reports where the sensor does not answer, by its kind (teCONNECTS).</summary>
+  private static readonly teCONNECT_ERRORS[] noResponse = {
+    teCONNECT_ERRORS.CONNECT_ERROR_NO_RESP_DIRECT, teCONNECT_ERRORS.CONNECT_ERROR_NO_RESP_SPECIFY, teCONNECT_ERRORS.CONNECT_ERROR_NO_RESP_CHANGE,
+    teCONNECT_ERRORS.CONNECT_ERROR_NO_RESP_UNDEFINE, teCONNECT_ERRORS.CONNECT_ERROR_NO_RESP_REBOOT_WAIT,
+  };
+
+  /// <summary>Auto connection to the target the program names (none: the sensor found); at another address than the sensor's it fails with no response.</summary>
+  public static int AutoConnect(int kind, HandleRef target) {
+    if (target.Handle != IntPtr.Zero && !AnswersAt(Mem.Child(target.Handle, "sAddr"))) {
+      Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FAILED, (int)noResponse[kind]);
+      return OK;
+    }
+    Connect(target);
+    Post(teUSER_MESSAGES.UM_AUTO_CONNECT_FINISHED);
+    return OK;
   }
 
   public static void SetTarget(HandleRef target) {
@@ -1245,6 +1293,46 @@ internal static class Sensor {
       Post(teUSER_MESSAGES.UM_EXECUTE_FTP_TEST_FINISHED, answered ? 1 : 0);
     });
     return OK;
+  }
+
+  /// <summary>
+  /// The network parameter check of a sensor setting (a tsNET_SETTING) and its port, and (when given) of the PC's setting
+  /// it is reached from: posts its finish with the result (teNETWORK_CHECK_RESULTS) and the detail (teNETWORK_CHECK_DETAILS).
+  /// A gateway that cannot serve is a warning, any other finding an error.
+  /// </summary>
+  public static int CheckNetwork(HandleRef setting, ushort port, HandleRef monitor) {
+    teNETWORK_CHECK_DETAILS detail = NetworkCheckDetail(setting.Handle, port, monitor.Handle);
+    bool warning = detail == teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_GATEWAY_NOT_SET_CAMERA || detail == teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_ILLEGAL_GATEWAY_CAMERA
+      || detail == teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_GATEWAY_NOT_SET_MONITOR || detail == teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_ILLEGAL_GATEWAY_MONITOR;
+    teNETWORK_CHECK_RESULTS result = detail == teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_NONE ? teNETWORK_CHECK_RESULTS.NETWORK_CHECK_RESULT_OK
+      : warning ? teNETWORK_CHECK_RESULTS.NETWORK_CHECK_RESULT_WARNING : teNETWORK_CHECK_RESULTS.NETWORK_CHECK_RESULT_NG;
+    Post(teUSER_MESSAGES.UM_CHECK_NETWORK_PARAMETER_FINISHED, (int)result, (int)detail);
+    return OK;
+  }
+
+  private static teNETWORK_CHECK_DETAILS NetworkCheckDetail(IntPtr setting, ushort port, IntPtr monitor) {
+    uint ip = Word(Mem.Child(setting, "abyIP")), mask = Word(Mem.Child(setting, "abyMask")), gateway = Word(Mem.Child(setting, "abyGateway"));
+    if (mask == 0 || (~mask & (~mask + 1)) != 0) { return teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_ILLEGAL_SUBNET; }
+    if (~mask < 3) { return teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_LIMITED_SUBNET; }  // no room for hosts
+    if (!HostAddress(ip, mask)) { return teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_ILLEGAL_IP; }
+    if (port < 1024) { return teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_LIMITED_PORT_NO; }  // the well-known ports are other services'
+    if (gateway == ip) { return teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_GATEWAY_SAME_IP; }
+    if (gateway != 0 && !GatewayServes(gateway, ip, mask)) { return teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_ILLEGAL_GATEWAY_CAMERA; }
+    if (monitor == IntPtr.Zero) { return teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_NONE; }
+    uint pc = Word(Mem.Child(monitor, "abyIP")), pcMask = Word(Mem.Child(monitor, "abyMask")), pcGateway = Word(Mem.Child(monitor, "abyGateway"));
+    if (ip == pc) { return teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_EXIST_IP; }
+    // The PC in another subnet: each side reaches the other through its gateway.
+    if (gateway == 0 && ((pc ^ ip) & mask) != 0) { return teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_GATEWAY_NOT_SET_CAMERA; }
+    if (pcGateway != 0 && !GatewayServes(pcGateway, pc, pcMask)) { return teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_ILLEGAL_GATEWAY_MONITOR; }
+    if (pcGateway == 0 && ((pc ^ ip) & pcMask) != 0) { return teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_GATEWAY_NOT_SET_MONITOR; }
+    return teNETWORK_CHECK_DETAILS.NETWORK_CHECK_DETAIL_NONE;
+  }
+
+  /// <summary>The FTP server address check: the sensor's own address conflicts; one that is no host's (in the sensor's subnet), or port 0, is invalid.</summary>
+  public static teCHECK_FTP_ADDR_RESULTS CheckFtpAddress(IntPtr address, ushort port) {
+    if (AnswersAt(address)) { return teCHECK_FTP_ADDR_RESULTS.CHECK_FTP_ADDR_RESULT_CONFLICT; }
+    bool host = HostAddress(Word(Mem.Child(address, "abyAddr")), Word(Mem.Child((IntPtr)Raw("g/NetSetting"), "abyMask")));
+    return port != 0 && host ? teCHECK_FTP_ADDR_RESULTS.CHECK_FTP_ADDR_RESULT_VALID : teCHECK_FTP_ADDR_RESULTS.CHECK_FTP_ADDR_RESULT_INVALID;
   }
 
   public static int SetSystem(string name, HandleRef security) {

@@ -222,5 +222,26 @@ namespace Tests.Start
             Assert.True(connector.IsIPAddressUsedByLocalMachine(IPAddress.Parse("192.0.2.1")));
             Assert.False(connector.IsIPAddressUsedByLocalMachine(IPAddress.Parse("192.0.2.2")));
         }
+
+        [Fact]
+        public void NetworkConnection_FindsTheSensorOnlyAtItsAddress()
+        {
+            Tests.Settings.SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_RUNNING, main =>
+            {
+                var connector = new Connector(() => { }) { LocalNetworkInterfaceInfo = new NetworkInterfaceInfo { IPAddress = IPAddress.Loopback, SubnetMask = IPAddress.Parse("255.0.0.0") } };
+                ConnectResult result = connector.ConnectNetworkSpecify(new ConnectTargetInfo { IPAddress = IPAddress.Parse("127.0.0.9"), PortNo = 8500 });
+                Assert.False(result.Succeeded);
+                Assert.Equal(Keyence.AS.ImagerApplication.Properties.StringResources.SID_MSG_CONNECT_ERROR_NO_RESP_SPECIFY, result.ErrorMessage);
+
+                IPAddress sensor;
+                using (var info = new CameraSystemInfoAccessor())
+                {
+                    info.Load();
+                    sensor = ConnectionUtils.ToIPAddress(info.GetIpAddress().abyAddr);
+                }
+                Assert.True(connector.ConnectNetworkSpecify(new ConnectTargetInfo { IPAddress = sensor, PortNo = 8500 }).Succeeded);
+                Program.DisposeOperationState();
+            });
+        }
     }
 }

@@ -93,7 +93,7 @@ internal static class LogicCtrlPINVOKE {
   public static int AREA_HSV_V_MIN_get() => Const("AREA_HSV_V_MIN");
   public static int AUTO_FOCUS_RESERVED_LENGTH_get() => Const("AUTO_FOCUS_RESERVED_LENGTH");
   public static int AUTO_FOCUS_RESULT_RESERVED_LENGTH_get() => Const("AUTO_FOCUS_RESULT_RESERVED_LENGTH");
-  public static void AccessorBase_Load(HandleRef swigCPtr) { }
+  public static void AccessorBase_Load(HandleRef swigCPtr) { Sensor.LoadAccessor(swigCPtr); }
   public static byte ActiveVsaIndexAccessor_GetActiveVsaIndex(HandleRef swigCPtr) => Sensor.Get<byte>(swigCPtr, "ActiveVsaIndex");
   public static bool ActiveVsaIndexAccessor_GetPosVsaState(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "PosVsaState");
   public static int ActiveVsaIndexAccessor_GetVsaType(HandleRef swigCPtr, short index) => Sensor.ToolType(Sensor.BankOf(swigCPtr), index);
@@ -938,7 +938,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcAddRegisteredImage(int eState, int eSource, short nIndex) => Sensor.Register((teTUNING_STATES)eState, (tePICTURE_TYPES)eSource, nIndex);
   public static int avlcAddSimulatorLog__SWIG_0(short nDstIdx, int eSource, short nIndex) => Sensor.AddSimulatorLog(nDstIdx, (tePICTURE_TYPES)eSource, nIndex);
   public static int avlcAddSimulatorLog__SWIG_1(short nDstIdx, int eSource) => Sensor.AddSimulatorLog(nDstIdx, (tePICTURE_TYPES)eSource, (short)Sensor.PictureBufferIndex);
-  public static int avlcAddVsaAreaMask(short nVsaNo, byte byValid, ref teADD_MASK_RESULT peResult) { peResult = default(teADD_MASK_RESULT); Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@ExistEraser", byValid != 0); return Sensor.OK; }
+  public static int avlcAddVsaAreaMask(short nVsaNo, byte byValid, ref teADD_MASK_RESULT peResult) { peResult = default(teADD_MASK_RESULT); Sensor.Put("mask/" + nVsaNo, Mem.Get<bool>(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@ExistEraser")); Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@ExistEraser", byValid != 0); return Sensor.OK; }
   public static int avlcAddVsaSetting(int eType, ref short pnVsaNo) { pnVsaNo = Sensor.AddTool(Sensor.ActiveBank, eType); return pnVsaNo < 0 ? Sensor.FAILED : Sensor.OK; }
   public static int avlcAdjustPictureSizeArea__SWIG_0(int eType, ref teAREA_ADJUST_RESULT peResult) { peResult = default(teAREA_ADJUST_RESULT); Sensor.Put("g/PictureSizeAdjust", eType); return Sensor.OK; }
   public static int avlcAdjustPictureSizeArea__SWIG_1(int eType) { Sensor.Put("g/PictureSizeAdjust", eType); return Sensor.OK; }
@@ -1022,7 +1022,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcConfirmBankSettingOnlyFlash() { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "Configured"), true); Sensor.Post(teUSER_MESSAGES.UM_CONFIRM_BANK_SETTING_FINISHED); return Sensor.OK; }
   public static int avlcConfirmEraser(bool bConfirm) { Sensor.Put("g/CanUndo", false); Sensor.Put("g/CanRedo", false); return Sensor.OK; }
   public static int avlcConfirmRegistration() { Sensor.ConfirmRegistration(); return Sensor.OK; }
-  public static int avlcConfirmSystemSetting(bool bConfirm) => Sensor.OK;
+  public static int avlcConfirmSystemSetting(bool bConfirm) { if (bConfirm) { Sensor.Drop("system"); } else { Sensor.Restore("system", -1); } return Sensor.OK; }
   public static int avlcConnect(HandleRef sIPAddress) { Sensor.ConnectTo(sIPAddress); Sensor.Post(teUSER_MESSAGES.UM_CONNECT_FINISHED); return Sensor.OK; }
   public static int avlcConnectSimulator(string pwcPath) => Sensor.ConnectSimulator(pwcPath);
   public static int avlcCopyBank(short nSrcIndex, short nDstIndex) { Sensor.CopyBank(nSrcIndex, nDstIndex); Sensor.Post(teUSER_MESSAGES.UM_COPY_BANK_SETTING_FINISHED); return Sensor.OK; }
@@ -1134,7 +1134,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcRegressionSimulatorLogAll() { Sensor.RemeasureSimulatorLog(-1); Sensor.Post(teUSER_MESSAGES.UM_REGRESSION_SIMULATOR_LOG_ALL_FINISHED); return Sensor.OK; }
   public static int avlcResetSimulatorLogRegression() => Sensor.OK;
   public static int avlcResetVsaAngle(short nVsaNo) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@Angle", (short)0); return Sensor.OK; }
-  public static int avlcRestoreMaster() => Sensor.OK;
+  public static int avlcRestoreMaster() { Sensor.Restore("master", Sensor.ActiveBank); return Sensor.OK; }
   public static int avlcRestoreViewSetting() => Sensor.OK;
   public static int avlcSaveCameraNetwork__SWIG_0(HandleRef sSetting, ushort wPortNo) { Sensor.PutStruct("g/NetSetting", sSetting); Sensor.Put("g/PortNo", wPortNo); return Sensor.OK; }
   public static int avlcSaveCameraNetwork__SWIG_1(HandleRef sSetting) { Sensor.PutStruct("g/NetSetting", sSetting); return Sensor.OK; }
@@ -1212,7 +1212,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcSetRegressionImageAndResult(HandleRef pRegressionImage, HandleRef pRegressionResult, HandleRef pRegressionInfo) { Sensor.PutStruct("g/RegressionImage", pRegressionImage); Sensor.PutStruct("g/RegressionResult", pRegressionResult); Sensor.PutStruct("g/RegressionInfo", pRegressionInfo); return Sensor.OK; }
   public static int avlcSetRegressionImagePictureNumber(short nPictureNum) { Sensor.Put("g/RegressionPictureNumber", nPictureNum); return Sensor.OK; }
   public static int avlcSetRegressionInfo(HandleRef pRegressionInfo) { Sensor.PutStruct("g/RegressionInfo", pRegressionInfo); return Sensor.OK; }
-  public static int avlcSetScreenReverse(bool bReverse) { Sensor.Put("g/PictureReverseState", bReverse); return Sensor.OK; }
+  public static int avlcSetScreenReverse(bool bReverse) { Sensor.EditSystem(); Sensor.Put("g/PictureReverseState", bReverse); return Sensor.OK; }
   public static int avlcSetShapeTuningTable(HandleRef sTableBuffer, short nIdx) { Sensor.PutStruct("g/ShapeTuningTable#" + nIdx, sTableBuffer); return Sensor.OK; }
   public static int avlcSetShootingCondition(ushort wLevel, bool bLight, int eBrightness) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "BrightLevel"), wLevel); Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "LightState"), bLight); Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "BrightnessMode"), eBrightness); return Sensor.OK; }
   public static int avlcSetTATExtractSetting() => Sensor.OK;
@@ -1229,7 +1229,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcSetVsaHSV__SWIG_1(short nVsaNo, ushort wHS, ushort wHE, ushort wSS, ushort wSE, ushort wVS, ushort wVE) { Sensor.SetHsv(nVsaNo, wHS, wHE, wSS, wSE, wVS, wVE); return Sensor.OK; }
   public static int avlcSetVsaSetting(short nVsaNo, HandleRef sSetting, int eMode, int eCommit, ref bool pbOverMemory) { pbOverMemory = false; Sensor.StoreTool(Sensor.ActiveBank, nVsaNo, sSetting); return Sensor.OK; }
   public static int avlcSetVsaThreshold(short nVsaNo, HandleRef sSetting) { Sensor.StoreTool(Sensor.ActiveBank, nVsaNo, sSetting); return Sensor.OK; }
-  public static int avlcSetWhiteBalance(bool bEnable, uint dwRed, uint dwGreen, uint dwBlue) { Sensor.Put("g/WhiteBalanceEnabled", bEnable); Sensor.Put("g/WhiteBalanceRGB#0", dwRed); Sensor.Put("g/WhiteBalanceRGB#1", dwGreen); Sensor.Put("g/WhiteBalanceRGB#2", dwBlue); return Sensor.OK; }
+  public static int avlcSetWhiteBalance(bool bEnable, uint dwRed, uint dwGreen, uint dwBlue) { Sensor.EditSystem(); Sensor.Put("g/WhiteBalanceEnabled", bEnable); Sensor.Put("g/WhiteBalanceRGB#0", dwRed); Sensor.Put("g/WhiteBalanceRGB#1", dwGreen); Sensor.Put("g/WhiteBalanceRGB#2", dwBlue); return Sensor.OK; }
   public static int avlcSetZoomRate__SWIG_0(int eRate, bool bResetZoomCenter) { Sensor.Put("g/ZoomRate", eRate); return Sensor.OK; }
   public static int avlcSetZoomRate__SWIG_1(int eRate) { Sensor.Put("g/ZoomRate", eRate); return Sensor.OK; }
   public static int avlcStartAutoTuning__SWIG_0(bool bClear, bool bChanged, HandleRef pVsa) { if (bClear) { Sensor.Pictures("Registered").Clear(); } return Sensor.OK; }
@@ -1239,10 +1239,10 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcStartLogSimulator() { Sensor.Snapshot("simulator", Sensor.ActiveBank); return Sensor.OK; }
   public static int avlcStopLogicCtrl(ref teSTOP_LOGIC_CTRL_RESULTS peResult) { peResult = teSTOP_LOGIC_CTRL_RESULTS.STOP_LOGIC_CTRL_RESULT_FINISHED; Sensor.Connected = false; Sensor.Initialized = false; return Sensor.OK; }
   public static int avlcTrapezoidAngleSetting(short nHorizontal, short nVertical) { Sensor.Put("g/TrapezoidHorizontal", nHorizontal); Sensor.Put("g/TrapezoidVertical", nVertical); return Sensor.OK; }
-  public static int avlcTrapezoidModification(int eDir, short nHorizontal, short nVertical) { Sensor.Put("g/TrapezoidDir", eDir); Sensor.Put("g/TrapezoidHorizontal", nHorizontal); Sensor.Put("g/TrapezoidVertical", nVertical); return Sensor.OK; }
+  public static int avlcTrapezoidModification(int eDir, short nHorizontal, short nVertical) { Sensor.EditSystem(); Sensor.Put("g/TrapezoidDir", eDir); Sensor.Put("g/TrapezoidHorizontal", nHorizontal); Sensor.Put("g/TrapezoidVertical", nVertical); return Sensor.OK; }
   public static int avlcUndoEraser() { Sensor.Put("g/CanUndo", false); Sensor.Put("g/CanRedo", true); return Sensor.OK; }
   public static int avlcUndoSimulatorLog(ref short pnIndex) => Sensor.UndoSimulatorLog(ref pnIndex);
-  public static int avlcUndoVsaAreaMask(short nVsaNo) => Sensor.OK;
+  public static int avlcUndoVsaAreaMask(short nVsaNo) { Mem.Set(new HandleRef(null, Sensor.ToolNode(Sensor.ActiveBank, nVsaNo)), "@ExistEraser", Sensor.Val<bool>("mask/" + nVsaNo)); return Sensor.OK; }
   public static int avlcUndoVsaDetectRange() { Sensor.Put("g/CanUndoVsaDetectRange", false); return Sensor.OK; }
   public static int avlcUpdateValidRegionVsaArea(short nVsaNo) => Sensor.OK;
   public static int avlcValidateVsaSearchArea(ref uint pdwVsaNoFlag, bool bCheckOnly) { pdwVsaNoFlag = 0; return Sensor.OK; }

@@ -73,6 +73,7 @@ internal static class Sensor {
       vals.Clear();
       foreach (string k in new List<string>(toolNodes.Keys)) { Mem.Free(new HandleRef(null, toolNodes[k])); }
       toolNodes.Clear();
+      snapshots.Clear();
       ActiveBank = 0;
       PictureBufferIndex = 0;
       State = teCAMERA_STATES.CAMERA_STATE_RUNNING;
@@ -271,8 +272,23 @@ internal static class Sensor {
     return v is int ? (int)v : ActiveBank;
   }
 
+  /// <summary>An accessor's Load: it keeps a copy of the sensor's values as they are now, which its getters read until the next Load.</summary>
+  public static void LoadAccessor(HandleRef acc) {
+    lock (sync) {
+      HandleRef copy = new HandleRef(null, Mem.Child(acc, "@loaded"));
+      Mem.Free(copy);  // the last Load's copy goes; the handle then holds the new one
+      foreach (KeyValuePair<string, object> kv in vals) { Mem.Set(copy, kv.Key, kv.Value is IntPtr ? new HandleRef(null, (IntPtr)kv.Value) : kv.Value); }
+    }
+  }
+
+  /// <summary>A value as the accessor's last Load kept it (as the sensor holds it now before any Load).</summary>
+  private static object Loaded(HandleRef acc, string key) {
+    object copy = Mem.Get<object>(acc, "@loaded");
+    return copy is IntPtr ? Mem.Get<object>(new HandleRef(null, (IntPtr)copy), key) : Raw(key);
+  }
+
   public static T Get<T>(HandleRef acc, string prop, int item = -1) {
-    return Val<T>(Key(prop, BankOf(acc), item));
+    return Conv<T>(Loaded(acc, Key(prop, BankOf(acc), item)));
   }
 
   /// <summary>A string the program reads with Marshal.PtrToStringUni: real memory, kept until replaced.</summary>
@@ -288,7 +304,7 @@ internal static class Sensor {
 
   public static IntPtr Text(HandleRef acc, string prop, int item = -1) {
     string key = Key(prop, BankOf(acc), item);
-    return Text(key, Val<string>(key));
+    return Text(key, Conv<string>(Loaded(acc, key)));
   }
 
   /// <summary>A copy of a stored struct, owned by the wrapper that receives it.</summary>
@@ -300,7 +316,10 @@ internal static class Sensor {
   }
 
   public static IntPtr Struct(HandleRef acc, string prop, int item = -1) {
-    return Struct(Key(prop, BankOf(acc), item));
+    lock (sync) {
+      object v = Loaded(acc, Key(prop, BankOf(acc), item));
+      return v is IntPtr ? Mem.Clone((IntPtr)v) : Mem.New();
+    }
   }
 
   /// <summary>Writes a stored struct into one the program hands in.</summary>
@@ -506,20 +525,35 @@ internal static class Sensor {
     }
   }
 
-  /// <summary>Keeps a copy of a program, to go back to when an edit is cancelled.</summary>
+  /// <summary>Keeps a copy of a program (bank -1: of the sensor's own values), to go back to when an edit is cancelled.</summary>
   public static void Snapshot(string name, int bank) {
-    lock (sync) { snapshots[name] = Save("b" + bank + "/"); }
+    lock (sync) { snapshots[name] = Save(bank < 0 ? "g/" : "b" + bank + "/"); }
   }
 
+  /// <summary>Brings back a program; bank -1 brings back the system settings that the detail setting sends as it edits them.</summary>
   public static bool Restore(string name, int bank) {
     lock (sync) {
       byte[] data;
       if (!snapshots.TryGetValue(name, out data)) { return false; }
-      DeleteBank(bank);
-      Load(data);
+      if (bank < 0) {
+        foreach (string k in new List<string>(vals.Keys)) { if (IsSystemSetting(k)) { vals.Remove(k); } }
+        foreach (KeyValuePair<string, object> kv in Peek(data, "g/")) { if (IsSystemSetting(kv.Key)) { Put(kv.Key, kv.Value); } }
+      } else {
+        DeleteBank(bank);
+        Load(data);
+      }
       snapshots.Remove(name);
       return true;
     }
+  }
+
+  private static bool IsSystemSetting(string key) {
+    return key.StartsWith("g/WhiteBalance") || key.StartsWith("g/Trapezoid") || key == "g/PictureReverseState";
+  }
+
+  /// <summary>An edit of the system settings begins, unless one is under way: they are kept until it is confirmed.</summary>
+  public static void EditSystem() {
+    lock (sync) { if (!snapshots.ContainsKey("system")) { Snapshot("system", -1); } }
   }
 
   public static void Drop(string name) { lock (sync) { snapshots.Remove(name); } }
@@ -1113,6 +1147,7 @@ internal static class Sensor {
 
   public static int ChangeState(teCAMERA_STATES state) {
     if (!Connected) { return NOT_CONNECTED; }
+    if (state == teCAMERA_STATES.CAMERA_STATE_INSTALL_START) { EditSystem(); }
     State = state;
     return OK;
   }
@@ -1167,6 +1202,7 @@ internal static class Sensor {
       default: s = Val<int>("g/LiveSeed"); break;
     }
     if (s == 0) { s = Shoot(); }
+    Snapshot("master", ActiveBank);
     Put(BankKey(ActiveBank, "MasterSeed"), s);
     Put(BankKey(ActiveBank, "MasterImageExist"), true);
     Put(BankKey(ActiveBank, "ThumbnailState"), true);

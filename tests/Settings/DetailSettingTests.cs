@@ -28,8 +28,8 @@ namespace Tests.Settings
             ((Button)Shown(form, name)).PerformClick();
         }
 
-        /// <summary>Opens the detail setting form, lets the job work in it, and presses its OK.</summary>
-        private static void WithDetailSetting(System.Action<Form> job)
+        /// <summary>Opens the detail setting form, lets the job work in it, and presses its OK (or its Cancel, which closes it as ShowDialog does).</summary>
+        private static void WithDetailSetting(System.Action<Form> job, bool cancel = false)
         {
             using (var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1))
             using (var form = FrmSystemSetting.CreateInstance(CameraVersion.CameraVersion1, false, panel))
@@ -37,8 +37,9 @@ namespace Tests.Settings
                 form.OwnerImagePanel = panel;
                 form.Show();
                 job(form);
-                SettingsSensor.Answering(() => Click(form, "btnOk"));
-                Assert.Equal(DialogResult.OK, form.DialogResult);
+                SettingsSensor.Answering(() => Click(form, cancel ? "btnCancel" : "btnOk"));
+                if (cancel) { SettingsSensor.Answering(form.Close); }
+                Assert.Equal(cancel ? DialogResult.Cancel : DialogResult.OK, form.DialogResult);
             }
         }
 
@@ -114,6 +115,7 @@ namespace Tests.Settings
                 int angle = 0;
                 WithDetailSetting(form =>
                 {
+                    ((CheckBox)form.Controls.Find("chkTrapezoid", true)[0]).Checked = true;
                     SettingsSensor.Answering(() => Click(form, "btnTrapezoidModify"), dialog =>
                     {
                         if (dialog is FrmTrapezoidModification)
@@ -189,6 +191,38 @@ namespace Tests.Settings
             });
         }
     
+        [Fact]
+        public void Cancel_BringsBackWhatTheTrapezoidDialogAndTheDetailSettingSent()
+        {
+            SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
+            {
+                WithDetailSetting(form =>
+                {
+                    ((CheckBox)form.Controls.Find("chkTrapezoid", true)[0]).Checked = true;
+                    SettingsSensor.Answering(() => Click(form, "btnTrapezoidModify"), dialog =>
+                    {
+                        if (dialog is FrmTrapezoidModification)
+                        {
+                            ((TrackBar)Shown(dialog, "tbBrightness")).Value = 70;
+                            Click(dialog, "btnCancel");
+                        }
+                    });
+                    ((CheckBox)form.Controls.Find("chkWhiteBalance", true)[0]).Checked = true;
+                    ((RadioButton)form.Controls.Find("rdbPictureReverse", true)[0]).Checked = true;
+                }, cancel: true);
+                using (var shooting = new ShootingConditionAccessor())
+                using (var install = new InstallSettingAccessor())
+                {
+                    shooting.Load();
+                    install.Load();
+                    Assert.Equal(50, shooting.GetBrightLevel());
+                    Assert.Equal(teCORRECT_SKEW_DIR.CORRECT_SKEW_DIR_OFF, install.GetTrapezoidDir());
+                    Assert.False(install.GetWhiteBalanceState());
+                    Assert.False(install.GetPictureReverseState());
+                }
+            });
+        }
+
         [Fact]
         public void BackupThenRestore_SendsTheSavedProgramsBackToTheSensor()
         {

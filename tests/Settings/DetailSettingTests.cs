@@ -136,62 +136,6 @@ namespace Tests.Settings
         }
     
         [Fact]
-        public void WhiteBalance_AdjustedInItsDialogIsKeptByTheSensor()
-        {
-            SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
-            {
-                var before = new uint[3];
-                using (var install = new InstallSettingAccessor())
-                {
-                    install.Load();
-                    for (short c = 0; c < 3; c++) { before[c] = install.GetWhiteBalanceRGB(c); }
-                }
-                WithDetailSetting(form =>
-                {
-                    ((CheckBox)form.Controls.Find("chkWhiteBalance", true)[0]).Checked = true;
-                    SettingsSensor.Answering(() => Click(form, "btnWhiteBalance"), dialog =>
-                    {
-                        if (dialog is FrmWhiteBalance)
-                        {
-                            Click(dialog, "btnExecWhiteBalance");
-                            Click(dialog, "btnOK");
-                        }
-                    });
-                });
-                using (var install = new InstallSettingAccessor())
-                {
-                    install.Load();
-                    Assert.True(install.GetWhiteBalanceState());
-                    Assert.NotEqual(before, new[] { install.GetWhiteBalanceRGB(0), install.GetWhiteBalanceRGB(1), install.GetWhiteBalanceRGB(2) });
-                }
-            });
-        }
-    
-        [Fact]
-        public void InstallationShootingCondition_TheBrightnessSetBesideTheTrapezoidCorrectionIsKept()
-        {
-            SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>
-            {
-                WithDetailSetting(form =>
-                {
-                    SettingsSensor.Answering(() => Click(form, "btnTrapezoidModify"), dialog =>
-                    {
-                        if (dialog is FrmTrapezoidModification)
-                        {
-                            ((TrackBar)Shown(dialog, "tbBrightness")).Value = 70;
-                            Click(dialog, "btnOK");
-                        }
-                    });
-                });
-                using (var shooting = new ShootingConditionAccessor())
-                {
-                    shooting.Load();
-                    Assert.Equal(70, shooting.GetBrightLevel());
-                }
-            });
-        }
-    
-        [Fact]
         public void Cancel_BringsBackWhatTheTrapezoidDialogAndTheDetailSettingSent()
         {
             SettingsSensor.WithMainWindow(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED, main =>

@@ -99,7 +99,7 @@ internal static class LogicCtrlPINVOKE {
   public static int ActiveVsaIndexAccessor_GetVsaType(HandleRef swigCPtr, short index) => Sensor.ToolType(Sensor.BankOf(swigCPtr), index);
   public static bool ActiveVsaIndexAccessor_IsValidVsaIndex(HandleRef swigCPtr, short nVsaIndex) => Sensor.ToolExists(Sensor.BankOf(swigCPtr), nVsaIndex);
   public static IntPtr ActiveVsaIndexAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
-  public static uint AllHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "DivideCount");
+  public static uint AllHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => Sensor.HistogramBins(Sensor.BankOf(swigCPtr), Sensor.Index(swigCPtr, 0));
   public static uint AllHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Histogram" + Sensor.Index(swigCPtr, 0) + "#" + index);
   public static int AllHistogramAccessor_GetVsaType(HandleRef swigCPtr) => Sensor.ToolType(Sensor.BankOf(swigCPtr), Sensor.Index(swigCPtr, 0));
   public static IntPtr AllHistogramAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
@@ -608,7 +608,7 @@ internal static class LogicCtrlPINVOKE {
   public static int RunningInfoAccessor_GetColorType(HandleRef swigCPtr) => Sensor.Get<int>(swigCPtr, "ColorType");
   public static uint RunningInfoAccessor_GetExecTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "ExecTime");
   public static uint RunningInfoAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Histogram" + Sensor.ActiveTool() + "#" + index);
-  public static uint RunningInfoAccessor_GetHistogramDivideCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "HistogramDivideCount");
+  public static uint RunningInfoAccessor_GetHistogramDivideCount(HandleRef swigCPtr) => Sensor.HistogramBins(Sensor.ActiveBank, Sensor.ActiveTool());
   public static int RunningInfoAccessor_GetJudge(HandleRef swigCPtr, short index) => Sensor.Val<int>("g/Vsa" + index + "/Judge");
   public static int RunningInfoAccessor_GetLogicOutput(HandleRef swigCPtr, short index) => Sensor.Get<int>(swigCPtr, "LogicOutputState", index);
   public static uint RunningInfoAccessor_GetMaxTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "MaxTime");
@@ -749,7 +749,7 @@ internal static class LogicCtrlPINVOKE {
   public static bool ShootingMasterImageAccessor_GetWaitForTriggerFlg(HandleRef swigCPtr) => Sensor.Get<bool>(swigCPtr, "WaitForTriggerFlg");
   public static IntPtr ShootingMasterImageAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static uint SimulatorHistogramAccessor_GetAverageThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/AverageThreshold");
-  public static uint SimulatorHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "DivideCount");
+  public static uint SimulatorHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => Sensor.HistogramBins(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0));
   public static uint SimulatorHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.Val<uint>("g/Histogram" + Sensor.Index(swigCPtr, 0) + "#" + index);
   public static uint SimulatorHistogramAccessor_GetLowerThreshold(HandleRef swigCPtr) => Sensor.ToolThreshold(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0), false);
   public static uint SimulatorHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => Sensor.Val<uint>("g/Vsa" + Sensor.Index(swigCPtr, 0) + "/MaxThreshold");
@@ -803,7 +803,7 @@ internal static class LogicCtrlPINVOKE {
   public static IntPtr SimulatorLogAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static void SimulatorLogAccessor_SetIndex(HandleRef swigCPtr, short nIndex) { Sensor.SetIndex(swigCPtr, nIndex); }
   public static uint SimulatorLogHistogramAccessor_GetAverageThreshold(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Average");
-  public static uint SimulatorLogHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "DivideCount");
+  public static uint SimulatorLogHistogramAccessor_GetDivideCount(HandleRef swigCPtr) => Sensor.HistogramBins(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0));
   public static uint SimulatorLogHistogramAccessor_GetHistogram(HandleRef swigCPtr, short index) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Histogram#" + index);
   public static uint SimulatorLogHistogramAccessor_GetMaxThreshold(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Max");
   public static uint SimulatorLogHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Min");

@@ -22,7 +22,7 @@ internal static class Sensor {
   public const int Width = 640, Height = 480, ThumbWidth = 160, ThumbHeight = 120;
   public const int ColorBytes = 2, MonoBytes = 1;   // RGB565 colour, 8-bit grey
   public const int Banks = 32, Tools = 17, PosTool = 0, NoTool = 255;
-  public const int LogMax = 100, RegisteredMax = 40, SimLogMax = 100, HistogramDivide = 50;
+  public const int LogMax = 100, RegisteredMax = 40, SimLogMax = 100, HistogramDivide = 101;
 
   private static readonly object sync = new object();
   private static readonly Dictionary<string, object> vals = new Dictionary<string, object>();
@@ -127,8 +127,6 @@ internal static class Sensor {
       Put("g/MaxThresholdS", (ushort)255);
       Put("g/MaxThresholdV", (ushort)255);
       Put("g/MaxVectorCount", (ushort)4);
-      Put("g/HistogramDivideCount", (uint)HistogramDivide);
-      Put("g/DivideCount", (uint)HistogramDivide);
       Put("g/AutoFocusMaxCount", (short)10);
       Put("g/ViewSize", Size(Width, Height));
       Put("g/ViewPosition", Point(0, 0));
@@ -345,6 +343,20 @@ internal static class Sensor {
       default: return 100u;
     }
   }
+
+  /// <summary>
+  /// A tool's histogram as the program divides its scale: one bin a value (101 from 0 to 100, 22 for count), two
+  /// values a bin for the area's 200 range, ten for its 999 range (100 bins); the last bin takes what lies above.
+  /// </summary>
+  public static uint HistogramBins(int bank, int tool) {
+    return ToolScaleMax(bank, tool) / HistogramWidth(bank, tool) + 1;
+  }
+
+  public static uint HistogramBin(int bank, int tool, uint score) {
+    return Math.Min(score / HistogramWidth(bank, tool), HistogramBins(bank, tool) - 1);
+  }
+
+  private static uint HistogramWidth(int bank, int tool) { return (ToolScaleMax(bank, tool) + 99) / 100; }
 
   public static int ToolType(int bank, int tool) {
     if (tool < 0 || tool >= Tools) { return (int)teVSA_KIND.VSA_KIND_NONE; }
@@ -864,7 +876,7 @@ internal static class Sensor {
         Put(v + "MinThreshold", count == 1 ? score : Math.Min(Val<uint>(v + "MinThreshold"), score));
         Put(v + "SumThreshold", Val<uint>(v + "SumThreshold") + score);
         Put(v + "AverageThreshold", Val<uint>(v + "SumThreshold") / count);
-        Inc("g/Histogram" + t + "#" + (int)(score * HistogramDivide / 100));
+        Inc("g/Histogram" + t + "#" + HistogramBin(bank, t, score));
       }
       int total = (int)(allOk ? teSENSORJUDGERESULT.SENSORJUDGERESULT_OK : teSENSORJUDGERESULT.SENSORJUDGERESULT_NG);
       r["TotalResult"] = total;
@@ -1595,7 +1607,7 @@ internal static class Sensor {
   public static uint SimLogFigure(int tool, string figure) {
     lock (sync) {
       uint ok = 0, ng = 0, max = 0, min = uint.MaxValue, sum = 0, processed = 0;
-      uint[] bins = new uint[HistogramDivide];
+      uint[] bins = new uint[HistogramBins(ActiveBank, tool)];
       foreach (Dictionary<string, object> r in Pictures("SimLog")) {
         object v;
         if (r == null || !r.TryGetValue("Processed", out v) || !Conv<bool>(v)) { continue; }
@@ -1607,7 +1619,7 @@ internal static class Sensor {
         max = Math.Max(max, score);
         min = Math.Min(min, score);
         sum += score;
-        bins[Math.Min(score * HistogramDivide / 100, (uint)HistogramDivide - 1)]++;
+        bins[HistogramBin(ActiveBank, tool, score)]++;
       }
       uint n = ok + ng;
       switch (figure) {

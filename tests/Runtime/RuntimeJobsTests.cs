@@ -155,6 +155,8 @@ namespace Tests.Runtime
                 Assert.Equal(scores.Min().ToString(), Text(histogram, "lblMinNum"));
                 var bars = ((AsHistogramControl)histogram.Controls.Find("ctlHistogram", true)[0]).DataArray;
                 Assert.Equal(6, bars.Sum(b => (int)b));
+                Assert.Equal(101, bars.Length);   // a shape tool's scores 0 to 100, one bar each
+                Assert.All(scores, score => Assert.NotEqual(0u, bars[score]));
                 histogram.Destruct();
             }
         }

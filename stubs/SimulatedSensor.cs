@@ -1593,8 +1593,12 @@ internal static class Sensor {
       List<Dictionary<string, object>> l = Pictures("SimLog");
       for (int i = 0; i < l.Count; i++) {
         if (index >= 0 && i != index) { continue; }
-        l[i] = Measure(Conv<int>(l[i]["Seed"]));
-        l[i]["Processed"] = true;
+        Dictionary<string, object> r = Measure(Conv<int>(l[i]["Seed"]));
+        // The picture keeps its own trigger number; its judgements are those of the program now.
+        r["TriggerNumber"] = l[i]["TriggerNumber"];
+        r["ImageNo"] = l[i]["ImageNo"];
+        r["Processed"] = true;
+        l[i] = r;
       }
       if (index >= 0 && index < l.Count) { SimLogActive = (short)index; }
     }

@@ -258,6 +258,8 @@ namespace Tests.Runtime
             loader.Execute();
             Assert.Equal(5, loader.Images.Count);
             Assert.All(loader.Images, picture => Assert.Equal(teSENSOR_DETECT.SENSOR_DETECT_NG, ((ThumbnailPictureSim)picture).Result));
+            // Each picture keeps its own trigger number.
+            Assert.Equal(5, loader.Images.Select(picture => picture.Id).Distinct().Count());
         }
 
         /// <summary>

@@ -1038,7 +1038,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcFinishLogSimulator(bool bConfirm) { if (!bConfirm) { Sensor.Restore("simulator", Sensor.ActiveBank); } else { Sensor.Drop("simulator"); } return Sensor.OK; }
   public static int avlcGetAreaTuningInfo(HandleRef pInfo) { Sensor.CopyOut("g/AreaTuningInfo", pInfo); return Sensor.OK; }
   public static int avlcGetAutoAssignIP(HandleRef pAddr, HandleRef pMonitorSetting) { Sensor.CopyOut("g/IPAddr", pAddr); return Sensor.OK; }
-  public static int avlcGetBackupDataInfo(ref uint pdwSize1, ref uint pdwSize2, ref uint pdwBankFlags, ref short pnLogCount, ref uint pdwCounter) { pdwSize1 = (uint)Sensor.Save("").Length; pdwSize2 = 0; pdwBankFlags = Sensor.ConfiguredBankFlags(); pnLogCount = (short)Sensor.Pictures("Log").Count; pdwCounter = Sensor.Val<uint>("g/TriggerNumber"); return Sensor.OK; }
+  public static int avlcGetBackupDataInfo(ref uint pdwSize1, ref uint pdwSize2, ref uint pdwBankFlags, ref short pnLogCount, ref uint pdwCounter) { pdwBankFlags = Sensor.ConfiguredBankFlags(); pnLogCount = (short)Sensor.Pictures("Log").Count; pdwSize1 = Sensor.BackupSize(pdwBankFlags, 0); pdwSize2 = Sensor.BackupSize(pdwBankFlags, pnLogCount); pdwCounter = Sensor.Val<uint>("g/TriggerNumber"); return Sensor.OK; }
   public static int avlcGetBankList() => Sensor.OK;
   public static int avlcGetBankSetting() { Sensor.Snapshot("bank", Sensor.ActiveBank); return Sensor.OK; }
   public static int avlcGetCameraState__SWIG_0(ref bool pbConnected, ref teCAMERA_STATES peState, ref bool pbOftenChange, ref bool pbConnectedAll) { pbConnected = Sensor.Connected; peState = Sensor.State; pbOftenChange = false; pbConnectedAll = Sensor.Connected; return Sensor.OK; }

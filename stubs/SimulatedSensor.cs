@@ -1643,22 +1643,32 @@ internal static class Sensor {
 
   public static int Backup(string path, uint bankFlags, int logCount = 0) {
     try {
-      StringBuilder sb = new StringBuilder(Encoding.UTF8.GetString(Save("g/")));
-      for (int b = 0; b < Banks && b < 32; b++) {
-        if ((bankFlags & (1u << b)) == 0 || !BankConfigured(b)) { continue; }
-        string part = Encoding.UTF8.GetString(Save("b" + b + "/"));
-        sb.Append(part.Substring(part.IndexOf('\n') + 1));
-      }
-      // The newest logCount pictures of the picture log go with the settings, as SavePictures writes them.
-      List<Dictionary<string, object>> log = Pictures("Log");
-      for (int i = 0; i < logCount && i < log.Count; i++) { sb.Append(PictureLine(log[i])).Append('\n'); }
-      File.WriteAllText(path, sb.ToString(), new UTF8Encoding(false));
+      File.WriteAllBytes(path, BackupData(bankFlags, logCount));
     } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException) {
       Post(teUSER_MESSAGES.UM_BACKUP_CAMERA_MEMORY_FAILED);
       return FAILED;
     }
     Post(teUSER_MESSAGES.UM_BACKUP_CAMERA_MEMORY_FINISHED);
     return OK;
+  }
+
+  /// <summary>What a backup file holds: the sensor's own values, the programs chosen, the newest logCount log pictures.</summary>
+  public static byte[] BackupData(uint bankFlags, int logCount) {
+    StringBuilder sb = new StringBuilder(Encoding.UTF8.GetString(Save("g/")));
+    for (int b = 0; b < Banks && b < 32; b++) {
+      if ((bankFlags & (1u << b)) == 0 || !BankConfigured(b)) { continue; }
+      string part = Encoding.UTF8.GetString(Save("b" + b + "/"));
+      sb.Append(part.Substring(part.IndexOf('\n') + 1));
+    }
+    // The newest logCount pictures of the picture log go with the settings, as SavePictures writes them.
+    List<Dictionary<string, object>> log = Pictures("Log");
+    for (int i = 0; i < logCount && i < log.Count; i++) { sb.Append(PictureLine(log[i])).Append('\n'); }
+    return new UTF8Encoding(false).GetBytes(sb.ToString());
+  }
+
+  /// <summary>The size of that backup file in kilobytes (rounded up), the unit the program reads.</summary>
+  public static uint BackupSize(uint bankFlags, int logCount) {
+    return (uint)(BackupData(bankFlags, logCount).Length + 1023) / 1024;
   }
 
   /// <summary>Values that a restore sends only when the program asks to send all (those the setting send form lists).</summary>

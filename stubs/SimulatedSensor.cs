@@ -765,11 +765,11 @@ internal static class Sensor {
 
   /// <summary>
   /// The library draws the picture on display into the program's device context (the program then scales it
-  /// and draws its overlay), fitted to the program's view: in draw mode LOG the buffer's picture, else the live one.
-  /// Tool figures are not drawn.
+  /// and draws its overlay), fitted to the program's view: the picture that the draw mode names. Tool figures are
+  /// not drawn.
   /// </summary>
   public static int Draw(IntPtr hdc) {
-    int s = Val<int>("g/DrawMode") == (int)teDRAW_MODE.DRAW_MODE_LOG ? Rec<int>("History", PictureBufferIndex, "Seed") : Val<int>("g/LiveSeed");
+    int s = DrawnSeed();
     if (s == 0 || hdc == IntPtr.Zero) { return OK; }
     lock (sync) {
       if (shown == null || shownSeed != s || shownColor != Color) {
@@ -783,6 +783,37 @@ internal static class Sensor {
       }
     }
     return OK;
+  }
+
+  /// <summary>
+  /// The picture of a draw mode: a picture of the log or of a file, which the program puts in the image buffer and
+  /// chooses there; the regression work picture (the live one until the program hands one in); the program's
+  /// master picture; the registered picture chosen; the simulator's active logged picture; else the live one.
+  /// </summary>
+  private static int DrawnSeed() {
+    switch ((teDRAW_MODE)Val<int>("g/DrawMode")) {
+      case teDRAW_MODE.DRAW_MODE_LOG:
+      case teDRAW_MODE.DRAW_MODE_WORK_REGISTRATION_LOG:
+      case teDRAW_MODE.DRAW_MODE_WORK_REGISTRATION_IVP:
+      case teDRAW_MODE.DRAW_MODE_WORK_REGISTRATION_IVA:
+      case teDRAW_MODE.DRAW_MODE_MASTER_FROM_LOG:
+      case teDRAW_MODE.DRAW_MODE_MASTER_FROM_IVP:
+      case teDRAW_MODE.DRAW_MODE_MASTER_FROM_IVA_LOG:
+      case teDRAW_MODE.DRAW_MODE_MASTER_FROM_IVA_MASTER:
+        return Rec<int>("History", PictureBufferIndex, "Seed");
+      case teDRAW_MODE.DRAW_MODE_SENSOR_PARAM_EDITING_WORK:
+      case teDRAW_MODE.DRAW_MODE_REGISTERING_WORK:
+      case teDRAW_MODE.DRAW_MODE_REGRESSION_WORK:
+        return Val<int>("g/WorkSeed") != 0 ? Val<int>("g/WorkSeed") : Val<int>("g/LiveSeed");
+      case teDRAW_MODE.DRAW_MODE_MASTER:
+      case teDRAW_MODE.DRAW_MODE_REGISTERED_MASTER:
+        return Val<int>(BankKey(ActiveBank, "MasterSeed"));
+      case teDRAW_MODE.DRAW_MODE_REGISTERED_WORK:
+        return Rec<int>("Registered", Val<short>("g/RegressionPictureNumber"), "Seed");
+      case teDRAW_MODE.DRAW_MODE_SIMULATOR_LOG:
+        return Rec<int>("SimLog", SimLogActive, "Seed");
+    }
+    return Val<int>("g/LiveSeed");
   }
 
   // ---------------------------------------------------------------- pictures with their results

@@ -22,7 +22,7 @@ internal static class Sensor {
   public const int Width = 640, Height = 480, ThumbWidth = 160, ThumbHeight = 120;
   public const int ColorBytes = 2, MonoBytes = 1;   // RGB565 colour, 8-bit grey
   public const int Banks = 32, Tools = 17, PosTool = 0, NoTool = 255;
-  public const int LogMax = 100, RegisteredMax = 40, SimLogMax = 100, HistogramDivide = 50;
+  public const int LogMax = 100, RegisteredMax = 40, SimLogMax = 100, HistogramDivide = 101;
 
   private static readonly object sync = new object();
   private static readonly Dictionary<string, object> vals = new Dictionary<string, object>();
@@ -128,8 +128,6 @@ internal static class Sensor {
       Put("g/MaxThresholdS", (ushort)255);
       Put("g/MaxThresholdV", (ushort)255);
       Put("g/MaxVectorCount", (ushort)4);
-      Put("g/HistogramDivideCount", (uint)HistogramDivide);
-      Put("g/DivideCount", (uint)HistogramDivide);
       Put("g/AutoFocusMaxCount", (short)10);
       Put("g/ViewSize", Size(Width, Height));
       Put("g/ViewPosition", Point(0, 0));
@@ -364,6 +362,20 @@ internal static class Sensor {
       default: return 100u;
     }
   }
+
+  /// <summary>
+  /// A tool's histogram as the program divides its scale: one bin a value (101 from 0 to 100, 22 for count), two
+  /// values a bin for the area's 200 range, ten for its 999 range (100 bins); the last bin takes what lies above.
+  /// </summary>
+  public static uint HistogramBins(int bank, int tool) {
+    return ToolScaleMax(bank, tool) / HistogramWidth(bank, tool) + 1;
+  }
+
+  public static uint HistogramBin(int bank, int tool, uint score) {
+    return Math.Min(score / HistogramWidth(bank, tool), HistogramBins(bank, tool) - 1);
+  }
+
+  private static uint HistogramWidth(int bank, int tool) { return (ToolScaleMax(bank, tool) + 99) / 100; }
 
   public static int ToolType(int bank, int tool) {
     if (tool < 0 || tool >= Tools) { return (int)teVSA_KIND.VSA_KIND_NONE; }
@@ -816,11 +828,11 @@ internal static class Sensor {
 
   /// <summary>
   /// The library draws the picture on display into the program's device context (the program then scales it
-  /// and draws its overlay), fitted to the program's view: in draw mode LOG the buffer's picture, else the live one.
-  /// Tool figures are not drawn.
+  /// and draws its overlay), fitted to the program's view: the picture that the draw mode names. Tool figures are
+  /// not drawn.
   /// </summary>
   public static int Draw(IntPtr hdc) {
-    int s = Val<int>("g/DrawMode") == (int)teDRAW_MODE.DRAW_MODE_LOG ? Rec<int>("History", PictureBufferIndex, "Seed") : Val<int>("g/LiveSeed");
+    int s = DrawnSeed();
     if (s == 0 || hdc == IntPtr.Zero) { return OK; }
     lock (sync) {
       if (shown == null || shownSeed != s || shownColor != Color) {
@@ -834,6 +846,37 @@ internal static class Sensor {
       }
     }
     return OK;
+  }
+
+  /// <summary>
+  /// The picture of a draw mode: a picture of the log or of a file, which the program puts in the image buffer and
+  /// chooses there; the regression work picture (the live one until the program hands one in); the program's
+  /// master picture; the registered picture chosen; the simulator's active logged picture; else the live one.
+  /// </summary>
+  private static int DrawnSeed() {
+    switch ((teDRAW_MODE)Val<int>("g/DrawMode")) {
+      case teDRAW_MODE.DRAW_MODE_LOG:
+      case teDRAW_MODE.DRAW_MODE_WORK_REGISTRATION_LOG:
+      case teDRAW_MODE.DRAW_MODE_WORK_REGISTRATION_IVP:
+      case teDRAW_MODE.DRAW_MODE_WORK_REGISTRATION_IVA:
+      case teDRAW_MODE.DRAW_MODE_MASTER_FROM_LOG:
+      case teDRAW_MODE.DRAW_MODE_MASTER_FROM_IVP:
+      case teDRAW_MODE.DRAW_MODE_MASTER_FROM_IVA_LOG:
+      case teDRAW_MODE.DRAW_MODE_MASTER_FROM_IVA_MASTER:
+        return Rec<int>("History", PictureBufferIndex, "Seed");
+      case teDRAW_MODE.DRAW_MODE_SENSOR_PARAM_EDITING_WORK:
+      case teDRAW_MODE.DRAW_MODE_REGISTERING_WORK:
+      case teDRAW_MODE.DRAW_MODE_REGRESSION_WORK:
+        return Val<int>("g/WorkSeed") != 0 ? Val<int>("g/WorkSeed") : Val<int>("g/LiveSeed");
+      case teDRAW_MODE.DRAW_MODE_MASTER:
+      case teDRAW_MODE.DRAW_MODE_REGISTERED_MASTER:
+        return Val<int>(BankKey(ActiveBank, "MasterSeed"));
+      case teDRAW_MODE.DRAW_MODE_REGISTERED_WORK:
+        return Rec<int>("Registered", Val<short>("g/RegressionPictureNumber"), "Seed");
+      case teDRAW_MODE.DRAW_MODE_SIMULATOR_LOG:
+        return Rec<int>("SimLog", SimLogActive, "Seed");
+    }
+    return Val<int>("g/LiveSeed");
   }
 
   // ---------------------------------------------------------------- pictures with their results
@@ -927,7 +970,7 @@ internal static class Sensor {
         Put(v + "MinThreshold", count == 1 ? score : Math.Min(Val<uint>(v + "MinThreshold"), score));
         Put(v + "SumThreshold", Val<uint>(v + "SumThreshold") + score);
         Put(v + "AverageThreshold", Val<uint>(v + "SumThreshold") / count);
-        Inc("g/Histogram" + t + "#" + (int)(score * HistogramDivide / 100));
+        Inc("g/Histogram" + t + "#" + HistogramBin(bank, t, score));
       }
       int total = (int)(allOk ? teSENSORJUDGERESULT.SENSORJUDGERESULT_OK : teSENSORJUDGERESULT.SENSORJUDGERESULT_NG);
       r["TotalResult"] = total;
@@ -1705,8 +1748,12 @@ internal static class Sensor {
       List<Dictionary<string, object>> l = Pictures("SimLog");
       for (int i = 0; i < l.Count; i++) {
         if (index >= 0 && i != index) { continue; }
-        l[i] = Measure(Conv<int>(l[i]["Seed"]));
-        l[i]["Processed"] = true;
+        Dictionary<string, object> r = Measure(Conv<int>(l[i]["Seed"]));
+        // The picture keeps its own trigger number; its judgements are those of the program now.
+        r["TriggerNumber"] = l[i]["TriggerNumber"];
+        r["ImageNo"] = l[i]["ImageNo"];
+        r["Processed"] = true;
+        l[i] = r;
       }
       if (index >= 0 && index < l.Count) { SimLogActive = (short)index; }
     }
@@ -1719,7 +1766,7 @@ internal static class Sensor {
   public static uint SimLogFigure(int tool, string figure) {
     lock (sync) {
       uint ok = 0, ng = 0, max = 0, min = uint.MaxValue, sum = 0, processed = 0;
-      uint[] bins = new uint[HistogramDivide];
+      uint[] bins = new uint[HistogramBins(ActiveBank, tool)];
       foreach (Dictionary<string, object> r in Pictures("SimLog")) {
         object v;
         if (r == null || !r.TryGetValue("Processed", out v) || !Conv<bool>(v)) { continue; }
@@ -1731,7 +1778,7 @@ internal static class Sensor {
         max = Math.Max(max, score);
         min = Math.Min(min, score);
         sum += score;
-        bins[Math.Min(score * HistogramDivide / 100, (uint)HistogramDivide - 1)]++;
+        bins[HistogramBin(ActiveBank, tool, score)]++;
       }
       uint n = ok + ng;
       switch (figure) {
@@ -1751,22 +1798,32 @@ internal static class Sensor {
 
   public static int Backup(string path, uint bankFlags, int logCount = 0) {
     try {
-      StringBuilder sb = new StringBuilder(Encoding.UTF8.GetString(Save("g/")));
-      for (int b = 0; b < Banks && b < 32; b++) {
-        if ((bankFlags & (1u << b)) == 0 || !BankConfigured(b)) { continue; }
-        string part = Encoding.UTF8.GetString(Save("b" + b + "/"));
-        sb.Append(part.Substring(part.IndexOf('\n') + 1));
-      }
-      // The newest logCount pictures of the picture log go with the settings, as SavePictures writes them.
-      List<Dictionary<string, object>> log = Pictures("Log");
-      for (int i = 0; i < logCount && i < log.Count; i++) { sb.Append(PictureLine(log[i])).Append('\n'); }
-      File.WriteAllText(path, sb.ToString(), new UTF8Encoding(false));
+      File.WriteAllBytes(path, BackupData(bankFlags, logCount));
     } catch (Exception e) when (e is IOException || e is UnauthorizedAccessException || e is ArgumentException) {
       Post(teUSER_MESSAGES.UM_BACKUP_CAMERA_MEMORY_FAILED);
       return FAILED;
     }
     Post(teUSER_MESSAGES.UM_BACKUP_CAMERA_MEMORY_FINISHED);
     return OK;
+  }
+
+  /// <summary>What a backup file holds: the sensor's own values, the programs chosen, the newest logCount log pictures.</summary>
+  public static byte[] BackupData(uint bankFlags, int logCount) {
+    StringBuilder sb = new StringBuilder(Encoding.UTF8.GetString(Save("g/")));
+    for (int b = 0; b < Banks && b < 32; b++) {
+      if ((bankFlags & (1u << b)) == 0 || !BankConfigured(b)) { continue; }
+      string part = Encoding.UTF8.GetString(Save("b" + b + "/"));
+      sb.Append(part.Substring(part.IndexOf('\n') + 1));
+    }
+    // The newest logCount pictures of the picture log go with the settings, as SavePictures writes them.
+    List<Dictionary<string, object>> log = Pictures("Log");
+    for (int i = 0; i < logCount && i < log.Count; i++) { sb.Append(PictureLine(log[i])).Append('\n'); }
+    return new UTF8Encoding(false).GetBytes(sb.ToString());
+  }
+
+  /// <summary>The size of that backup file in kilobytes (rounded up), the unit the program reads.</summary>
+  public static uint BackupSize(uint bankFlags, int logCount) {
+    return (uint)(BackupData(bankFlags, logCount).Length + 1023) / 1024;
   }
 
   /// <summary>Values that a restore sends only when the program asks to send all (those the setting send form lists).</summary>

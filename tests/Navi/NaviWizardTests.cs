@@ -270,7 +270,7 @@ namespace Tests.Navi
         }
 
         [Fact]
-        public void GivingAColourAreaToolAnUpperLimit_TakesTheFirstRange_AndTheEditorShowsItWhenItOpensAgain()
+        public void GivingAColourAreaToolAnUpperLimit_TakesTheFirstRange_AndTakingItAwayAgainIsKept_EachShownWhenTheEditorOpensAgain()
         {
             short area = PrepareMasterAndTool(teVSA_KIND.VSA_KIND_COLOR_AREA);
             InWizard(navi =>
@@ -295,6 +295,22 @@ namespace Tests.Navi
                 Find<Button>(navi, "btnEdit").PerformClick();
                 Application.DoEvents();
                 Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200, Find<ComboBox>(navi, "cmbTestRange").SelectedValue);
+                Find<CheckBox>(navi, "chkLimitUpper").Checked = false;
+                Find<Button>(navi, "btnOK").PerformClick();
+            });
+
+            using (var tool = new ColorAreaVsaAccessor())
+            {
+                tool.SetIndex(area);
+                tool.Load();
+                Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_INVALID, tool.GetHiThresholdType());
+            }
+            InWizard(navi =>
+            {
+                NextStep(navi, 2);
+                Find<Button>(navi, "btnEdit").PerformClick();
+                Application.DoEvents();
+                Assert.False(Find<CheckBox>(navi, "chkLimitUpper").Checked);
             });
         }
     }

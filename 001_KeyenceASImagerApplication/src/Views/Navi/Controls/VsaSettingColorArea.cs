@@ -3180,9 +3180,12 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
 										= !invalidLimit;
 			// Only cmbTestRange gets its selection here. The on-test combo follows through its
 			// binding when UpdateViewTestRange runs. The items are (text, range) entries, so the
-			// range is chosen by value.
-			this.cmbTestRange	.SelectedValue
+			// range is chosen by value. No upper limit is not an item: the selection stays as it is.
+			if ( !invalidLimit )
+			{
+				this.cmbTestRange	.SelectedValue
 										= this.VsaAreaData.HiThresholdType;
+			}
 			this.jtbTolerance	.MaxValue	=
 			this.jtbToleranceOnTest.MaxValue
 										= this.VsaAreaData.MaxValue;

@@ -1155,7 +1155,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcSensorToUpdateMode() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_SETTING_UPDATE; Sensor.Post(teUSER_MESSAGES.UM_SENSOR_UPDATE_REBOOT_COMPLETED); return Sensor.OK; }
   public static int avlcSensorUpdate() { Sensor.State = teCAMERA_STATES.CAMERA_STATE_RUNNING; Sensor.Post(teUSER_MESSAGES.UM_SENSOR_UPDATE_COMPLETED); return Sensor.OK; }
   public static int avlcSetActiveSimulatorLogVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_LOG_ACTIVE_VSA_CHANGED); Sensor.Post(teUSER_MESSAGES.UM_NEW_IMAGE); return Sensor.OK; }
-  public static int avlcSetActiveVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_ACTIVE_VSA_CHANGED); return Sensor.OK; }
+  public static int avlcSetActiveVsaNumber(short nVsaNum) { Sensor.Put(Sensor.BankKey(Sensor.ActiveBank, "ActiveVsaIndex"), (byte)nVsaNum); Sensor.Post(teUSER_MESSAGES.UM_ACTIVE_VSA_CHANGED, 0, nVsaNum); return Sensor.OK; }
   public static int avlcSetAngleUnitMin(byte byUnitMin) { Sensor.Put("g/AngleUnitMin", byUnitMin); return Sensor.OK; }
   public static int avlcSetAnimationState(bool bStart) { Sensor.Put("g/AnimationState", bStart); return Sensor.OK; }
   public static int avlcSetApplicationRevision(string pwcRevision) { Sensor.Put("g/ApplicationRevision", pwcRevision); return Sensor.OK; }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication;
 using Keyence.AS.ImagerApplication.Factories;
@@ -9,6 +10,7 @@ using Keyence.AS.ImagerApplication.Views.Navi;
 using Keyence.AS.ImagerApplication.Views.Navi.Commands;
 using Keyence.AS.ImagerApplication.Views.Navi.Controls;
 using Keyence.AS.ImagerApplication.Views.Navi.DataSource;
+using Keyence.AS.ImagerApplication.Views.Navi.Interfaces;
 using Xunit;
 
 namespace Tests.Navi
@@ -232,6 +234,28 @@ namespace Tests.Navi
                 Assert.Equal(teVECTORAREAITEM.VECTORAREAITEM_CIRCLE, tool.GetVectorType());
                 Assert.Equal(teSHAPESEARCHPRECISION.SHAPESEARCHPRECISION_PRECISE, tool.GetSearchPrecision());
             }
+        }
+
+        [Fact]
+        public void ChoosingEachToolInTheToolStep_ThenEdit_OpensThatToolsEditor()
+        {
+            short position = PrepareMasterAndTool(teVSA_KIND.VSA_KIND_POS);
+            short[] tools = { PrepareMasterAndTool(), PrepareMasterAndTool(teVSA_KIND.VSA_KIND_COUNT), position };
+            InWizard(navi =>
+            {
+                NextStep(navi, 2);
+                foreach (short tool in tools)
+                {
+                    Find<FlowLayoutPanel>(navi, "flPanelSensor").Controls.Cast<VsaPanel>().Single(panel => panel.Index == tool).Active = true;
+                    // The sensor's message that the active tool changed.
+                    Application.DoEvents();
+                    Find<Button>(navi, "btnEdit").PerformClick();
+                    Application.DoEvents();
+                    Assert.Equal(tool, ((IVsaSettingUserControl)Find<Control>(navi, "VsaSettingCotrol")).VsaNo);
+                    Find<Button>(navi, "btnOK").PerformClick();
+                    Application.DoEvents();
+                }
+            });
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Keyence.AS.ImagerApplication;
 using Keyence.AS.ImagerApplication.Factories;
@@ -9,6 +10,7 @@ using Keyence.AS.ImagerApplication.Views.Navi;
 using Keyence.AS.ImagerApplication.Views.Navi.Commands;
 using Keyence.AS.ImagerApplication.Views.Navi.Controls;
 using Keyence.AS.ImagerApplication.Views.Navi.DataSource;
+using Keyence.AS.ImagerApplication.Views.Navi.Interfaces;
 using Xunit;
 
 namespace Tests.Navi
@@ -235,6 +237,28 @@ namespace Tests.Navi
         }
 
         [Fact]
+        public void ChoosingEachToolInTheToolStep_ThenEdit_OpensThatToolsEditor()
+        {
+            short position = PrepareMasterAndTool(teVSA_KIND.VSA_KIND_POS);
+            short[] tools = { PrepareMasterAndTool(), PrepareMasterAndTool(teVSA_KIND.VSA_KIND_COUNT), position };
+            InWizard(navi =>
+            {
+                NextStep(navi, 2);
+                foreach (short tool in tools)
+                {
+                    Find<FlowLayoutPanel>(navi, "flPanelSensor").Controls.Cast<VsaPanel>().Single(panel => panel.Index == tool).Active = true;
+                    // The sensor's message that the active tool changed.
+                    Application.DoEvents();
+                    Find<Button>(navi, "btnEdit").PerformClick();
+                    Application.DoEvents();
+                    Assert.Equal(tool, ((IVsaSettingUserControl)Find<Control>(navi, "VsaSettingCotrol")).VsaNo);
+                    Find<Button>(navi, "btnOK").PerformClick();
+                    Application.DoEvents();
+                }
+            });
+        }
+
+        [Fact]
         public void OnAMonochromeSensor_TheAreaToolIsEditedAndTestedThroughItsMonochromeSettings()
         {
             Environment.SetEnvironmentVariable("SENSOR_STANDIN_CMOS", "mono");
@@ -270,7 +294,7 @@ namespace Tests.Navi
         }
 
         [Fact]
-        public void GivingAColourAreaToolAnUpperLimit_TakesTheFirstRange_AndTheEditorShowsItWhenItOpensAgain()
+        public void GivingAColourAreaToolAnUpperLimit_TakesTheFirstRange_AndTakingItAwayAgainIsKept_EachShownWhenTheEditorOpensAgain()
         {
             short area = PrepareMasterAndTool(teVSA_KIND.VSA_KIND_COLOR_AREA);
             InWizard(navi =>
@@ -295,6 +319,22 @@ namespace Tests.Navi
                 Find<Button>(navi, "btnEdit").PerformClick();
                 Application.DoEvents();
                 Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200, Find<ComboBox>(navi, "cmbTestRange").SelectedValue);
+                Find<CheckBox>(navi, "chkLimitUpper").Checked = false;
+                Find<Button>(navi, "btnOK").PerformClick();
+            });
+
+            using (var tool = new ColorAreaVsaAccessor())
+            {
+                tool.SetIndex(area);
+                tool.Load();
+                Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_INVALID, tool.GetHiThresholdType());
+            }
+            InWizard(navi =>
+            {
+                NextStep(navi, 2);
+                Find<Button>(navi, "btnEdit").PerformClick();
+                Application.DoEvents();
+                Assert.False(Find<CheckBox>(navi, "chkLimitUpper").Checked);
             });
         }
     }

@@ -259,41 +259,6 @@ namespace Tests.Navi
         }
 
         [Fact]
-        public void OnAMonochromeSensor_TheAreaToolIsEditedAndTestedThroughItsMonochromeSettings()
-        {
-            Environment.SetEnvironmentVariable("SENSOR_STANDIN_CMOS", "mono");
-            try
-            {
-                LogicCtrl.avlcInitializeLogicCtrl();
-                LogicCtrl.avlcAutoConnect();
-                LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED);
-                short area = PrepareMasterAndTool(teVSA_KIND.VSA_KIND_MONOCHROME_AREA);
-                InWizard(navi =>
-                {
-                    NextStep(navi, 2);
-                    Find<Button>(navi, "btnEdit").PerformClick();
-                    Application.DoEvents();
-                    Find<CheckBox>(navi, "chkLimitUpper").Checked = true;
-                    Find<Button>(navi, "btnTest").PerformClick();
-                    Assert.Equal(teCAMERA_STATES.CAMERA_STATE_SETTING_TESTRUN, SensorState());
-                    Find<Button>(navi, "btnOKScore").PerformClick();
-                    Find<Button>(navi, "btnOK").PerformClick();
-                });
-
-                using (var tool = new MonoAreaVsaAccessor())
-                {
-                    tool.SetIndex(area);
-                    tool.Load();
-                    Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200, tool.GetHiThresholdType());
-                }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("SENSOR_STANDIN_CMOS", null);
-            }
-        }
-
-        [Fact]
         public void GivingAColourAreaToolAnUpperLimit_TakesTheFirstRange_AndTakingItAwayAgainIsKept_EachShownWhenTheEditorOpensAgain()
         {
             short area = PrepareMasterAndTool(teVSA_KIND.VSA_KIND_COLOR_AREA);

@@ -262,45 +262,37 @@ namespace Tests.Navi
         public void GivingAColourAreaToolAnUpperLimit_TakesTheFirstRange_AndTakingItAwayAgainIsKept_EachShownWhenTheEditorOpensAgain()
         {
             short area = PrepareMasterAndTool(teVSA_KIND.VSA_KIND_COLOR_AREA);
-            InWizard(navi =>
+            // Opens the tool's editor in the wizard, lets the job work in it, and reads what the sensor keeps.
+            teHITHRESHOLDSETTING InEditor(Action<NaviView> job)
             {
-                NextStep(navi, 2);
-                Find<Button>(navi, "btnEdit").PerformClick();
-                Application.DoEvents();
-                // A new tool has no upper limit, and its range list no selection.
+                InWizard(navi =>
+                {
+                    NextStep(navi, 2);
+                    Find<Button>(navi, "btnEdit").PerformClick();
+                    Application.DoEvents();
+                    job(navi);
+                });
+                using (var tool = new ColorAreaVsaAccessor())
+                {
+                    tool.SetIndex(area);
+                    tool.Load();
+                    return tool.GetHiThresholdType();
+                }
+            }
+
+            // A new tool has no upper limit, and its range list no selection.
+            Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200, InEditor(navi =>
+            {
                 Find<CheckBox>(navi, "chkLimitUpper").Checked = true;
                 Find<Button>(navi, "btnOK").PerformClick();
-            });
-
-            using (var tool = new ColorAreaVsaAccessor())
+            }));
+            Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_INVALID, InEditor(navi =>
             {
-                tool.SetIndex(area);
-                tool.Load();
-                Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200, tool.GetHiThresholdType());
-            }
-            InWizard(navi =>
-            {
-                NextStep(navi, 2);
-                Find<Button>(navi, "btnEdit").PerformClick();
-                Application.DoEvents();
                 Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_200, Find<ComboBox>(navi, "cmbTestRange").SelectedValue);
                 Find<CheckBox>(navi, "chkLimitUpper").Checked = false;
                 Find<Button>(navi, "btnOK").PerformClick();
-            });
-
-            using (var tool = new ColorAreaVsaAccessor())
-            {
-                tool.SetIndex(area);
-                tool.Load();
-                Assert.Equal(teHITHRESHOLDSETTING.HITHRESHOLDSETTING_INVALID, tool.GetHiThresholdType());
-            }
-            InWizard(navi =>
-            {
-                NextStep(navi, 2);
-                Find<Button>(navi, "btnEdit").PerformClick();
-                Application.DoEvents();
-                Assert.False(Find<CheckBox>(navi, "chkLimitUpper").Checked);
-            });
+            }));
+            InEditor(navi => Assert.False(Find<CheckBox>(navi, "chkLimitUpper").Checked));
         }
     }
 }

@@ -307,17 +307,13 @@ internal static class Sensor {
 
   /// <summary>A copy of a stored struct, owned by the wrapper that receives it.</summary>
   public static IntPtr Struct(string key) {
-    lock (sync) {
-      object v = Raw(key);
-      return v is IntPtr ? Mem.Clone((IntPtr)v) : Mem.New();
-    }
+    lock (sync) { return Copy(Raw(key)); }
   }
 
+  private static IntPtr Copy(object v) { return v is IntPtr ? Mem.Clone((IntPtr)v) : Mem.New(); }
+
   public static IntPtr Struct(HandleRef acc, string prop, int item = -1) {
-    lock (sync) {
-      object v = Loaded(acc, Key(prop, BankOf(acc), item));
-      return v is IntPtr ? Mem.Clone((IntPtr)v) : Mem.New();
-    }
+    lock (sync) { return Copy(Loaded(acc, Key(prop, BankOf(acc), item))); }
   }
 
   /// <summary>Writes a stored struct into one the program hands in.</summary>
@@ -631,16 +627,19 @@ internal static class Sensor {
     return p;
   }
 
+  /// <summary>A field of the network setting the sensor keeps (abyIP, abyMask).</summary>
+  private static IntPtr OwnNet(string field) { return Mem.Child((IntPtr)Raw("g/NetSetting"), field); }
+
   /// <summary>The sensor's address now (a tsNETWORK_ADDR): the one its network setting keeps, OwnAddress until it is changed.</summary>
   public static IntPtr NetworkAddress() {
     IntPtr p = Mem.New();
-    Mem.Copy(Mem.Child(p, "abyAddr"), Mem.Child((IntPtr)Raw("g/NetSetting"), "abyIP"));
+    Mem.Copy(Mem.Child(p, "abyAddr"), OwnNet("abyIP"));
     return p;
   }
 
   /// <summary>True when the sensor answers at the address (a tsNETWORK_ADDR): only at its own.</summary>
   public static bool AnswersAt(IntPtr address) {
-    return Mem.Equal(Mem.Child(address, "abyAddr"), Mem.Child((IntPtr)Raw("g/NetSetting"), "abyIP"));
+    return Mem.Equal(Mem.Child(address, "abyAddr"), OwnNet("abyIP"));
   }
 
   /// <summary>The four bytes of an address (abyAddr, abyIP, abyMask, abyGateway) as one number, the first byte highest.</summary>
@@ -1410,7 +1409,7 @@ internal static class Sensor {
   /// <summary>The FTP server address check: the sensor's own address conflicts; one that is no host's (in the sensor's subnet), or port 0, is invalid.</summary>
   public static teCHECK_FTP_ADDR_RESULTS CheckFtpAddress(IntPtr address, ushort port) {
     if (AnswersAt(address)) { return teCHECK_FTP_ADDR_RESULTS.CHECK_FTP_ADDR_RESULT_CONFLICT; }
-    bool host = HostAddress(Word(Mem.Child(address, "abyAddr")), Word(Mem.Child((IntPtr)Raw("g/NetSetting"), "abyMask")));
+    bool host = HostAddress(Word(Mem.Child(address, "abyAddr")), Word(OwnNet("abyMask")));
     return port != 0 && host ? teCHECK_FTP_ADDR_RESULTS.CHECK_FTP_ADDR_RESULT_VALID : teCHECK_FTP_ADDR_RESULTS.CHECK_FTP_ADDR_RESULT_INVALID;
   }
 

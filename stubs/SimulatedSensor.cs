@@ -939,7 +939,7 @@ internal static class Sensor {
       for (int t = 0; t < Tools; t++) {
         if (!ToolExists(bank, t)) { continue; }
         HandleRef n = new HandleRef(null, ToolNode(bank, t));
-        uint score = (uint)((seedValue * 37 + t * 53) % 100);
+        uint score = (uint)((seedValue * 37 + t * 53) % (ToolScaleMax(bank, t) + 1));
         uint low = Conv<uint>(Mem.Get<object>(n, "@LowThreshold"));
         if (low == 0) { low = Conv<uint>(Mem.Get<object>(n, "@Score")); }
         uint high = Conv<uint>(Mem.Get<object>(n, "@HiThreshold"));

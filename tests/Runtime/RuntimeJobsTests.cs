@@ -8,6 +8,7 @@ using Keyence.AS.ImagerApplication;
 using Keyence.AS.ImagerApplication.Factories;
 using Keyence.AS.ImagerApplication.LogicCtrlWrapper;
 using Keyence.AS.ImagerApplication.MainForm;
+using Keyence.AS.ImagerApplication.MainForm.Controls;
 using Keyence.AS.ImagerApplication.Views.Navi.Controls;
 using Keyence.AS.ImagerApplication.Views.PictureLog;
 using Keyence.AS.ImagerApplication.Views.Running;
@@ -260,6 +261,22 @@ namespace Tests.Runtime
             Assert.All(loader.Images, picture => Assert.Equal(teSENSOR_DETECT.SENSOR_DETECT_NG, ((ThumbnailPictureSim)picture).Result));
             // Each picture keeps its own trigger number.
             Assert.Equal(5, loader.Images.Select(picture => picture.Id).Distinct().Count());
+
+            // The simulation data export lists the shape tool, once, and no position tool, which the program hasn't.
+            Program.OperationState = new OperationSimuratorLoadFile();
+            try
+            {
+                using (SummaryDataExport export = SummaryDataExport.CreateInstance())
+                {
+                    export.ReadHistGramData();
+                    Assert.Contains(VsaUtility.GetVsaNameForView(shape, teVSA_KIND.VSA_KIND_SHAPE, ""), export.GetTextHistGramData(0));
+                    Assert.Equal(string.Empty, export.GetTextHistGramData(1));
+                }
+            }
+            finally
+            {
+                Program.DisposeOperationState();
+            }
         }
 
         /// <summary>

@@ -761,7 +761,7 @@ internal static class LogicCtrlPINVOKE {
   public static uint SimulatorHistogramAccessor_GetUpperThreshold(HandleRef swigCPtr) => Sensor.ToolThreshold(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0), true);
   public static bool SimulatorHistogramAccessor_GetUpperThresholdState(HandleRef swigCPtr) => Sensor.ToolHasUpper(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0));
   public static IntPtr SimulatorHistogramAccessor_GetVsaName(HandleRef swigCPtr) => Sensor.Text("SimulatorHistogram/VsaName", Sensor.ToolName(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0)));
-  public static int SimulatorHistogramAccessor_GetVsaType(HandleRef swigCPtr) => Sensor.ToolExists(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0)) ? Sensor.ToolType(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0)) : (int)teVSA_KIND.VSA_KIND_NONE;
+  public static int SimulatorHistogramAccessor_GetVsaType(HandleRef swigCPtr) => Sensor.UsedToolType(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0));
   public static IntPtr SimulatorHistogramAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static void SimulatorHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { Sensor.SetIndex(swigCPtr, nIdx); }
   public static uint SimulatorHistogramInfoAccessor_GetAverageTime(HandleRef swigCPtr) => Sensor.Get<uint>(swigCPtr, "AverageTime");
@@ -809,7 +809,7 @@ internal static class LogicCtrlPINVOKE {
   public static uint SimulatorLogHistogramAccessor_GetMinThreshold(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "Min");
   public static uint SimulatorLogHistogramAccessor_GetNGCount(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "NGCount");
   public static uint SimulatorLogHistogramAccessor_GetOKCount(HandleRef swigCPtr) => Sensor.SimLogFigure(Sensor.Index(swigCPtr, 0), "OKCount");
-  public static int SimulatorLogHistogramAccessor_GetVsaType(HandleRef swigCPtr) => Sensor.ToolExists(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0)) ? Sensor.ToolType(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0)) : (int)teVSA_KIND.VSA_KIND_NONE;
+  public static int SimulatorLogHistogramAccessor_GetVsaType(HandleRef swigCPtr) => Sensor.UsedToolType(Sensor.ActiveBank, Sensor.Index(swigCPtr, 0));
   public static IntPtr SimulatorLogHistogramAccessor_SWIGUpcast(IntPtr cPtr) => cPtr;
   public static void SimulatorLogHistogramAccessor_SetIndex(HandleRef swigCPtr, short nIdx) { Sensor.SetIndex(swigCPtr, nIdx); }
   public static short SimulatorLogImageAccessor_GetAdjustHeight(HandleRef swigCPtr) => (short)Sensor.Height;

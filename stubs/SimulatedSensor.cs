@@ -378,6 +378,11 @@ internal static class Sensor {
     return Mem.Get<int>(new HandleRef(null, ToolNode(bank, tool)), "@Type");
   }
 
+  /// <summary>A slot's kind where it holds a tool in use, else no tool (the position tool's slot before it is added).</summary>
+  public static int UsedToolType(int bank, int tool) {
+    return ToolExists(bank, tool) ? ToolType(bank, tool) : (int)teVSA_KIND.VSA_KIND_NONE;
+  }
+
   public static string ToolName(int bank, int tool) {
     return Mem.Get<string>(new HandleRef(null, ToolNode(bank, tool)), "acSensorName") ?? "";
   }

@@ -128,8 +128,20 @@ namespace Keyence.AS.ImagerApplication.MainForm.Controls
                                                     // message from the last attempt may have disabled
                                                     // it.
                                                     EnableCancel(true);
-                                                    startConnect();
-                                                    NextUserMessageHandler = onWaiting;
+                                                    bool restarted = false;
+                                                    ErrorHandler.WithErrorHandler(() =>
+                                                    {
+                                                        startConnect();
+                                                        restarted = true;
+                                                    });
+                                                    if (restarted)
+                                                    {
+                                                        NextUserMessageHandler = onWaiting;
+                                                    }
+                                                    else
+                                                    {
+                                                        EndConnect(CreateAutoConnectFailedResult(e));
+                                                    }
                                                 }
                                             };
                                         }

@@ -57,7 +57,10 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
         {
             // The handler is detached so the main window no longer keeps this manager alive or
             // calls into it after disposal.
-            _mainWindow.UserMessage -= UserMessage;
+            if (_mainWindow != null)
+            {
+                _mainWindow.UserMessage -= UserMessage;
+            }
 
             AllDeleteErrors();
         }

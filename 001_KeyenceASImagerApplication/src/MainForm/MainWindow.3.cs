@@ -488,9 +488,9 @@ namespace Keyence.AS.ImagerApplication.MainForm
         /// <returns></returns>
         public Form GetActiveModalDialog(bool isIncludeProgress)
         {
-            // When asked to include progress, only progress-bar dialogs are searched. Otherwise
-            // the last modal dialog of any kind is used.
-            Form activeForm = isIncludeProgress ? AppCtrl.GetLastModalDialog<FrmProgressBar>() : AppCtrl.GetLastModalDialog<Form>();
+            // When asked to include progress, the last modal dialog of any kind is used. Otherwise
+            // progress-bar dialogs are passed over.
+            Form activeForm = isIncludeProgress ? AppCtrl.GetLastModalDialog<Form>() : AppCtrl.GetLastModalDialog<FrmProgressBar>();
             if (activeForm == null)
             {
                 // The fallback order is the modal dialog, then the connection menu form, then this

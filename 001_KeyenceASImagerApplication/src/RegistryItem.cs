@@ -70,8 +70,7 @@ namespace Keyence.AS.ImagerApplication
         {
             get
             {
-                // Throws FormatException if the stored text is not a non-negative integer, for
-                // example after a bool item stored "True".
+                // Throws FormatException if the stored text is not a non-negative integer.
                 return uint.Parse(_value);
             }
             set
@@ -148,10 +147,9 @@ namespace Keyence.AS.ImagerApplication
         /// <param name="value">初期値の文字列</param>
         /// <param name="type">値が示す形式</param>
         public RegistryItem(Registrykey regKey, string subKeyPath, string name, bool value, ValueType type)
-            : this(regKey, subKeyPath, name, value.ToString(), type)
+            : this(regKey, subKeyPath, name, value ? "1" : "0", type)
         {
-            // The value is kept as "True" or "False" while the format is DWord, so WriteItem's
-            // uint.Parse fails and returns false for this item.
+            // The value is kept as "1" or "0" while the format is DWord.
             _valueKind = RegistryValueKind.DWord;
         }
 
@@ -222,12 +220,18 @@ namespace Keyence.AS.ImagerApplication
         /// <returns>読み込んだ値を返す</returns>
         public bool ReadItem(bool defaultValue)
         {
-            _value = defaultValue.ToString();
+            _value = defaultValue ? "1" : "0";
 
             string value = ReadItem();
-            // A stored value that is not "True" or "False" makes bool.Parse throw, and the
-            // exception is not caught here.
-            return value != null && bool.Parse(value);
+            // Accepts "True"/"False" text as well as DWORD numbers, where non-zero means true.
+            bool result;
+            if (bool.TryParse(value, out result))
+            {
+                return result;
+            }
+
+            uint number;
+            return uint.TryParse(value, out number) && number != 0;
         }
 
         /// <summary>
@@ -378,7 +382,7 @@ namespace Keyence.AS.ImagerApplication
                     case RegistryValueKind.DWord:
                         {
                             // The text is parsed back to uint; text that is negative or not a
-                            // number, such as a bool's "True", throws and the write returns false.
+                            // number throws and the write returns false.
                             regkey.SetValue(_name, uint.Parse(_value), RegistryValueKind.DWord);
                             break;
                         }

@@ -618,9 +618,10 @@ namespace Keyence.AS.ImagerApplication.Views.BankList
 
             if (!InitializeBankListData())
             {
-                // Close is called from within Load, but the method does not return, so the steps
-                // below still run on a form that is closing.
+                // Close is called from within Load and the method returns, so the steps below do
+                // not run on a form that is closing.
                 Close();
+                return;
             }
 
 

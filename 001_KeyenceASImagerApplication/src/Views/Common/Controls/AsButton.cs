@@ -783,6 +783,9 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
             //背景色
             BackColor = Color.Transparent;
 
+            //テキストホバー時描画色（未設定）
+            TextHoverColor = Color.Transparent;
+
             //ボタン形状
             FlatStyle = FlatStyle.Flat;
 

@@ -49,15 +49,15 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls {
         }
 
         /// <summary>
-        /// Transparent turns off border drawing in OnPaint, even though the designer default
-        /// attribute says Black.
+        /// Transparent turns off border drawing in OnPaint, and the designer default attribute
+        /// matches it.
         /// </summary>
         private Color _borderColor = Color.Transparent;
         /// <summary>
         /// コントロールの境界線色を取得または設定します。
         /// </summary>
         [Description("コントロールの境界線色を取得または設定します。")]
-        [DefaultValue(typeof(Color), "Black")]
+        [DefaultValue(typeof(Color), "Transparent")]
         [Category("表示")]
         public Color BorderColor {
             get { return _borderColor; }

@@ -554,10 +554,9 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls {
                     return 0;
                 }
                 // 100分割表示の場合に対応
-                int valueDiv = (_maxValue != _minValue) ? (_maxValue - _minValue) : 1;
-                // Mirrors the widening in RecalcDrawRect, but derives it from the value range
-                // instead of the array length. The two only agree when the array holds _maxValue -
-                // _minValue + 1 entries.
+                int valueDiv = (_dataArray != null && 1 < _dataArray.Length) ? (_dataArray.Length - 1) : 1;
+                // Mirrors the widening in RecalcDrawRect, derived from the array length in the
+                // same way.
                 int scaleXFixed = (_scaleXFixed == true) ? 1 : (100 / valueDiv);
                 return _lineOkValueImage.Width * scaleXFixed;
             }
@@ -993,7 +992,8 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls {
                 } else {
                     rangeValue = (_maxValue < TICKS_DIV_NUM) ? TICKS_DIV_NUM : _maxValue;
                 }
-                diffValue = (rangeValue != _minValue) ? (rangeValue - _minValue) : 1;
+                diffValue = (rangeValue > _minValue) ? (rangeValue - _minValue)
+                    : ((_maxValue != _minValue) ? (_maxValue - _minValue) : 1);
                 ticksValueInterval = (float)diffValue / TICKS_DIV_NUM;
 
                 // Ticks are placed in tenths of the data length rounded down to a multiple of ten.

@@ -303,9 +303,21 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                     // 拡張子が指定した物と異なる場合、追加する.
                     if (!(extension.ToLower().Equals(this.DefaultExt.ToLower())))
                     {
-                        // The appended name is not checked for existence again, so it can replace
-                        // a file without a prompt.
+                        // The appended name is checked for existence again, since the built-in
+                        // prompt is off when a custom message is set.
                         filePath = filePath + "." + this.DefaultExt;
+                        if (!string.IsNullOrEmpty(_overwriteMessage) && File.Exists(filePath) &&
+                            AppCtrl.ShowMessageBox(
+                                String.Format(StringResources.SID_MSG_SIM_SAVE_DIALOG_OVERWRITE, filePath) +
+                                 (_initFileName == filePath ? Environment.NewLine + OverwriteMessage : string.Empty),
+                                StringResources.SID_APPLICATION_NAME,
+                                MessageBoxButtons.YesNo,
+                                MessageBoxIcon.Warning,
+                                MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+                        {
+                            e.Cancel = true;
+                            return;
+                        }
                     }
                 }
 

@@ -617,10 +617,15 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                     else
                     {
                         // Thumbs are removed from the end, so those at lower indices keep their
-                        // position. An active index that now points past the end is not changed.
+                        // position. An active index that now points past the end moves to the last
+                        // remaining thumb.
                         for (int i = _thumbCollection.Count - 1; value <= i; i--)
                         {
                             _thumbCollection.Remove(i);
+                        }
+                        if (value <= _activeThumbIndex)
+                        {
+                            _activeThumbIndex = value - 1;
                         }
                     }
                 }
@@ -1454,13 +1459,11 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                         // thumb is drawn hovered per paint. A disabled control sets it straight
                         // away, so no thumb hovers at all.
                         bool flag = false;
-                        if (Enabled)
+                        if (Enabled && 0 <= ActiveThumbIndex)
                         {
-                            // Edit style reads the active thumb before any range check, so
-                            // ActiveThumbIndex must already point at an existing thumb. With the
-                            // default of -1 the collection indexer is called with -1 and List[-1]
-                            // throws; the indexer grows the list only for indices at or past
-                            // Count.
+                            // With no active thumb (-1) this is skipped and the loop below picks
+                            // the hovered thumb; the indexer grows the list only for indices at or
+                            // past Count.
                             Rect ri = new Rect(RectangleToScreen(_thumbCollection[ActiveThumbIndex].ThumbImageDrawRect.Rectangle));
                             Rect rv = new Rect(RectangleToScreen(_thumbCollection[ActiveThumbIndex].ThumbValueDrawRect.Rectangle));
                             // While the left button is held, the active thumb keeps its hover look
@@ -1474,7 +1477,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                                 flag = true;
                             }
                         }
-                        else
+                        else if (!Enabled)
                         {
                             flag = true;
                         }
@@ -1633,7 +1636,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                 }
 
                 // 目盛りの描画
-                int ticksNum = ticksViewValue - _minValue != 0 ? ticksViewValue - _minValue : 1; // 目盛り数
+                int ticksNum = ticksViewValue > _minValue ? ticksViewValue - _minValue : width; // 目盛り数
                 float ticksInterval = (float)ticksNum /  _ticksDivNum;                           // 目盛り間隔
                 float ticksIntervalPoint = (float)rect.Width / (float)width * ticksInterval;  // 目盛りポイント間隔
                 int ticksPtNum = (int)((((float)rect.Width / ticksIntervalPoint) + 0.5f));
@@ -1668,13 +1671,13 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                         // at both ends lean toward the inside.
                         if ((ticksViewValue + _minValue) / 2 < value)
                         {
-                            // The X position is value * pointPerValue with no MinValue subtracted,
-                            // so ticks line up with thumbs only when MinValue is 0.
-                            ticksPts[1].X = ticksPts[0].X = rect.Left + (int)((value * pointPerValue) + 0.5f);
+                            // The X position is measured from MinValue, so ticks line up with
+                            // thumbs.
+                            ticksPts[1].X = ticksPts[0].X = rect.Left + (int)(((value - _minValue) * pointPerValue) + 0.5f);
                         }
                         else
                         {
-                            ticksPts[1].X = ticksPts[0].X = rect.Left + (int)((value * pointPerValue) + 0.5f) + (_ticksLineWidth % 2);
+                            ticksPts[1].X = ticksPts[0].X = rect.Left + (int)(((value - _minValue) * pointPerValue) + 0.5f) + (_ticksLineWidth % 2);
                         }
                         // Only the minimum, the midpoint, the labelled maximum and MaxValue get a
                         // long tick and a label; every other tick is short and unlabelled.
@@ -1733,8 +1736,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                 if (0 < _thumbCollection.Count)
                 {
                     // Draw order puts the active thumb last so it is painted on top.
-                    // _activeThumbIndex must be a valid index here: with -1 the last slot stays -1
-                    // and image[-1] throws.
+                    // With no active thumb (-1) every slot holds a thumb index in order.
                     int[] sortIndex = new int[_thumbCollection.Count];
                     int sortNum = 0;
                     for (int i = 0; i < sortIndex.Length; i++)
@@ -1746,7 +1748,10 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                     }
                     // The active index fills the last slot, because the loop above fills one entry
                     // fewer than the length whenever the active index is in range.
-                    sortIndex[sortNum] = _activeThumbIndex;
+                    if (sortNum < sortIndex.Length)
+                    {
+                        sortIndex[sortNum] = _activeThumbIndex;
+                    }
                     for (int i = 0; i < sortIndex.Length; i++)
                     {
                         int index = sortIndex[i];
@@ -2126,9 +2131,9 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                     _dragStartPoint = point;
                     // A click that misses the active thumb passes activation to a thumb that was
                     // hit. The search starts after the active index and wraps to the start, so
-                    // when thumbs overlap the next one in order wins. _activeThumbIndex must be
-                    // valid here, as hitThumbs is indexed with it.
-                    if (!hitThumbs[_activeThumbIndex])
+                    // when thumbs overlap the next one in order wins. With no active thumb the
+                    // first hit thumb becomes active.
+                    if (_activeThumbIndex < 0 || !hitThumbs[_activeThumbIndex])
                     {
                         int index = _activeThumbIndex;
                         for (int i = _activeThumbIndex + 1; i < _thumbCollection.Count; i++)
@@ -2201,7 +2206,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                     // where the thumb began.
                     _dragStartThumbValue = _thumbCollection[_activeThumbIndex].ThumbValue;
                 }
-                else if (_trackRect.PtInRect(point))
+                else if (0 <= _activeThumbIndex && _trackRect.PtInRect(point))
                 {
                     // A click on the bar jumps the active thumb to the clicked value, using the
                     // track width as last painted; for example, 125 px into a 250 px track over

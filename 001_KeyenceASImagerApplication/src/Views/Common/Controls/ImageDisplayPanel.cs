@@ -3542,12 +3542,14 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                 return 0;
             }
 
-            TemporaryBankAccessor tempAccessor = new TemporaryBankAccessor();
-            tempAccessor.SetIndex(_activeTempBankIndex);
-            tempAccessor.Load();
-            if (!tempAccessor.GetValid())
+            using (TemporaryBankAccessor tempAccessor = new TemporaryBankAccessor())
             {
-                return 0;
+                tempAccessor.SetIndex(_activeTempBankIndex);
+                tempAccessor.Load();
+                if (!tempAccessor.GetValid())
+                {
+                    return 0;
+                }
             }
 
             using (VsaSettingAccessor vsaAccessor = new VsaSettingAccessor())

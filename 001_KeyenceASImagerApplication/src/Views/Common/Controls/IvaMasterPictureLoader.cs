@@ -91,8 +91,8 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                 //取得したバンクフラグからループを回してデータを探す
                 bankFlag = 0;
 
-                // With real images the set of banks comes from the file's master data; otherwise
-                // bankFlag stays zero and the loop below adds no entries.
+                // The set of banks comes from the file's master data; with real images the master
+                // images are loaded as well.
                 if (imageAccessor != null)
                 {
                     short count = 0;
@@ -105,6 +105,21 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                         ErrorHandler.VerifyAvlc(LogicCtrl.avlcLoadMasterImage(FilePath, 0, bankFlag));
                         succeeded = true;
 
+                    });
+                    if (!succeeded)
+                    {
+                        ImgCount = 0;
+                        return false;
+                    }
+                }
+                else
+                {
+                    short count = 0;
+                    succeeded = false;
+                    ErrorHandler.WithErrorHandler(() =>
+                    {
+                        ErrorHandler.VerifyAvlc(LogicCtrl.avlcGetMasterCountFromFile(FilePath, ref count, ref bankFlag));
+                        succeeded = true;
                     });
                     if (!succeeded)
                     {

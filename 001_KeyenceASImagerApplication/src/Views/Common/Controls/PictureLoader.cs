@@ -323,6 +323,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
          // The count is reset with the list, so LoadedCount counts only images reported since this
          // Execute.
          _loadedCount = 0;
+         _loadedIndex = INVALID_LODED_INDEX;
          // 画像数の取得
          GetCount();
 
@@ -378,7 +379,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
          _loadState = PictureLoadState.InActive;
 
          // まだ、全部読み込めていない時
-         if (_loadedIndex != INVALID_LODED_INDEX && _loadedIndex + 1 < ImgCount && 0 < ImgCount)
+         if (_loadedIndex + 1 < ImgCount && 0 < ImgCount)
          {
             // サムネイル作成
             ErrorHandler.WithErrorHandler(

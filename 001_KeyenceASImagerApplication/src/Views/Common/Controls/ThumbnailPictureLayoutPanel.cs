@@ -641,7 +641,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
             // サムネイルコントロールを取得
             ThumbnailPicture thumbnailPicture = PictureLoader.GetThumbnailPictureFromId(uniqueId);
 
-            if (null != thumbnailPicture)
+            if ((null != thumbnailPicture) && Controls.Contains(thumbnailPicture))
             {
                 return Controls.GetChildIndex(thumbnailPicture);
             }
@@ -663,7 +663,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
             // サムネイルコントロールを取得
             ThumbnailPicture thumbnailPicture = PictureLoader.GetThumbnailPictureFromLogIndex(logIndex);
 
-            if (null != thumbnailPicture)
+            if ((null != thumbnailPicture) && Controls.Contains(thumbnailPicture))
             {
                 return Controls.GetChildIndex(thumbnailPicture);
             }

@@ -285,7 +285,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
             set
             {
                 // 設定された画像と現在の画像が異なる場合に
-                if (!this.picboxToolKind.Image.Equals(value))
+                if (!object.Equals(this.picboxToolKind.Image, value))
                 {
                     // 現在表示画像を変更
                     this.picboxToolKind.Image = value;

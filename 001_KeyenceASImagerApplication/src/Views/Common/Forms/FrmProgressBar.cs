@@ -18,7 +18,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Forms
         private const int BAR_LEFT_POS_X = 12;                                  // プログレスバー画像の先頭位置
         private const int BAR_RIGHT_POS_X = 164;                                // プログレスバー画像の右側位置
         private const int BAR_CENTER_POS_X = 15;                                // プログレスバー画像の白い部分開始の位置
-        private const int BAR_CENTER_WIDTH = 300;                               // プログレスバー画像の白い部分開始の幅
+        private const int BAR_CENTER_WIDTH = BAR_RIGHT_POS_X - BAR_CENTER_POS_X; // プログレスバー画像の白い部分開始の幅
         private const int BAR_HEIGHT = 12;                                      //プログレスバー画像の高さ
         /// <summary>
         /// In milliseconds.
@@ -74,7 +74,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Forms
             set
             {
                 _value = value;
-                Invalidate();
+                picBackImage.Invalidate();
             }
         }
 
@@ -238,7 +238,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Forms
         {
             // Only a bounded bar is drawn; with MaxValue 0 or less the endless image shows alone,
             // and the width division never sees a zero. Width is multiplied before dividing: Value
-            // 1 of MaxValue 3 gives 300 * 1 / 3 = 100 px.
+            // 1 of MaxValue 3 gives 149 * 1 / 3 = 49 px.
             if (_maxValue > 0)
             {
                 // 白色背景でバーの全長を描画

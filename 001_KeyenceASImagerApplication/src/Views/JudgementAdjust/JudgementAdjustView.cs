@@ -1009,11 +1009,10 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust
                                     // OverflowException above 255. The outer catch then stops all
                                     // later sends.
                                     byte countLower = (byte)(arrayScoreNew[i, 1]);
-                                    // The upper limit counts as enabled only when the new upper
-                                    // value is at most MAX_DETECT_COUNT (20). Otherwise 20 is sent
-                                    // as the upper count. Slot 0 of the new array is not used for
-                                    // this.
-                                    bool countEnableUpperLimit = (MAX_DETECT_COUNT >= Convert.ToByte(arrayScoreNew[i, 2]));
+                                    // The upper limit counts as enabled when slot 0 of the new
+                                    // array holds ENABLE_COUNT_TRUE. Otherwise 20 is sent as the
+                                    // upper count.
+                                    bool countEnableUpperLimit = (ENABLE_COUNT_TRUE == arrayScoreNew[i, 0]);
                                     byte countUpper = (byte)Convert.ToByte(arrayScoreNew[i, 2]);
                                     CountVsaSettingHelper vsaHelper = (CountVsaSettingHelper)CreateVsaHelper.Create(i);
                                     vsaHelper.SetEnableUpperCountLimit(countEnableUpperLimit);
@@ -1277,6 +1276,10 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust
             if(_simulationPanel.IsImageChanged)
             {
                 // アクティブ画像の切り替え中
+                if (bConfirmBankNeeded)
+                {
+                    _result = DialogResult.Cancel;
+                }
                 return;
             }
 

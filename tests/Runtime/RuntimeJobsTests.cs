@@ -20,6 +20,7 @@ using Keyence.AS.ImagerApplication.Views.Common.Controls;
 using Keyence.AS.ImagerApplication.Views.Common.Events;
 using Keyence.AS.ImagerApplication.Views.JudgementAdjust;
 using Keyence.AS.ImagerApplication.Views.JudgementAdjust.Controls;
+using Keyence.AS.ImagerApplication.Views.JudgementAdjust.States;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.DataSource;
 using Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms;
@@ -183,6 +184,37 @@ namespace Tests.Runtime
                     shape.SetIndex(_shape);
                     shape.Load();
                     Assert.Equal(80, shape.GetScore());
+                }
+            }
+            finally
+            {
+                view.Hide();
+            }
+        }
+
+        [Fact]
+        public void JudgementAdjust_ACountToolsThresholdHeldInARun_ReachesTheSensorWithTheNextPicture()
+        {
+            short count = 0;
+            LogicCtrl.avlcAddVsaSetting(teVSA_KIND.VSA_KIND_COUNT, ref count);
+            LogicCtrl.avlcSetActiveVsaNumber(count);
+            LogicCtrl.avlcSetDrawMode(teDRAW_MODE.DRAW_MODE_TEST_RUNNING);
+            LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_SETTING_THRESHOLD);
+            var view = new JudgementAdjustView(CameraVersion.CameraVersion1, false);
+            try
+            {
+                view.Show();
+                Application.DoEvents();
+                // A run over the pictures only holds the change; the next picture sends it.
+                view.JudgementAdjustData[count].LowerWorkCount = 3;
+                var histogram = (JudgmentAdjustVsaDetailHistogram)view.Controls.Find("JudgmentAdjustVsaDetailHistogram", true).First(c => c.Visible);
+                histogram.CallNew(view, EventArgs.Empty);
+
+                using (var tool = new CountVsaAccessor())
+                {
+                    tool.SetIndex(count);
+                    tool.Load();
+                    Assert.Equal(3, tool.GetLowerWorkCount());
                 }
             }
             finally

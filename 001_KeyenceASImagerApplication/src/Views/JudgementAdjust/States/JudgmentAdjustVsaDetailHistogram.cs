@@ -428,14 +428,32 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust.States
                         ||(count.GetUpperWorkCount() != judgementData.UpperWorkCount)
                         ||(count.GetScore() != judgementData.Score))
                     {
-                        // This helper is filled but never sent to the sensor and never rolled
-                        // back; only NewImage follows.
+                        // The held values are sent to the sensor and rolled back if the write
+                        // fails.
                         var countHelper = (CountVsaSettingHelper)CreateVsaHelper.Create(VsaNo);
                         countHelper.SetScore(judgementData.Score);
                         countHelper.SetEnableUpperCountLimit(judgementData.EnableUpperCountLimit);
 
                         countHelper.SetLowerWorkCount(judgementData.LowerWorkCount);
                         countHelper.SetUpperWorkCount(judgementData.EnableUpperCountLimit ? judgementData.UpperWorkCount : MAX_DETECT_COUNT);
+
+                        ErrorHandler.WithErrorHandler(delegate
+                        {
+                            ErrorHandler.VerifyAvlc(
+                                LogicCtrl.avlcSetVsaThreshold(VsaNo, countHelper.GetData()));
+
+                            succeeded = true;
+                        });
+
+                        if (!succeeded)
+                        {
+                            judgementData.LowerWorkCount = count.GetLowerWorkCount();
+                            judgementData.EnableUpperCountLimit = count.GetEnableUpperCountLimit();
+                            judgementData.UpperWorkCount = judgementData.EnableUpperCountLimit ? count.GetUpperWorkCount() : (byte)(MAX_DETECT_COUNT + 1);
+                            judgementData.Score = count.GetScore();
+                        }
+
+                        this._simulationPanel.ClearRegressionResult();
                     }
                     break;
                 default:

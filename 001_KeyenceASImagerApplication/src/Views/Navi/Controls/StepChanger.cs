@@ -83,6 +83,10 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
 					return;
 				}
 				this.btnNext.Text = StringResources.SID_STEP_CHANGER_NEXT_FINISH;
+				if (this._changeNextStepCommand == null)
+				{
+					this.btnNext.Enabled = true;
+				}
 				this.btnNext.Image = null;
 				this.btnNext.TextAlign = ContentAlignment.MiddleCenter;
 				this.btnFinish.Enabled = false;

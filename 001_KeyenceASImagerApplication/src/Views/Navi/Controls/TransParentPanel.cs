@@ -177,7 +177,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
                 {
                     // Only overlapping siblings are copied, in the order of Parent.Controls.
                     // Skipping this panel itself avoids drawing it into its own background.
-                    if (ctl != this && this.Bounds.IntersectsWith(ctl.Bounds))
+                    if (ctl != this && ctl.Visible && this.Bounds.IntersectsWith(ctl.Bounds))
                     {
                         DrawControlToGraphics(ctl, e.Graphics);
                     }

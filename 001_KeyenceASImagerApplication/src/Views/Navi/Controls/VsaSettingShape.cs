@@ -1115,8 +1115,9 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls {
             #endregion
 
             #region [VSA名称かぶり]
-            // The command parameter must be a NaviVsaShapeData; btnOK_Click passes VsaShapeData.
-            NaviVsaShapeData data = (NaviVsaShapeData)parameter;
+            // The command parameter is a NaviVsaShapeData or null, which falls back to VsaShapeData;
+            // btnOK_Click passes VsaShapeData.
+            NaviVsaShapeData data = (NaviVsaShapeData)parameter ?? VsaShapeData;
 
             // 変更していなければかぶり検索はしない。R6.02
             return SettingBeginingVsaName == data.Name || txtVsaName.CheckString(true);

@@ -689,6 +689,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi
 
 				// A failed confirm also closes the wizard, without the running-state request.
 				case teUSER_MESSAGES.UM_CONFIRM_BANK_SETTING_FAILED:
+					CloseFrmProgressBar();
 					this.Close();
 					return true;
 

@@ -179,6 +179,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.States
                     _addColorAreaVsaCommand.NotifyCanExecuteChanged();
                     // The step reports itself invalid while a tool is being edited, so the wizard
                     // cannot move on until the edit ends.
+                    NotifyEditVsaChanged(this, null);
                     NotifyValidChanged(false);
                     break;
                 }

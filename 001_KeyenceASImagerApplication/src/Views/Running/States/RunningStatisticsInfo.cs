@@ -847,7 +847,7 @@ namespace Keyence.AS.ImagerApplication.Views.Running.States
             // order.
             sb.AppendLine(
                 StringResources.SID_EXPORT_STATISTIC_INFO + '\t'
-                + StringResources.SID_RUNNING_STATISTICS_TIME_PROCESS + '\t'
+                + lblTimeProcessNum.Text + '\t'
                 + lblTimeMaxNum.Text + '\t'
                 + lblTimeMinNum.Text + '\t'
                 + lblTimeAveNum.Text);

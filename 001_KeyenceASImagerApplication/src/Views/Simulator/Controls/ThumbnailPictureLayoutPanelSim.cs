@@ -488,7 +488,7 @@ namespace Keyence.AS.ImagerApplication.Views.Simulator.Controls
             }
 
             //画面外までスクロールしない
-            int heightIn = Control.MousePosition.Y - PointToScreen(Location).Y + SystemInformation.CaptionHeight;
+            int heightIn = Control.MousePosition.Y - PointToScreen(Point.Empty).Y + SystemInformation.CaptionHeight;
             if (heightIn < 0 || ClientSize.Height < heightIn)
             {
                 return;
@@ -498,7 +498,7 @@ namespace Keyence.AS.ImagerApplication.Views.Simulator.Controls
             // scrolls 40, 20–59 px scrolls 10, 60–99 px scrolls 2. The same bands mirrored at the
             // right edge scroll right. Anywhere else the timer stops and restarts on the next
             // DragOver.
-            int posIn = Control.MousePosition.X - PointToScreen(Location).X;
+            int posIn = Control.MousePosition.X - PointToScreen(Point.Empty).X;
 
             //左左スクロール
             if (posIn < FAST_RANGE)

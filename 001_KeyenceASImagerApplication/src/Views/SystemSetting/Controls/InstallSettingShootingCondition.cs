@@ -845,9 +845,11 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Controls
         /// </summary>
         private void UpdateFocusIndicator()
         {
-            var ac = new ShootingConditionAccessor();
-            ac.Load();
-            focusIndicator.Value = ac.GetFocusValue();
+            using (var ac = new ShootingConditionAccessor())
+            {
+                ac.Load();
+                focusIndicator.Value = ac.GetFocusValue();
+            }
         }
 
         #endregion

@@ -129,6 +129,10 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Controls
             string retnStr = string.Empty;
             foreach (byte i in retn)
             {
+                if (retnStr != string.Empty)
+                {
+                    retnStr += ".";
+                }
                 retnStr += Convert.ToString(i);
             }
             return retnStr;

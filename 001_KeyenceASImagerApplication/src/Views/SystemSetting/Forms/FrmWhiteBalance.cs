@@ -336,9 +336,12 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms
 				this._isWhiteBalanceUpdated = true;
 				return;
 			}
-			// On a failed start the camera goes back to the install-start state; this call is
-			// outside the error handler, so a failure here throws to the caller.
-			ErrorHandler.VerifyAvlc(LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_INSTALL_START));
+			// On a failed start the camera goes back to the install-start state; a failure here
+			// is reported by the error handler like the other camera errors.
+			ErrorHandler.WithErrorHandler(delegate
+			{
+				ErrorHandler.VerifyAvlc(LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_INSTALL_START));
+			});
 			this._isWhiteBalanceUpdated = false;
 		}
 

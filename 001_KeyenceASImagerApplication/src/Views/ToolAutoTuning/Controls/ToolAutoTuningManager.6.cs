@@ -475,7 +475,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
             });
 
             // レジストを登録していないオンラインカメラがあるか？
-            succeeded = VsaUtility.UpdateRegistStatus();
+            succeeded = VsaUtility.UpdateRegistStatus() && succeeded;
             return succeeded;
         }
 

@@ -837,6 +837,8 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Forms
                         break;
                     //再実行する
                     default:
+                        dialogResult = DialogResult.None;
+                        this._exitFlag = AutoTuneExitFlag.None;
                         break;
                 }
             }

@@ -221,6 +221,10 @@ namespace Tests.Navi
                 NextStep(navi, 2);
                 Find<Button>(navi, "btnEdit").PerformClick();
                 Application.DoEvents();
+                // The eraser's OK asks the editor's OK again with no parameter: it stays enabled.
+                Find<CheckBox>(navi, "chkEraser").Checked = true;
+                Find<Button>(navi, "btnOKEraser").PerformClick();
+                Assert.True(Find<Button>(navi, "btnOK").Enabled);
                 Find<RadioButton>(navi, "rdbCircle").Checked = true;
                 Find<RadioButton>(navi, "rdbPrecise").Checked = true;
                 Assert.True(Find<RadioButton>(navi, "rdbCircle").Checked);

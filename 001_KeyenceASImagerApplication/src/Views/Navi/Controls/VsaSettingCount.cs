@@ -1657,7 +1657,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
                 return false;
             }
 
-            NaviVsaCountData vsa = (NaviVsaCountData)parameter;
+            NaviVsaCountData vsa = (NaviVsaCountData)parameter ?? this.VsaCountData;
 
             // A name that has not changed is always accepted. A new name must pass the text box's
             // own check.

@@ -971,6 +971,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
 			// Transparent is the default so that OnPaint skips the background fill unless a color
 			// is set.
 			BackColor = Color.Transparent;
+			TextHoverColor = Color.Transparent;
 			base.BackgroundImage = null;
 			base.Image = null;
 

@@ -247,8 +247,7 @@ namespace Keyence.AS.IvpConverter.Models
         {
             get
             {
-                // Throws FormatException when the stored text is not a non-negative integer, e.g.
-                // the "True"/"False" text from the bool constructor.
+                // Throws FormatException when the stored text is not a non-negative integer.
                 return uint.Parse(_value);
             }
 
@@ -307,11 +306,10 @@ namespace Keyence.AS.IvpConverter.Models
         }
 
         /// <summary>
-        /// The value is held as "True"/"False" but marked DWord. WriteItem parses it with
-        /// uint.Parse, which throws, so the write returns false.
+        /// The value is held as "1" or "0" while the format is DWord.
         /// </summary>
         public RegistryItem(Registrykey regKey, string subKeyPath, string name, bool value, ValueType type) :
-            this(regKey, subKeyPath, name, value.ToString(), type)
+            this(regKey, subKeyPath, name, value ? "1" : "0", type)
         {
             _valueKind = RegistryValueKind.DWord;
         }
@@ -356,11 +354,17 @@ namespace Keyence.AS.IvpConverter.Models
         /// <returns>レジストリの値</returns>
         public bool ReadItem(bool defaultValue)
         {
-            // bool.Parse accepts only "True"/"False" (case-insensitive), so a DWord read back as
-            // "1" throws FormatException here.
-            _value = defaultValue.ToString(); 
+            // Accepts "True"/"False" text as well as DWORD numbers, where non-zero means true.
+            _value = defaultValue ? "1" : "0"; 
             string value = ReadItem();
-            return value != null ? bool.Parse(value) : false;
+            bool result;
+            if (bool.TryParse(value, out result))
+            {
+                return result;
+            }
+
+            uint number;
+            return uint.TryParse(value, out number) && number != 0;
         }
 
         /// <summary>

@@ -15,9 +15,9 @@ using Stubs;
 namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper {
 
 internal static class Sensor {
-  public const int OK = 0;            // teRET_CODE.RET_CODE_SUCCESS
-  public const int FAILED = 6;        // teRET_CODE.RET_CODE_FAILED
-  public const int NOT_CONNECTED = 4; // teRET_CODE.RET_CODE_CAMERA_NOT_CONNECTED
+  public const int OK = (int)teRET_CODE.RET_CODE_SUCCESS;
+  public const int FAILED = (int)teRET_CODE.RET_CODE_FAILED;
+  public const int NOT_CONNECTED = (int)teRET_CODE.RET_CODE_CAMERA_NOT_CONNECTED;
 
   public const int Width = 640, Height = 480, ThumbWidth = 160, ThumbHeight = 120;
   public const int ColorBytes = 2, MonoBytes = 1;   // RGB565 colour, 8-bit grey
@@ -1282,7 +1282,7 @@ internal static class Sensor {
   public static uint AutoFocus() {
     uint pos = (Val<uint>("g/MaxFocusPosition") + Val<uint>("g/MinFocusPosition")) / 2;
     Put(BankKey(ActiveBank, "FocusPosition"), pos);
-    Put(BankKey(ActiveBank, "FocusValue"), (byte)Val<byte>("g/MaxFocusValue"));
+    Put(BankKey(ActiveBank, "FocusValue"), Val<byte>("g/MaxFocusValue"));
     Put("g/AutoFocusCount", (short)1);
     Put("g/AutoFocusPosition#0", pos);
     return pos;

@@ -235,7 +235,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ENUS,
                     REG_NAME_FONT_NAME,
-                    "Microsoft Sans Serif",
+                    FontManager.FONT_NAME_EN_US,
                     RegistryItem.ValueType.Value);
 
 
@@ -245,7 +245,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ENUS,
                     REG_NAME_FONT_SIZE,
-                    825,
+                    FontManager.FONT_SIZE_EN_US,
                     RegistryItem.ValueType.Value);
 
             // CurrentUser
@@ -254,7 +254,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_DE,
                     REG_NAME_FONT_NAME,
-                    "Microsoft Sans Serif",
+                    FontManager.FONT_NAME_DE,
                     RegistryItem.ValueType.Value);
 
 
@@ -264,7 +264,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_DE,
                     REG_NAME_FONT_SIZE,
-                    825,
+                    FontManager.FONT_SIZE_DE,
                     RegistryItem.ValueType.Value);
 
             // CurrentUser
@@ -273,7 +273,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_JAJP,
                     REG_NAME_FONT_NAME,
-                    "MS UI Gothic",
+                    FontManager.FONT_NAME_JA_JP,
                     RegistryItem.ValueType.Value);
 
 
@@ -283,7 +283,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_JAJP,
                     REG_NAME_FONT_SIZE,
-                    900,
+                    FontManager.FONT_SIZE_JA_JP,
                     RegistryItem.ValueType.Value);
 
 			// CurrentUser
@@ -292,7 +292,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ZHCHS,
                     REG_NAME_FONT_NAME,
-                    "宋体",
+                    FontManager.FONT_NAME_ZH_CHS,
                     RegistryItem.ValueType.Value);
 
 
@@ -302,7 +302,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ZHCHS,
                     REG_NAME_FONT_SIZE,
-                    900,
+                    FontManager.FONT_SIZE_ZH_CHS,
                     RegistryItem.ValueType.Value);
 			// CurrentUser
             FontZhChtName
@@ -310,7 +310,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ZHCHT,
                     REG_NAME_FONT_NAME,
-                    "新細明體",
+                    FontManager.FONT_NAME_ZH_CHT,
                     RegistryItem.ValueType.Value);
 
 
@@ -320,7 +320,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ZHCHT,
                     REG_NAME_FONT_SIZE,
-                    900,
+                    FontManager.FONT_SIZE_ZH_CHT,
                     RegistryItem.ValueType.Value);
             // CurrentUser
             FontItName
@@ -328,7 +328,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_IT,
                     REG_NAME_FONT_NAME,
-                    "Microsoft Sans Serif",
+                    FontManager.FONT_NAME_IT,
                     RegistryItem.ValueType.Value);
 
 
@@ -338,7 +338,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_IT,
                     REG_NAME_FONT_SIZE,
-                    825,
+                    FontManager.FONT_SIZE_IT,
                     RegistryItem.ValueType.Value);
 
             // CurrentUser
@@ -347,7 +347,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_FR,
                     REG_NAME_FONT_NAME,
-                    "Microsoft Sans Serif",
+                    FontManager.FONT_NAME_FR,
                     RegistryItem.ValueType.Value);
 
 
@@ -357,7 +357,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_FR,
                     REG_NAME_FONT_SIZE,
-                    825,
+                    FontManager.FONT_SIZE_FR,
                     RegistryItem.ValueType.Value);
 
             // CurrentUser
@@ -366,7 +366,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ES,
                     REG_NAME_FONT_NAME,
-                    "Microsoft Sans Serif",
+                    FontManager.FONT_NAME_ES,
                     RegistryItem.ValueType.Value);
 
 
@@ -376,7 +376,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ES,
                     REG_NAME_FONT_SIZE,
-                    825,
+                    FontManager.FONT_SIZE_ES,
                     RegistryItem.ValueType.Value);
             // CurrentUser
             FontPtName
@@ -384,7 +384,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_PT,
                     REG_NAME_FONT_NAME,
-                    "Microsoft Sans Serif",
+                    FontManager.FONT_NAME_PT,
                     RegistryItem.ValueType.Value);
 
 
@@ -394,7 +394,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_PT,
                     REG_NAME_FONT_SIZE,
-                    825,
+                    FontManager.FONT_SIZE_PT,
                     RegistryItem.ValueType.Value);
 
             // CurrentUser
@@ -403,7 +403,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_KO_KR,
                     REG_NAME_FONT_NAME,
-                    "Gulim",
+                    FontManager.FONT_NAME_KO_KR,
                     RegistryItem.ValueType.Value);
 
 
@@ -413,7 +413,7 @@ namespace Keyence.AS.ImagerApplication
                     RegistryItem.Registrykey.CurrentUser,
                     APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_KO_KR,
                     REG_NAME_FONT_SIZE,
-                    900,
+                    FontManager.FONT_SIZE_KO_KR,
                     RegistryItem.ValueType.Value);
 
             // CurrentUser

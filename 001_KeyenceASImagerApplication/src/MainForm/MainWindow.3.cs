@@ -411,7 +411,7 @@ namespace Keyence.AS.ImagerApplication.MainForm
             bool IsUsedLanguageLimit = RegistryOperation.AllLangSelect;
 
             //非表示面番号を初期化
-            _activeBankNumber = 0xff;
+            _activeBankNumber = BANK_INVALID_INDEX;
         }
 
         /// <summary>

@@ -88,43 +88,43 @@ namespace Keyence.AS.IvpConverter.Models
 
         // FONTCategory
         #region FONT_CATE
-        public static RegistryItem FontEnUsName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ENUS, REG_NAME_FONT_NAME, "Microsoft Sans Serif", RegistryItem.ValueType.Value);
+        public static RegistryItem FontEnUsName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ENUS, REG_NAME_FONT_NAME, FontManager.FONT_NAME_EN_US, RegistryItem.ValueType.Value);
         /// <summary>
         /// The int constructor marks this as DWord, so the size is read and written as REG_DWORD,
         /// not as text.
         /// </summary>
-        public static RegistryItem FontEnUsSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ENUS, REG_NAME_FONT_SIZE, 825, RegistryItem.ValueType.Value);
+        public static RegistryItem FontEnUsSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ENUS, REG_NAME_FONT_SIZE, FontManager.FONT_SIZE_EN_US, RegistryItem.ValueType.Value);
 
-        public static RegistryItem FontDeName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_DE, REG_NAME_FONT_NAME, "Microsoft Sans Serif", RegistryItem.ValueType.Value);
-        public static RegistryItem FontDeSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_DE, REG_NAME_FONT_SIZE, 825, RegistryItem.ValueType.Value);
+        public static RegistryItem FontDeName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_DE, REG_NAME_FONT_NAME, FontManager.FONT_NAME_DE, RegistryItem.ValueType.Value);
+        public static RegistryItem FontDeSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_DE, REG_NAME_FONT_SIZE, FontManager.FONT_SIZE_DE, RegistryItem.ValueType.Value);
 
         /// <summary>
         /// Japanese, Chinese and Korean entries use 900 and a language-specific face. The other
         /// languages share Microsoft Sans Serif at 825.
         /// </summary>
-        public static RegistryItem FontJaJpName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_JAJP, REG_NAME_FONT_NAME, "MS UI Gothic", RegistryItem.ValueType.Value);
-        public static RegistryItem FontJaJpSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_JAJP, REG_NAME_FONT_SIZE, 900, RegistryItem.ValueType.Value);
+        public static RegistryItem FontJaJpName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_JAJP, REG_NAME_FONT_NAME, FontManager.FONT_NAME_JA_JP, RegistryItem.ValueType.Value);
+        public static RegistryItem FontJaJpSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_JAJP, REG_NAME_FONT_SIZE, FontManager.FONT_SIZE_JA_JP, RegistryItem.ValueType.Value);
 
-        public static RegistryItem FontZhChsName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ZHCHS, REG_NAME_FONT_NAME, "宋体", RegistryItem.ValueType.Value);
-        public static RegistryItem FontZhChsSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ZHCHS, REG_NAME_FONT_SIZE, 900, RegistryItem.ValueType.Value);
+        public static RegistryItem FontZhChsName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ZHCHS, REG_NAME_FONT_NAME, FontManager.FONT_NAME_ZH_CHS, RegistryItem.ValueType.Value);
+        public static RegistryItem FontZhChsSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ZHCHS, REG_NAME_FONT_SIZE, FontManager.FONT_SIZE_ZH_CHS, RegistryItem.ValueType.Value);
 
-        public static RegistryItem FontZhChtName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ZHCHT, REG_NAME_FONT_NAME, "新細明體", RegistryItem.ValueType.Value);
-        public static RegistryItem FontZhChtSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ZHCHT, REG_NAME_FONT_SIZE, 900, RegistryItem.ValueType.Value);
+        public static RegistryItem FontZhChtName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ZHCHT, REG_NAME_FONT_NAME, FontManager.FONT_NAME_ZH_CHT, RegistryItem.ValueType.Value);
+        public static RegistryItem FontZhChtSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ZHCHT, REG_NAME_FONT_SIZE, FontManager.FONT_SIZE_ZH_CHT, RegistryItem.ValueType.Value);
 
-        public static RegistryItem FontItName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_IT, REG_NAME_FONT_NAME, "Microsoft Sans Serif", RegistryItem.ValueType.Value);
-        public static RegistryItem FontItSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_IT, REG_NAME_FONT_SIZE, 825, RegistryItem.ValueType.Value);
+        public static RegistryItem FontItName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_IT, REG_NAME_FONT_NAME, FontManager.FONT_NAME_IT, RegistryItem.ValueType.Value);
+        public static RegistryItem FontItSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_IT, REG_NAME_FONT_SIZE, FontManager.FONT_SIZE_IT, RegistryItem.ValueType.Value);
 
-        public static RegistryItem FontFrName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_FR, REG_NAME_FONT_NAME, "Microsoft Sans Serif", RegistryItem.ValueType.Value);
-        public static RegistryItem FontFrSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_FR, REG_NAME_FONT_SIZE, 825, RegistryItem.ValueType.Value);
+        public static RegistryItem FontFrName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_FR, REG_NAME_FONT_NAME, FontManager.FONT_NAME_FR, RegistryItem.ValueType.Value);
+        public static RegistryItem FontFrSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_FR, REG_NAME_FONT_SIZE, FontManager.FONT_SIZE_FR, RegistryItem.ValueType.Value);
 
-        public static RegistryItem FontEsName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ES, REG_NAME_FONT_NAME, "Microsoft Sans Serif", RegistryItem.ValueType.Value);
-        public static RegistryItem FontEsSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ES, REG_NAME_FONT_SIZE, 825, RegistryItem.ValueType.Value);
+        public static RegistryItem FontEsName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ES, REG_NAME_FONT_NAME, FontManager.FONT_NAME_ES, RegistryItem.ValueType.Value);
+        public static RegistryItem FontEsSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_ES, REG_NAME_FONT_SIZE, FontManager.FONT_SIZE_ES, RegistryItem.ValueType.Value);
 
-        public static RegistryItem FontPtName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_PT, REG_NAME_FONT_NAME, "Microsoft Sans Serif", RegistryItem.ValueType.Value);
-        public static RegistryItem FontPtSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_PT, REG_NAME_FONT_SIZE, 825, RegistryItem.ValueType.Value);
+        public static RegistryItem FontPtName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_PT, REG_NAME_FONT_NAME, FontManager.FONT_NAME_PT, RegistryItem.ValueType.Value);
+        public static RegistryItem FontPtSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_PT, REG_NAME_FONT_SIZE, FontManager.FONT_SIZE_PT, RegistryItem.ValueType.Value);
 
-        public static RegistryItem FontKoKrName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_KO_KR, REG_NAME_FONT_NAME, "Gulim", RegistryItem.ValueType.Value);
-        public static RegistryItem FontKoKrSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_KO_KR, REG_NAME_FONT_SIZE, 900, RegistryItem.ValueType.Value);
+        public static RegistryItem FontKoKrName = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_KO_KR, REG_NAME_FONT_NAME, FontManager.FONT_NAME_KO_KR, RegistryItem.ValueType.Value);
+        public static RegistryItem FontKoKrSize = new RegistryItem(RegistryItem.Registrykey.CurrentUser, APPDATA_REGKEYPATH + REG_SUB_PATH_FONT_KO_KR, REG_NAME_FONT_SIZE, FontManager.FONT_SIZE_KO_KR, RegistryItem.ValueType.Value);
         #endregion FONT_CATE
 
         /// <summary>

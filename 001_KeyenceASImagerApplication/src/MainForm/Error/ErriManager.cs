@@ -161,7 +161,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
         {
             // Only this window message starts a trigger-cable check; any other message starts with
             // no error code.
-            teERRI eErri = 33157 == msg.Msg ? teERRI.ERRI_TRIG : teERRI.ERRI_NONE;
+            teERRI eErri = (int)teUSER_MESSAGES.UM_TRIG_ERROR_OCCUR == msg.Msg ? teERRI.ERRI_TRIG : teERRI.ERRI_NONE;
 
             // The loop keeps taking errors until one is showing, one aborts, none remain, a read
             // fails, or the application is aborting.
@@ -291,7 +291,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
 
                 // The low 4 bits of ProcessKind select the process kind; only the trigger retry
                 // kind rechecks the cable.
-                if ((int)ErriError.ErrorProcessKind.Trigger == (15 & (int)erriError.ProcessKind))
+                if ((int)ErriError.ErrorProcessKind.Trigger == ((int)ErriError.ErrorProcessKind.MaskKind & (int)erriError.ProcessKind))
                 {
                     // 状態を再確認して、継続チェックを継続・終了する
 
@@ -321,7 +321,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
                 }
 
                 // エラーの通知
-                if ((int)ErriError.ErrorProcessKind.NotifyMainWindow == (3840 & (int)erriError.ProcessKind))
+                if ((int)ErriError.ErrorProcessKind.NotifyMainWindow == ((int)ErriError.ErrorProcessKind.MaskNotify & (int)erriError.ProcessKind))
                 {
                     // メインウィンドウへエラーを通知する
                     MessageErriEventArgs ee = new MessageErriEventArgs(erriError.Erri,
@@ -336,7 +336,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
                 if (!happend && !e.IsContinue)
                 {
                     // エラークリアしたかチェック
-                    if ((int)ErriError.ErrorProcessKind.DelayClearError == (49152 & (int)erriError.ProcessKind) && e.Done)
+                    if ((int)ErriError.ErrorProcessKind.DelayClearError == ((int)ErriError.ErrorProcessKind.MaskClearError & (int)erriError.ProcessKind) && e.Done)
                     {
                         // カメラのエラーのクリア
                         LogicCtrl.avlcClearCameraError(erriError.Erri);
@@ -346,7 +346,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
                     }
 
                     // すべてのエラーをクリアするかチェック
-                    if ((int)ErriError.ErrorProcessKind.AllDelete == (12288 & (int)erriError.ProcessKind))
+                    if ((int)ErriError.ErrorProcessKind.AllDelete == ((int)ErriError.ErrorProcessKind.MaskDelete & (int)erriError.ProcessKind))
                     {
                         AllDeleteErrors();
                     }

@@ -45,7 +45,7 @@ namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper
           }
           this.swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
-        GC.SuppressFinalize((object) this);
+        GC.SuppressFinalize(this);
         base.Dispose();
       }
     }

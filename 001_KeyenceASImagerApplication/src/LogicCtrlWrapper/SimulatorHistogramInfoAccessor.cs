@@ -50,7 +50,7 @@ namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper
           }
           this.swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
-        GC.SuppressFinalize((object) this);
+        GC.SuppressFinalize(this);
         // Called last so the derived native object is deleted before the base wrapper releases its
         // state.
         base.Dispose();

@@ -55,7 +55,7 @@ namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper
           }
           this.swigCPtr = new HandleRef(null, IntPtr.Zero);
         }
-        GC.SuppressFinalize((object) this);
+        GC.SuppressFinalize(this);
       }
     }
 
@@ -85,7 +85,7 @@ namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper
     public SWIGTYPE_p_eLOGIC_ASSIGNS cast()
     {
       IntPtr cPtr = LogicCtrlPINVOKE.teLOGIC_ASSIGNS_Array_cast(this.swigCPtr);
-      SWIGTYPE_p_eLOGIC_ASSIGNS swigtypePEeLogicAssigns = cPtr == IntPtr.Zero ? (SWIGTYPE_p_eLOGIC_ASSIGNS) null : new SWIGTYPE_p_eLOGIC_ASSIGNS(cPtr, false);
+      SWIGTYPE_p_eLOGIC_ASSIGNS swigtypePEeLogicAssigns = cPtr == IntPtr.Zero ? null : new SWIGTYPE_p_eLOGIC_ASSIGNS(cPtr, false);
       return swigtypePEeLogicAssigns;
     }
 
@@ -95,7 +95,7 @@ namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper
     public static teLOGIC_ASSIGNS_Array frompointer(SWIGTYPE_p_eLOGIC_ASSIGNS t)
     {
       IntPtr cPtr = LogicCtrlPINVOKE.teLOGIC_ASSIGNS_Array_frompointer(SWIGTYPE_p_eLOGIC_ASSIGNS.getCPtr(t));
-      teLOGIC_ASSIGNS_Array logicAssignsArray = cPtr == IntPtr.Zero ? (teLOGIC_ASSIGNS_Array) null : new teLOGIC_ASSIGNS_Array(cPtr, false);
+      teLOGIC_ASSIGNS_Array logicAssignsArray = cPtr == IntPtr.Zero ? null : new teLOGIC_ASSIGNS_Array(cPtr, false);
       return logicAssignsArray;
     }
   }

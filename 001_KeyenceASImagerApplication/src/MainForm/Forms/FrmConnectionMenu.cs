@@ -498,7 +498,7 @@ namespace Keyence.AS.ImagerApplication.MainForm.Forms
         private void MainWindow_UserMessage(object sender, MessageEventArgs e)
         {
             // Messages not listed here keep Done unset, so other handlers can still take them.
-            switch((teUSER_MESSAGES)e.Message)
+            switch(e.Message)
             {
             case teUSER_MESSAGES.UM_BACKUP_CAMERA_MEMORY_FINISHED:
                 CloseProgressBarForm();

@@ -21,10 +21,10 @@ namespace Keyence.AS.ImagerApplication.MainForm.Error
             {
                 teERRI eErri = teERRI.ERRI_NONE;
                 // The peek returns 0 on success; only then is the reported error code meaningful.
-                bool isDisconnected = (int)LogicCtrl.avlcPeekDisconnectedError(ref eErri) == 0;
+                bool peekSucceeded = (int)LogicCtrl.avlcPeekDisconnectedError(ref eErri) == 0;
                 // True only when the peek succeeded and reported an actual error, so a failed peek
                 // counts as not disconnected.
-                return isDisconnected && !teERRI.ERRI_NONE.Equals(eErri);
+                return peekSucceeded && !teERRI.ERRI_NONE.Equals(eErri);
             }
         }
 

@@ -856,24 +856,24 @@ public partial class ToolAutoTuningManager : Views.Common.States.StateList<ToolA
             RegressionType = RegressionType.MonitorLog
         };
 
-        using (var enuAc = new LoggedImageAccessor())
+        using (var loggedImageAc = new LoggedImageAccessor())
         {
-            enuAc.SetIndex(AutoTuningLogIndex);
-            enuAc.Load();
+            loggedImageAc.SetIndex(AutoTuningLogIndex);
+            loggedImageAc.Load();
 
-            var adjustWidth = enuAc.GetAdjustWidth();
-            var adjustHeight = enuAc.GetAdjustHeight();
-            var bytesOfPixel = enuAc.GetBytesOfPixel();
-            var bytesOfPixelMono = enuAc.GetBytesOfPixelMono();
-            var adjustImage = enuAc.GetAdjustImage();
+            var adjustWidth = loggedImageAc.GetAdjustWidth();
+            var adjustHeight = loggedImageAc.GetAdjustHeight();
+            var bytesOfPixel = loggedImageAc.GetBytesOfPixel();
+            var bytesOfPixelMono = loggedImageAc.GetBytesOfPixelMono();
+            var adjustImage = loggedImageAc.GetAdjustImage();
             // Raw handles are taken from the accessor's mono buffers and passed to the picture
             // while the accessor is still open.
-            var adjustImageMono = SWIGTYPE_p_unsigned_char.getCPtr(enuAc.GetAdjustImageMono()).Handle;
-            var loggedWidth = enuAc.GetLoggedWidth();
-            var loggedHeight = enuAc.GetLoggedHeight();
-            var loggedImage = enuAc.GetLoggedImage();
-            var loggedImageMono = SWIGTYPE_p_unsigned_char.getCPtr(enuAc.GetLoggedImageMono()).Handle;
-            var loggedArea = enuAc.GetLoggedArea();
+            var adjustImageMono = SWIGTYPE_p_unsigned_char.getCPtr(loggedImageAc.GetAdjustImageMono()).Handle;
+            var loggedWidth = loggedImageAc.GetLoggedWidth();
+            var loggedHeight = loggedImageAc.GetLoggedHeight();
+            var loggedImage = loggedImageAc.GetLoggedImage();
+            var loggedImageMono = SWIGTYPE_p_unsigned_char.getCPtr(loggedImageAc.GetLoggedImageMono()).Handle;
+            var loggedArea = loggedImageAc.GetLoggedArea();
 
             teCMOS_TYPE cmosType;
             using (var scAc = new ShootingConditionAccessor())

@@ -570,9 +570,9 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 
             // Handlers are attached only while the dialog is shown and removed afterwards, so a
             // reused form does not collect duplicate subscriptions.
-            ajh += _frmSelectLogPicture.ThumbnailSimLogPictureLayoutPanel.ProgressThumbnailPicture;
-            ajg += _frmSelectLogPicture.ThumbnailSimLogPictureLayoutPanel.FinishedThumbnailPicture;
-            aji += _frmSelectLogPicture.ThumbnailSimLogPictureLayoutPanel.CanceledThumbnailPicture;
+            _getPictureLogProgress += _frmSelectLogPicture.ThumbnailSimLogPictureLayoutPanel.ProgressThumbnailPicture;
+            _getPictureLogFinished += _frmSelectLogPicture.ThumbnailSimLogPictureLayoutPanel.FinishedThumbnailPicture;
+            _getPictureLogCanceled += _frmSelectLogPicture.ThumbnailSimLogPictureLayoutPanel.CanceledThumbnailPicture;
 
             LoadFormInfo(_frmSelectLogPicture);
 
@@ -584,9 +584,9 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 
             SaveFormInfo(_frmSelectLogPicture);
 
-            ajh -= _frmSelectLogPicture.ThumbnailSimLogPictureLayoutPanel.ProgressThumbnailPicture;
-            ajg -= _frmSelectLogPicture.ThumbnailSimLogPictureLayoutPanel.FinishedThumbnailPicture;
-            aji -= _frmSelectLogPicture.ThumbnailSimLogPictureLayoutPanel.CanceledThumbnailPicture;
+            _getPictureLogProgress -= _frmSelectLogPicture.ThumbnailSimLogPictureLayoutPanel.ProgressThumbnailPicture;
+            _getPictureLogFinished -= _frmSelectLogPicture.ThumbnailSimLogPictureLayoutPanel.FinishedThumbnailPicture;
+            _getPictureLogCanceled -= _frmSelectLogPicture.ThumbnailSimLogPictureLayoutPanel.CanceledThumbnailPicture;
 
             return picture;
         }

@@ -617,9 +617,9 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
                     bool existErrorTool = false;
                     // If any tool found in the file's bank is missing from the target list, the
                     // differing-tool warning replaces the normal finish text.
-                    foreach (short toolNoMms1 in _tatFileExsitBankToolList)
+                    foreach (short toolNo in _tatFileExsitBankToolList)
                     {
-                        if (!_tatFileTargetToolList.Contains(toolNoMms1))
+                        if (!_tatFileTargetToolList.Contains(toolNo))
                         {
                             existErrorTool = true;
                             break;

@@ -483,13 +483,11 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 
             if (ShapeTuningTable != null)
             {
-                tsSHAPE_AUTOTUNING_TABLE stsShapeTuningTable;
                 foreach (tsSHAPE_AUTOTUNING_TABLE tsShapeTuningTable in ShapeTuningTable)
                 {
-                    stsShapeTuningTable = tsShapeTuningTable;
-                    if (stsShapeTuningTable != null)
+                    if (tsShapeTuningTable != null)
                     {
-                        stsShapeTuningTable.Dispose();
+                        tsShapeTuningTable.Dispose();
                     }
                 }
                 ShapeTuningTable = null;
@@ -888,23 +886,23 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 
         // Listeners of the picture-log load messages (progress, finished, cancelled) while the log
         // picture selection is shown; see ShowFrmSelectLogPicture.
-        private MessageEventDelegate ajh;
-        private MessageEventDelegate ajg;
-        private MessageEventDelegate aji;
+        private MessageEventDelegate _getPictureLogProgress;
+        private MessageEventDelegate _getPictureLogFinished;
+        private MessageEventDelegate _getPictureLogCanceled;
 
         private void NotifyGetPictureLogProgress(object sender, MessageEventArgs e)
         {
-            ajh?.Invoke(sender, e);
+            _getPictureLogProgress?.Invoke(sender, e);
         }
 
         private void NotifyGetPictureLogFinished(object sender, MessageEventArgs e)
         {
-            ajg?.Invoke(sender, e);
+            _getPictureLogFinished?.Invoke(sender, e);
         }
 
         private void NotifyGetPictureLogCanceled(object sender, MessageEventArgs e)
         {
-            aji?.Invoke(sender, e);
+            _getPictureLogCanceled?.Invoke(sender, e);
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace Keyence.AS.ImagerApplication.Views.BankList
 
         private readonly IViewUpdateState _viewUpdateState = new ViewUpdateState();
 
-        public static readonly Size FORM_SIZE_INIT = new Size(860, 620);
+        public static readonly Size FORM_SIZE_INIT = new Size(FORM_SIZE_INIT_X, FORM_SIZE_INIT_Y);
         private const int FORM_SIZE_INIT_X = 860;
         private const int FORM_SIZE_INIT_Y = 620;
         public const FormWindowState FORM_STATUS_INIT = FormWindowState.Normal;
@@ -891,7 +891,7 @@ namespace Keyence.AS.ImagerApplication.Views.BankList
 
         private void MainWindow_UserMessage(object sender, MessageEventArgs e)
         {
-            switch ((teUSER_MESSAGES)(e.Message))
+            switch (e.Message)
             {
                 case teUSER_MESSAGES.UM_TEMPBANK_ACTIVE_VSA_CHANGED://サブウィンドウにて通常画面のVSAボタンが押されたら
                     // The new active tool index arrives in RhsParam as a boxed int and is narrowed

@@ -635,7 +635,7 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust
                             // The flag is encoded as 1 or 0, the same way GetLogicCtrlScore
                             // encodes it, so the snapshot and current values compare equal when
                             // unchanged.
-                            arrayScore[i, 0] = (ushort)((_toolDatas[i].EnableUpperCountLimit) ? ENABLE_COUNT_TRUE : ENABLE_COUNT_FALSE);
+                            arrayScore[i, 0] = (_toolDatas[i].EnableUpperCountLimit) ? ENABLE_COUNT_TRUE : ENABLE_COUNT_FALSE;
                             arrayScore[i, 1] = _toolDatas[i].LowerWorkCount;
                             arrayScore[i, 2] = _toolDatas[i].UpperWorkCount;
                         }
@@ -1013,7 +1013,7 @@ namespace Keyence.AS.ImagerApplication.Views.JudgementAdjust
                                     // array holds ENABLE_COUNT_TRUE. Otherwise 20 is sent as the
                                     // upper count.
                                     bool countEnableUpperLimit = (ENABLE_COUNT_TRUE == arrayScoreNew[i, 0]);
-                                    byte countUpper = (byte)Convert.ToByte(arrayScoreNew[i, 2]);
+                                    byte countUpper = Convert.ToByte(arrayScoreNew[i, 2]);
                                     CountVsaSettingHelper vsaHelper = (CountVsaSettingHelper)CreateVsaHelper.Create(i);
                                     vsaHelper.SetEnableUpperCountLimit(countEnableUpperLimit);
                                     vsaHelper.SetLowerWorkCount(countLower);

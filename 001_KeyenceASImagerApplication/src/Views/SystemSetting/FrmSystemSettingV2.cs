@@ -1730,7 +1730,7 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting
                 {
                     // Each char is stored as one 16-bit word, so a character outside the BMP takes
                     // two slots.
-                    array.setitem(i, (char)value[i]);
+                    array.setitem(i, value[i]);
                 }
             }
         }

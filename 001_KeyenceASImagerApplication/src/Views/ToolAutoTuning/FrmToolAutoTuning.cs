@@ -423,7 +423,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning
         {
             // The handler's result decides whether to move on. False keeps the dialog open with
             // ExsistFlag unchanged.
-            if (!(bool)this.NextToolHandler(this, new ParamEventArgs()))
+            if (!this.NextToolHandler(this, new ParamEventArgs()))
             {
                 return;
             }
@@ -437,8 +437,8 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning
         private void btnExit_Click(object sender, EventArgs e)
         {
             ParamEventArgs data = new ParamEventArgs();
-            // ExitHandler must return a bool in Result. A null result would throw on the cast.
-            bool result = (bool)ExitHandler(this, data);
+            // ExitHandler must return a bool in Result.
+            bool result = ExitHandler(this, data);
             if (!result)    // キャンセルされた
             {
                 ExsistFlag = ExsistKind.Invalid;
@@ -541,7 +541,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning
         #endregion
 
         #region Method - public
-        public static readonly Size FORM_SIZE_INIT = new Size(676, 539);
+        public static readonly Size FORM_SIZE_INIT = new Size(FORM_SIZE_INIT_X, FORM_SIZE_INIT_Y);
         private const int FORM_SIZE_INIT_X = 676;
         private const int FORM_SIZE_INIT_Y = 539;
         public const FormWindowState FORM_STATUS_INIT = FormWindowState.Normal;

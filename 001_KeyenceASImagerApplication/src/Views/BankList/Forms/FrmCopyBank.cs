@@ -104,7 +104,7 @@ namespace Keyence.AS.ImagerApplication.Views.BankList.Forms
 
         private void MainWindow_UserMessage(object sender, MessageEventArgs e)
         {
-            switch ((teUSER_MESSAGES)e.Message)
+            switch (e.Message)
             {
                 // 設定ワーカースレッドで設定変更完了した時
                 case teUSER_MESSAGES.UM_COPY_BANK_SETTING_FINISHED:

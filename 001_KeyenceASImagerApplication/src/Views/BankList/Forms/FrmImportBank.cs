@@ -162,7 +162,7 @@ namespace Keyence.AS.ImagerApplication.Views.BankList.Forms
 
             // Buffer for the native call to fill with the model name; one extra char leaves room
             // for the terminator.
-            string modelName = new string(new char[(int)LogicCtrl.MAX_MODEL_STR_LENGTH + 1]);
+            string modelName = new string(new char[LogicCtrl.MAX_MODEL_STR_LENGTH + 1]);
             teRECOVER_FILE_ERRORS err = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_NONE;
 
             // ファイルの互換性確認
@@ -380,7 +380,7 @@ namespace Keyence.AS.ImagerApplication.Views.BankList.Forms
         /// <param name="destIndex">取込先インデックス</param>
         private static void ImportBank(string filePath, Int16 sourceIndex, Int16 destIndex)
         {
-            string modelName = new string(new char[(int)LogicCtrl.MAX_MODEL_STR_LENGTH + 1]);
+            string modelName = new string(new char[LogicCtrl.MAX_MODEL_STR_LENGTH + 1]);
             teRECOVER_FILE_ERRORS err = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_NONE;
 
             // コピー
@@ -409,7 +409,7 @@ namespace Keyence.AS.ImagerApplication.Views.BankList.Forms
             // Allocated with MAX_BUFF_LEN chars, while MAX_BUFF_LEN + 1 is passed as its length to
             // the native call.
             string appName = new string(new char[MAX_BUFF_LEN]);
-            string modelName = new string(new char[(int)LogicCtrl.MAX_MODEL_STR_LENGTH + 1]);
+            string modelName = new string(new char[LogicCtrl.MAX_MODEL_STR_LENGTH + 1]);
             teRECOVER_FILE_ERRORS err = teRECOVER_FILE_ERRORS.RECOVER_FILE_ERROR_NONE;
             bool succeeded = false;
             ErrorHandler.WithErrorHandler(delegate
@@ -801,7 +801,7 @@ namespace Keyence.AS.ImagerApplication.Views.BankList.Forms
                         maxImageWidth = element.Image.Width;
                     }
 
-                    int width = (int)TextRenderer.MeasureText(g, element.DisplayName, comboBox.Font).Width;
+                    int width = TextRenderer.MeasureText(g, element.DisplayName, comboBox.Font).Width;
 
                     if (maxTextWidth < width)
                     {

@@ -1610,7 +1610,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                 {
                     // The foreground image is centred vertically on the end-cap height, not on the
                     // full rect height.
-                    progressRect.Y = progressRect.Y + ((int)trackSize.Height - _trackForeImage.Height) / 2;
+                    progressRect.Y = progressRect.Y + (trackSize.Height - _trackForeImage.Height) / 2;
                     progressRect.Height = _trackForeImage.Height;
                     graphics.DrawImage(_trackForeImage, progressRect,
                         new Rectangle(0, 0,

@@ -1275,12 +1275,12 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls {
 			int HandleCursorResource = Degrees[(Degrees.Length - 1)] / (HandleAngleAmount * 2);
 			int CursorAngle = Degrees[0];
 			//								0 ~ 45 ~  90  ~ 135  ~ 180
-			byte[][] CursorResizes	= {(byte[])Resources.Resize0, (byte[])Resources.Resize45, (byte[])Resources.Resize90, (byte[])Resources.Resize135,
-									   (byte[])Resources.Resize0,(byte[])Resources.Resize45, (byte[])Resources.Resize90, (byte[])Resources.Resize135, (byte[])Resources.Resize0 };
+			byte[][] CursorResizes	= {Resources.Resize0, Resources.Resize45, Resources.Resize90, Resources.Resize135,
+									   Resources.Resize0,Resources.Resize45, Resources.Resize90, Resources.Resize135, Resources.Resize0 };
 			//								180 ~ 135 ~  90  ~  45  ~  0
-			byte[][] CursorRotations= {(byte[])Resources.Rotation180, (byte[])Resources.Rotation135, (byte[])Resources.Rotation90, (byte[])Resources.Rotation45,
-									   (byte[])Resources.Rotation0, (byte[])Resources.Rotation315, (byte[])Resources.Rotation270, (byte[])Resources.Rotation225, (byte[])Resources.Rotation180 };
-			byte[][] CursorMoves	= { (byte[])Resources.Move };
+			byte[][] CursorRotations= {Resources.Rotation180, Resources.Rotation135, Resources.Rotation90, Resources.Rotation45,
+									   Resources.Rotation0, Resources.Rotation315, Resources.Rotation270, Resources.Rotation225, Resources.Rotation180 };
+			byte[][] CursorMoves	= { Resources.Move };
 			byte[][] CursorResources = null;
 			// 回転は図形の角度に合わせる
 			switch (eHandleTypes) {

@@ -1471,11 +1471,9 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                         }
                         break;
                     case ImageDisplayKind.Simulation:
-                        // The simulator log result is shown only when the log has attributes. The
-                        // raw total is cast directly to teSENSOR_DETECT, so both enums must keep
-                        // the same numeric values.
+                        // The simulator log result is shown only when the log has attributes.
                         sendDetect = (_simulatorLogAccessor.GetAttrState() ?
-                                (teSENSOR_DETECT)_simulatorLogAccessor.GetTotalResult() : teSENSOR_DETECT.SENSOR_DETECT_INVALID);
+                                _simulatorLogAccessor.GetTotalResult() : teSENSOR_DETECT.SENSOR_DETECT_INVALID);
                         break;
                     case ImageDisplayKind.Registering:
                         sendDetect = teSENSOR_DETECT.SENSOR_DETECT_INVALID;

@@ -93,7 +93,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
                         Exceptions.ErrorHandler.VerifyAvlc(
                             LogicCtrlWrapper.LogicCtrl.avlcLoadImageFile(
                                 _fileNameList[imgIndex],
-                                (short)imgIndex,
+                                imgIndex,
                                 name,
                                 (short)(LogicCtrlWrapper.LogicCtrl.MAX_MODEL_STR_LENGTH + 1),
                                 ref errors));

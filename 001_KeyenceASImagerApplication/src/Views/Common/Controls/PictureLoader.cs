@@ -500,7 +500,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
             () =>
             {
                ErrorHandler.VerifyAvlc(LogicCtrl.avlcGetPictureLogCount(ref logNum));
-               ImgCount = (ushort)logNum;
+               ImgCount = logNum;
             });
       }
 

@@ -325,7 +325,7 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             // Modifiers are masked off, so Shift+Up or Ctrl+Down also step the value.
-            Keys kd = (Keys)(keyData & Keys.KeyCode);
+            Keys kd = keyData & Keys.KeyCode;
 
             switch (kd)
             {

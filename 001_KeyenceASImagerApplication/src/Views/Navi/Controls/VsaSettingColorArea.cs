@@ -4068,11 +4068,11 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
 			ushort		guiVersion			= Program.GuiVersion;
 			if ( LogicCtrl.GUI_VERSION_200 <= guiVersion )
 			{
-				return	new VsaSettingColorAreaV2( (short)vsaNo, settingBeginning, vsaName );
+				return	new VsaSettingColorAreaV2( vsaNo, settingBeginning, vsaName );
 			}
 			else
 			{
-				return	new VsaSettingColorArea(   (short)vsaNo, settingBeginning, vsaName );
+				return	new VsaSettingColorArea(   vsaNo, settingBeginning, vsaName );
 			}
 		}
 	}

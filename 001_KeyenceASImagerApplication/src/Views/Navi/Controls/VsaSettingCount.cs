@@ -1317,7 +1317,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
             // This panel always reports the count tool type.
             get
             {
-                return (teVSA_KIND)teVSA_KIND.VSA_KIND_COUNT;
+                return teVSA_KIND.VSA_KIND_COUNT;
             }
         }
 
@@ -1625,7 +1625,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
                 this.VsaCountData.LowerWorkCount = vsa.GetLowerWorkCount();
                 // When the stored upper limit is off, the sentinel 21 is loaded so the bar shows
                 // the "no limit" position, the same way GetVsaSetting does.
-                this.VsaCountData.UpperWorkCount = ( vsa.GetEnableUpperCountLimit() ) ? vsa.GetUpperWorkCount() : (Byte)VsaSettingCount.NOUSE_UPPER_DETECT_COUNT;
+                this.VsaCountData.UpperWorkCount = ( vsa.GetEnableUpperCountLimit() ) ? vsa.GetUpperWorkCount() : VsaSettingCount.NOUSE_UPPER_DETECT_COUNT;
                 this.VsaCountData.Tolerance = vsa.GetScore();
 
                 this.UpdateViewTolerance();
@@ -1905,7 +1905,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls
                 List<uint> list = new List<uint>();
                 for ( Int32 i = 0; i < VsaSettingCount.MAX_DETECT_COUNT; i++ )
                 {
-                    list.Add( (UInt32)regressionResultAccessor.GetScore( (uint)i ) );
+                    list.Add( regressionResultAccessor.GetScore( (uint)i ) );
                 }
                 list.Sort();
                 this.VsaCountData.Score = list[ list.Count - 1 ];

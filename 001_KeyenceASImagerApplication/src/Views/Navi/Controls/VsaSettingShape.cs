@@ -255,7 +255,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls {
             info.Load();
             // With no detection there is no score at index 0, so the score falls back to 0 rather
             // than reading an empty result.
-            VsaShapeData.Score = (0 < info.GetDetectedCount()) ? (uint)info.GetScore(0) : 0;
+            VsaShapeData.Score = (0 < info.GetDetectedCount()) ? info.GetScore(0) : 0;
             UpdateViewScore();
         }
 
@@ -275,7 +275,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Controls {
                 RegressionResultAccessor regressionAccessor = new RegressionResultAccessor();
                 regressionAccessor.SetIndex(VsaNo);
                 regressionAccessor.Load();
-                VsaShapeData.Score = (0 < regressionAccessor.GetDetectedCount()) ? (uint)regressionAccessor.GetScore(0) : 0;
+                VsaShapeData.Score = (0 < regressionAccessor.GetDetectedCount()) ? regressionAccessor.GetScore(0) : 0;
                 UpdateViewScore();
                 
                 // しきい値に変更があったら値設定＆判定読み直し

@@ -437,9 +437,7 @@ namespace Keyence.AS.ImagerApplication.Views.Running.States
                 // 総合判定 OK 出力
                 //----------------------------------------------------
                 case teOUT_PATTERN.OUT_PTN_TOTAL_OK:
-                    // The total judge value is cast directly to teSENSOR_DETECT, so the two enums
-                    // must share numeric values for OK and NG to display as ON and OFF.
-                    judgeResult = (teSENSOR_DETECT)RunningView.RUNNING_INFO_ACCESSOR.GetTotalJudge();
+                    judgeResult = RunningView.RUNNING_INFO_ACCESSOR.GetTotalJudge();
                     break;
 
                 //----------------------------------------------------

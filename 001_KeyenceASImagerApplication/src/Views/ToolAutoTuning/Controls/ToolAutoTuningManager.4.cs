@@ -411,15 +411,14 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
             foreach ( var picture in regressionPictureList )
             {
                 // A new picture is built from the copied fields, so disposing it leaves the source
-                // list's picture untouched. Image and Result need the ThumbnailPicture cast, so
-                // every element must derive from it.
+                // list's picture untouched.
                 return new RegressionPicture
                 {
                     RegressionType = type,
                     Index = picture.Index,
-                    Image = ((ThumbnailPicture)picture).Image,
+                    Image = picture.Image,
                     Valid = picture.Valid,
-                    Result = ((ThumbnailPicture)picture).Result,
+                    Result = picture.Result,
                     RegressionImage = picture.RegressionImage,
                     RegressionResult = picture.RegressionResult,
                     IsDiffSetting = picture.IsDiffSetting,

@@ -980,7 +980,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 					targetPicture.VsaNum = this._registeredImageAccessor.GetVsaIndex();
 
 					// Tolerance & processing value threshold of thumbnail display.
-					targetPicture.Tolerance = (uint)this._registeredImageAccessor.GetActiveVsaScore(index);
+					targetPicture.Tolerance = this._registeredImageAccessor.GetActiveVsaScore(index);
 
 					// Non-registered state of thumbnail screen control.
 					targetPicture.UnRegistered = this._registeredImageAccessor.GetUnregistered(index);
@@ -1065,7 +1065,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
 			regressionPicture.PnlResultVisible = true;
 			regressionPicture.LblToleranceVisible = true;
 			// The signed score is cast to uint, so a negative score would wrap to a large value.
-			regressionPicture.Tolerance = (uint)this._registeredImageAccessor.GetActiveVsaScore(index);
+			regressionPicture.Tolerance = this._registeredImageAccessor.GetActiveVsaScore(index);
 
 			// Use of threshold.
 			regressionPicture.EnableUpperThresholdLimit = this._registeredImageAccessor.GetActiveVsaThreshold2State();

@@ -1,0 +1,14 @@
+namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper
+{
+	public enum tePICTURE_TYPES : int
+	{
+		PICTURE_TYPE_NONE = 0,
+		PICTURE_TYPE_MASTER = 1,
+		PICTURE_TYPE_LIVE = 2,
+		PICTURE_TYPE_BUFFER = 3,
+		PICTURE_TYPE_WORK = 4,
+		PICTURE_TYPE_TEMPBANK_MASTER = 5,
+		PICTURE_TYPE_IVS_WORK = 6,
+		PICTURE_TYPE_INVALID_LAST = 7,
+	}
+}

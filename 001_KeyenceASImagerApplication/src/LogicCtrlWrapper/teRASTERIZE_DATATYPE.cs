@@ -1,0 +1,9 @@
+namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper
+{
+	public enum teRASTERIZE_DATATYPE : int
+	{
+		RASTERIZE_DATATYPE_SOLIDIMAGE = 0,
+		RASTERIZE_DATATYPE_FRAMEPREFERENCE = 1,
+		RASTERIZE_DATATYPE_COORDINATELIST = 2,
+	}
+}

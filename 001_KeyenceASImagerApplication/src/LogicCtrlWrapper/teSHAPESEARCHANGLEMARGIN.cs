@@ -1,0 +1,9 @@
+namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper
+{
+	public enum teSHAPESEARCHANGLEMARGIN : int
+	{
+		SHAPESEARCHANGLEMARGIN_DEFAULT = 0,
+		SHAPESEARCHANGLEMARGIN_NONE = 1,
+		SHAPESEARCHANGLEMARGIN_MAX = 2,
+	}
+}

@@ -1,0 +1,10 @@
+namespace Keyence.AS.ImagerApplication.LogicCtrlWrapper
+{
+	public enum teSHOW_LIGHT_ADJUST_TYPES : int
+	{
+		SHOW_LIGHT_ADJUST_TYPE_NONE = 0,
+		SHOW_LIGHT_ADJUST_TYPE_ACTIVE = 1,
+		SHOW_LIGHT_ADJUST_TYPE_INACTIVE = 2,
+		SHOW_LIGHT_ADJUST_TYPE_MAX = 3,
+	}
+}

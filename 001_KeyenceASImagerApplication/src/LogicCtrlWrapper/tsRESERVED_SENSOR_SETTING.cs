@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 /// <summary>
 /// Opaque wrapper over a reserved byte block. It follows the same ownership rules as the other
-/// struct wrappers in this file.
+/// struct wrappers in this folder.
 /// </summary>
 public class tsRESERVED_SENSOR_SETTING : IDisposable {
   private HandleRef swigCPtr;

@@ -26,11 +26,11 @@ namespace Keyence.AS.ImagerApplication.MainForm
         #region デフォルトサイズ。
 
         /// <summary>デフォルト用※セーブではない。</summary>
-        public static readonly Point DEF_SPLITTER_POS = new System.Drawing.Point(624, 168);
+        public static readonly Point DEF_SPLITTER_POS = new System.Drawing.Point(DEF_SPLITTER_POS_X, DEF_SPLITTER_POS_Y);
         /// <summary>フォームサイズ デフォルト用※セーブではない。</summary>
-        public static readonly System.Drawing.Size FORM_SIZE_INIT = new System.Drawing.Size(960, 720);
+        public static readonly System.Drawing.Size FORM_SIZE_INIT = new System.Drawing.Size(FORM_SIZE_INIT_X, FORM_SIZE_INIT_Y);
         /// <summary>フォームサイズ 最小値用※セーブではない。</summary>
-        public static readonly System.Drawing.Size FORM_SIZE_MIN = new System.Drawing.Size(920, 660);
+        public static readonly System.Drawing.Size FORM_SIZE_MIN = new System.Drawing.Size(FORM_SIZE_MIN_X, FORM_SIZE_MIN_Y);
 
         #endregion
 

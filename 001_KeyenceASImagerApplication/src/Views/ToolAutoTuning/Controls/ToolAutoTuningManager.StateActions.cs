@@ -347,7 +347,7 @@ namespace Keyence.AS.ImagerApplication.Views.ToolAutoTuning.Controls
                 return;
             }
             // -1 so the first advance selects tool 0.
-            this._tatFileTargetToolIndex = -1;
+            this._tatFileTargetToolIndex = TAT_FILE_TARGET_INDEX_INIT;
             // Progress range is per tool; e.g. 3 target tools give a maximum of 3 *
             // ONE_TOOL_MAX_TAT_PROGRESS.
             this._frmProgressBar.MaxValue = this._tatFileTargetToolList.Count * ONE_TOOL_MAX_TAT_PROGRESS;

@@ -23,7 +23,7 @@ public partial class ToolAutoTuningManager : Views.Common.States.StateList<ToolA
     {
         // An index of -1 means this is the first call for the run, so the memory check and the
         // progress setup happen once, before any tool is tuned.
-        if (_tatFileTargetToolIndex == -1)
+        if (_tatFileTargetToolIndex == TAT_FILE_TARGET_INDEX_INIT)
         {
             if (_tatFileTargetToolList.Count > 0)
             {

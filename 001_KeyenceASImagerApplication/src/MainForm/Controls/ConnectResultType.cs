@@ -25,13 +25,3 @@ namespace Keyence.AS.ImagerApplication.MainForm.Controls
 	public delegate void LockChanged(bool lockFlag);
 	public delegate void ConnectedDelegate();
 }
-namespace Keyence.AS.ImagerApplication.Views.Common
-{
-	public enum ViewTypes
-	{
-		Running,
-		Vsasetting,
-		JudgementAdjust,
-		AutoTuning
-	}
-}

@@ -1,0 +1,10 @@
+namespace Keyence.AS.ImagerApplication.Views.Common
+{
+	public enum ViewTypes
+	{
+		Running,
+		Vsasetting,
+		JudgementAdjust,
+		AutoTuning
+	}
+}

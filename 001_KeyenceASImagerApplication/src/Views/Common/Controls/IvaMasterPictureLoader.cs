@@ -93,39 +93,24 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
 
                 // The set of banks comes from the file's master data; with real images the master
                 // images are loaded as well.
-                if (imageAccessor != null)
+                short count = 0;
+                succeeded = false;
+                ErrorHandler.WithErrorHandler(() =>
                 {
-                    short count = 0;
-                    succeeded = false;
-                    ErrorHandler.WithErrorHandler(() =>
+                    ErrorHandler.VerifyAvlc(LogicCtrl.avlcGetMasterCountFromFile(FilePath, ref count, ref bankFlag));
+                    // Master images for every bank in bankFlag are loaded up front, so the
+                    // accessor can then be read by sequential position.
+                    if (imageAccessor != null)
                     {
-                        ErrorHandler.VerifyAvlc(LogicCtrl.avlcGetMasterCountFromFile(FilePath, ref count, ref bankFlag));
-                        // Master images for every bank in bankFlag are loaded up front, so the
-                        // accessor can then be read by sequential position.
                         ErrorHandler.VerifyAvlc(LogicCtrl.avlcLoadMasterImage(FilePath, 0, bankFlag));
-                        succeeded = true;
+                    }
+                    succeeded = true;
 
-                    });
-                    if (!succeeded)
-                    {
-                        ImgCount = 0;
-                        return false;
-                    }
-                }
-                else
+                });
+                if (!succeeded)
                 {
-                    short count = 0;
-                    succeeded = false;
-                    ErrorHandler.WithErrorHandler(() =>
-                    {
-                        ErrorHandler.VerifyAvlc(LogicCtrl.avlcGetMasterCountFromFile(FilePath, ref count, ref bankFlag));
-                        succeeded = true;
-                    });
-                    if (!succeeded)
-                    {
-                        ImgCount = 0;
-                        return false;
-                    }
+                    ImgCount = 0;
+                    return false;
                 }
                 short listIndex = 0;
                 short roopCount = 0;

@@ -257,6 +257,17 @@ namespace Tests.Runtime
                     active.SetValue(log, (short)2);
                     Assert.True((bool)capture.Invoke(log, new object[] { Path.Combine(folder, "third") }));
                     Assert.NotEqual(File.ReadAllBytes(Path.Combine(folder, "first.ivp")), File.ReadAllBytes(Path.Combine(folder, "third.ivp")));
+
+                    // Refresh lists the pictures anew and lets go of the thumbnails it replaces.
+                    var shown = loader.Images.ToList();
+                    typeof(FrmPictureLog).GetMethod("toolBtnReflesh_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(log, new object[] { null, EventArgs.Empty });
+                    for (int wait = 0; wait < 100 && loader.LoadedCount < logged; wait++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    Assert.Equal(logged, loader.LoadedCount);
+                    Assert.All(shown, picture => Assert.True(picture.IsDisposed));
                 }
                 finally
                 {

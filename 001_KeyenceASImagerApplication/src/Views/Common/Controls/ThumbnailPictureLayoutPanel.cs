@@ -558,8 +558,8 @@ namespace Keyence.AS.ImagerApplication.Views.Common.Controls
             SuspendLayout();
             
             // Clearing the children first lets OnControlRemoved drop each thumbnail from the
-            // loader's list before it is refilled.
-            Controls.Clear();
+            // loader's list before it is refilled; the replaced thumbnails are disposed.
+            ClearAllThumbnailPicture();
 
             // アクティブなコントロールをクリア
             ActiveId = -1;

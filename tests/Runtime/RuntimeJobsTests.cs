@@ -98,6 +98,27 @@ namespace Tests.Runtime
             }
         }
 
+        /// <summary>Reads the program's resources and tags each picture with its name.</summary>
+        private sealed class NamingResourceManager : System.Resources.ResourceManager
+        {
+            private readonly System.Resources.ResourceManager _inner;
+
+            public NamingResourceManager(System.Resources.ResourceManager inner)
+            {
+                _inner = inner;
+            }
+
+            public override object GetObject(string name, System.Globalization.CultureInfo culture)
+            {
+                object obj = _inner.GetObject(name, culture);
+                if (obj is Image image)
+                {
+                    image.Tag = name;
+                }
+                return obj;
+            }
+        }
+
         private static void Trigger(int count)
         {
             for (int i = 0; i < count; i++)
@@ -159,6 +180,31 @@ namespace Tests.Runtime
                 Assert.Equal(6, bars.Sum(b => (int)b));
                 Assert.Equal(101, bars.Length);   // a shape tool's scores 0 to 100, one bar each
                 Assert.All(scores, score => Assert.NotEqual(0u, bars[score]));
+
+                // A count tool's own pictures, then a colour area tool's: the plain ones again. The pictures are
+                // blank alike, so each is told by the name it was read under.
+                var control = (AsHistogramControl)histogram.Controls.Find("ctlHistogram", true)[0];
+                FieldInfo resources = typeof(Keyence.AS.ImagerApplication.Properties.Resources).GetField("resourceMan", BindingFlags.Static | BindingFlags.NonPublic);
+                var original = Keyence.AS.ImagerApplication.Properties.Resources.ResourceManager;
+                resources.SetValue(null, new NamingResourceManager(original));
+                try
+                {
+                    foreach (teVSA_KIND kind in new[] { teVSA_KIND.VSA_KIND_COUNT, teVSA_KIND.VSA_KIND_COLOR_AREA })
+                    {
+                        short tool = 0;
+                        LogicCtrl.avlcAddVsaSetting(kind, ref tool);
+                        LogicCtrl.avlcSetActiveVsaNumber(tool);
+                        RunningView.LoadAccessor();
+                        histogram.NewImage();
+                    }
+                }
+                finally
+                {
+                    resources.SetValue(null, original);
+                }
+                Assert.Equal("Histogram_Bkgrd", control.HistogramPanelImage.Tag);
+                Assert.Equal("Histogram_Line_NG", control.LineNgValueImage.Tag);
+                Assert.Equal("Histogram_Line_OK", control.LineOkValueImage.Tag);
                 histogram.Destruct();
             }
         }

@@ -115,6 +115,10 @@ namespace Keyence.AS.ImagerApplication.Views.Running.States
                     break;
 
                 case teVSA_KIND.VSA_KIND_COLOR_AREA: {
+                    ctlHistogram.HistogramPanelImage = global::Keyence.AS.ImagerApplication.Properties.Resources.Histogram_Bkgrd;
+                    ctlHistogram.LineNgValueImage = global::Keyence.AS.ImagerApplication.Properties.Resources.Histogram_Line_NG;
+                    ctlHistogram.LineOkValueImage = global::Keyence.AS.ImagerApplication.Properties.Resources.Histogram_Line_OK;
+
                     ColorAreaVsaAccessor colArea = new ColorAreaVsaAccessor();
                     colArea.SetIndex(VsaNo);
                     colArea.Load();

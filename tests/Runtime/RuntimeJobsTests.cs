@@ -485,6 +485,30 @@ namespace Tests.Runtime
             }
         }
 
+        [Fact]
+        public void ToolAutoTuning_FromAFile_ATuningRunWhoseLastToolIsSkippedEndsAndGoesOn()
+        {
+            LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED);
+            LogicCtrl.avlcSetMainWindowHandle(_main.Handle);
+            // The sensor reports the shape tool's registration as short, so the run skips it: it is the run's last tool.
+            Sensor.Put("g/VsaStatus#" + _shape, (ushort)1);
+            using (var owner = new Form())
+            using (var manager = StateFactory.CreateToolAutoTuningManagerInstance(CameraVersion.CameraVersion1, owner))
+            {
+                const BindingFlags field = BindingFlags.Instance | BindingFlags.NonPublic;
+                var type = typeof(ToolAutoTuningManager);
+                // As the start of auto tuning does, then as the tuning file's load leaves the run: this tool to tune.
+                type.GetMethod("SetActiveVsaForTat", field).Invoke(manager, null);
+                type.GetField("_tatFileTargetToolList", field).SetValue(manager, new System.Collections.Generic.List<short> { _shape });
+                type.GetField("_tatFileExsitBankToolList", field).SetValue(manager, new System.Collections.Generic.List<short> { _shape });
+                type.GetField("_tatFileTargetToolIndex", field).SetValue(manager, (short)-1);
+                Tests.Settings.SettingsSensor.Answering(() => type.GetMethod("ToolAutoFileStart", field).Invoke(manager, new object[] { EventArgs.Empty }));
+
+                // The run has ended and goes on to the tool selection; it does not wait for a next tool.
+                Assert.Equal("Continue", type.GetField("_stateResult", field).GetValue(manager).ToString());
+            }
+        }
+
         [Theory]
         [InlineData(teVSA_KIND.VSA_KIND_SHAPE, 100)]
         [InlineData(teVSA_KIND.VSA_KIND_COUNT, 21)]

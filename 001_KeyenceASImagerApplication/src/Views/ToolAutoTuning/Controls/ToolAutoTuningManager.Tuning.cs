@@ -102,11 +102,12 @@ public partial class ToolAutoTuningManager : Views.Common.States.StateList<ToolA
         }
 
         // NextTool brings the state machine back here after the tool finishes, so tools are tuned
-        // one per pass.
+        // one per pass. It is set before TuningFile, so a failure or an end of the run set there
+        // stands.
         if (_tatFileTargetToolIndex < _tatFileTargetToolList.Count)
         {
-            TuningFile();
             _stateResult = StateResult.NextTool;
+            TuningFile();
             return;
         }
 

@@ -989,7 +989,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcCheckFileName(string pwcFileName, ref bool pbCheck) { pbCheck = !string.IsNullOrEmpty(pwcFileName) && pwcFileName.IndexOfAny(System.IO.Path.GetInvalidFileNameChars()) < 0; return Sensor.OK; }
   public static int avlcCheckFtpAddr(HandleRef sAddr, ushort wPortNo, ref teCHECK_FTP_ADDR_RESULTS peResult) { peResult = Sensor.CheckFtpAddress(sAddr.Handle, wPortNo); return Sensor.OK; }
   public static int avlcCheckFtpDirectory(string pwcDirectory, ref bool pbResult) { pbResult = pwcDirectory != null && pwcDirectory.IndexOfAny(System.IO.Path.GetInvalidPathChars()) < 0; return Sensor.OK; }
-  public static int avlcCheckFtpTransfer(ref ushort pnCount) { pnCount = 0; return Sensor.OK; }
+  public static int avlcCheckFtpTransfer(ref ushort pnCount) { pnCount = Sensor.FtpUnsent; return Sensor.OK; }
   public static int avlcCheckImageFile(string pwcPath, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) { int w, h, bpp; peErr = Sensor.ReadIvp(pwcPath, out w, out h, out bpp) ? teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_NONE : teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_READ; return Sensor.OK; }
   public static int avlcCheckIvaFile(string pwcPath, bool bCheckImageLog, string pwcModelName, short nModelNameBufLen, ref teIV_FILE_LOAD_ERRORS peErr) { peErr = Sensor.IsSensorFile(Sensor.ReadFile(pwcPath)) ? teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_NONE : teIV_FILE_LOAD_ERRORS.IV_FILE_LOAD_ERROR_READ; return Sensor.OK; }
   public static int avlcCheckNetworkParameterForProfinet(HandleRef sSetting, ref tePROFINET_NETWORK_CHECK_RESULTS peResult) { peResult = default(tePROFINET_NETWORK_CHECK_RESULTS); return Sensor.OK; }
@@ -1246,7 +1246,7 @@ internal static class LogicCtrlPINVOKE {
   public static int avlcUndoVsaDetectRange() { Sensor.Put("g/CanUndoVsaDetectRange", false); return Sensor.OK; }
   public static int avlcUpdateValidRegionVsaArea(short nVsaNo) => Sensor.OK;
   public static int avlcValidateVsaSearchArea(ref uint pdwVsaNoFlag, bool bCheckOnly) { pdwVsaNoFlag = 0; return Sensor.OK; }
-  public static int avlcWaitFtpTransfer() { Sensor.Post(teUSER_MESSAGES.UM_WAIT_FTP_TRANSFER_FINISHED); return Sensor.OK; }
+  public static int avlcWaitFtpTransfer() { Sensor.Post(Sensor.FtpUnsent == 0 ? teUSER_MESSAGES.UM_WAIT_FTP_TRANSFER_FINISHED : teUSER_MESSAGES.UM_WAIT_FTP_TRANSFER_FAILED); return Sensor.OK; }
   public static void delete_AccessorBase(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_ActiveVsaIndexAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }
   public static void delete_AllHistogramAccessor(HandleRef swigCPtr) { Mem.Free(swigCPtr); }

@@ -624,6 +624,14 @@ internal static class Sensor {
     get { return System.Net.IPAddress.Parse(Environment.GetEnvironmentVariable("SENSOR_STANDIN_ADDRESS") ?? "127.0.0.2").GetAddressBytes(); }
   }
 
+  /// <summary>
+  /// Results the sensor has still to send to its FTP server and cannot: none, or as many as the environment variable
+  /// SENSOR_STANDIN_FTP_UNSENT gives.
+  /// </summary>
+  public static ushort FtpUnsent {
+    get { return ushort.Parse(Environment.GetEnvironmentVariable("SENSOR_STANDIN_FTP_UNSENT") ?? "0"); }
+  }
+
   /// <summary>A tsNETWORK_ADDR (abyAddr holds the four bytes).</summary>
   public static IntPtr Address(params byte[] bytes) {
     IntPtr p = Mem.New();

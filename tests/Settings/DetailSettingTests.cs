@@ -196,6 +196,32 @@ namespace Tests.Settings
                     banks.Load();
                     Assert.Equal("LINE B", banks.GetBankName(0));
                 }
+
+                // Sent from the running sensor while a result has not gone out to the FTP server, the switch to setting
+                // is refused; closing the dialog then sets the sensor running again.
+                using (var ftp = new FtpSettingAccessor())
+                {
+                    ftp.Load();
+                    LogicCtrl.avlcSetFtpSetting(true, ftp.GetSetting());
+                }
+                LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_RUNNING);
+                System.Environment.SetEnvironmentVariable("SENSOR_STANDIN_FTP_UNSENT", "1");
+                try
+                {
+                    using (var panel = new ImageDisplayPanel(CameraVersion.CameraVersion1))
+                    using (var send = FrmSettingSend.CreateInstance(true, panel, main))
+                    {
+                        SettingsSensor.Answering(() => Assert.True(send.Construct()), dialog => SettingsSensor.ChooseFile(dialog, file));
+                        SettingsSensor.Answering(send.Show);
+                        SettingsSensor.Answering(() => Click(send, "btnSend"));
+                        Click(send, "btnCancel");
+                    }
+                }
+                finally { System.Environment.SetEnvironmentVariable("SENSOR_STANDIN_FTP_UNSENT", null); }
+                bool connected = false;
+                var state = teCAMERA_STATES.CAMERA_STATE_MAX;
+                LogicCtrl.avlcGetCameraState(ref connected, ref state);
+                Assert.Equal(teCAMERA_STATES.CAMERA_STATE_RUNNING, state);
             });
         }
     }

@@ -121,8 +121,8 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms
 			if (DialogResult == DialogResult.OK)
 				Program.PasswordManager.UpdatePasswordSettting(false);
 
-			// Returns the camera to its pre-send state whenever the send reached the recovery
-			// call, whether it succeeded or was abandoned.
+			// Returns the camera to its pre-send state whenever the send stopped it, whether it
+			// succeeded or was abandoned.
 			if (_changeCameraState)
 			{
 				ErrorHandler.WithErrorHandler(() =>
@@ -183,15 +183,16 @@ namespace Keyence.AS.ImagerApplication.Views.SystemSetting.Forms
 					ErrorHandler.VerifyAvlc(LogicCtrl.avlcGetCameraState(ref _connected, ref _cameraState));
 					ErrorHandler.VerifyAvlc(LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED));
 
+					// Set once the camera is stopped, before the readOnly confirmation, so a refusal
+					// below still has FormClosed put the camera back into the state read just above.
+					// OnCompleted uses it too.
+					_changeCameraState = true;
+
 					// When read-only, the main window must accept the switch to setting mode. A
 					// refusal leaves succeeded false, and no recovery or progress dialog follows.
 					if (_readOnly && !MainWindow.OnChangedToSetting(this, _cameraState))
 						return;
 
-					// Set only after the state change and the readOnly confirmation pass.
-					// FormClosed and OnCompleted use it to put the camera back into the state read
-					// just above.
-					_changeCameraState = true;
 					ErrorHandler.VerifyAvlc(LogicCtrl.avlcRecoverCameraMemory(_filePath, _bankFlags, sendAll));
 
 					succeeded = true;

@@ -95,6 +95,14 @@ namespace Tests.Navi
                 Assert.Equal(70, Find<NumericUpDown>(navi, "nUpDwnBrightness").Value);
                 Find<ConditionSelectPanel>(navi, "pnlFocus").Activate = true;
                 Assert.Equal(700, Find<TrackBar>(navi, "tbFocus").Value);
+                // The sensor's lowest brightness (0 here), below the control's initial range.
+                Find<NumericUpDown>(navi, "nUpDwnBrightness").Value = 0;
+            });
+
+            InWizard(navi =>
+            {
+                Assert.Equal(0, Find<NumericUpDown>(navi, "nUpDwnBrightness").Value);
+                Assert.Equal(0, Find<TrackBar>(navi, "tbBrightness").Value);
             });
         }
 

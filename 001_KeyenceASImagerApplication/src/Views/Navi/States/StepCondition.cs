@@ -1439,15 +1439,15 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.States
                 lblMinBrightness.Text = min.ToString();
                 lblMaxBrightness.Text = max.ToString();
 
-                // Value is set before Minimum and Maximum. A value outside the old range would
-                // make the track bar and up-down control clamp it or throw.
-                tbBrightness.Value = (int)bright;
+                // Minimum and Maximum are set before Value, so a value outside the old range is
+                // neither clamped nor refused by the track bar and up-down control.
                 tbBrightness.Minimum = (int)min;
                 tbBrightness.Maximum = (int)max;
+                tbBrightness.Value = (int)bright;
 
-                nUpDwnBrightness.Value = bright;
                 nUpDwnBrightness.Minimum = min;
                 nUpDwnBrightness.Maximum = max;
+                nUpDwnBrightness.Value = bright;
 
                 _brightnessModeBinding.UpdateView();
             });

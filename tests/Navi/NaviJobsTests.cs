@@ -94,8 +94,12 @@ namespace Tests.Navi
             Assert.Equal(teCAMERA_STATES.CAMERA_STATE_SETTING_TESTRUN, state);
             Assert.Equal(55, ShapeScore(shape));
 
-            new CancelTestVsaCommand(_ => true).Execute(begin);
+            var cancel = new CancelTestVsaCommand(_ => true);
+            bool completed = false;
+            cancel.CommandCompleted += (s, e) => completed = true;
+            cancel.Execute(begin);
             Assert.Equal(scoreBefore, ShapeScore(shape));
+            Assert.True(completed);
         }
 
         [Fact]

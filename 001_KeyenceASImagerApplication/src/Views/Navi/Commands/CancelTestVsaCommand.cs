@@ -84,6 +84,7 @@ namespace Keyence.AS.ImagerApplication.Views.Navi.Commands
                 ErrorHandler.VerifyAvlc(LogicCtrl.avlcChangeState(teCAMERA_STATES.CAMERA_STATE_SETTING_STOPPED));
             }
 
+            NotifyCommandCompleted(null);
         }
     }
 }
